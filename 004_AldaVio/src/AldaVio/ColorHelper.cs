@@ -1,0 +1,114 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Text;
+using VectorDraw.Professional.vdFigures;
+using VectorDraw.Professional.Constants;
+using VectorDraw.Geometry;
+using VectorDraw.Professional.vdObjects;
+using VectorDraw.Professional.vdPrimaries;
+using System.Windows.Forms;
+
+
+namespace AldaVio
+{
+    //Helper classes for formating Color
+    public class ColorHelper
+    {
+        /// <summary>
+        /// A null colour is treated as a new by-colour value. ByLayer and ByBlock give vdColor's
+        /// own text. Any other colour gives red, green and blue with each value preceded and
+        /// followed by CRLF, e.g. 255,0,0 gives "\r\n255\r\n0\r\n0\r\n".
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static StringBuilder ColorToStringBuilder(vdColor c)
+        {
+        if(c == null)
+        {
+            c = new vdColor(vdColor.ColorType.ctBYCOLOR);
+            c.Palette = new vdPalette();
+        }
+         
+            StringBuilder result = new StringBuilder( );
+            if (c.ByLayer || c.ByBlock)
+            {
+                result.Append(c.ToString());
+                return result;
+            }
+
+            result.Append("\r\n");
+            result.Append(c.Red.ToString());
+            result.Append("\r\n");
+            result.Append(c.Green.ToString());
+            result.Append("\r\n");
+            result.Append(c.Blue.ToString());
+            result.Append("\r\n");
+
+            return result;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static vdColor FromStringOrInt(string s)
+        {
+            string sub = null;
+            vdColor c = null;
+            // A null or empty string gives ByLayer.
+            if(string.IsNullOrEmpty(s))
+            {
+                c = new vdColor();
+                c.ByLayer =true ;
+                c.Palette = new vdPalette();
+                return c;
+            }
+            // Parentheses are removed and each part goes through Convert.ToByte. Fewer than three
+            // parts, or a value outside 0 to 255, throws. "(255, 128, 0)" parses.
+            if (s.Contains(","))
+            {
+                sub = s.Replace("(", "").Replace(")", "");
+                string[] a = sub.Split(',');
+                c = new vdColor();
+                c.Palette = new vdPalette();
+
+                c.Red = Convert.ToByte(a[0]);
+                c.Green = Convert.ToByte(a[1]);
+                c.Blue = Convert.ToByte(a[2]);
+                return c;
+            }
+            else if (s.ToLower() == "automatic" || s.ToLower().StartsWith("thematic"))
+            {
+                c = new vdColor();
+                c.ByLayer = true;
+                c.Palette = new vdPalette();
+                return c;
+            }
+            else if (s.ToLower() == "bylayer")
+            {
+                c = new vdColor();
+                c.ByBlock = true;
+                c.Palette = new vdPalette();
+                return c;
+            }
+            else if (s.ToLower() == "byblock")
+            {
+                c = new vdColor();
+                c.Palette = new vdPalette();
+
+                return c;
+            }
+            else if (vbReplacementFunctions.IsNumeric(s))
+            {
+                short TargetIndex = short.MinValue;
+                if (short.TryParse(s, out TargetIndex))
+                {
+                    c = new vdColor();
+                    c.Palette = new vdPalette();
+
+                    c.ColorIndex = TargetIndex;
+                    return c;
+                }
+            }
+
+            return c;
+        }
+    }   //End of ColorHelper
+}

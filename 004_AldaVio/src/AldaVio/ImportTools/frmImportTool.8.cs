@@ -1,0 +1,343 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+using AldaVio.ProjectFile.DAL;
+
+namespace AldaVio.ImportTools
+{
+    public partial class frmImportTool : XtraForm
+    {
+        private void PopulateOptionLists()
+        {
+            Cables cables = new Cables();
+
+            dRdorQ8MxsL.Items.Add("SK");
+            dRdorQ8MxsL.Items.Add("SK-size-1");
+            dRdorQ8MxsL.Items.Add("SK-size-2");
+            dRdorQ8MxsL.Items.Add("Size_1");
+            dRdorQ8MxsL.Items.Add("Size_2");
+            dRdorQ8MxsL.Items.Add("Size2");
+            dRdorQ8MxsL.Items.Add("12/24/36 VP");
+            dRdorQ8MxsL.Items.Add("FL");
+            dRdorQ8MxsL.Items.Add("FU");
+            dRdorQ8MxsL.Items.Add("GD");
+            dRdorQ8MxsL.Items.Add("GT");
+            dRdorQ8MxsL.Items.Add("HD");
+            dRdorQ8MxsL.Items.Add("MS");
+            dRdorQ8MxsL.Items.Add("MT");
+            dRdorQ8MxsL.Items.Add("Size");
+            dRdorQ8MxsL.Items.Add("Size_1 (2)");
+            dRdorQ8MxsL.Items.Add("Size_1 (3)");
+            dRdorQ8MxsL.Items.Add("Size_10");
+            dRdorQ8MxsL.Items.Add("Size_2 (2)");
+            dRdorQ8MxsL.Items.Add("Size_2 (3)");
+            dRdorQ8MxsL.Items.Add("Size_3");
+            dRdorQ8MxsL.Items.Add("Size_3 (2)");
+            dRdorQ8MxsL.Items.Add("Size_3 (3)");
+            dRdorQ8MxsL.Items.Add("Size_4");
+            dRdorQ8MxsL.Items.Add("Size_4 (2)");
+            dRdorQ8MxsL.Items.Add("Size_4 (3)");
+            dRdorQ8MxsL.Items.Add("Size_5");
+            dRdorQ8MxsL.Items.Add("Size_5 (2)");
+            dRdorQ8MxsL.Items.Add("Size_6");
+            dRdorQ8MxsL.Items.Add("Size_6 (2)");
+            dRdorQ8MxsL.Items.Add("Size_6 (3)");
+            dRdorQ8MxsL.Items.Add("Size_7");
+            dRdorQ8MxsL.Items.Add("Size_7 (2)");
+            dRdorQ8MxsL.Items.Add("Size_7 (3)");
+            dRdorQ8MxsL.Items.Add("Size_8");
+            dRdorQ8MxsL.Items.Add("Size_8 (2)");
+            dRdorQ8MxsL.Items.Add("Size_8 (3)");
+            dRdorQ8MxsL.Items.Add("Size_9");
+            dRdorQ8MxsL.Items.Add("Size_9 (3)");
+            dRdorQ8MxsL.Items.Add("SIZE_P1");
+            dRdorQ8MxsL.Items.Add("SIZE_P1 (2)");
+            // Sorting is switched on after all items are added, so the list is shown
+            // alphabetically whatever the order above.
+            dRdorQ8MxsL.Sorted = true;
+
+            secondListCombo.Items.Add("ACB");
+            secondListCombo.Items.Add("BLACK");
+            secondListCombo.Items.Add("BLACK GP-2(1)");
+            secondListCombo.Items.Add("BLACS");
+            secondListCombo.Items.Add("BLACS BLACS GP-2 (3)");
+            secondListCombo.Items.Add("BLACS GP-1");
+            secondListCombo.Items.Add("BLACS GP-2");
+            secondListCombo.Items.Add("BLACS GP-2 (2)");
+            secondListCombo.Items.Add("BLUE C E");
+            secondListCombo.Items.Add("BLUE C E GP-2");
+            secondListCombo.Items.Add("BLUE C E GP-2 (2)");
+            secondListCombo.Items.Add("BLUE C E GP-2 (3)");
+            secondListCombo.Items.Add("BLUE C X GP-2");
+            secondListCombo.Items.Add("BLUE CE");
+            secondListCombo.Items.Add("BLUE CE L");
+            secondListCombo.Items.Add("BLUE CE L GP-2");
+            secondListCombo.Items.Add("BLUE CE L GP-2 (3)");
+            secondListCombo.Items.Add("BLUE CES");
+            secondListCombo.Items.Add("BLUE CES GP-2");
+            secondListCombo.Items.Add("BLUE CEX");
+            secondListCombo.Items.Add("BLUE L");
+            secondListCombo.Items.Add("BLUE LC");
+            secondListCombo.Items.Add("BLUE LC GP-2");
+            secondListCombo.Items.Add("BLUE LC GP-2 (2)");
+            secondListCombo.Items.Add("BLUE LC GP-2 (3)");
+            secondListCombo.Items.Add("BLUE LCE");
+            secondListCombo.Items.Add("BLUE LCE GP-1");
+            secondListCombo.Items.Add("BLUE LCE GP-2");
+            secondListCombo.Items.Add("BLUE LCE GP-2 (2)");
+            secondListCombo.Items.Add("BLUE LCE GP-2 (3)");
+            secondListCombo.Items.Add("BLUE LS");
+            secondListCombo.Items.Add("BLUE LS GP-2");
+            secondListCombo.Items.Add("BLUE LX");
+            secondListCombo.Items.Add("BLUE P");
+            secondListCombo.Items.Add("BROWN CXS GP-2");
+            secondListCombo.Items.Add("BROWN CXSV");
+            secondListCombo.Items.Add("BROWN LX");
+            secondListCombo.Items.Add("BROWN LX GP-2");
+            secondListCombo.Items.Add("DARK BLUE");
+            secondListCombo.Items.Add("DARK BLUE GP-2");
+            secondListCombo.Items.Add("GOLD");
+            secondListCombo.Items.Add("GOLD GP-2");
+            secondListCombo.Items.Add("GOLD GP-2 (2)");
+            secondListCombo.Items.Add("GP-2");
+            secondListCombo.Items.Add("GP-2 (1)");
+            secondListCombo.Items.Add("GP-2 (2)");
+            // Shown alphabetically, like the first list.
+            secondListCombo.Sorted = true;
+
+            excelColumnEditor.Items.Add("V1");
+            excelColumnEditor.Items.Add("V1 (2)");
+            excelColumnEditor.Items.Add("V10");
+            excelColumnEditor.Items.Add("V10_1");
+            excelColumnEditor.Items.Add("V11");
+            excelColumnEditor.Items.Add("V12");
+            excelColumnEditor.Items.Add("V13");
+            excelColumnEditor.Items.Add("V14");
+            excelColumnEditor.Items.Add("V15");
+            excelColumnEditor.Items.Add("V16");
+            excelColumnEditor.Items.Add("V17");
+            excelColumnEditor.Items.Add("V1N0505");
+            excelColumnEditor.Items.Add("V2");
+            excelColumnEditor.Items.Add("V3");
+            excelColumnEditor.Items.Add("V3F");
+            excelColumnEditor.Items.Add("V4");
+            excelColumnEditor.Items.Add("V42 140 10 9");
+            excelColumnEditor.Items.Add("V42800630GRS");
+            excelColumnEditor.Items.Add("V42806340GR");
+            excelColumnEditor.Items.Add("V42806370GR");
+            excelColumnEditor.Items.Add("V5");
+            excelColumnEditor.Items.Add("V6");
+            excelColumnEditor.Items.Add("V7");
+            excelColumnEditor.Items.Add("V8");
+            excelColumnEditor.Items.Add("V9");
+            excelColumnEditor.Items.Add("V9_1");
+            // Shown alphabetically, like the first list.
+            excelColumnEditor.Sorted = true;
+
+            delimiterCombo.Properties.Items.Add("19200");
+            delimiterCombo.Properties.Items.Add("580x210x420");
+            delimiterCombo.Properties.Items.Add("600x210x400");
+            delimiterCombo.Properties.Items.Add("600x210x420");
+            delimiterCombo.Properties.Items.Add("PA");
+            // Starts the combo on its first item so it never opens without a value.
+            delimiterCombo.SelectedIndex = 0;
+        }
+
+        private void OnFormClosingExit(object a, CancelEventArgs b)
+        {
+            Close();
+        }
+
+        private void OnFormClosingQuit(object a, CancelEventArgs b)
+        {
+            Close();
+        }
+
+        /// <summary>
+        /// Picks the name list for the checked import kind, with systems before equipment and
+        /// equipment before cables. Column 0 holds the imported name; column 1 receives the
+        /// mapping.
+        /// </summary>
+        private void ApplySelectionToRows(object a, EventArgs b)
+        {
+            ComboBoxItemCollection crit = null;
+            if (ImportSystemsCheck.Checked)
+            {
+                crit = dRdorQ8MxsL.Items;
+            }
+            else if (ImportEquipmentCheck.Checked)
+            {
+                crit = secondListCombo.Items;
+            }
+            else if (ImportCablesCheck.Checked)
+            {
+                crit = excelColumnEditor.Items;
+            }
+            // The grid is detached while rows are edited and reattached afterwards, so it rebinds
+            // to the finished table in one pass.
+            dataGrid.DataSource = null;
+            foreach (DataRow row in FieldMap.Rows)
+            {
+                // Only a name equal to an item of the chosen list counts as known.
+                if (crit.Contains(row[0].ToString()))
+                {
+                    ComboBoxItemCollection criterionlist = crit;
+                    string str = criterionlist[criterionlist.IndexOf(row[0].ToString())].ToString();
+                    // A known name maps to itself.
+                    row[1] = row[0];
+                }
+                else
+                {
+                    // Any name not in the list is marked "SPCL" so it shows up as special in the
+                    // mapping column.
+                    row[1] = "SPCL";
+                }
+            }
+            
+            dataGrid.DataSource = FieldMap;
+        }
+
+        /// <summary>
+        /// A message appears only when validation passes. A false result shows nothing from this
+        /// handler.
+        /// </summary>
+        private void WarnIfInvalid(object a, EventArgs b)
+        {
+            if (ValidateColumnNames())
+            {
+                XtraMessageBox.Show("All fields are verified");
+            }
+        }
+
+        private void OnUnusedChanged(object a, EventArgs b)
+        {
+
+        }
+
+        private void OnUnusedClick(object a, EventArgs b)
+        {
+
+        }
+
+        /// <summary>
+        /// Empties only the mapping column; the imported names in column 0 stay. Detach and
+        /// reattach as in ApplySelectionToRows.
+        /// </summary>
+        private void ClearStatusColumn(object a, EventArgs b)
+        {
+            dataGrid.DataSource = null;
+            foreach (DataRow row in FieldMap.Rows)
+            {
+                row[1] = String.Empty;
+            }
+            dataGrid.DataSource = FieldMap;
+        }
+
+        /// <summary>
+        /// The timer is switched off before the work so the import runs once per start rather than
+        /// on every interval.
+        /// </summary>
+        private void OnInitTimerTick(object a, EventArgs b)
+        {
+            initTimer.Enabled = false;
+            RunSelectedImport();
+        }
+
+        /// <summary>
+        /// Same one-shot pattern: stop the timer first, then reload the source.
+        /// </summary>
+        private void OnReloadTimerTick(object a, EventArgs b)
+        {
+            importTimer.Enabled = false;
+            LoadSelectedSource();
+        }
+
+        /// <summary>
+        /// Row handles of data rows start at 0, so the first row reads "Row 0".
+        /// </summary>
+        private void OnRowIndicatorDraw(object a, RowIndicatorCustomDrawEventArgs b)
+        {
+            if (b.Info.IsRowIndicator)
+            {
+                b.Info.DisplayText = "Row " + b.RowHandle;
+            }
+        }
+
+        private void OnSyncSelectedRows(object a, EventArgs b)
+        {
+            CopyFirstSelectedRowValues(AGBormqSH3d);
+        }
+
+        /// <summary>
+        /// Copies values down a selection. The first handle returned by GetSelectedRows is the
+        /// source row, and every other selected, editable cell takes that row's value in the same
+        /// column. For example, with rows 3, 4 and 5 selected in one column and 3 returned first,
+        /// rows 4 and 5 receive row 3's value.
+        /// </summary>
+        private void CopyFirstSelectedRowValues(GridView ga)
+        {
+            int a = 0;
+            // See if rows are selected
+            int[] iSelRowHandles = ga.GetSelectedRows();
+            // With nothing selected there is no source row, so nothing is copied.
+            if (iSelRowHandles == null || iSelRowHandles.Length == 0)
+            {
+                return;
+            }
+            a = iSelRowHandles[0];
+            // For each selected cell
+            foreach (GridCell selectedCell in ga.GetSelectedCells())
+            {
+                // Check whether a Cell is read-only
+                bool isResultColReadOnly = selectedCell.Column.ReadOnly;
+                // Process the cell if it isn't read-only and is not in the first selected row
+                if (!isResultColReadOnly && a != selectedCell.RowHandle)
+                {
+                    ga.SetRowCellValue(selectedCell.RowHandle, selectedCell.Column, ga.GetRowCellValue(a, selectedCell.Column));
+                }
+            }
+            // Refreshes the view so the copied values are shown.
+            ga.RefreshData();
+        }
+
+        /// <summary>
+        /// The check order here is cables, systems, then equipment. Only the equipment choice also
+        /// shows a reminder about log warnings.
+        /// </summary>
+        private void UpdatePreviewImage(object a, EventArgs b)
+        {
+            if (ImportCablesCheck.Checked)
+            {
+                j5jori7R3b8.Image = AldaVio.Properties.Resources.YoRoLomlmL0();
+            }
+            else if (ImportSystemsCheck.Checked)
+            {
+                j5jori7R3b8.Image = AldaVio.Properties.Resources.YwIoLpflYID();
+            }
+            else if (ImportEquipmentCheck.Checked)
+            {
+                j5jori7R3b8.Image = AldaVio.Properties.Resources.ImfoLbb4teX();
+                XtraMessageBox.Show("Please make sure that you scrolled through the log window so that possible log warning are displayed");
+            }
+        }
+
+        /// <summary>
+        /// Galo0YPGnud is released only on an explicit dispose, before the base form disposes its
+        /// own components.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && Galo0YPGnud != null)
+            {
+                Galo0YPGnud.Dispose();
+            }
+
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,28 @@
+namespace AldaVio
+{
+    public static class MathEx
+    {
+        public static double DivideByOneHundred(double NumIn)
+        {
+            return NumIn / 100;
+        }
+
+        public static double DivideByOneHundred(int NumIn)
+        {
+            double x = double.Parse(NumIn.ToString());
+            return x / 100;
+        }
+
+        public static double MultiplyByOneHundred(double NumIn)
+        {
+            return NumIn * 100;
+        }
+
+        public static double MultiplyByOneHundred(int NumIn)
+        {
+            // Multiplied as int before widening, so values beyond ±21,474,836 wrap in an unchecked
+            // context.
+            return NumIn * 100;
+        }
+    }
+}

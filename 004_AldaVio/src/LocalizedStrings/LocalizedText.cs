@@ -1,0 +1,14 @@
+namespace LocalizedStrings
+{
+    using AldaVio.Translation;
+    using AldaVio.vbReplacementFunctions;
+
+    internal class LocalizedText
+    {
+        public static string GetLocalizedTitle()
+        {
+            // Translated on every call, never cached here.
+            return xlate.TR("Undo: Canceled", null, null);
+        }
+    }
+}
