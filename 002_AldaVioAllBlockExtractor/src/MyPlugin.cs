@@ -1,23 +1,13 @@
 using System;
 using AldaVio.Interfaces;
-using AldaVio7;
 using System.Windows.Forms;
-using VectorDraw.Professional.Command;
-using VectorDraw.Professional.CommandLine;
-using VectorDraw.Professional.ControlUtilities;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Generics;
 using VectorDraw.Professional.vdPrimaries;
-using VectorDraw.Professional.vdCommandAction;
-using VectorDraw.Professional.dpiFormats.DWG;
-using VectorDraw.Professional.dpiFormats.DXF;
-using VectorDraw.Professional.Actions;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Geometry;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.Constants;
-using VectorDraw.Professional.vdCommands;
-using VectorDraw.Professional.ToolClasses;
 using VectorDraw.Serialize;
 
 

@@ -11,7 +11,6 @@ using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.Control;
 using VectorDraw.Professional.ActionUtility;
 using VectorDraw.Professional.Constants;
-using VectorDraw.Professional.ActionCollection;
 using VectorDraw.Serialize;
 
 namespace wcControls

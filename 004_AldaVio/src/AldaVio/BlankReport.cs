@@ -4,11 +4,9 @@ namespace AldaVio
     using System.ComponentModel;
     using DevExpress.XtraReports.UI;
     using DevExpress.XtraPrinting;
-    using DevExpress.XtraPrintingLinks;
     using DevExpress.XtraReports.Parameters;
     using System.Windows.Forms;
     using System.Drawing.Printing;
-    using DevExpress.XtraPrinting.Drawing;
 
     /// <summary>
     /// Empty report with header, detail and footer bands, bound through bindingSource1 to the

@@ -7,11 +7,8 @@ using VectorDraw.Professional.vdFigures;
 using VectorDraw.Generics;
 using System.IO;
 using System.Runtime.CompilerServices;
-using CommonPaths;
 using AldaVio.HelperClasses;
 using VectorDraw.Professional.vdObjects;
-using wcForms;
-using HelperProject7;
 using AldaVio;
 
 
@@ -257,8 +254,7 @@ namespace AldaVio
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void NewCircuit(Workspace ws)
         {
-            frmAddCircuit f = new frmAddCircuit(ws);
-            f.ShowDialog();
+            ws.Commands.CommandRouter("AddCircuit");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

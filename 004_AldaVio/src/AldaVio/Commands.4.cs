@@ -8,15 +8,10 @@ using AldaVio.Translation;
 using VectorDraw.Actions;
 using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Geometry;
-using VectorDraw.Professional.Actions;
 using System.Windows.Forms;
 using VectorDraw.Professional.ActionUtilities;
 using VectorDraw.Serialize;
-using ProjectDAL7;
-using GlobalDAL;
 using Microsoft.VisualBasic;
-using WinMsgMannager;
-using ExceptionLogger;
 namespace AldaVio
 {
     public partial class Commands

@@ -19,7 +19,6 @@ using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdPrimaries;
 using ExtraMethods;
 using VectorDraw.Actions;
-using VectorDraw.Professional.DRCTools;
 using AldaVio.HelperClasses;
 using AldaVio.Plugin;
 using AldaVio.Translation;

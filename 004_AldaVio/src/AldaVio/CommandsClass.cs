@@ -20,8 +20,6 @@ using EntitySpaces.Core;
 using AldaVio.Delegates;
 using AldaVio.BaseForms;
 using AldaVio.ProjectFileFunctions;
-using AldaVio.Project;
-using AldaVio.Logging;
 using AldaVio.Translation;
 using AldaVio.PluginIntegration;
 

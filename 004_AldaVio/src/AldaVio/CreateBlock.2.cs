@@ -5,18 +5,15 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using VectorDraw.Geometry;
-using VectorDraw.Professional.Actions;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Render;
-using AldaVio.Blocks;
 using AldaVio.CommonPaths;
 using AldaVio.GlobalDataAccess;
 using AldaVio.ProjectFile.DAL;
 using AldaVio.Translation;
-using AldaVio.Utils;
 
 namespace AldaVio
 {

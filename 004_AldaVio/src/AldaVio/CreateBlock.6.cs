@@ -21,7 +21,6 @@ using VectorDraw.Professional.vdFigures;
 
 using EntitySpaces.Interfaces;
 
-using AldaVio.Common;
 using AldaVio.GlobalDataAccess;
 using AldaVio.ProjectFile.DAL;
 

@@ -10,10 +10,8 @@ using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Geometry;
 using AldaVio.GlobalDataAccess;
-using AldaVio.ESDataAccessLib;
 using AldaVio.ProjectFile.DAL;
 using AldaVio.BaseForms;
-using AldaVio.LogUpdate;
 
 namespace AldaVio
 {

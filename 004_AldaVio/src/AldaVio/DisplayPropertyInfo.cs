@@ -8,11 +8,9 @@ using VectorDraw.Professional.Utilities;
 using System.Windows.Forms;
 using System.Drawing.Design;
 using System.Windows.Forms.Design;
-using VectorDraw.Professional.Utilities.TypeConvertors;
 using System.ComponentModel.Design;
 using System.Globalization;
 
-using VectorDraw.Professional.CommandLine;
 
 namespace AldaVio
 {

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Views.Grid; 
-using DevExpress.XtraGrid.Views.Detail;
 using DevExpress.XtraGrid.Views.Card;
 using DevExpress.XtraBars;
 using AldaVio.Delegates;

@@ -10,7 +10,6 @@ using AldaVio.CreatorManager;
 using AldaVio.Exceptions;
 using AldaVio.Translation;
 using AldaVio.ValueList;
-using AldaVio.Common;
 using AldaVio.Interfaces.Tool.Measurement;
 
 

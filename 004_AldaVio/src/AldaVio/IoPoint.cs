@@ -2,7 +2,6 @@ using VectorDraw.Geometry;
 using VectorDraw.Render;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdFigures;
-using VectorDraw.Database;
 
 namespace AldaVio
 {

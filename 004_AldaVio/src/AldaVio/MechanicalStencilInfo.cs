@@ -1,7 +1,6 @@
 using VectorDraw.Geometry;
 using VectorDraw.Actions;
 using AldaVio.BaseForms;
-using DevExpress.XtraBars.Ribbon;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdPrimaries;
 using AldaVio.GlobalDataAccess;
@@ -12,10 +11,8 @@ using VectorDraw.Professional.vdObjects;
 using AldaVio.Core;
 using AldaVio.Translation;
 using System.Windows.Forms;
-using VectorDraw.Professional.ActionJigs;
 using VectorDraw.Professional.Utilities;
 using DevExpress.Utils;
-using ExceptionLogger;
 using DevExpress.XtraVerticalGrid.Rows;
 
 namespace AldaVio

@@ -19,9 +19,7 @@ using AldaVio.Translation;
 using LoggingUtilities;
 using System.Diagnostics;
 using AldaVio.Find;
-using ProjectDAL;
 using System.Net;
-using CommonUtilsLib;
 using System.Threading;
 using EntitySpaces.Interfaces;
 using EntitySpaces.Loader;
@@ -211,7 +209,7 @@ namespace AldaVio
 
                 WriteApplicationLogEntry(StringTable.StringLookup.XZMojP307J9(880638));
                 #region  Single Instance Check
-                if (Settings.Default.IsSingleInstanceApp)
+                if (Properties.Settings.Default.IsSingleInstanceApp)
                 {
                     // Waits at most one second on the mutex. The result is not checked; the
                     // decision below rests only on the value from creation.
@@ -222,7 +220,7 @@ namespace AldaVio
                         // A second copy still builds an App with single-instance mode on. Its Run
                         // passes this command line to the running copy's OnStartupNextInstance
                         // instead of opening a window.
-                        AldaVio.App secondTempApp = new AldaVio.App(Settings.Default.IsSingleInstanceApp);
+                        AldaVio.App secondTempApp = new AldaVio.App(Properties.Settings.Default.IsSingleInstanceApp);
                         TheApp = secondTempApp;
                         WriteApplicationLogEntry(StringTable.StringLookup.XZMojP307J9(880798));
                         AppDomain currentDomain1 = AppDomain.CurrentDomain;
@@ -251,7 +249,7 @@ namespace AldaVio
                 Workspace workspace = Workspace.GetWorkSpace(a);
                 try
                 {
-                    AldaVio.App temp = new AldaVio.App(Settings.Default.IsSingleInstanceApp);
+                    AldaVio.App temp = new AldaVio.App(Properties.Settings.Default.IsSingleInstanceApp);
                     TheApp = temp;
                     mainWorkSpace = workspace;
                     WriteApplicationLogEntry(StringTable.StringLookup.XZMojP307J9(880858));

@@ -6,26 +6,19 @@ using VectorDraw.Professional.vdObjects;
 using VectorDraw.Geometry;
 using VectorDraw.Professional.vdFigures;
 using AldaVio;
-using GlobalDAL;
 using AldaVio.Plugin;
 using VectorDraw.Professional.vdPrimaries;
-using VectorDraw.Professional.vdPropertyGrid;
 using AldaVio.BaseForms;
 using AldaVio.ProjectFile.DAL;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.Constants;
-using VectorDraw.Professional.VectorDrawGeneral;
-using VectorDraw.Professional.vdLinetype;
-using VectorDraw.Professional.Actions;
 using AldaVio.Interfaces;
 using InputBoxes;
 using AldaVio.ES.Common;
-using VectorDraw.Professional.vdPaperSpace;
 using AldaVio.ProjectFile;
 using DevExpress.XtraEditors;
 using AldaVio.Find;
 using System.Drawing;
-using VectorDraw.Professional.vdBaseCtrl;
 using VectorDraw.Render;
 
 namespace AldaVio

@@ -3,7 +3,6 @@ using System.Linq;
 using VectorDraw.Professional.vdObjects;
 using AldaVio.ProjectFile.DAL;
 using System.Windows.Forms;
-using ExceptionLogger;
 using System.Runtime.CompilerServices;
 
 namespace AldaVio

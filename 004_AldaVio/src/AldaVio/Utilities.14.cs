@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using AldaVio.Interfaces;
 using AldaVio.ProjectFile.DAL;
 using AldaVio.GlobalDataAccess;
-using AldaVio.MasterTemplate.DAL;
 
 using ProjectDAL = AldaVio.ProjectFile.DAL;
 
@@ -34,7 +33,6 @@ using System.Management;
 using AldaVio.Translation;
 using VectorDraw.Professional.Components;
 using InputBoxes;
-using VectorDraw.render;
 
 namespace AldaVio
 {

@@ -11,8 +11,6 @@ using VectorDraw.Generics;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdObjects;
 
-using AldaVio.Common;
-using StringTableUtilities;
 using vdxFcnv;
 using AldaVio.Translation;
 

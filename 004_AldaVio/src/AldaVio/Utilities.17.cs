@@ -11,11 +11,8 @@ using vdxFcnv;
 
 namespace AldaVio
 {
-    public class Utilities
+    public partial class Utilities
     {
-        private Workspace workspace;
-        private WCGenericEventHandler messageHandler;
-        private ProgressHandler progressHandler;
 
 
         /// <summary>

@@ -12,13 +12,10 @@ using DevExpress.XtraEditors;
 
 using VectorDraw.Geometry;
 
-using WinMsgMannager;
-using VectorDraw.Professional.Vector;
 using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.Constants;
-using VectorDraw.Professional.dException;
 
 using AldaVio;
 using AldaVio.Interfaces;
@@ -32,7 +29,6 @@ using System.Reflection.Emit;
 using InputBoxes;
 using EntitySpaces.DynamicQuery;
 using EntitySpaces.Core;
-using AldaVio.Common;
 
 namespace AldaVio
 {

@@ -8,9 +8,6 @@ using VectorDraw.Professional.vdObjects;
 using VectorDraw.Render;
 using VectorDraw.Professional.Utilities;
 using VectorDraw.Professional.vdCollections;
-using VDrawBaseControl;
-using ReportWizard;
-using AldaVio.Interfaces.CRMIntegration;
 using EntitySpaces.Core;
 
 

@@ -2,11 +2,8 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 
-using AldaVio.Plugin.Interfaces;
 using AldaVio.Translation;
-using AldaVio.TranslationEngine;
 using AldaVio.ProjectFile.DAL;
-using AldaVio.KegFunctions;
 using AldaVio.Plugin;
 using AldaVio.Delegates;
 
@@ -18,10 +15,8 @@ using VectorDraw.Geometry;
 using VectorDraw.Professional;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Generics;
-using VectorDraw.Professional.Threading;
 using VectorDraw.Render;
 using VectorDraw.Professional.Constants;
-using VectorDraw.Professional.Threading.WorkerThread;
 using VectorDraw.Professional.ActionUtilities;
 
 using System.IO.IsolatedStorage;

@@ -11,8 +11,6 @@ using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdPrimaries;
 using AldaVio.ProjectFile.DAL;
 using System.Text.RegularExpressions;
-using AldaVio.ProjectDAL;
-using AldaVio.PermissionsDAL;
 using AldaVio.GlobalDataAccess;
 using System.Data.SqlClient;
 using System.Reflection;
@@ -22,7 +20,6 @@ using System.IO;
 using System.Windows;
 using VectorDraw.Geometry;
 using VectorDraw.Actions;
-using AldaVio.XModelDAL;
 using AldaVio.HelperClasses;
 
 namespace AldaVio

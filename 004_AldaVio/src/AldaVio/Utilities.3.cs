@@ -14,11 +14,8 @@ using DevExpress.XtraGrid.Columns;
 using VectorDraw.Geometry;
 using VectorDraw.Render;
 using VectorDraw.ExDialogs;
-using VectorDraw.Professional.Actions.AdvanceEditor;
-using VectorDraw.Professional.Actions;
 using VectorDraw.Professional.Control;
 using VectorDraw.Professional.vdCollections;
-using VectorDraw.Professional.vdLib;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdPrimaries;
 
@@ -26,12 +23,7 @@ using VectorDraw.Professional.vdPrimaries;
 using AldaVio.GlobalDataAccess;
 using AldaVio.ProjectFile.DAL;
 using AldaVio.ES.Common;
-using ProjectDAL7;
-using PermissionsDAL7;
 
-using GALVAVIK.Zenvorio.AldaVio;
-using GALVAVIK.Zenvorio.AldaVio.BaseForms;
-using Microsoft.SqlServer.Management.Smo;
 
 namespace AldaVio
 {

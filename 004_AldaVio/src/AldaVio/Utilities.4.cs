@@ -1,7 +1,6 @@
 #region AldaVio References
 using AldaVio;
 using AldaVio.ProjectFile.DAL;
-using AldaVio.LineFunctions;
 using AldaVio.GlobalDataAccess;
 using AldaVio.ES;
 using AldaVio.Delegates;

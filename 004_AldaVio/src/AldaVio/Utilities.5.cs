@@ -16,9 +16,7 @@ using VistaDB.Provider;
 using VectorDraw.Render;
 using AldaVio.Delegates;
 using VectorDraw.Professional.Utilities;
-using AldaVio.AutomaticWireTagging;
 using VectorDraw.Geometry;
-using VectorDraw.Professional.CommandLines;
 using VectorDraw.Serialize;
 
 namespace AldaVio

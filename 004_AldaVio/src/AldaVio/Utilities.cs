@@ -9,7 +9,6 @@ using Microsoft.Win32;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.Controls ;
 using DevExpress.XtraGrid.Columns;
@@ -18,7 +17,6 @@ using VectorDraw.Render;
 using VectorDraw.Geometry;
 using VectorDraw.Professional.vdObjects ;
 using VectorDraw.Actions  ;
-using VectorDraw.Professional.OtherClass;
 using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Generics;
@@ -28,23 +26,15 @@ using vdAttrib = VectorDraw.Professional.vdFigures.vdAttrib;
 using EntitySpaces.Core;
 using EntitySpaces.Interfaces;
 using EntitySpaces.DynamicQuery;
-using AldaVio._3rdPartyControls;
 using AldaVio.ProjectFile.DAL;
-using AldaVio.Translator;
-using AldaVio.Splash;
-using AldaVio.Controls;
 using System.Data;
 using System.Data.Common;
-using Microsoft.SqlServer.Management.Smo;
-using CubicOrange.Windows.Forms.ActiveDirectory ;
 using InputBoxes;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraNavBar ;
 
-using OperationState = VectorDraw.Professional.OtherClass.OperationState;
-using Termination = AldaVio.ProjectFile.DAL.Termination;
 using DevExpress.XtraBars;
-using static AldaVio.Delegates;
+using AldaVio.Delegates;
 
 
 

@@ -30,6 +30,8 @@ namespace AldaVio
         private LicenseForm myRegKeyMode;
         private AppModes mAppMode;
         internal frmSplash splash;
+        // frmMain refreshes and finishes the start-up screen under this name.
+        internal frmSplash StartupScreen { get { return this.splash; } }
         private bool mIsDisposed;
         internal int startupStage;
         public string[] CommandLineArgs;

@@ -2,19 +2,13 @@ using System;
 using VectorDraw.Geometry;
 using VectorDraw.Render;
 using VectorDraw.Professional.vdCollections;
-using VectorDraw.Professional.vdAdditionalRolls;
 using VectorDraw.Actions;
 using VectorDraw.Professional.Constants;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdPrimaries;
-using VectorDraw.Professional.ControlObjects;
-using VectorDraw.Professional.CommandLines;
-using VectorDraw.ControlObjects;
-using VectorDraw.Professional.ToolBar;
 using AldaVio;
 using System.Xml.Serialization;
 using VectorDraw.Generics;
-using VectorDraw.Professional.vdXtraSchemas; 
 
 namespace AldaVio
 {

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.Utils;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.LookAndFeel;
@@ -25,7 +24,6 @@ using EntitySpaces.DynamicQuery;
 using EntitySpaces.Interfaces;
 using VectorDraw.Professional.Constants;
 using VectorDraw.Generics;
-using ExceptionLogger;
 
 namespace AldaVio
 {

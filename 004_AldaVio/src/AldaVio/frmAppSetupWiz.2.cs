@@ -19,9 +19,7 @@ using AldaVio.CommonPaths;
 using AldaVio.GlobalDataAccess;
 using AldaVio.Interfaces;
 using AldaVio.Permissions.DAL;
-using AldaVio.Utilites;
 using PermissionsDAL = AldaVio.Permissions.DAL;
-using AldaVio.Settings;
 using System.Data.SqlClient;
 using VectorDraw.Generics;
 

@@ -9,15 +9,12 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraWizard;
 using DevExpress.XtraLayout;
-using DevExpress.XtraLayout.Customization;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 
-using AldaVio.Enumerations;
 using AldaVio.Interfaces;
-using AldaVio.SQLMethods;
 using AldaVio.CommonPaths;
 
 namespace AldaVio
@@ -381,15 +378,15 @@ namespace AldaVio
             // A mode other than these three leaves all three boxes unchecked.
             switch (tempMode)
             {
-                case AldaVio.Enumerations.AutoContributeModes.AutoContributeMyWork:
+                case AutoContributeModes.AutoContributeMyWork:
                     AutoContributeMyWorkCheck.Checked = true;
                     break;
 
-                case AldaVio.Enumerations.AutoContributeModes.NoThanks:
+                case AutoContributeModes.NoThanks:
                     autoContributeNoCheck.Checked = true;
                     break;
 
-                case AldaVio.Enumerations.AutoContributeModes.OnlyAfterICheckTheApprovedBoxforEachRecord:
+                case AutoContributeModes.OnlyAfterICheckTheApprovedBoxforEachRecord:
                     AutoContributeApprovedCheck.Checked = true;
                     break;
             }

@@ -9,9 +9,7 @@ using AldaVio.GlobalDataAccess;
 using DevExpress.XtraEditors.Controls;
 using EntitySpaces.DynamicQuery;
 using AldaVio.Properties;
-using AldaVio.Controls;
 using System.Text.RegularExpressions;
-using AldaVio.Commands;
 using AldaVio.Delegates;
 
 namespace AldaVio

@@ -11,14 +11,7 @@ using AldaVio.ProjectFile.DAL;
 using AldaVio.GlobalDataAccess;
 using AldaVio.Translation;
 using VectorDraw.Professional.ActionUtilities;
-using AldaVio.Utilities;
-using AldaVio.Commands;
-using AldaVio.Utilities.SheetPointers;
 using AldaVio.Enums;
-using AldaVio.ProjectFile.Commands;
-using AldaVio.SharedForms;
-using AldaVio.Utilities.Engineering;
-using DrawCableInfo=AldaVio.Utilities.DrawCableInfo;
 
 namespace AldaVio
 {

@@ -18,7 +18,6 @@ using EntitySpaces.DynamicQuery;
 using EntitySpaces.Interfaces;
 using AldaVio.Plugin;
 using AldaVio.Translation;
-using AldaVio.Dialogs;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 

@@ -10,7 +10,6 @@ using DevExpress.XtraEditors.Drawing;
 using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraGrid;
 using DevExpress.XtraLayout;
-using DevExpress.XtraLayout.ViewInfo;
 using AldaVio.Properties;
 using System.Windows.Forms;
 

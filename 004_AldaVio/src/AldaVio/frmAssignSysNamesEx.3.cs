@@ -7,7 +7,6 @@ using AldaVio.Enums;
 using AldaVio.GlobalDataAccess;
 using AldaVio.ProjectFile.DAL;
 using AldaVio.ProjectFileFunctions;
-using AldaVio.WAR;
 using EntitySpaces.Core;
 using EntitySpaces.DynamicQuery;
 using DevExpress.XtraTreeList;
@@ -15,9 +14,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraEditors;
 using VectorDraw.Geometry;
-using WindowsApplication1;
 using AldaVio.Delegates;
-using ExceptionLogger;
 
 namespace AldaVio
 {

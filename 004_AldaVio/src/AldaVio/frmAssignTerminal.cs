@@ -10,7 +10,6 @@ using DevExpress.XtraGrid.Columns;
 using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdObjects;
-using AldaVio.Tools;
 using AldaVio.Translation;
 using EntitySpaces.Interfaces;
 using EntitySpaces.DynamicQuery;

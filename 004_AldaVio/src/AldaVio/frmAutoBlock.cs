@@ -17,7 +17,6 @@ using DevExpress.XtraEditors.Filtering;
 using AldaVio.BaseForms;
 using DevExpress.Data.Filtering;
 using DevExpress.Data.Filtering.Helpers;
-using DevExpress.OfficeSkins;
 using EntitySpaces.Interfaces;
 
 namespace AldaVio

@@ -20,9 +20,7 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraEditors.Repository;
 
-using AldaVio.Utils;
 using AldaVio.ProjectFile.DAL;
-using AldaVio.ProjectFile.BLL;
 using AldaVio.Interfaces;
 using AldaVio.GlobalDataAccess;
 using AldaVio.Translation;

@@ -12,7 +12,6 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraEditors.Repository;
 using System.IO;
 using AldaVio.HelperClasses;
-using ExceptionLogger;
 
 namespace AldaVio
 {

@@ -8,7 +8,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraBars;
 using AldaVio.GlobalDataAccess;
-using GALVAVIK.GridEx.Library;
 using System.Linq;
 using AldaVio.Translation;
 using EntitySpaces.DynamicQuery;

@@ -14,7 +14,6 @@ using DevExpress.XtraVerticalGrid;
 using AldaVio.HelperClasses;
 using System.IO;
 using DevExpress.XtraEditors;
-using ProjectDAL7;
 using EntitySpaces.Interfaces;
 
 namespace AldaVio

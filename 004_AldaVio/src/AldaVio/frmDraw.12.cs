@@ -6,11 +6,8 @@ using DevExpress.XtraEditors;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdObjects;
 using AldaVio.BaseForms;
-using AldaVio.Classes;
-using AldaVio.Find.Forms;
 using AldaVio.GlobalDataAccess;
 using AldaVio.Interfaces;
-using AldaVio.IO.Reporting;
 using AldaVio.ProjectFile.DAL;
 using AldaVio.Translation;
 

@@ -8,35 +8,20 @@ using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using InputBoxes;
-using ProjectDAL;
 using VectorDraw.Actions;
 using VectorDraw.Geometry;
-using VectorDraw.Professional.Actions;
 using VectorDraw.Professional.ActionUtilities;
-using VectorDraw.Professional.PrintUtilities;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdPrimaries;
-using VectorDraw.Professional.vdSnap;
 using VectorDraw.Render;
 using VectorDraw.Serialize;
-using GALVAVIK.Win;
-using WinMsgMannager;
-using AldaVio.ActionUtilities;
-using AldaVio.ActionUtilities.LibraryVisual;
-using AldaVio.ActionUtilities.LibraryVisual.GroupActions;
-using AldaVio.ActionUtilities.RefereceCable;
-using AldaVio.ActionUtilities.RefereceNetwork;
-using AldaVio.Environment;
 using AldaVio.Interfaces;
 using AldaVio.Plugin;
 using AldaVio.ProjectFile.DAL;
 using AldaVio.Translation;
-using wcControls = wcScrollableControl;
-using wControls = vdScrollableControl;
 using AldaVio.ProjectFile;
-using AldaVio.ProjectFile.Structs;
 
 #endregion
 

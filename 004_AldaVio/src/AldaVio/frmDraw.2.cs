@@ -10,7 +10,6 @@ using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Serialize;
 using AldaVio.Delegates;
-using CubicOrange.Windows.Forms.ActiveDirectory;
 using AldaVio.Interfaces;
 using Contracts;
 
@@ -123,9 +122,9 @@ namespace AldaVio
                 try
                 {
                   DrawCableInfo dci = new DrawCableInfo(aProp.PropValue.ToString());
-                  // Any relationship other than NONE marks the cable line as in use, which hides
+                  // Any relationship other than NoDependents marks the cable line as in use, which hides
                   // ButtonItem173.
-                  if (dci.CableRelationship != DrawCableInfo.RelateType.NONE)
+                  if (dci.CableRelationship != DrawCableInfo.CableRelationships.NoDependents)
                     cableLineInUse = true;
                 }
                 catch { }

@@ -5,7 +5,6 @@ using VectorDraw.Professional.Control;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdPrimaries;
-using VectorDraw.Professional.Interfaces;
 using VectorDraw.Professional.Utilities;
 using DevExpress.XtraGrid;
 using System.Linq;

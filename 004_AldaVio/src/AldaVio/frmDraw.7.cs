@@ -11,7 +11,6 @@ using DevExpress.Data.Filtering;
 
 using AldaVio.Find;
 using AldaVio.Interfaces;
-using VectorDraw.Professional.vdInterfaces;
 using VectorDraw.Geometry;
 using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Professional.vdFigures;

@@ -10,7 +10,6 @@ using VectorDraw.Serialize;
 using DevExpress.XtraEditors;
 using AldaVio.Translation;
 using DevExpress.XtraBars;
-using VectorDraw.Professional.Actions;
 using System.IO;
 using AldaVio.Plugin;
 using AldaVio.ES.Common;
@@ -362,7 +361,7 @@ namespace AldaVio
             }
         }
 
-        private void OnCommandItem14Click(object sender, ItemClickEventArgs e)
+        private void OnCommandItem14Click2(object sender, ItemClickEventArgs e)
         {
             application.Commands.CommandRouter(AldaVio_Strings.CL_FILE_PRINT_PREVIEW);
         }

@@ -10,14 +10,8 @@ using VectorDraw.Geometry;
 using System.Drawing.Imaging;
 using AldaVio.BaseForms;
 using VectorDraw.Professional.ActionUtilities;
-using VectorDraw.Professional.Actions;
-using VectorDraw.Professional.Command;
-using GlobalDAL;
-using ProjectDAL7;
 using AldaVio.Interfaces;
 
-using VectorDraw.Professional.Printing;
-using PermissionsDAL7;
 
 using AldaVio.Find;
 

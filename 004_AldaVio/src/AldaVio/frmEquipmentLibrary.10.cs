@@ -11,12 +11,9 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraVerticalGrid.Rows;
-using AldaVio.Controls;
 using AldaVio.GlobalDataAccess;
-using AldaVio.GlobalDataAccessHelper;
 using AldaVio.HelperClasses;
 using AldaVio.Interfaces;
-using AldaVio.NativeObjects;
 using AldaVio.ProjectFile.DAL;
 using EntitySpaces.Core;
 using VectorDraw.Geometry;
@@ -267,7 +264,7 @@ namespace AldaVio
             string tempPath = Path.GetTempFileName();
             GridView view = this.equipmentGrid.FocusedView as GridView;
 
-            Documents doc = view.GetRow(view.FocusedRowHandle) as Documents;
+            AldaVio.GlobalDataAccess.Documents doc = view.GetRow(view.FocusedRowHandle) as AldaVio.GlobalDataAccess.Documents;
 
             if (doc == null)
             {

@@ -30,33 +30,21 @@ using Microsoft.Win32;
 using AldaVio.BaseForms;
 using AldaVio.Interfaces;
 #if !HEMERA
-using AldaVio.Forms_External;
 #endif
 using AldaVio.Find;
-using VDrawBaseControl;
 
 using VectorDraw.Actions;
 using VectorDraw.ExDialogs;
 using VectorDraw.Geometry;
 using VectorDraw.Generics;
-using VectorDraw.Professional.ActionCollection;
-using VectorDraw.Professional.ExEntities;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdFigures;
-using VectorDraw.Professional.vdLibraries;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdPrimaries;
-using VectorDraw.Professional.vdUISchemeEditor;
 using VectorDraw.Render;
 using VectorDraw.Serialize;
 
-using AldaVio.Base7.SuppliersDataSetTableAdapters;
 using AldaVio.CommonPaths;
-using AldaVio.Converters;
-using AldaVio.DALUtilities;
-using AldaVio.DataAccess;
-using AldaVio.Royalties;
-using AldaVio.Externals;
 using AldaVio.Equipment_Library;
 #endregion usings
 

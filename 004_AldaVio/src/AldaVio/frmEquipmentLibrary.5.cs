@@ -17,8 +17,6 @@ using AldaVio.Properties;
 using EntitySpaces.Core;
 using System.Windows.Forms.VisualStyles;
 using VectorDraw.Serialize;
-using VectorDraw.Professional.dLicence;
-using VectorDraw.Professional.vdOSnap;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTab;
 using DevExpress.XtraVerticalGrid.Rows;

@@ -17,23 +17,16 @@ using DevExpress.XtraTreeList;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Geometry;
 using VectorDraw.Professional.Control;
-using vdAldaVioScrollableControl;
-using DevExpress.XtraTreeList.Nodes.Operations;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraEditors.Base;
 using AldaVio.CommonPaths;
 using AldaVio.GlobalDataAccess;
-using ProjectDAL7;
-using VectorDraw.Professional.vdFigures.Blocks;
 using AldaVio.Interfaces;
 using AldaVio.BaseForms;
 using VectorDraw.Generics;
-using AldaVio.Demo;
 using AldaVio.Translation;
 using AldaVio.ProjectFile.DAL;
 using AldaVio.Properties;
 using VectorDraw.Serialize;
-using AldaVio.GlobalDataAccess.Permissions;
 
 namespace AldaVio
 {

@@ -10,8 +10,6 @@ using VectorDraw.Render;
 using AldaVio.BaseForms;
 using AldaVio.Interfaces;
 using AldaVio.Plugin;
-using AldaVio.ProjectDAL7.EntityClasses;
-using AldaVio.ProjectDAL7.HelperClasses;
 
 namespace AldaVio
 {

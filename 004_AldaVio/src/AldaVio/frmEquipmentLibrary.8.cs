@@ -18,7 +18,6 @@ using VectorDraw.Serialize;
 using AldaVio.GlobalDataAccess;
 using AldaVio.HelperClasses;
 using AldaVio.Interfaces;
-using AldaVio.ProjectFile.Operations;
 
 namespace AldaVio
 {

@@ -20,12 +20,10 @@ namespace AldaVio
     using VectorDraw.Serialize;
     using VectorDraw.Professional.Control;
     using VectorDraw.Professional.ActionUtilities;
-    using VectorDraw.Professional.ComponentModel;
     using VectorDraw.Professional.vdCollections;
     using VectorDraw.Professional.vdPrimaries;
     using VectorDraw.Professional.vdFigures;
     using VectorDraw.Professional.vdObjects;
-    using VectorDraw.Professional.vdCommandLine;
     using AldaVio.GlobalDataAccess;
     using AldaVio.Translation;
 

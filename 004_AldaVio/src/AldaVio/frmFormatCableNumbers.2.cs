@@ -20,9 +20,6 @@ using VectorDraw.Geometry;
 
 using VectorDraw.Professional.ActionCollectionObjects;
 using VectorDraw.Professional.ActionUtilities;
-using VectorDraw.Professional.Command;
-using VectorDraw.Professional.PromptResults;
-using VectorDraw.Professional.vdActions;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Render;

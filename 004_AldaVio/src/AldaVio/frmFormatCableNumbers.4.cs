@@ -5,13 +5,11 @@ using AldaVio.BaseForms;
 using AldaVio.Enums;
 using AldaVio.ProjectFile.DAL;
 using DevExpress.XtraEditors.Controls;
-using AldaVio.PluginSystem;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
-using AldaVio.Themes;
 using AldaVio.Translation;
 using System.Text.RegularExpressions;
 

@@ -1,24 +1,10 @@
 using System;
 using System.Windows.Forms;
-using ES.Common;
 using VectorDraw.Actions;
-using VectorDraw.Professional.Actions;
 using AldaVio.Interfaces;
 using AldaVio.Plugin;
 using AldaVio.Translation;
-using AldaVio.Utilities;
 using AldaVio.BaseForms;
-using AldaVio.BaseForms.CableTray;
-using AldaVio.BaseForms.DCT;
-using AldaVio.BaseForms.Drawing;
-using AldaVio.BaseForms.ForceDefinition;
-using AldaVio.BaseForms.Functions;
-using AldaVio.BaseForms.Grounding;
-using AldaVio.BaseForms.PID;
-using AldaVio.BaseForms.ProjectProperties;
-using AldaVio.BaseForms.SPP;
-using AldaVio.BaseForms.SPP.ProjectSummary;
-using AldaVio.BaseForms.Stackup;
 using VectorDraw.Generics;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdObjects;
@@ -30,12 +16,8 @@ using AldaVio.Find;
 using ProjectExplorer;
 using AldaVio.Enums;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Controls;
 using DevExpress.XtraNavBar;
 using InputBoxes;
-using AldaVio.AttributesAndDefaults.Enums;
-using AldaVio.CommandManager.Interfaces;
-using CubicOrange.Windows.Forms.ActiveDirectory;
 using vdPropertyGrid;
 
 namespace AldaVio

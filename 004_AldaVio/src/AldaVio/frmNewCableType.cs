@@ -7,6 +7,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraLayout;
 using AldaVio.GlobalDataAccess;
+using AldaVio.BaseForms;
 
 namespace AldaVio
 {

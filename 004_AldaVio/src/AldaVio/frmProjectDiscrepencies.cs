@@ -10,7 +10,6 @@ using EntitySpaces.Interfaces;
 using AldaVio;
 using AldaVio.Delegates;
 using AldaVio.Find;
-using AldaVio.Tables;
 using AldaVio.Translation;
 
 using VectorDraw.Geometry;

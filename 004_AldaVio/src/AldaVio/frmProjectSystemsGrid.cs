@@ -48,7 +48,7 @@ namespace AldaVio
         private string connectionName;
         private Workspace workspace;
         private Utilities utilities;
-        private ucFrmProjectSystemGridSettings settingsControl;
+        private ucFrmProjectCablesSettings settingsControl;
         private SystemsCollection systems;
         private Dictionary<string, bool> equipmentMissingCache;
         private Timer validationTimer;
@@ -102,7 +102,7 @@ namespace AldaVio
             }
         }
 
-        private ucFrmProjectSystemGridSettings SettingsControl
+        private ucFrmProjectCablesSettings SettingsControl
         {
             get
             {
@@ -143,7 +143,7 @@ namespace AldaVio
             // message loop, which cannot run until the constructor returns, so no tick is lost.
             this.validationTimer.Start();
             this.validationTimer.Tick += new EventHandler(this.validationTimer_Tick);
-            this.SettingsControl = new ucFrmProjectSystemGridSettings();
+            this.SettingsControl = new ucFrmProjectCablesSettings();
             this.SettingsControl.InitControl(this.workspace);
             LayoutControlItem item1 = this.groupSettings.AddItem(StringLookup.StringTable.Get(513486), this.SettingsControl);
             item1.TextLocation = DevExpress.Utils.Locations.Left;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using AldaVio.ProjectFile.DAL;
 using VectorDraw.Serialize;
-using AldaVio.Cable;
 
 namespace AldaVio
 {

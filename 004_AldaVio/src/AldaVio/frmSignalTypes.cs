@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Text;
-using AldaVio.Common;
 using System.Windows.Forms;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.Dialogs;
@@ -58,7 +57,7 @@ namespace AldaVio
             get { return mainGridView; }
         }
 
-        public frmSignalTypes(AldaVio.Common.Workspace ws)
+        public frmSignalTypes(AldaVio.Workspace ws)
         {
             // The repository items must exist before InitializeComponent and InitControls use
             // them.

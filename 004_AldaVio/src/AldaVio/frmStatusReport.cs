@@ -9,13 +9,11 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using System.ComponentModel.Design;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Blending;
 using DevExpress.XtraEditors.Controls;
-using ProjectDAL;
-using PermissionsDAL;
 using GALVAVIK.Utils;
 using DevExpress.XtraBars;
 using AldaVio.Translation;
+using AldaVio.BaseForms;
 
 namespace AldaVio
 {

@@ -4,7 +4,6 @@ using VectorDraw.Professional.vdFigures;
 using VectorDraw.Geometry;
 using VectorDraw.Professional.vdObjects;
 using System.Runtime.CompilerServices;
-using VectorDraw.Professional.ActionSystem;
 
 namespace AldaVio
 {

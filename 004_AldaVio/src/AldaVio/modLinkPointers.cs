@@ -15,7 +15,6 @@ using System.Windows.Forms;
 using VectorDraw.Professional.Constants;
 using DevExpress.XtraEditors;
 using InputBoxes;
-using ProjectDAL7;
 using AldaVio.ProjectFile.DAL;
 
 

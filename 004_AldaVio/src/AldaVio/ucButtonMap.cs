@@ -18,10 +18,7 @@ using VectorDraw.Professional.Constants;
 
 using DevExpress.XtraEditors;
 using VectorDraw.Professional.ActionUtilities;
-using VectorDraw.Professional.ActionCollection;
-using VectorDraw.Professional.EventArguments;
 
-using VectorDraw.Professional.Actions;
 using AldaVio.BaseForms;
 
 

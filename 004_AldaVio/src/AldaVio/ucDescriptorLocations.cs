@@ -6,13 +6,11 @@ using System.Text;
 using System.Windows.Forms;
 using VectorDraw.Render;
 using DevExpress.XtraNavBar;
-using DevExpress.Data.Utils;
 using DevExpress.Utils;
 using AldaVio.Translation;
 using VectorDraw;
 using System.Xml.Serialization;
 using VectorDraw.Geometry;
-using VectorDraw.Professional.CADEntities;
 using vdPropertyGrid;
 using VectorDraw.Serialize;
 

@@ -11,9 +11,7 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using VectorDraw.Professional.ActionUtilities;
-using VectorDraw.Professional.Actions;
 using VectorDraw.Professional.Constants;
-using VectorDraw.Professional.Interfaces;
 using AldaVio.ES.Common;
 using VectorDraw.Actions;
 using VectorDraw.Geometry;
@@ -188,7 +186,7 @@ namespace AldaVio
             insert.SetUnRegisterDocument(drawForm.vdScrollableControl1.BaseControl.ActiveDocument);
             insert.setDocumentDefaults();
             insert.Block = drawForm.vdScrollableControl1.BaseControl.ActiveDocument.Blocks.FindName(blockName);
-            if (DrawCableFunctions.InsertBasePointSide(insert) == DrawCableFunctions.BasePointSideLocation.Right)
+            if (DrawCableFunctions.InsertBasePointSide(insert) == PointOnSide.RighthandSide)
             {
                 drawForm.vdScrollableControl1.BaseControl.ActiveDocument.CommandAction.CmdInsert(blockName, startPoint, 1d, 1d, 0d);
                 drawForm.vdScrollableControl1.BaseControl.ActiveDocument.CommandAction.CmdSelect(StringTable.StringLookup.GetString(427270));

@@ -8,14 +8,11 @@ using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdFigures;
 using System.Drawing.Design;
-using AldaVio.UI.vdPropertyGrid;
-using VectorDraw.Professional.ComponentModel;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
 using DevExpress.XtraReports;
 using AldaVio.GlobalDataAccess;
 using AldaVio.Translation;
-using AldaVio.Extensions;
 
 namespace AldaVio
 {

@@ -4,8 +4,7 @@ using System.Windows.Forms;
 using AldaVio;
 using AldaVio.CommonPaths;
 using AldaVio.Translation;
-using AldaVio.vbReplacementFunctions;
-using AldaVio.WorkSpace;
+using static AldaVio.vbReplacementFunctions;
 
 namespace AssemblyLoading
 {

@@ -6,7 +6,6 @@ using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Geometry;
 using VectorDraw.Professional.vdPrimaries;
-using VectorDraw.Professional.ComponentModel;
 
 namespace AttributeTools
 {

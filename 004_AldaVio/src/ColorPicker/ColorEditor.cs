@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using wcScrollableControl;
 using System.Windows.Forms.Design;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Serialize;

@@ -5,13 +5,7 @@ namespace ConnectorRouting
     using System.Windows.Forms;
     using VectorDraw.Actions;
     using VectorDraw.Geometry;
-    using VectorDraw.Professional.Actions.GetPoints;
     using VectorDraw.Professional.Constants;
-    using VectorDraw.Professional.ControlObjects;
-    using VectorDraw.Professional.dxf;
-    using VectorDraw.Professional.dxfFiles;
-    using VectorDraw.Professional.Prompts;
-    using VectorDraw.Professional.TableObjects;
     using VectorDraw.Professional.vdCollections;
     using VectorDraw.Professional.vdFigures;
     using VectorDraw.Professional.vdObjects;
@@ -19,8 +13,6 @@ namespace ConnectorRouting
     using VectorDraw.Render;
     using VectorDraw.Serialize;
     using AldaVio;
-    using AldaVio.Commands;
-    using AldaVio.CopyPasteHelpers;
 
     /// <summary>
     /// Builds right-angled wire vertex lists by alternating horizontal and vertical legs and

@@ -4,7 +4,6 @@ using AldaVio;
 using AldaVio.CommonPaths;
 using System.IO;
 using VistaDB.DDA;
-using AldaVio.Commands;
 
 namespace DatabaseMaintenance
 {

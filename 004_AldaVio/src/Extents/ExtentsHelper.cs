@@ -3,18 +3,12 @@ using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Serialize;
-using VectorDraw.Professional.vdResourceAction;
-using VectorDraw.Professional.ActionSystem;
 using VectorDraw.Geometry;
 using VectorDraw.Render;
 using VectorDraw.Professional.vdCollections;
 using System.Windows.Forms;
 using VectorDraw.Professional.Constants;
-using VectorDraw.Professional.vdUtilities;
-using VectorDraw.Professional.vdConstants;
 using VectorDraw.Professional.Utilities;
-using VectorDraw.Professional.Ribbon;
-using VectorDraw.Professional.ControlCenter;
 using PolylineEditing;
 using System.Runtime.CompilerServices;
 

@@ -1,25 +1,15 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using Microsoft.VisualBasic;
-using PermissionsDAL;
 using VectorDraw.Geometry;
 using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Serialize;
-using VectorDraw.Professional.vdResourceAction;
-using VectorDraw.Professional.ActionSystem;
-using VectorDraw.Professional.vdConstants;
 using VectorDraw.Professional.Constants;
-using VectorDraw.Professional.vdUtilities;
 using VectorDraw.Professional.Utilities;
-using VectorDraw.Professional.ControlCenter;
-using VectorDraw.Professional.Ribbon;
 using System.Windows.Forms;
-using VectorDraw.Professional.vdOperation;
-using VectorDraw.Professional.Actions;
-using ObjectDAL;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 

@@ -19,7 +19,6 @@ using Microsoft.Win32;
 
 using AldaVio.Plugin;
 using AldaVio.BaseForms;
-using CubicOrange.Windows.Forms.ActiveDirectory;
 using System.Runtime.CompilerServices;
 
 namespace LicenseInfo

@@ -28,7 +28,6 @@ using Microsoft.Win32;
 
 using AldaVio.Plugin;
 using AldaVio.BaseForms;
-using CubicOrange.Windows.Forms.ActiveDirectory;
 using System.Reflection;
 using System.ComponentModel.Design;
 using System.Runtime.CompilerServices;

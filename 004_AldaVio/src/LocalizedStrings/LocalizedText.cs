@@ -1,7 +1,6 @@
 namespace LocalizedStrings
 {
     using AldaVio.Translation;
-    using AldaVio.vbReplacementFunctions;
 
     internal class LocalizedText
     {

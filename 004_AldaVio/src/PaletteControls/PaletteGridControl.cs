@@ -4,7 +4,6 @@ namespace PaletteControls
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using VectorDraw.Professional.Exceptions;
     using VectorDraw.Professional.vdObjects;
 
     /// <summary>

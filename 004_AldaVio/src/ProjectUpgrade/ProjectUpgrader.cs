@@ -5,7 +5,6 @@ using VistaDB.Provider;
 using System.Data;
 using AldaVio;
 using EntitySpaces.Interfaces;
-using AldaVio.DataAccess;
 using AldaVio.ProjectFile.DAL;
 
 namespace ProjectUpgrade
@@ -458,7 +457,7 @@ namespace ProjectUpgrade
         {
             // Edits the workspace's own settings object in place, so the values are visible to the
             // rest of the program before the save.
-            ProjectSettings _ProjectSettings = this.currentWorkspace.Settings.ProjectSettings;
+            AldaVio.ProjectSettings _ProjectSettings = this.currentWorkspace.Settings.ProjectSettings;
 
             // bool.Parse and int.Parse throw FormatException on a stored value that is not a valid
             // bool or int. Nothing here catches it, so one bad entry stops the load before

@@ -4,9 +4,7 @@ using VectorDraw.Geometry;
 using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdCollections;
-using VectorDraw.Professional.Interfaces;
 using DevExpress.XtraTreeList.Nodes;
-using AldaVio.AldaVio7;
 using AldaVio.ProjectFile.DAL;
 using DevExpress.XtraBars;
 using System.Windows.Forms;
@@ -54,7 +52,7 @@ namespace AldaVio.Interfaces
         /// <summary>
         /// Reports on which side of the figure the given point lies.
         /// </summary>
-        DrawCableInfo.PointOnSide PointHandSide(vdFigure Fig, gPoint PtToCheck);
+        PointOnSide PointHandSide(vdFigure Fig, gPoint PtToCheck);
         int Multiplier { get; set; }
         DrawCableInfo.AuxTextVariables AuxTextVar { get; set; }
         string Handle { get; set; }

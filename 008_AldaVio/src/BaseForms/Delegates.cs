@@ -22,6 +22,5 @@ namespace AldaVio.BaseForms
         FindAndReplaceAll = 4
     }
 
-    public delegate void WCGenericEventHandler(object sender, WCGenericEventArgs e);
     public delegate void ProgressHandler(object sender, ProgressEventArgs e);
 }

@@ -13,8 +13,6 @@ using AldaVio.Plugin;
 using AldaVio.GlobalDataAccess;
 using EntitySpaces.Interfaces;
 using EntitySpaces.Core;
-using AldaVio.ProjectDataAccess;
-using AldaVio.MIBETO.CMS.SpecialMenus;
 
 namespace AldaVio.MIBETO.CMS
 {

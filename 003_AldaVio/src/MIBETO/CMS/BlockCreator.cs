@@ -6,7 +6,6 @@ using AldaVio.ProjectFile.DAL;
 using AldaVio.GlobalDataAccess;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Geometry;
-using VectorDraw.Professional.vdBlockTools;
 using GALVAVIK.Utils;
 
 namespace AldaVio.MIBETO.CMS

@@ -3,7 +3,6 @@ using GALVAVIK.Utils;
 using VectorDraw.Geometry;
 using System.Drawing;
 using VectorDraw.Professional.vdObjects;
-using AldaVio.Utils;
 using VectorDraw.Professional.Constants;
 
 namespace AldaVio.MIBETO.CMS

@@ -14,7 +14,6 @@ using AldaVio.MIBETO.CMS.GeometryHelpers;
 using DevExpress.XtraTabbedMdi;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
-using Vdt = VectorDraw.Professional.ActionTools;
 
 
 namespace AldaVio.MIBETO.CMS

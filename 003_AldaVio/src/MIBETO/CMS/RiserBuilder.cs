@@ -21,7 +21,7 @@ namespace AldaVio.MIBETO.CMS
     /// Members take implicit values 0 to 8 in declaration order. Reordering them changes the number
     /// behind each position.
     /// </summary>
-    enum ObjectPositions : int
+    public enum ObjectPositions : int
     {
         TopLeft, MiddleTop, TopRight, MiddleRight, BottomRight, BottomCenter, BottomLeft, MiddleLeft, MiddleCenter
     }

@@ -7,46 +7,29 @@ using System.Data;
 using System.Linq;
 
 
-using CsScriptLib;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.Utils;
 using DevExpress.XtraBars;
 using EntitySpaces.DynamicQuery;
 using DevExpress.XtraLayout;
-using DevExpress.XtraGrid.GraphLayout;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 using EntitySpaces.Interfaces;
 
 using VectorDraw.Geometry;
-using VectorDraw.Errors;
-using VectorDraw.Professional.Actions;
 using VectorDraw.Actions;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdObjects;
-using VectorDraw.Professional.dlgControls;
 using VectorDraw.Professional.Constants;
-using VectorDraw.Professional.ConstantSnaps;
-using VectorDraw.Professional.ControlObjects;
-using VectorDraw.Professional.ModelingViewControl;
-using VectorDraw.Professional.ColorTools;
-using VectorDraw.Professional.ConstantChangeStyle;
 using VectorDraw.Render;
 
-using VectorDraw.FileMgmt;
 using AldaVio.BaseForms;
 using System.IO;
 using AldaVio.ProjectFile.DAL;
-using VestaDev.Modules.vdPropertyGrid;
 using VectorDraw.Professional.vdFigures;
 using AldaVio.GlobalDataAccess;
-using AldaVio.PermissionsDAL;
-using AldaVio.MIBETO.DAL;
 using AldaVio.Interfaces;
-using MIBETO.Classes.VDrawExtensions;
-using AldaVio.ClientTools;
 
 namespace AldaVio.MIBETO.CMS
 {

@@ -10,10 +10,8 @@ using VectorDraw.Professional.vdObjects;
 using AldaVio;
 using AldaVio.BaseForms;
 using AldaVio.CommonPaths;
-using AldaVio.DAL;
 using AldaVio.Enums;
 using AldaVio.Interfaces;
-using AldaVio.Plugins.Utils;
 using AldaVio.ProjectFile.DAL;
 using AldaVio.Translation;
 using DevExpress.XtraGrid;
@@ -21,9 +19,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using VectorDraw.Professional.vdFigures;
-using VectorDraw.Professional.Actions;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Menu;
 using System.Net.Mail;
 using System.Net.Mime;
 using AldaVio.Plugin;
@@ -32,10 +28,6 @@ using VectorDraw.Professional.Constants;
 using VectorDraw.Geometry;
 
 #if TDS
-using TDS2.Core;
-using TDS2.Core.Structures;
-using TDS2.Core.Commands;
-using TDS2.Core.TranslationServices;
 #endif
 
 namespace AldaVio.MIBETO.CMS

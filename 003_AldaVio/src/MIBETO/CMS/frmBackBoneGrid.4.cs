@@ -29,8 +29,6 @@ using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraEditors.ViewInfo;
 using AldaVio.Translation;
 using HourGlass = AldaVio.HelperClasses.HourGlass;
-using AldaVio.Common.DAL.EntityTypes;
-using AldaVio.MIBETO.CMS.UC;
 
 namespace AldaVio.MIBETO.CMS
 {
@@ -64,32 +62,32 @@ namespace AldaVio.MIBETO.CMS
             SettingsPaths path = SettingsPaths.UserLocalDocumentAndSettings;
 
             string key = "AlwaysAskOutput";
-            string cur = AldaVio.Common.DAL.Utils.SettingsUtilities.GetProjectSetting(path, key, (true).ToString(), workSpace);
+            string cur = AldaVio.SettingsUtilities.GetProjectSetting(path, key, (true).ToString(), workSpace);
             bool AlwaysAskOutput = false;
             bool.TryParse(cur, out AlwaysAskOutput);
                 
 
             key = "MakeITSYSFolders";
-            cur = AldaVio.Common.DAL.Utils.SettingsUtilities.GetProjectSetting(path, key, (true).ToString(), workSpace);
+            cur = AldaVio.SettingsUtilities.GetProjectSetting(path, key, (true).ToString(), workSpace);
             bool MakeITSYSFolders = false;
             bool.TryParse(cur, out MakeITSYSFolders);
 
             key = "AlwaysOverWrite";
-            cur = AldaVio.Common.DAL.Utils.SettingsUtilities.GetProjectSetting(path, key, (true).ToString(), workSpace);
+            cur = AldaVio.SettingsUtilities.GetProjectSetting(path, key, (true).ToString(), workSpace);
             bool AlwaysOverWrite = false;
             bool.TryParse(cur, out AlwaysOverWrite);
 
             key = "DateStamp";
-            cur = AldaVio.Common.DAL.Utils.SettingsUtilities.GetProjectSetting(path, key, (true).ToString(), workSpace);
+            cur = AldaVio.SettingsUtilities.GetProjectSetting(path, key, (true).ToString(), workSpace);
             bool ExportDateStamp = false;
             bool.TryParse(cur, out ExportDateStamp);
 
             string sDefaultOutPath = Path.Combine(workSpace.CurrentProjectLocation.ProjectPath, "Drawings");
 
-            string outPath = AldaVio.Common.DAL.Utils.SettingsUtilities.GetProjectSetting(path, "OutputPath", sDefaultOutPath, workSpace);
+            string outPath = AldaVio.SettingsUtilities.GetProjectSetting(path, "OutputPath", sDefaultOutPath, workSpace);
             // This setting is read without the workspace, unlike the others; it falls back to
             // "dwg".
-            string outFormat = AldaVio.Common.DAL.Utils.SettingsUtilities.GetProjectSetting(path, "SelectedFormat", "dwg");
+            string outFormat = AldaVio.SettingsUtilities.GetProjectSetting(path, "SelectedFormat", "dwg");
 
             // Any {0} in the configured name format is filled with nothing.
             string outName = Path.Combine(outPath, string.Format(cmsSettings.ProjectLevelSettings.cmsOutputBackboneFormatString,""));

@@ -6,10 +6,8 @@ using System.Windows.Forms;
 using AldaVio.ProjectFile.DAL;
 using AldaVio.BaseForms;
 using AldaVio.Interfaces;
-using AldaVio.MIBETO.CMS.DAL;
 using GALVAVIK.Utils;
 using GALVAVIK.Controls;
-using AldaVio.MIBETO.CMS.DataJoin;
 using DevExpress.XtraLayout;
 
 namespace AldaVio.MIBETO.CMS {

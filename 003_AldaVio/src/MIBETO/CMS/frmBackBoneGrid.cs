@@ -317,7 +317,7 @@ namespace AldaVio.MIBETO.CMS
 
             // Preview settings start with the title at the bottom left and system names rotated 45
             // degrees. Update makes the rotation editor show the value at once.
-            spotTitlePosition.EditValue = AldaVio.Interfaces.ObjectPositions.BottomLeft;
+            spotTitlePosition.EditValue = GALVAVIK.Controls.ObjectPositions.BottomLeft;
             reSysNameRotationAngle.EditValue = 45;
             reSysNameRotationAngle.Update();
             // CMSSettings is built from the workspace, so it must come after workSpace is

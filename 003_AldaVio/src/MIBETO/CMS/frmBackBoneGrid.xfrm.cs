@@ -8,7 +8,6 @@ using AldaVio;
 using AldaVio.ProjectFile;
 using AldaVio.ProjectFile.DAL;
 using VectorDraw.Geometry;
-using VectorDraw.Professional.vdUtilities;
 using VectorDraw.Professional.vdObjects;
 using AldaVio.BaseForms;
 using AldaVio.Interfaces;

@@ -6,6 +6,7 @@ using DevExpress.XtraBars.Alerter;
 using DevExpress.Utils;
 using System.Drawing;
 using AldaVio.MIBETO.CMS.Properties;
+using GlobalDAL = AldaVio;
 namespace AldaVio.MIBETO.CMS
 {
     public partial class frmTip : DevExpress.XtraEditors.XtraForm

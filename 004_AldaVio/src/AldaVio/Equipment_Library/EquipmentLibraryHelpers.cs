@@ -24,22 +24,16 @@ using System;
 using System.Linq;
 using VectorDraw.Generics;
 using VectorDraw.Professional.vdObjects;
-using VectorDraw.Professional.vdLibraries;
 using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Professional.vdFigures;
 using EntitySpaces.Interfaces;
-using AldaVio.Base7;
-using AldaVio.Base7.SuppliersDataSetTableAdapters;
 using EntitySpaces.Core;
 using VectorDraw.Geometry;
 
 using System.Windows.Forms;
 using VectorDraw.Render;
-using VectorDraw.Professional.ActionCollection;
 using AldaVio.BaseForms;
 using VectorDraw.Actions;
-using VectorDraw.Professional.vdUISchemeEditor;
-using AldaVio.Externals;
 using System.IO.MemoryMappedFiles;
 
 using System.DirectoryServices;

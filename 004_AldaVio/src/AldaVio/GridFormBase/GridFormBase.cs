@@ -12,8 +12,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using AldaVio.Delegates;
 using System.Drawing;
-using ProjectDAL7;
-using PermissionsDAL7;
 using DevExpress.XtraEditors;
 using System.IO;
 using AldaVio.Interfaces;

@@ -1,4 +1,3 @@
-using ProjectDAL7;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -11,7 +10,6 @@ using AldaVio.GlobalDataAccess;
 using AldaVio.ProjectFile.DAL;
 using GALVAVIK.Controls;
 using VectorDraw.Professional.Constants;
-using AldaVio.Startup;
 
 namespace AldaVio.HelperClasses
 {

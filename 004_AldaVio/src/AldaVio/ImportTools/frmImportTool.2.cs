@@ -14,9 +14,6 @@ using AldaVio.ProjectFile.DAL;
 using AldaVio.GlobalDataAccess;
 using EntitySpaces.DynamicQuery;
 using AldaVio.Find;
-using AldaVio.PlugIn;
-using AldaVio.ProjectFile.Common;
-using AldaVio.Common;
 using AldaVio.Enums;
 using AldaVio.Translation;
 

@@ -1,8 +1,6 @@
 namespace AldaVio.ImportTools
 {
   using DevExpress.XtraEditors;
-  using Microsoft.SqlServer.Management.Common;
-  using Microsoft.SqlServer.Management.Smo;
   using System;
   using System.CodeDom.Compiler;
   using System.Data;

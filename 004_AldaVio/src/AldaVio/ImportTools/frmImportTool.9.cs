@@ -4,26 +4,16 @@ using System.Windows.Forms;
 using VectorDraw.Geometry;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using ExceptionLogger;
-using Microsoft.SqlServer.Management.Common;
-using Microsoft.SqlServer.Management.Smo;
-using AldaVio.ImportTools.Properties;
 using AldaVio.ProjectFile.DAL;
-using AldaVio.ProjectData;
 using DevExpress.XtraEditors.Repository;
 using System.Data.SqlTypes;
 using DevExpress.XtraEditors.Controls;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw;
 using VectorDraw.Actions;
-using VectorDraw.Professional.Actions;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Serialize;
 using AldaVio.Core;
-using AldaVio.DrafterActions.CalloutActions;
-using AldaVio.PlugInEntities;
-using DevExpress.XtraSplashScreen;
-using AldaVio.Classes;
 using AldaVio.ES.Common;
 
 namespace AldaVio.ImportTools

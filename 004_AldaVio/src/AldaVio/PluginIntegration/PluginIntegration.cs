@@ -11,7 +11,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using System.Threading;
-using ProjectDAL7;
 using AldaVio.Translation;
 using DevExpress.Utils;
 
@@ -69,7 +68,7 @@ namespace AldaVio.PluginIntegration
         public void LoadPlugins(string Path, Workspace ws)
         {
             // In trial mode nothing is scanned or loaded.
-            if (ws.AppMode == AldaVioHostMode.Trial)
+            if (ws.AppMode == AppModes.TRIAL)
             {
                 return;
             }
@@ -235,7 +234,7 @@ namespace AldaVio.PluginIntegration
         {
             //if application is running in trial mode
             //no plugins or dll's are allowed to run
-            if (workspace.AppMode == AldaVioHostMode.Trial)
+            if (workspace.AppMode == AppModes.TRIAL)
             {
                 return PluginLoadReturnValues.NotPermittedToRun;
             }

@@ -4,21 +4,12 @@ using System.Drawing;
 using System.Windows.Forms;
 using AldaVio;
 using AldaVio.BaseForms;
-using AldaVio.DatabaseSupport;
-using AldaVio.Elevation;
 using AldaVio.Exceptions;
-using AldaVio.Exceptions.Classes;
-using AldaVio.FindDialogs;
-using AldaVio.General;
 using AldaVio.Interfaces;
-using AldaVio.Noodle;
-using AldaVio.Project;
 using AldaVio.ProjectFile.DAL;
 using AldaVio.Properties;
 using AldaVio.SettingsForm;
-using AldaVio.SettingsHandlers;
 using AldaVio.Translation;
-using AldaVio.Types;
 namespace AldaVio.SettingsForm
 {
 	public class ucProjectLocations : DevExpress.XtraEditors.XtraUserControl, ISettingsControlPanel
@@ -711,6 +702,6 @@ namespace AldaVio.SettingsForm
 
 		private global::DevExpress.XtraLayout.LayoutControlItem itemStartingAtOne;
 
-		private global::AldaVio.SettingsForm.ProjectSettings currentSettings;
+		private global::AldaVio.ProjectSettings currentSettings;
 	}
 }

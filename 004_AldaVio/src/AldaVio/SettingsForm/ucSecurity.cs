@@ -9,7 +9,6 @@ using VectorDraw.Professional.ActionUtilities;
 using VectorDraw.Generics;
 using VectorDraw.Professional.Constants;
 using VectorDraw.Professional.vdCollections;
-using VectorDraw.Professional.Header;
 using VectorDraw.Render;
 using System.Runtime.CompilerServices;
 

@@ -9,7 +9,6 @@ using DevExpress.Utils;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using DevExpress.XtraEditors.Registrator;
-using DevExpress.XtraEditors.Popup;
 
 
 namespace GALVAVIK.Controls

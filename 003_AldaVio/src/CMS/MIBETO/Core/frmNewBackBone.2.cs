@@ -10,16 +10,13 @@ using DevExpress.XtraLayout;
 using VectorDraw.Geometry;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdCollections;
-using AldaVio.CMS.MIBETO.CoreObjects;
 using DevExpress.XtraGrid.Columns;
-using VectorDraw.Professional.Actions;
 using VectorDraw.Professional.ActionUtilities;
 using AldaVio.Interfaces;
 using EntitySpaces.Core;
 using EntitySpaces.Interfaces;
 using EntitySpaces.DynamicQuery;
 using System.Windows.Forms;
-using _3DInterface;
 
 #endregion
 

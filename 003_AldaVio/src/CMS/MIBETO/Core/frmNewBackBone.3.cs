@@ -10,21 +10,11 @@ using EntitySpaces.Interfaces;
 using InputBoxes;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdFigures;
-using VectorDraw.Professional.vdFigures.Controls;
-using vdSnap;
 using GALVAVIK.Utils;
-using AldaVio.API;
-using AldaVio.BaseDAL;
-using AldaVio.CMS.MIBETO.PlugIns;
-using AldaVio.Datamanager;
-using AldaVio.Extensions;
 using AldaVio.GlobalDataAccess;
-using AldaVio.Globals;
 using AldaVio.Interfaces;
 using AldaVio.MIBETO.CMS;
-using AldaVio.LogfileManagement;
 using AldaVio.ProjectFile.DAL;
-using AldaVio.Utils;
 
 #endregion
 

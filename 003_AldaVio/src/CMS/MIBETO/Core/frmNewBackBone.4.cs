@@ -186,7 +186,7 @@ namespace AldaVio.CMS.MIBETO.Core
                 nextNumber.SequenceKey = "BACKBONE";
                 nextNumber.NumberID = Guid.NewGuid();
                 //check the settings for starting number..
-                string startAt = SettingsUtilities.GetProjectSetting(AldaVio.Plugin.SettingsPaths.Database, "Starting Cable Number", "1001", workSpace);
+                string startAt = SettingsUtilities.GetProjectSetting(SettingsPaths.Project, "Starting Cable Number", "1001", workSpace);
                 int num = Convert.ToInt32(startAt);
                 nextNumber.NextNumber = num;
                 next.Save();
@@ -209,7 +209,7 @@ namespace AldaVio.CMS.MIBETO.Core
                 nextNumber.SequenceKey = "BACKBONE";
                 nextNumber.NumberID = Guid.NewGuid();
                 //check the settings for starting number..
-                string startAt = SettingsUtilities.GetProjectSetting(AldaVio.Plugin.SettingsPaths.Database, "Starting Cable Number", "1001", workSpace);
+                string startAt = SettingsUtilities.GetProjectSetting(SettingsPaths.Project, "Starting Cable Number", "1001", workSpace);
                 int num = Convert.ToInt32(startAt);
                 nextNumber.NextNumber = num;
                 nextNumbers.Save();

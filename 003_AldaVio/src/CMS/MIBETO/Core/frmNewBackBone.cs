@@ -6,17 +6,13 @@ using System.Linq;
 using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
-using AldaVio.MIBETO.CMS.Helpers;
 using AldaVio.GlobalDataAccess;
 using AldaVio.Interfaces;
 using AldaVio.MIBETO.CMS.GeometryHelpers;
 using DevExpress.XtraEditors.Repository;
-using AldaVio.LocalResources;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
-using wcEntity;
-using AldaVio.Core.Base;
 
 using DevExpress.XtraEditors.Controls;
 using VectorDraw.Geometry;

@@ -9,22 +9,15 @@ using System.Windows.Forms;
 
 using VectorDraw.Geometry;
 using VectorDraw.Actions;
-using VectorDraw.Professional.ActionCollection;
 
 using AldaVio.GlobalDataAccess;
 using AldaVio.Interfaces;
 using EntitySpaces.Core;
 using EntitySpaces.DynamicQuery;
-using GlobalDAL1;
-using Permissions7;
-using AldaVio.CMS.Counsil;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using vdBaseControl;
 using vdPropertyGrid;
 
 using AldaVio.ProjectFile.DAL;
-using vdFigures;
-using vdBaseFigures;
 using AldaVio.Plugin;
 using AldaVio.BaseForms;
 using AldaVio.Core;
@@ -36,10 +29,8 @@ using CSScriptLibrary;
 using AldaVio.Translation;
 
 using DevExpress.XtraEditors.Controls;
-using ProjectDAL7;
 using DevExpress.Utils.Drawing;
 using System.Runtime.InteropServices;
-using vdAction;
 
 namespace AldaVio.CMS.MIBETO.Core
 {

@@ -7,7 +7,6 @@ using EntitySpaces.Interfaces;
 using AldaVio.GlobalDataAccess;
 using AldaVio.Interfaces;
 using AldaVio.ProjectFile.DAL;
-using AldaVio.Translation.Forms;
 
 namespace AldaVio.CMS.MIBETO.Core
 {

@@ -11,22 +11,17 @@ using EntitySpaces.DynamicQuery;
 
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdObjects;
-using vdPropertyGridDevEx;
 
 using AldaVio.BaseForms;
 using AldaVio.GlobalDataAccess;
 using AldaVio.Interfaces;
 using AldaVio.MIBETO.CMS;
 using AldaVio.ProjectFile.DAL;
-using AldaVio.ProjectLoading;
 
 using DevExpress.XtraGrid.Views.Base;
 using CSScriptLibrary;
 using AldaVio.Plugin;
 using InputBoxes;
-using AldaVio.UserInterface;
-using AldaVio.V7Toolset.DAL;
-using vdFramedControl;
 namespace AldaVio.CMS.MIBETO.Core
 {
     public partial class frmNewCircuit : XtraForm, IGlobalDrawingSettingsChanged

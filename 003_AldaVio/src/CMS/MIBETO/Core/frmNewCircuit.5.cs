@@ -12,7 +12,6 @@ using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.Utilities;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Geometry;
-using AldaVio.ProjectFile.PluginSupport;
 using AldaVio.HelperClasses;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;

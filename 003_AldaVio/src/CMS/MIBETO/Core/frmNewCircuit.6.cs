@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;
-using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraNavBar;
@@ -21,46 +20,18 @@ using DevExpress.XtraLayout;
 using VectorDraw.Actions;
 using VectorDraw.Geometry;
 using VectorDraw.Generics;
-using VectorDraw.Professional.PromptEngine;
-using VectorDraw.Errors;
 using VectorDraw.Serialize;
-using VectorDraw.Snap;
-using VectorDraw.PropertyGridTools;
 using VectorDraw.Professional.vdFigures;
-using VectorDraw.Professional.ActionObjects;
-using VectorDraw.Professional.ActionsCollection;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.Constants;
 using VectorDraw.Professional.vdPrimaries;
-using VectorDraw.Professional.Win;
 using VectorDraw.Professional.vdObjects;
 
 using DevExpress.XtraEditors.Controls; 
 
-using AldaVio.Controller;
-using AldaVio.Licensing;
-using AldaVio.CablesCore.DAL;
 using AldaVio.ProjectFile.DAL;
-using AldaVio.ProjectFile.HL;
-using AldaVio.ReportsWriter.DAL;
-using AldaVio.ReportsWriter.HL;
-using AldaVio.ReportsWriter.GL;
-using AldaVio.ReportsWriter.Core;
 using AldaVio.BaseForms;
-using AldaVio.Utils;
-using AldaVio.Configuration.DAL;
-using AldaVio.Configuration.HL;
-using AldaVio.DificcTransaction.HL;
-using AldaVio.DificcTransaction.DAL;
-using AldaVio.DesignPoints.DAL;
-using AldaVio.WiringSystems.DAL;
-using VADability.Editor;
 using AldaVio.Interfaces;
-using AldaVio.MIBETO.CMS.CPJO.Core;
-using AldaVio.MIBETO.CMS.Core;
-using AldaVio.Logging;
-using AldaVio.DificcCommonFramework.BL;
-using FenbeTix.CommonUtilitiesNS;
 
 using DevExpress.XtraGrid.Views.Layout;
 

@@ -14,20 +14,15 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Layout;
 using EntitySpaces.DynamicQuery;
 using VDraw = VectorDraw.Geometry;
-using VectorDraw.Professional.Actions;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Render;
 using AldaVio.BaseForms;
 using AldaVio.Core;
 using AldaVio.GlobalDataAccess;
-using AldaVio.GlobalGUIControls;
 using AldaVio.Interfaces;
-using AldaVio.Plugin.Base;
 using AldaVio.ProjectFile.DAL;
 using AldaVio.Translation;
-using AldaVio.UtilityDatabaseDefinition;
-using AldaVio.Utilities;
 using GALVAVIK.Utils;
 
 namespace AldaVio.CMS.MIBETO.Core

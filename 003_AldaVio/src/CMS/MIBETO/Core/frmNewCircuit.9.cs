@@ -5,13 +5,10 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using AldaVio.Generic.WinUtils;
 using AldaVio.GlobalDataAccess;
-using AldaVio.MIBETO.CMS.Core;
 using AldaVio.ProjectFile.DAL;
 using AldaVio.Interfaces;
 using System.ComponentModel;
-using AldaVio.Generic;
 using AldaVio.MIBETO.CMS;
 
 namespace AldaVio.CMS.MIBETO.Core

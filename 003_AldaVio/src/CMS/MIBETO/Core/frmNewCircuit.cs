@@ -23,12 +23,8 @@ using AldaVio;
 using AldaVio.Core;
 using AldaVio.BaseForms;
 using AldaVio.Interfaces;
-using AldaVio.Drawing.Interfaces;
 using AldaVio.ProjectFile.DAL;
-using AldaVio.ProjectFile.BLL;
 using AldaVio.MIBETO.CMS;
-using CastleTCommon = AldaVio.Common.General.Translation;
-using AldaVio.Common;
 namespace AldaVio.CMS.MIBETO.Core {
     public partial class frmNewCircuit : DevExpress.XtraEditors.XtraForm, IGlobalDrawingSettingsChanged {
         /// <summary>
