@@ -2,6 +2,8 @@ using System;
 using System.Windows.Forms;
 using AldaVio.Delegates;
 using AldaVio.HelperClasses;
+using Documents = AldaVio.ProjectFile.DAL.Documents;
+using DocumentsCollection = AldaVio.ProjectFile.DAL.DocumentsCollection;
 using AldaVio.ProjectFile.DAL;	using System.Collections;	using System.ComponentModel;	using System.Data;	using AldaVio.Forms;	using AldaVio.Translation;	using DevExpress.XtraGrid.Views.Grid;	using DevExpress.XtraGrid.Views.Base;	using System.Reflection;	using EntitySpaces.Interfaces;	using System.Collections.Generic;	using VectorDraw.Professional.vdObjects;	using VectorDraw.Actions;	using AldaVio.GlobalDataAccess;	using DevExpress.XtraEditors.Repository;	using DevExpress.XtraLayout;	using System.Linq;	using System.Drawing;	using System.Text;	using DevExpress.XtraBars;	using DevExpress.XtraGrid.Columns;
 namespace AldaVio
 {

@@ -34,6 +34,8 @@ namespace AldaVio
     using AldaVio.GlobalDataAccess;
     using AldaVio.HelperClasses;
     using AldaVio.ProjectFile.DAL;
+    using Documents = AldaVio.ProjectFile.DAL.Documents;
+    using DocumentsCollection = AldaVio.ProjectFile.DAL.DocumentsCollection;
     using AldaVio.Properties;
     using AldaVio.Translation;
 

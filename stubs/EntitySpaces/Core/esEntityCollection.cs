@@ -537,7 +537,7 @@ namespace EntitySpaces.Core
     public abstract class esEntityCollection<T> : esEntityCollectionBase, IEnumerable<T>
         where T : esEntity, new()
     {
-        private IQueryable<T> filter;
+        private IEnumerable<T> filter;
 
         protected esEntityCollection()
         {
@@ -592,7 +592,7 @@ namespace EntitySpaces.Core
         }
 
         /// <summary>A LINQ query over the collection whose result is shown; null shows all rows again.</summary>
-        public IQueryable<T> Filter
+        public IEnumerable<T> Filter
         {
             get { return filter; }
             set

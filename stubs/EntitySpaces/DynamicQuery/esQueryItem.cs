@@ -360,6 +360,12 @@ namespace EntitySpaces.DynamicQuery
         {
             return columnName;
         }
+
+        /// <summary>The column's name, as grids index their columns by it.</summary>
+        public static implicit operator string(esQueryItem item)
+        {
+            return item.columnName;
+        }
     }
 
     /// <summary>A condition, or an and/or group of conditions, of a Where or a join's On.</summary>

@@ -1,0 +1,57 @@
+// The program's own additions to the generated Locations classes: the qualified location, the
+// non-empty parts from campus to rack joined by the project's location delimiter, and the value
+// a grid edit started from (SetOlds).
+using System;
+using System.Collections.Generic;
+using EntitySpaces.Core;
+
+namespace AldaVio.ProjectFile.DAL
+{
+    public partial class Locations
+    {
+        internal string LocationDelimeter = "-";
+
+        public string OldQualifiedLocation { get; set; }
+
+        public string QualifiedLocation
+        {
+            get
+            {
+                List<string> parts = new List<string>();
+                foreach (string part in new string[] { Campus, Building, Floor, Room, Rack })
+                    if (!string.IsNullOrEmpty(part))
+                        parts.Add(part);
+                return string.Join(LocationDelimeter, parts.ToArray());
+            }
+        }
+    }
+
+    public partial class LocationsCollection
+    {
+        private string locationDelimeter = "-";
+
+        public string LocationDelimeter
+        {
+            get { return locationDelimeter; }
+            set
+            {
+                locationDelimeter = value;
+                foreach (Locations location in this)
+                    location.LocationDelimeter = value;
+            }
+        }
+
+        public void SetOlds()
+        {
+            foreach (Locations location in this)
+                location.OldQualifiedLocation = location.QualifiedLocation;
+        }
+
+        protected override esEntity CreateEntityInstance()
+        {
+            Locations location = (Locations)base.CreateEntityInstance();
+            location.LocationDelimeter = locationDelimeter;
+            return location;
+        }
+    }
+}
