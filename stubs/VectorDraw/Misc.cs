@@ -1,0 +1,295 @@
+// Stand-in for VectorDraw (VectorDraw.Professional.Utilities, Dialogs, UndoRedo, the printer object,
+// VectorDraw.ExDialogs, VectorDraw.WinMessages) and for its property grid (vdPropertyGrid): the
+// members the program calls, on plain Windows Forms.
+using System;
+using System.Drawing;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using VectorDraw.Professional.vdObjects;
+
+namespace VectorDraw.Professional.Utilities
+{
+    public delegate void ProgressEventHandler(object sender, long percent, string jobDescription);
+
+    public static class vdGlobals
+    {
+        public static string GetFileNameWithoutExtension(string fileName)
+        {
+            return string.IsNullOrEmpty(fileName) ? "" : Path.GetFileNameWithoutExtension(fileName);
+        }
+    }
+}
+
+namespace VectorDraw.Professional.UndoRedo
+{
+    /// <summary>A named undo group as the undo history lists it.</summary>
+    public class UndoGroup
+    {
+        public UndoGroup(string description) { Description = description; }
+        public string Description { get; private set; }
+        public override string ToString() { return Description; }
+    }
+
+    public interface ISupportUndoStream
+    {
+        vdUndoHistory UndoHistory { get; }
+    }
+}
+
+namespace VectorDraw.Professional.vdObjects
+{
+    /// <summary>A layout's printer settings. Printing itself is not done by the stand-in: print and
+    /// preview only draw the layout into a bitmap.</summary>
+    public class vdPrint
+    {
+        public class Scale
+        {
+            public double Numerator = 1.0;
+            public double Denumerator = 1.0;
+        }
+
+        private static readonly string[] papers = { "A4", "A3", "A2", "A1", "A0", "Letter", "Legal", "Tabloid" };
+        private static readonly Size[] paperSizes = { new Size(827, 1169), new Size(1169, 1654), new Size(1654, 2339), new Size(2339, 3311), new Size(3311, 4681), new Size(850, 1100), new Size(850, 1400), new Size(1100, 1700) };
+        private string paper = "A4";
+
+        public vdPrint() { }
+        public vdPrint(vdPrint other)
+        {
+            if (other == null) return;
+            paperSize = other.paperSize; LandScape = other.LandScape; margins = other.margins; Hardmargins = other.Hardmargins;
+            PrintWindow = other.PrintWindow; PrinterName = other.PrinterName; Copies = other.Copies; Document = other.Document; Layout = other.Layout; paper = other.paper;
+            PrintScale.Numerator = other.PrintScale.Numerator; PrintScale.Denumerator = other.PrintScale.Denumerator;
+        }
+
+        public vdDocument Document { get; set; }
+        public VectorDraw.Professional.vdPrimaries.vdLayout Layout { get; private set; }
+        public Scale PrintScale { get; } = new Scale();
+        public System.Drawing.Printing.Margins margins { get; set; } = new System.Drawing.Printing.Margins(25, 25, 25, 25);
+        /// <summary>The printable area in hundredths of a millimetre.</summary>
+        public Rectangle PrintableAreaMM
+        {
+            get
+            {
+                Size s = LandScape ? new Size(paperSize.Height, paperSize.Width) : paperSize.Size;
+                return new Rectangle(0, 0, (int)((s.Width - margins.Left - margins.Right) * 25.4), (int)((s.Height - margins.Top - margins.Bottom) * 25.4));
+            }
+        }
+        public bool OutInBlackWhite { get; set; }
+        public int Copies { get; set; } = 1;
+        public bool PrintAsAPIWhenPossible { get; set; }
+        public VectorDraw.Geometry.DoubleArray Penwidth { get; } = new VectorDraw.Geometry.DoubleArray();
+
+        public void SetLayout(VectorDraw.Professional.vdPrimaries.vdLayout layout) { Layout = layout; if (layout != null) Document = layout.Document; }
+        public VectorDraw.Geometry.StringArray GetPapers() { VectorDraw.Geometry.StringArray r = new VectorDraw.Geometry.StringArray(); r.AddRange(papers); return r; }
+        public string GetPaper() { return paper; }
+        public bool SelectPaper(string name)
+        {
+            int i = Array.FindIndex(papers, p => string.Equals(p, name, StringComparison.OrdinalIgnoreCase));
+            if (i < 0) return false;
+            paper = papers[i]; paperSize = new Rectangle(Point.Empty, paperSizes[i]);
+            return true;
+        }
+        public void UpsideDown() { }
+        public void CenterDrawingToPaper() { }
+        public void PrintExtents()
+        {
+            VectorDraw.Professional.vdPrimaries.vdLayout l = Layout ?? (Document != null ? Document.ActiveLayOut : null);
+            if (l != null) PrintWindow = l.Entities.GetBoundingBox(true, false);
+        }
+        /// <summary>Scale that fits the print window on the printable area.</summary>
+        public void PrintScaleToFit()
+        {
+            if (PrintWindow == null || PrintWindow.IsEmpty) PrintExtents();
+            if (PrintWindow == null || PrintWindow.IsEmpty) return;
+            Rectangle a = PrintableAreaMM;
+            double f = Math.Min(a.Width / 100.0 / Math.Max(PrintWindow.Width, 1e-9), a.Height / 100.0 / Math.Max(PrintWindow.Height, 1e-9));
+            PrintScale.Numerator = f; PrintScale.Denumerator = 1.0;
+        }
+        public void UpdatePrinterFromProperties() { }
+        public bool PrinterSetup() { return false; }
+        public void InitializePreviewFormProperties(bool a, bool b, bool c, bool d) { }
+        public void DialogPreview() { }
+        public bool PrintOut() { return false; }
+        /// <summary>The print window drawn into a bitmap of the rectangle's size.</summary>
+        public Image DrawToBitmap(float dpi, Rectangle rect, bool partial)
+        {
+            Bitmap bmp = new Bitmap(Math.Max(1, rect.Width), Math.Max(1, rect.Height));
+            VectorDraw.Professional.vdPrimaries.vdLayout l = Layout ?? (Document != null ? Document.ActiveLayOut : null);
+            using (Graphics g = Graphics.FromImage(bmp))
+            {
+                g.Clear(Color.White);
+                if (l != null) l.RenderToGraphics(g, partial ? PrintWindow : null, bmp.Width, bmp.Height);
+            }
+            return bmp;
+        }
+
+        public Rectangle paperSize { get; set; } = new Rectangle(0, 0, 827, 1169);
+        public bool LandScape { get; set; }
+        public System.Drawing.Printing.Margins Hardmargins { get; set; } = new System.Drawing.Printing.Margins(0, 0, 0, 0);
+        public VectorDraw.Geometry.Box PrintWindow { get; set; }
+        public bool DisplayStatusDialog { get; set; }
+        public string PrinterName { get; set; } = "";
+    }
+}
+
+namespace VectorDraw.Professional.Dialogs
+{
+    /// <summary>The colour dialog: sets the vdColor it is given from a system colour dialog.</summary>
+    public class frmColor : Form
+    {
+        private readonly vdColor color;
+        private readonly bool allowByBlock;
+        private readonly bool allowByLayer;
+
+        public frmColor(vdColor color, bool allowByBlock, bool allowByLayer)
+        {
+            this.color = color ?? new vdColor();
+            this.allowByBlock = allowByBlock;
+            this.allowByLayer = allowByLayer;
+        }
+
+        public vdColor Color { get { return color; } }
+
+        public new DialogResult ShowDialog() { return ShowDialog(null); }
+        public new DialogResult ShowDialog(IWin32Window owner)
+        {
+            using (ColorDialog dlg = new ColorDialog())
+            {
+                dlg.FullOpen = true;
+                dlg.Color = color.SystemColor;
+                DialogResult r = owner == null ? dlg.ShowDialog() : dlg.ShowDialog(owner);
+                if (r == DialogResult.OK) color.SystemColor = dlg.Color;
+                DialogResult = r;
+                return r;
+            }
+        }
+    }
+
+    /// <summary>Shows the engine's dialogs over the drawing's control.</summary>
+    public static class VdrawDialogs
+    {
+        public static DialogResult ShowDialog(Form dialog, vdDocument doc, System.Windows.Forms.Control owner)
+        {
+            Form parent = owner != null ? owner.FindForm() : null;
+            return parent != null ? dialog.ShowDialog(parent) : dialog.ShowDialog();
+        }
+    }
+
+    /// <summary>Line weight picker: the stand-in keeps the current value.</summary>
+    public class GetLineWeightDialog
+    {
+        public VectorDraw.Professional.Constants.VdConstLineWeight finalSelected;
+        public static GetLineWeightDialog Show(vdDocument doc, IWin32Window owner, VectorDraw.Professional.Constants.VdConstLineWeight current, bool allowByLayer)
+        {
+            return new GetLineWeightDialog { finalSelected = current };
+        }
+    }
+
+    /// <summary>Line type picker: the stand-in keeps the named line type.</summary>
+    public class GetLineTypeDialog
+    {
+        public VectorDraw.Professional.vdPrimaries.vdLineType finalSelected;
+        public static GetLineTypeDialog Show(vdDocument doc, IWin32Window owner, string current, bool allowByLayer)
+        {
+            return new GetLineTypeDialog { finalSelected = doc.LineTypes.FindName(current) ?? doc.LineTypes.Solid };
+        }
+    }
+}
+
+namespace VectorDraw.ExDialogs
+{
+    /// <summary>The open dialog with a drawing preview: a plain open file dialog.</summary>
+    public class OpenPreviewDialog : IDisposable
+    {
+        private readonly OpenFileDialog dialog = new OpenFileDialog();
+
+        public OpenPreviewDialog(int flags, string fileName, string filter, bool showPreview)
+        {
+            dialog.FileName = fileName ?? "";
+            dialog.Filter = filter ?? "Drawings (*.vdml;*.vdcl;*.dwg;*.dxf)|*.vdml;*.vdcl;*.dwg;*.dxf|All files (*.*)|*.*";
+        }
+        public string FileName { get { return dialog.FileName; } set { dialog.FileName = value; } }
+        public string Filter { get { return dialog.Filter; } set { dialog.Filter = value; } }
+        public string InitialDirectory { get { return dialog.InitialDirectory; } set { dialog.InitialDirectory = value; } }
+        public DialogResult ShowDialog() { return dialog.ShowDialog(); }
+        /// <summary>Shows the dialog; SelectedPath then holds the chosen file (none when cancelled).</summary>
+        public DialogResult Show(IntPtr owner)
+        {
+            DialogResult r = dialog.ShowDialog();
+            SelectedPath = r == DialogResult.OK ? dialog.FileNames : new string[0];
+            return r;
+        }
+        public string[] SelectedPath { get; private set; } = new string[0];
+        public DialogResult ShowDialog(IWin32Window owner) { return dialog.ShowDialog(owner); }
+        public void Dispose() { dialog.Dispose(); }
+    }
+}
+
+namespace VectorDraw.WinMessages
+{
+    /// <summary>Window messages: a key message is handed to the control it targets, as the system
+    /// would deliver it (a key-down raises the control's KeyDown, a printable key types its text).</summary>
+    public static class MessageManager
+    {
+        private const int WM_KEYDOWN = 0x100;
+
+        [StructLayout(LayoutKind.Sequential)]
+        public struct MSG
+        {
+            public IntPtr hwnd;
+            public int message;
+            public IntPtr wParam;
+            public IntPtr lParam;
+        }
+
+        public static bool TranslateMessage(ref MSG msg) { return msg.message == WM_KEYDOWN; }
+
+        public static IntPtr DispatchMessage(ref MSG msg)
+        {
+            Control target = Control.FromHandle(msg.hwnd);
+            if (target == null || msg.message != WM_KEYDOWN) return IntPtr.Zero;
+            Keys key = (Keys)(int)msg.wParam.ToInt64();
+            KeyEventArgs e = new KeyEventArgs(key | Control.ModifierKeys);
+            System.Reflection.MethodInfo onKeyDown = typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            onKeyDown.Invoke(target, new object[] { e });
+            TextBoxBase box = target as TextBoxBase;
+            if (!e.Handled && box != null)
+            {
+                char c = KeyChar(key, (Control.ModifierKeys & Keys.Shift) != 0);
+                if (c != '\0') { box.Focus(); box.SelectedText = c.ToString(); }
+                else if (key == Keys.Back && box.TextLength > 0) { box.Text = box.Text.Substring(0, box.TextLength - 1); box.SelectionStart = box.TextLength; }
+            }
+            return IntPtr.Zero;
+        }
+
+        private static char KeyChar(Keys key, bool shift)
+        {
+            if (key >= Keys.A && key <= Keys.Z) return (char)((shift ? 'A' : 'a') + (key - Keys.A));
+            if (key >= Keys.D0 && key <= Keys.D9 && !shift) return (char)('0' + (key - Keys.D0));
+            if (key >= Keys.NumPad0 && key <= Keys.NumPad9) return (char)('0' + (key - Keys.NumPad0));
+            switch (key)
+            {
+                case Keys.Space: return ' ';
+                case Keys.Oemcomma: return ',';
+                case Keys.OemPeriod: case Keys.Decimal: return '.';
+                case Keys.OemMinus: case Keys.Subtract: return '-';
+                case Keys.D2: return '@';
+                default: return '\0';
+            }
+        }
+    }
+}
+
+namespace vdPropertyGrid
+{
+    public delegate void PropertyValueChangedDelegate(string propertyName, ref object value);
+
+    /// <summary>The engine's property grid, on the framework's PropertyGrid.</summary>
+    public class vdPropertyGrid : PropertyGrid
+    {
+        public bool ReadOnly { get; set; }
+        public bool ShowSelectedItemComboBox { get; set; }
+        public bool UseGroupItems { get; set; }
+    }
+}
