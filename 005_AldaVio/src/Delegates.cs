@@ -293,6 +293,7 @@ namespace AldaVio
                 Default = 0,
                 UserPressed = 1,
                 Validating = 2,
+                Save = 3,
             }
 
         }

@@ -265,7 +265,14 @@ namespace DevExpress.XtraReports.UI
     }
 
     /// <summary>A report: its bands, data and the printing settings of its document.</summary>
-    public class XtraReport : Component, ISupportInitialize
+    /// <summary>The base of a report and its detail reports: the data it is bound to.</summary>
+    public class XtraReportBase : Component
+    {
+        public object DataSource { get; set; }
+        public string DataMember { get; set; }
+    }
+
+    public class XtraReport : XtraReportBase, ISupportInitialize
     {
         public static event UserDesigner.FilterControlPropertiesEventHandler FilterControlProperties;
 
@@ -277,8 +284,6 @@ namespace DevExpress.XtraReports.UI
         public event EventHandler PrintingSystemClearFields;
 
         public BandCollection Bands { get; } = new BandCollection();
-        public object DataSource { get; set; }
-        public string DataMember { get; set; }
         public string Name { get; set; }
         public string DisplayName { get; set; }
         public bool ShowDesignerHints { get; set; } = true;
@@ -482,11 +487,33 @@ namespace DevExpress.XtraReports.UserDesigner
         public FilterControlPropertiesEventArgs(Component component, PropertyDescriptorCollection properties)
         {
             Component = component;
-            Properties = properties;
+            Properties = new FilterPropertyCollection(properties);
         }
 
         public Component Component { get; private set; }
-        public PropertyDescriptorCollection Properties { get; private set; }
+        public FilterPropertyCollection Properties { get; private set; }
+    }
+
+    /// <summary>The properties a filter editor offers; the code takes some out by name.</summary>
+    public class FilterPropertyCollection : PropertyDescriptorCollection
+    {
+        public FilterPropertyCollection(PropertyDescriptorCollection properties)
+            : base(new PropertyDescriptor[0])
+        {
+            foreach (PropertyDescriptor property in properties)
+            {
+                Add(property);
+            }
+        }
+
+        public void Remove(string name)
+        {
+            PropertyDescriptor property = Find(name, false);
+            if (property != null)
+            {
+                Remove(property);
+            }
+        }
     }
 
     public class DesignerLoadedEventArgs : EventArgs
@@ -850,10 +877,15 @@ namespace DevExpress.XtraRichEdit
 
         public void SaveDocumentAs()
         {
+            SaveDocumentAs(FindForm());
+        }
+
+        public void SaveDocumentAs(IWin32Window owner)
+        {
             using (SaveFileDialog dialog = new SaveFileDialog())
             {
                 dialog.Filter = "Rich text (*.rtf)|*.rtf|Text (*.txt)|*.txt";
-                if (dialog.ShowDialog(FindForm()) == DialogResult.OK)
+                if (dialog.ShowDialog(owner) == DialogResult.OK)
                 {
                     SaveDocument(dialog.FileName, dialog.FilterIndex == 1 ? DocumentFormat.Rtf : DocumentFormat.PlainText);
                 }

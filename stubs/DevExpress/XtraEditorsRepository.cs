@@ -1435,7 +1435,13 @@ namespace DevExpress.XtraEditors.Controls
         }
     }
 
-    public class CheckedListBoxItem
+    /// <summary>An item of a list box: the value the code gives it.</summary>
+    public class ListBoxItem
+    {
+        public object Value { get; set; }
+    }
+
+    public class CheckedListBoxItem : ListBoxItem
     {
         public CheckedListBoxItem()
         {
@@ -1460,7 +1466,6 @@ namespace DevExpress.XtraEditors.Controls
             CheckState = checkState;
         }
 
-        public object Value { get; set; }
         public string Description { get; set; }
         public CheckState CheckState { get; set; }
         public bool Enabled { get; set; } = true;

@@ -139,6 +139,15 @@ namespace DevExpress.XtraGrid
 
     public class GridLevelNodeCollection : List<GridLevelNode>
     {
+        public GridLevelNode Add(string relationName, BaseView template)
+        {
+            GridLevelNode node = new GridLevelNode();
+            node.RelationName = relationName;
+            node.LevelTemplate = template;
+            Add(node);
+            return node;
+        }
+
         public void AddRange(GridLevelNode[] nodes)
         {
             base.AddRange(nodes);

@@ -595,7 +595,16 @@ namespace DevExpress.XtraNavBar
         public NavBarGroup Group { get; private set; }
     }
 
-    public class NavBarItem : Component
+    /// <summary>The base of a bar item: its caption, hint and the code's tag.</summary>
+    public class NavElement : Component
+    {
+        public string Name { get; set; }
+        public string Caption { get; set; }
+        public string Hint { get; set; }
+        public object Tag { get; set; }
+    }
+
+    public class NavBarItem : NavElement
     {
         public event NavBarLinkEventHandler LinkClicked;
         public event NavBarLinkEventHandler LinkPressed;
@@ -609,16 +618,12 @@ namespace DevExpress.XtraNavBar
             Caption = caption;
         }
 
-        public string Name { get; set; }
-        public string Caption { get; set; }
-        public string Hint { get; set; }
         public Image SmallImage { get; set; }
         public Image LargeImage { get; set; }
         public int SmallImageIndex { get; set; } = -1;
         public int LargeImageIndex { get; set; } = -1;
         public bool Visible { get; set; } = true;
         public bool Enabled { get; set; } = true;
-        public object Tag { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public SuperToolTip SuperTip { get; set; }
         public NavBarControl NavBar { get; internal set; }
@@ -1048,7 +1053,7 @@ namespace DevExpress.XtraVerticalGrid.Rows
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public BaseRow ParentRow { get; internal set; }
         public bool HasChildren { get { return childRows.Count > 0; } }
-        public VGridControl Grid { get; internal set; }
+        public VGridControlBase Grid { get; internal set; }
         public int Index { get { return Grid == null ? -1 : Grid.Rows.IndexOf(this); } }
     }
 
@@ -1079,9 +1084,9 @@ namespace DevExpress.XtraVerticalGrid.Rows
 
     public class VGridRows : List<BaseRow>
     {
-        private readonly VGridControl grid;
+        private readonly VGridControlBase grid;
 
-        internal VGridRows(VGridControl grid)
+        internal VGridRows(VGridControlBase grid)
         {
             this.grid = grid;
         }
@@ -1265,7 +1270,7 @@ namespace DevExpress.XtraVerticalGrid
     }
 
     /// <summary>Rows of caption and value: the rows the code adds, each value edited in place.</summary>
-    public class VGridControl : UserControl, ISupportInitialize
+    public class VGridControlBase : UserControl, ISupportInitialize
     {
         protected override void OnHandleCreated(EventArgs e)
         {
@@ -1287,7 +1292,7 @@ namespace DevExpress.XtraVerticalGrid
         public event CustomDrawRowValueCellEventHandler CustomDrawRowValueCell;
         public event Events.FocusedRowChangedEventHandler FocusedRowChanged;
 
-        public VGridControl()
+        public VGridControlBase()
         {
             rows = new VGridRows(this);
             grid.Dock = DockStyle.Fill;
@@ -1545,6 +1550,10 @@ namespace DevExpress.XtraVerticalGrid
         {
             grid.EndEdit();
         }
+    }
+
+    public class VGridControl : VGridControlBase
+    {
     }
 
     /// <summary>The properties of an object (or objects), edited in a PropertyGrid.</summary>

@@ -46,6 +46,8 @@ namespace VectorDraw.Actions
         public vdRender Render { get { return Document.ActiveRender; } }
 
         public void FinishAction() { Finished = true; }
+        /// <summary>Ends the action with the value.</summary>
+        public void FinishAction(object value) { Value = value; Finished = true; }
         internal void Finish(object value) { Value = value; Finished = true; }
         internal void Cancel() { Cancelled = true; Value = null; Finished = true; }
         /// <summary>Waits (pumping the window messages) until the action has its value or is cancelled.</summary>
@@ -503,11 +505,8 @@ namespace VectorDraw.Professional.ActionCollectionObjects
         public bool CmdErase(object selection)
         {
             vdSelection sel = SelectionOf(selection); if (sel == null) return false;
-            foreach (vdFigure f in new List<vdFigure>(sel))
-            {
-                f.Deleted = true;
-                doc.ActiveLayOut.Entities.RemoveItem(f);
-            }
+            // Erased figures stay in their lists, marked deleted, until ClearEraseItems.
+            foreach (vdFigure f in sel) f.Deleted = true;
             sel.RemoveAll();
             doc.RaiseAfterModify(sel, "Erase");
             doc.Redraw(true);
@@ -569,42 +568,30 @@ namespace VectorDraw.Professional.ActionCollectionObjects
         public bool CmdOffset() { return CmdOffset(null, null, null); }
 
         /// <summary>Trim: cuts the picked end of a line back to its nearest crossing with the cutting edges.</summary>
-        public bool CmdTrim(object cuttingEdges)
-        {
-            vdSelection edges = SelectionOf(cuttingEdges); if (edges == null) return false;
-            vdFigure fig; gPoint pick;
-            while (doc.ActionUtility.getUserEntity(out fig, out pick) == StatusCode.Success)
-            {
-                vdLine line = fig as vdLine;
-                if (line == null) continue;
-                gPoint cut = NearestCrossing(line, edges, pick, false);
-                if (cut == null) continue;
-                if (pick.Distance2D(line.StartPoint) < pick.Distance2D(line.EndPoint)) line.StartPoint = cut; else line.EndPoint = cut;
-                doc.RaiseAfterModify(line, "Trim");
-                doc.Redraw(true);
-            }
-            return true;
-        }
+        public bool CmdTrim(object cuttingEdges) { return MoveLineEnds(cuttingEdges, false, "Trim"); }
         public bool CmdTrim() { return CmdTrim(null); }
 
         /// <summary>Extend: lengthens the picked end of a line to its nearest crossing with the boundary edges.</summary>
-        public bool CmdExtend(object boundaryEdges)
+        public bool CmdExtend(object boundaryEdges) { return MoveLineEnds(boundaryEdges, true, "Extend"); }
+        public bool CmdExtend() { return CmdExtend(null); }
+
+        /// <summary>For each picked line (until Esc), moves its picked end to the nearest crossing with the edges.</summary>
+        private bool MoveLineEnds(object edgesArg, bool extend, string name)
         {
-            vdSelection edges = SelectionOf(boundaryEdges); if (edges == null) return false;
+            vdSelection edges = SelectionOf(edgesArg); if (edges == null) return false;
             vdFigure fig; gPoint pick;
             while (doc.ActionUtility.getUserEntity(out fig, out pick) == StatusCode.Success)
             {
                 vdLine line = fig as vdLine;
                 if (line == null) continue;
-                gPoint to = NearestCrossing(line, edges, pick, true);
+                gPoint to = NearestCrossing(line, edges, pick, extend);
                 if (to == null) continue;
                 if (pick.Distance2D(line.StartPoint) < pick.Distance2D(line.EndPoint)) line.StartPoint = to; else line.EndPoint = to;
-                doc.RaiseAfterModify(line, "Extend");
+                doc.RaiseAfterModify(line, name);
                 doc.Redraw(true);
             }
             return true;
         }
-        public bool CmdExtend() { return CmdExtend(null); }
 
         private static gPoint NearestCrossing(vdLine line, vdSelection edges, gPoint pick, bool extend)
         {

@@ -132,7 +132,13 @@ namespace VectorDraw.Professional.Control
             r.graphics = null;
         }
 
-        protected override void OnResize(EventArgs e) { base.OnResize(e); Invalidate(); }
+        protected override void OnResize(EventArgs e)
+        {
+            base.OnResize(e);
+            vdRender r = ActiveDocument.ActiveRender;
+            r.Width = Math.Max(1, ClientSize.Width); r.Height = Math.Max(1, ClientSize.Height);
+            Invalidate();
+        }
 
         protected override void OnMouseMove(MouseEventArgs e)
         {

@@ -175,7 +175,7 @@ namespace VectorDraw.Professional.vdObjects
         /// <summary>The last cursor position over the control, in world coordinates.</summary>
         internal gPoint CursorWorld { get; set; } = new gPoint();
         public gPoint CCS_CursorPos() { return CursorWorld.Clone(); }
-        public gPoint CursorPosCCS() { return CursorWorld.Clone(); }
+        public gPoint CursorPosCCS(Point pixel) { return CursorPos(pixel); }
         /// <summary>The world point under a pixel of the view.</summary>
         public gPoint CursorPos(Point pixel) { return ActiveRender.PixelToWorld(pixel.X, pixel.Y); }
 
@@ -201,6 +201,7 @@ namespace VectorDraw.Professional.vdObjects
         {
             LayOuts.Clear(); Layers.Clear(); Blocks.Clear(); TextStyles.Clear(); DimStyles.Clear();
             LineTypes.Clear(); Images.Clear(); HatchPatterns.Clear(); Selections.Clear();
+            FileProperties.SetPreviewImage(null);
             lastHandle = 0;
             FileName = "";
             model = new vdLayout { Name = "Model" };
@@ -330,16 +331,28 @@ namespace VectorDraw.Professional.vdObjects
             foreach (vdFigure f in AllFigures()) if (f.Layer != null) r.Add(f.Layer);
             return r;
         }
-        /// <summary>Names of the table entries nothing uses, as purge would remove them.</summary>
-        public string[] GetUnUsedTables()
+        /// <summary>Fills the lists with the table entries nothing uses, as purge would remove them.</summary>
+        public void GetUnUsedTables(vdLayers layers, vdBlocks blocks, vdDimstyles dimstyles, vdLineTypes lineTypes, vdTextstyles textstyles, vdImages images, vdHatchPatterns hatchPatterns)
         {
-            List<string> r = new List<string>();
-            HashSet<vdLayer> used = UsedLayers();
-            foreach (vdLayer l in Layers) if (l.Name != "0" && !used.Contains(l)) r.Add(l.Name);
-            HashSet<vdBlock> usedBlocks = new HashSet<vdBlock>();
-            foreach (vdFigure f in AllFigures()) { vdInsert i = f as vdInsert; if (i != null && i.Block != null) usedBlocks.Add(i.Block); }
-            foreach (vdBlock b in Blocks) if (!usedBlocks.Contains(b)) r.Add(b.Name);
-            return r.ToArray();
+            HashSet<object> used = new HashSet<object>();
+            foreach (vdFigure f in AllFigures())
+            {
+                if (f.Layer != null) used.Add(f.Layer);
+                if (f.LineType != null) used.Add(f.LineType);
+                vdInsert i = f as vdInsert; if (i != null && i.Block != null) used.Add(i.Block);
+                vdText t = f as vdText; if (t != null && t.Style != null) used.Add(t.Style);
+                vdImage im = f as vdImage; if (im != null && im.ImageDefinition != null) used.Add(im.ImageDefinition);
+            }
+            string[] keep = { "0", "STANDARD", "BYLAYER", "BYBLOCK", "CONTINUOUS" };
+            Fill(layers, Layers, used, keep); Fill(blocks, Blocks, used, keep); Fill(dimstyles, DimStyles, used, keep);
+            Fill(lineTypes, LineTypes, used, keep); Fill(textstyles, TextStyles, used, keep); Fill(images, Images, used, keep);
+            Fill(hatchPatterns, HatchPatterns, used, keep);
+        }
+        private static void Fill<T>(List<T> target, List<T> table, HashSet<object> used, string[] keep) where T : vdNamedPrimary
+        {
+            if (target == null) return;
+            target.Clear();
+            foreach (T t in table) if (!used.Contains(t) && Array.IndexOf(keep, (t.Name ?? "").ToUpperInvariant()) < 0) target.Add(t);
         }
 
         /// <summary>Removes the figures marked deleted from every layout and block.</summary>
@@ -375,7 +388,7 @@ namespace VectorDraw.Professional.vdObjects
         /// <summary>Hands typed text to the running user request, as the command line does.</summary>
         /// <summary>Hands typed text to the waiting user request; false when none waits.</summary>
         public bool SendCommandActionString(string text) { return ActionUtility.Deliver(text); }
-        public bool PostCommandActionString(string text) { return SendCommandActionString(text); }
+        public bool PostCommandActionString(System.Windows.Forms.Control control, string text) { return SendCommandActionString(text); }
         public void ActionAdd(BaseAction action) { runningActions.Add(action); }
 
         internal void RaiseError(string member, string message) { if (GenericError != null) GenericError(this, member, message); }

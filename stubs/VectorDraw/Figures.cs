@@ -480,9 +480,13 @@ namespace VectorDraw.Professional.vdFigures
         {
             gPoint dir = mat.Transform(InsertionPoint.Polar(Rotation, 1.0));
             double s = mat.ScaleFactor;
+            bool mirrored = mat.A00 * mat.A11 - mat.A01 * mat.A10 < 0;
             InsertionPoint = mat.Transform(InsertionPoint);
-            Rotation = Globals.GetAngle(InsertionPoint, dir);
-            Xscale *= s; Yscale *= s; Zscale *= s;
+            // A mirror turns the block's X axis round: the X scale changes sign and the rotation
+            // follows the axis' new direction.
+            Rotation = Globals.GetAngle(InsertionPoint, dir) + (mirrored ? Math.PI : 0.0);
+            if (Rotation >= Globals.VD_TWOPI) Rotation -= Globals.VD_TWOPI;
+            Xscale *= mirrored ? -s : s; Yscale *= s; Zscale *= s;
             foreach (vdAttrib a in attributes) a.Transformby(mat);
         }
         public override void MoveGripPointsAt(Int32Array indexes, double dx, double dy, double dz)

@@ -175,21 +175,21 @@ namespace VectorDraw.Professional.vdObjects
     }
 
     /// <summary>The 256-colour index palette, with the background and foreground colours of the view.</summary>
-    public class vdPalette : List<Color>
+    public class vdPalette : List<vdColor>
     {
         public vdPalette()
         {
             Color[] std = { Color.Black, Color.Red, Color.Yellow, Color.Lime, Color.Cyan, Color.Blue, Color.Magenta, Color.White, Color.Gray, Color.Silver };
             for (int i = 0; i < 256; i++)
             {
-                if (i < std.Length) Add(std[i]);
-                else if (i >= 250) { int g = 51 + (i - 250) * 40; Add(Color.FromArgb(g, g, g)); }
+                if (i < std.Length) Add(new vdColor(std[i]));
+                else if (i >= 250) { int g = 51 + (i - 250) * 40; Add(new vdColor(Color.FromArgb(g, g, g))); }
                 else
                 {
                     // Hue steps of 15 degrees, five shades each, as the index palette runs.
                     double hue = ((i - 10) / 10) * 15.0;
                     double v = 1.0 - ((i % 10) / 2) * 0.15;
-                    Add(FromHsv(hue, (i % 2 == 0) ? 1.0 : 0.5, v));
+                    Add(new vdColor(FromHsv(hue, (i % 2 == 0) ? 1.0 : 0.5, v)));
                 }
             }
             Background = Color.Black;
@@ -250,7 +250,7 @@ namespace VectorDraw.Professional.vdObjects
             {
                 index = value; type = ColorType.ctBYCOLOR;
                 vdPalette p = Palette ?? DefaultPalette;
-                if (value >= 0 && value < p.Count) color = p[value];
+                if (value >= 0 && value < p.Count) color = p[value].SystemColor;
             }
         }
         public byte Red { get { return color.R; } set { color = Color.FromArgb(color.A, value, color.G, color.B); type = ColorType.ctBYCOLOR; index = -1; } }
@@ -452,7 +452,7 @@ namespace VectorDraw.Professional.vdPrimaries
     public class vdBlock : vdNamedPrimary
     {
         private vdEntities entities = new vdEntities();
-        public vdEntities Entities { get { return entities; } set { entities = value ?? new vdEntities(); } }
+        public vdEntities Entities { get { return entities; } set { entities = value ?? new vdEntities(); entities.Owner = Document; } }
         public gPoint Origin { get; set; } = new gPoint();
         public bool IsXref { get; set; }
         public bool VisibleOnForms { get; set; } = true;
@@ -462,11 +462,12 @@ namespace VectorDraw.Professional.vdPrimaries
         public override void SetUnRegisterDocument(vdDocument doc)
         {
             base.SetUnRegisterDocument(doc);
+            entities.Owner = doc;
             foreach (vdFigure f in entities) f.SetUnRegisterDocument(doc);
         }
         protected override void CopyDeep(vdBaseObject source)
         {
-            entities = new vdEntities();
+            entities = new vdEntities { Owner = ((vdBlock)source).entities.Owner };
             foreach (vdFigure f in ((vdBlock)source).entities) entities.AddItem((vdFigure)f.Clone(null));
             Origin = ((vdBlock)source).Origin.Clone();
         }
@@ -478,7 +479,7 @@ namespace VectorDraw.Professional.vdPrimaries
         private vdEntities entities = new vdEntities();
         private vdRender render;
 
-        public vdEntities Entities { get { return entities; } set { entities = value ?? new vdEntities(); } }
+        public vdEntities Entities { get { return entities; } set { entities = value ?? new vdEntities(); entities.Owner = Document; entities.ReportsAdditions = true; } }
         public bool IsModel { get { return Document != null && Document.Model == this; } }
         public gPoint ViewCenter { get; set; } = new gPoint();
         public double ViewSize { get; set; } = 100.0;
@@ -550,6 +551,8 @@ namespace VectorDraw.Professional.vdPrimaries
         public override void SetUnRegisterDocument(vdDocument doc)
         {
             base.SetUnRegisterDocument(doc);
+            entities.Owner = doc;
+            entities.ReportsAdditions = true;
             foreach (vdFigure f in entities) f.SetUnRegisterDocument(doc);
         }
     }
@@ -562,10 +565,17 @@ namespace VectorDraw.Professional.vdCollections
     /// <summary>An ordered list of figures (a layout's or a block's).</summary>
     public class vdEntities : List<vdFigure>
     {
+        /// <summary>The document of the layout or block holding the list (null for a loose list).</summary>
+        internal vdDocument Owner;
+        /// <summary>Set on a layout's list: additions are reported to the document.</summary>
+        internal bool ReportsAdditions;
+
         public bool AddItem(vdFigure fig)
         {
             if (fig == null) return false;
+            if (Owner != null && (fig.Document == null || fig.Handle.Value == 0)) fig.SetUnRegisterDocument(Owner);
             Add(fig);
+            if (ReportsAdditions && Owner != null) Owner.RaiseAfterAddItem(fig);
             return true;
         }
         public bool RemoveItem(vdFigure fig) { return Remove(fig); }
@@ -620,6 +630,7 @@ namespace VectorDraw.Professional.vdCollections
             Add(fig);
             return true;
         }
+        public bool AddItem(vdFigure fig, bool checkExisting, AddItemCheck check, bool raiseEvents) { return AddItem(fig, checkExisting, check); }
         public void SetUnRegisterDocument(vdDocument doc) { Document = doc; }
 
         /// <summary>Fills the set from the active layout by the selecting mode and points (world).</summary>

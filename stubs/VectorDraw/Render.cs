@@ -131,7 +131,6 @@ namespace VectorDraw.Render
         public double AspectRatio { get { return Height > 0 ? (double)Width / Height : 1.0; } }
         /// <summary>World units per pixel.</summary>
         public double PixelSize { get { return ViewSize / Math.Max(1, Height); } }
-        public double View { get { return ViewSize; } }
 
         public Matrix World2ViewMatrix { get { return new Matrix(); } }
         public Matrix View2PixelMatrix

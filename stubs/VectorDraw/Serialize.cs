@@ -45,6 +45,15 @@ namespace VectorDraw.Serialize
                 w.WriteAttributeString("version", "1");
                 if (doc.ActiveLayer != null) w.WriteAttributeString("activeLayer", doc.ActiveLayer.Name);
                 if (doc.ActiveTextStyle != null) w.WriteAttributeString("activeTextStyle", doc.ActiveTextStyle.Name);
+                if (doc.FileProperties.SaveImagePreview && doc.FileProperties.PreviewImage != null)
+                {
+                    // The preview image is kept with the drawing as a PNG.
+                    using (MemoryStream ms = new MemoryStream())
+                    {
+                        doc.FileProperties.PreviewImage.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+                        w.WriteElementString("Preview", Convert.ToBase64String(ms.ToArray()));
+                    }
+                }
                 w.WriteStartElement("LineTypes"); foreach (vdLineType t in doc.LineTypes) WriteObject(w, "LineType", t); w.WriteEndElement();
                 w.WriteStartElement("Layers"); foreach (vdLayer t in doc.Layers) WriteObject(w, "Layer", t); w.WriteEndElement();
                 w.WriteStartElement("TextStyles"); foreach (vdTextstyle t in doc.TextStyles) WriteObject(w, "TextStyle", t); w.WriteEndElement();
@@ -53,7 +62,7 @@ namespace VectorDraw.Serialize
                 foreach (vdBlock b in doc.Blocks)
                 {
                     WriteObjectStart(w, "Block", b);
-                    foreach (vdFigure f in b.Entities) WriteObject(w, "Figure", f);
+                    foreach (vdFigure f in b.Entities) if (!f.Deleted) WriteObject(w, "Figure", f);
                     w.WriteEndElement();
                 }
                 w.WriteEndElement();
@@ -61,7 +70,7 @@ namespace VectorDraw.Serialize
                 foreach (vdLayout l in doc.AllLayouts())
                 {
                     WriteObjectStart(w, "Layout", l, "model", l == doc.Model ? "1" : "0");
-                    foreach (vdFigure f in l.Entities) WriteObject(w, "Figure", f);
+                    foreach (vdFigure f in l.Entities) if (!f.Deleted) WriteObject(w, "Figure", f);
                     w.WriteEndElement();
                 }
                 w.WriteEndElement();
@@ -78,6 +87,9 @@ namespace VectorDraw.Serialize
             doc.New();
             doc.Layers.Clear(); doc.TextStyles.Clear(); doc.LineTypes.Clear(); doc.DimStyles.Clear();
             doc.ActiveLayer = null; doc.ActiveTextStyle = null; doc.ActiveLineType = null; doc.ActiveDimStyle = null;
+            XmlNode preview = root.SelectSingleNode("Preview");
+            if (preview != null)
+                doc.FileProperties.SetPreviewImage(System.Drawing.Image.FromStream(new MemoryStream(Convert.FromBase64String(preview.InnerText))));
             foreach (XmlElement e in Children(root, "LineTypes")) doc.LineTypes.AddItem((vdLineType)ReadObject(doc, e, typeof(vdLineType)));
             foreach (XmlElement e in Children(root, "Layers")) doc.Layers.AddItem((vdLayer)ReadObject(doc, e, typeof(vdLayer)));
             foreach (XmlElement e in Children(root, "TextStyles")) doc.TextStyles.AddItem((vdTextstyle)ReadObject(doc, e, typeof(vdTextstyle)));
@@ -86,13 +98,13 @@ namespace VectorDraw.Serialize
             {
                 vdBlock b = doc.Blocks.Add(e.GetAttribute("Name"));
                 ReadProperties(doc, e, b);
-                foreach (XmlElement fe in e.SelectNodes("Figure")) b.Entities.AddItem((vdFigure)ReadFigure(doc, fe));
+                foreach (XmlElement fe in e.SelectNodes("Figure")) b.Entities.Add(ReadFigure(doc, fe));
             }
             foreach (XmlElement e in Children(root, "Layouts"))
             {
                 vdLayout l = e.GetAttribute("model") == "1" ? doc.Model : doc.LayOuts.Add(e.GetAttribute("Name"));
                 ReadProperties(doc, e, l);
-                foreach (XmlElement fe in e.SelectNodes("Figure")) l.Entities.AddItem((vdFigure)ReadFigure(doc, fe));
+                foreach (XmlElement fe in e.SelectNodes("Figure")) l.Entities.Add(ReadFigure(doc, fe));
             }
             doc.ActiveLayer = doc.Layers.FindName(root.GetAttribute("activeLayer"));
             doc.ActiveTextStyle = doc.TextStyles.FindName(root.GetAttribute("activeTextStyle"));

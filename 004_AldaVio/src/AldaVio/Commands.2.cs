@@ -395,7 +395,7 @@ namespace AldaVio
             
             // Refresh runs in both branches, so the navigator shows the current owner either way.
             ws.DataAccess.EmitNeedsRefresh();
-            ws.MainForm.ProjectNavigator.RefreshNodes();
+            ws.MainForm.TheProjectExplorer.RefreshNodes();
         }
 
 
@@ -633,7 +633,7 @@ namespace AldaVio
                     wfrm.Close();
                 }
             }
-            ws.MainForm.ProjectNavigator.RefreshNodes();
+            ws.MainForm.TheProjectExplorer.RefreshNodes();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

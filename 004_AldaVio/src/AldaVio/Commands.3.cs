@@ -445,7 +445,7 @@ namespace AldaVio
         public static void DrawCable(Workspace ws)
         {
             // The left panel mode is applied before the cable toolbar is brought forward.
-            ws.MainForm.ApplyPanelMode(frmMain.PanelMode.Left);
+            ws.MainForm.ApplyPanelMode(PanelMode.RoutingCableTray);
             ws.MainForm.drawCablesControl.BringToFrontCableToolBar();
         }
 

@@ -548,7 +548,7 @@ namespace AldaVio
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ToggleCommandLine(Workspace ws)
         {
-            ws.MainForm.Psg4p0ExOSx.Checked = !ws.MainForm.Psg4p0ExOSx.Checked;
+            ws.MainForm.showCommandLineItem.Checked = !ws.MainForm.showCommandLineItem.Checked;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

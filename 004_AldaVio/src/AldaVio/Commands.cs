@@ -112,7 +112,7 @@ namespace AldaVio
                     workspace.Dispose();
                     return true;
                 case "CLOSEPROJECT":
-                    workspace.MainForm.wiX4pmx4mKx.CloseProject(true);
+                    workspace.MainForm.TheProjectExplorer.CloseProject(true);
                     return true;
                 case "ABOUT":
                     return true;
@@ -551,7 +551,7 @@ namespace AldaVio
         public static void ShowProjectFormatCablesDialog(Workspace workSpace)
         {
             if (!IsActiveProject(workSpace, true)) { return; }
-            frmFormatCableNumbers f = new frmFormatCableNumbers(workSpace, FormatModes.Project);
+            frmFormatCableNumbers f = new frmFormatCableNumbers(workSpace, FormatModes.Cables);
             f.ShowDialog();
         }
 
@@ -562,7 +562,7 @@ namespace AldaVio
         public static void ShowProjectFormatSysNamesDialog(Workspace workSpace)
         {
             if (!IsActiveProject(workSpace, true)) { return; }
-            frmFormatSysNames f = new frmFormatSysNames(workSpace);
+            frmFormatCableNumbers f = new frmFormatCableNumbers(workSpace, AldaVio.Enums.FormatModes.SysNames);
             f.ShowDialog();
         }
 

@@ -314,7 +314,7 @@ namespace AldaVio
    
             // The log file name goes through xlate.TR, so a translation changes the file name
             // looked for in the project folder.
-            ws.MainForm.wiX4pmx4mKx.OpenProject(Path.Combine(plf.ProjectPath, xlate.TR("vdlError.log")));
+            ws.MainForm.TheProjectExplorer.OpenProject(Path.Combine(plf.ProjectPath, xlate.TR("vdlError.log")));
 
             if (pic[0].CheckedOut.Value)
             {

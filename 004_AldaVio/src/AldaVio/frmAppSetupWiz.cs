@@ -73,7 +73,7 @@ namespace AldaVio
         private LayoutControlItem testButtonItem;
         private EmptySpaceItem spacerItem;
         private LayoutControlItem serverPathItem;
-        private SimpleLabelItem navigationHelpItem;
+        private SimpleLabelItem databaseIntroItem;
         private ButtonEdit SupportPathEdit;
         private PictureEdit welcomeImage;
         private LayoutControlItem welcomeImageItem;
@@ -85,7 +85,7 @@ namespace AldaVio
         private CheckEdit autoContributeNoCheck;
         private CheckEdit AutoContributeApprovedCheck;
         private LayoutControlItem autoContributeMyWorkItem;
-        private LayoutControlItem autoContributeApprovedItem;
+        private LayoutControlItem autoContributeNoItem;
         private PictureEdit contributionImage;
         private LayoutControlItem contributionImageItem;
         private SimpleLabelItem commonFolderItem;
@@ -93,10 +93,10 @@ namespace AldaVio
         private CheckEdit contributionRequiredCheck;
         private LayoutControlGroup contributionOptionsGroup;
         private LayoutControlItem contributionEnableItem;
-        private LayoutControlItem contributionRequiredItem;
+        private LayoutControlItem contributionChoiceItem;
         private SimpleLabelItem autoContributeLabelItem;
         private CheckEdit autoContributeCheck;
-        private CheckEdit autoContributeSkipCheck;
+        private CheckEdit autoContributeLegacyCheck;
         private LayoutControlItem autoContributeCheckItem;
         private LayoutControlItem autoContributeSkipItem;
         private SimpleLabelItem dataFolderItem;
@@ -120,7 +120,7 @@ namespace AldaVio
         private LayoutControlItem gridItem;
         private RepositoryItemComboBox ListEditorRepository;
         private RepositoryItemComboBox choiceComboBox;
-        private RepositoryItemButtonEdit buttonEditRepository;
+        private RepositoryItemButtonEdit colorButtonRepository;
         private LayoutControl drawingSettingsLayout;
         private LayoutControlGroup drawingSettingsGroup;
         private SimpleLabelItem folderBrowseLabelItem;
@@ -139,7 +139,7 @@ namespace AldaVio
         private LayoutControlItem aldaVioSecurityButtonItem;
         private EmptySpaceItem adminSpacerItem;
         public CheckEdit ceShowAgain;
-        private WizardPage finishPage;
+        private WizardPage errorLogsPage;
         private LayoutControl finishLayout;
         private CheckEdit SendErrorLogsCheck;
         private LayoutControlGroup finishLayoutGroup;
@@ -170,7 +170,7 @@ namespace AldaVio
             UpdateIntroText();
             welcomeTextItem.Text = Translation.xlate.TR("Please take the time to review the options below.");
             databaseHelpItem.Text = Translation.xlate.TR("Some Windows Volume Licensed installations require server role user access *in addition to* AldaVio database user access - you cannot connect!");
-            navigationHelpItem.Text = string.Format(Translation.xlate.TR("To navigate through the Wizard, please click the appropriate buttons on the menu below. If you cancel this Wizard, you may revisit it again at {0}."), ApplicationPaths.GetCommonAldaVioFolderPath(AldaVioVersionNumber.AldaVio7));
+            databaseIntroItem.Text = string.Format(Translation.xlate.TR("To navigate through the Wizard, please click the appropriate buttons on the menu below. If you cancel this Wizard, you may revisit it again at {0}."), ApplicationPaths.GetCommonAldaVioFolderPath(AldaVioVersionNumber.AldaVio7));
             autoContributeHelpItem.Text = Translation.xlate.TR("Checking this box will cause AldaVio Setup Wizard to be shown on each AldaVio Startup. Uncheck it when setup process is completed in your environment.");
             commonFolderItem.Text = Translation.xlate.TR("The 7.2 Install and Setup uses the 2008 R2 database format. If you upgrade your newly-added SQL Server 2012 or 2014 in the future, they will be installed through Windows with a different database format. Down the road, if you want to upgrade a AldaVio SQL Server 2008 R2 database to be compatible with a newly installed SQL 2012 or 2014 installation, simply back up your SQL 2008 R2 AldaVio database on SQL 2008 R2, then restore it on a newly installed SQL 2012 or 2014 database and manually map the database in AldaVio Manager.");
             autoContributeLabelItem.Text = Translation.xlate.TR("vLicense can be used if you are a AldaVio Tools customer or have a AldaVio Pro CD for installation.");
@@ -322,7 +322,7 @@ namespace AldaVio
                 return;
             }
 
-            if ((e.Direction == Direction.Forward) && (e.PrevPage == autoContributePage) && !autoContributeSkipCheck.Checked)
+            if ((e.Direction == Direction.Forward) && (e.PrevPage == autoContributePage) && !autoContributeLegacyCheck.Checked)
             {
                 e.Page = completionPage;
                 return;
@@ -336,7 +336,7 @@ namespace AldaVio
                 return;
             }
 
-            if ((e.Direction == Direction.Backward) && (e.PrevPage == completionPage) && !autoContributeSkipCheck.Checked)
+            if ((e.Direction == Direction.Backward) && (e.PrevPage == completionPage) && !autoContributeLegacyCheck.Checked)
                 e.Page = autoContributePage;
         }
 

@@ -81,7 +81,7 @@ namespace AldaVio
             }
 
             string Like = helper.GetLikeString(cable, cableNoFormatMasters[0]);
-            AvailableShowModes mode = overrideCheck.Checked ? AvailableShowModes.OnlyCableNumbers : AvailableShowModes.Table;
+            AvailableShowModes mode = overrideCheck.Checked ? AvailableShowModes.ShowAll : AvailableShowModes.ExistingAvailAble;
 
 
             CablesCollection availNos = new CablesCollection();
@@ -89,7 +89,7 @@ namespace AldaVio
             // In override mode only cable numbers are selected, sorted ascending, with no mask or
             // Like filter. Otherwise the rows must match the simple mask, and also the Like
             // pattern when one was built.
-            if (mode == AvailableShowModes.OnlyCableNumbers)
+            if (mode == AvailableShowModes.ShowAll)
                 availNos.Query.Select(availNos.Query.CableNo).OrderBy(availNos.Query.CableNo, EntitySpaces.DynamicQuery.esOrderByDirection.Ascending);
             else if (!string.IsNullOrEmpty(Like))
                 availNos.Query.Where(availNos.Query.CableMask == cableNoFormatMasters[0].FormatMaskSimple && availNos.Query.CableNo.Like(Like));
@@ -103,7 +103,7 @@ namespace AldaVio
 
             // The new-number entry is always appended after the loaded numbers, and any error
             // cables follow it, so the list order is available numbers, new number, then errors.
-            cableNoInfos.Add(new CableNoInfo(NewNumber, null, null, null, null, AvailableStatus.AvailablePossible));
+            cableNoInfos.Add(new CableNoInfo(NewNumber, null, null, null, null, AvailableStatus.Available));
 
             if (errorCables != null)
             {
@@ -191,7 +191,7 @@ namespace AldaVio
                     bindingSource.DataSource = cable;
 
                     break;
-                case AvailableStatus.UsedByOther:
+                case AvailableStatus.ExistingInUse:
                     if (String.IsNullOrEmpty(cableno))
                         return;
                     // The collection is rebuilt on the current project connection before the
@@ -236,7 +236,7 @@ namespace AldaVio
                                 this.panelEdit.Enabled = false;
                     }
                     break;
-                case AvailableStatus.AvailablePossible:
+                case AvailableStatus.Available:
                     cableNoEdit.Properties.Buttons[1].Enabled = false;
                     cancelButton.Text = TR.Default.this_will_be_asigned;
                     cableNoEdit.BackColor = backColor;

@@ -43,7 +43,7 @@ namespace AldaVio
             // saved.
             cableNoBindingSource.EndEdit();
             cable.Available = false;
-            if (!Ysf4wAFHNGE || string.IsNullOrEmpty(cable.CableMask))
+            if (!updateRevision || string.IsNullOrEmpty(cable.CableMask))
             {
                 // Falls back to the simple mask of the first format master, so that list must hold
                 // at least one entry.
@@ -123,7 +123,7 @@ namespace AldaVio
                     // The format comes from the main form's text box. {0} is the manufacturer, {1}
                     // the type and {2} the length, so "{0} {1} {2}m" with Acme, CAT6 and 30 gives
                     // "Acme CAT6 30m".
-                    auxText = string.Format(workspace.MainForm.oof4pxxSkrj.txtAuxTextformat.Text, cable.CableTypeManu, cable.CableType, cable.Length);
+                    auxText = string.Format(workspace.MainForm.drawCablesControl.txtAuxTextformat.Text, cable.CableTypeManu, cable.CableType, cable.Length);
                     break;
             }
 
@@ -345,7 +345,7 @@ namespace AldaVio
         {
             // A number typed by the user is added to the list as UserDefined so it can be bound
             // and selected.
-            CableNoInfo newInfo = new CableNoInfo(e.DisplayValue.ToString(), null, null, null, null, AvailableStatus.UserDefined);
+            CableNoInfo newInfo = new CableNoInfo(e.DisplayValue.ToString(), null, null, null, null, AvailableStatus.UserAdded);
             cableNoInfos.Add(newInfo);
             cableNoBindingSource.ResetBindings(false);
             int index = cableNoInfos.IndexOf(newInfo);

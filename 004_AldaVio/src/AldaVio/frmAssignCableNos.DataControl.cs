@@ -34,7 +34,7 @@ namespace AldaVio
         /// </summary>
         public Cables InitNewCable(Cables cable, DrawCableInfo cdi, vdPolyline pline, int sIndex, int dIndex, string MultiCoreBase, string leadingZeros, string startingNumber)
         {
-            this.layoutControl.Dock = DockStyle.Fill;
+            this.layoutControl1.Dock = DockStyle.Fill;
             // Read before the cable is bound below, so the signal type can be put back after
             // binding.
             string CachedSignalType = cable.SignalType;
@@ -168,18 +168,18 @@ namespace AldaVio
             queryNextNumberArgs.CableError = result;
 
             workspace.OnQueryNextCableNumber(queryNextNumberArgs);
-            handled = queryNextNumberArgs.Handled;
+            bool handled = queryNextNumberArgs.Handled;
             if (!handled)
             {
                 switch (result)
                 {
-                    case CableErrors.NoError:
+                    case CableErrors.None:
                         this.cable.CableNo =
                             helper.BuildCableNoString(this.cable, cableNoFormatMasters[0], MultiCoreBase, leadingZeros, startingNumber, signalTypes[0]);
                         this.formMode = FormModes.New;
                         break;
-                    case CableErrors.DBDuplicate:
-                    case CableErrors.SessionDuplicate:
+                    case CableErrors.SourceExists:
+                    case CableErrors.DestExists:
                         newCableAssign.InitList(errorCables);
                         newCableAssign.ErrorMode = result;
                         if (newCableAssign.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
@@ -215,7 +215,7 @@ namespace AldaVio
                         break;
                     // If the cable has no mask of its own, the format mask stays and the number is
                     // not added to the list.
-                    case CableErrors.PossibleCachedDuplicate:
+                    case CableErrors.Both:
                         this.formMode = FormModes.Edit;
 
                         if (string.IsNullOrEmpty(this.cable.CableMask))
@@ -224,7 +224,7 @@ namespace AldaVio
                         }
                         ((RepositoryItemTextEdit)this.cableNoEdit.Properties).Mask.EditMask = this.cable.CableMask;
 
-                        this.cableNoInfos.Add(new CableNoInfo(this.cable.CableNo, this.cable.SRCSys, this.cable.DestSys, this.cable.SRCPin, this.cable.DestPin, AvailableStatus.NotAvailable));
+                        this.cableNoInfos.Add(new CableNoInfo(this.cable.CableNo, this.cable.SRCSys, this.cable.DestSys, this.cable.SRCPin, this.cable.DestPin, AvailableStatus.ExistingInUse));
                         this.cableNoEdit.Text = this.cable.CableNo;
 
                         break;
@@ -362,7 +362,7 @@ namespace AldaVio
 
                 this.NewNumber = (string)this.cable.CableNo.Clone();
 
-                this.availableStatus = AvailableStatus.FormatPass;
+                this.availableStatus = AvailableStatus.Available;
 
                 // In New and Edit mode, errors while loading available numbers are ignored. In
                 // Duplicate mode below they are not caught.
@@ -383,7 +383,7 @@ namespace AldaVio
                 // cable's current number is then listed as not available.
                 this.NewNumber = helper.BuildCableNoString(this.cable, this.cableNoFormatMasters[0], null, this.cableNoPrefix, this.cableNoSuffix, this.signalTypes[0]);
 
-                this.cableNoInfos.Add(new CableNoInfo(this.NewNumber, null, null, null, null, AvailableStatus.FormatPass));
+                this.cableNoInfos.Add(new CableNoInfo(this.NewNumber, null, null, null, null, AvailableStatus.Available));
 
                 sw.Stop();
                 this.elapsedLabelItem.Text = string.Format(xlate.TR("Cached Duplicate: ({0} seconds)\nThis number is a concatenated number and may be used, but is not unique."), sw.Elapsed.ToString()); //edit
@@ -398,9 +398,9 @@ namespace AldaVio
 
                 if (!string.IsNullOrEmpty(this.cable.CableNo))
                 {
-                    this.cableNoInfos.Add(new CableNoInfo(this.cable.CableNo, null, null, null, null, AvailableStatus.NotAvailable));
+                    this.cableNoInfos.Add(new CableNoInfo(this.cable.CableNo, null, null, null, null, AvailableStatus.ExistingInUse));
                 }
-                this.availableStatus = AvailableStatus.NotAvailable;
+                this.availableStatus = AvailableStatus.ExistingInUse;
 
                 this.LoadLookupData();
 
@@ -422,7 +422,7 @@ namespace AldaVio
                 // list.
                 foreach (CableNoInfo rg in this.errorCables)
                 {
-                    rg.Status = AvailableStatus.NotAvailable;
+                    rg.Status = AvailableStatus.ExistingInUse;
                     this.cableNoInfos.Add(rg);
                 }
                 sw.Stop();
@@ -432,7 +432,7 @@ namespace AldaVio
 
                 this.bindingSource.DataSource = this.cable;
 
-                this.availableStatus = AvailableStatus.FormatPass;
+                this.availableStatus = AvailableStatus.Available;
             }
 
 

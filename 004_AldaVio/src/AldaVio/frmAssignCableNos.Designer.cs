@@ -645,7 +645,7 @@ namespace AldaVio
 			this.cableNoEdit.Size = new System.Drawing.Size(520, 20);
 			this.cableNoEdit.StyleController = this.layoutControl1;
 			this.cableNoEdit.TabIndex = 52;
-			this.cableNoEdit.ProcessNewValue += new DevExpress.XtraEditors.Controls.ProcessNewValueEventHandler(this.OnCableNoProcessNewValue);
+			this.cableNoEdit.ProcessNewValue += new DevExpress.XtraEditors.Controls.ProcessNewValueEventHandler(this.onProcessNewCableNo);
 			this.cableNoEdit.CloseUp += new DevExpress.XtraEditors.Controls.CloseUpEventHandler(this.HandleCableNoCloseUp);
 			this.cableNoEdit.Validating += new System.ComponentModel.CancelEventHandler(this.OnCableNoValidating);
 			this.resultCalcEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bindingSource, "SCWireSizeInfo", true));

@@ -151,7 +151,7 @@ namespace AldaVio
 		List<string> coreNames = new List<string>();
 
 		private System.ComponentModel.IContainer components;
-		private LayoutControl layoutControl;
+		private LayoutControl layoutControl1;
 		private LayoutControlGroup rootGroup;
 		private TextEdit cableNameEdit;
 		private System.Windows.Forms.BindingSource bindingSource;
@@ -209,7 +209,7 @@ namespace AldaVio
 		private LayoutControlItem pictureItem;
 		private LookUpEdit cableNoEdit;
 		private CalcEdit resultCalcEdit;
-		private LookUpEdit signalTypeLookUp;
+		private LookUpEdit circuitLookUp;
 		private SimpleButton okButton;
 		private SimpleButton cancelButton;
 		private LayoutControlItem codeItem;
@@ -228,7 +228,7 @@ namespace AldaVio
 		private LayoutControlItem lineItem;
 		private LayoutControlGroup optionsGroup;
 		private LayoutControlItem autoNumberItem;
-		private LayoutControlItem multiCoreItem;
+		private LayoutControlItem zoneEditItem;
 		private LayoutControlItem overrideItem;
 		private LayoutControlItem assignAllItem;
 		private System.Windows.Forms.BindingSource cablesBindingSource;
@@ -287,7 +287,7 @@ namespace AldaVio
 		private LayoutControlItem formatItem;
 		private SimpleSeparator lowerSeparator;
 		private SimpleSeparator leftSeparator;
-		private SimpleSeparator rightSeparator;
+		private SimpleSeparator bottomSeparator;
 		private EmptySpaceItem topSpacerItem;
 		private EmptySpaceItem middleSpacerItem;
 		private EmptySpaceItem footerSpacerItem;

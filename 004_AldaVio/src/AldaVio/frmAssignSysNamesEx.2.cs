@@ -60,7 +60,7 @@ namespace AldaVio
                 // and the form still opens.
                 try
                 {
-                    viovvEUfow = helper.GetAvailableList(sys, false, sysNameFormatMasters[0].FormatMaskComplex);
+                    addedNames = helper.GetAvailableList(sys, false, sysNameFormatMasters[0].FormatMaskComplex);
                 }
                 catch
                 {
@@ -68,9 +68,9 @@ namespace AldaVio
                 }
             }
             // The list is sorted before it is bound to the lookup.
-            viovvEUfow.Sort();
-            F1j21dolpP.DataSource = viovvEUfow;
-            sysNameLookup.Properties.ListDataSource = F1j21dolpP;
+            addedNames.Sort();
+            lookupBindingSource.DataSource = addedNames;
+            sysNameLookup.Properties.ListDataSource = lookupBindingSource;
             sysNameLookup.Properties.DisplayColumn = "Name";
             // The Found column is kept in the source but hidden from the dropdown.
             sysNameLookup.Properties.Grid.TheGridView.Columns["Found"].Visible = false;
@@ -90,7 +90,7 @@ namespace AldaVio
                     SystemToWorkWith.Alias = newNumber;
                     SystemToWorkWith.Sysname = newNumber;
 
-                    CalculateOrder();
+                    ApplySysNameFormat();
                 }
                 else
                 {
@@ -99,7 +99,7 @@ namespace AldaVio
                 // This reads the name back from Sysname in both branches, so a name set by a
                 // handler of the next-number query is kept as the free number.
                 newNumber = SystemToWorkWith.Sysname;
-                availableStatus = AvailableStatus.IsFree;
+                availableStatus = AvailableStatus.Available;
             }
             else if (formMode == FormModes.Edit || formMode == FormModes.EditWithBlock)
             {
@@ -111,7 +111,7 @@ namespace AldaVio
                     InitNew(equipment, IncomingSystemForEdit);
                 }
                 sysNameLookup.EditValue = SystemToWorkWith.Sysname;
-                availableStatus = AvailableStatus.SysAlreadyAssigned;
+                availableStatus = AvailableStatus.ExistingInUse;
                 sysNameLookup.Properties.Buttons[1].Enabled = true;
                 actionButton.Text = xlate.TR("&Cancel Edit");
             }
@@ -120,7 +120,7 @@ namespace AldaVio
 
             // This runs the text handler once by hand so the initial name gets a status before the
             // user types anything.
-            OnSysnameBoxTextChanged(sysNameLookup, sysNameLookup.Text);
+            UpdateStatusFromSysName();
 
 
             // This adds eleven entries, Quality Level 0 through 10. Each full text is translated
@@ -134,7 +134,7 @@ namespace AldaVio
                 "The selected Equipment/Block is a non-terminated equipment and so you cannot assign\r\na sysname to the equipment with the present format mask. Please change the format\r\nmask such that it includes device id.\r\n\r\nNon terminated equipment: {0}");
             secondLabelText = xlate.TR(
                 "The selected Equipment/Block is a terminated equipment but the format mask doesn't\r\ninclude any reference to the device tag which is required for unique identification of\r\nterminated equipments.\r\n\r\nTerminated equipment: {0}");
-            BOrvlDamgG =
+            thirdLabelText =
                 xlate.TR("The selected Equipment/Block is {0} equipment: {1}");
             // Set only after all the setup above has finished, just before the layout is bound.
             isInitialized = true;
@@ -280,7 +280,7 @@ namespace AldaVio
             SystemToWorkWith.EquipmentType = equip.EquipmentType;
             // Keeps the name exactly as loaded, marked as already assigned.
             originalSysName = new SysNameInfo(sys.Sysname, sys.Manufacturer, sys.EquipmentName, sys.Location,
-                                                 sys.Elevation, AvailableStatus.SysAlreadyAssigned, sys.SysNameGUID);
+                                                 sys.Elevation, AvailableStatus.ExistingInUse, sys.SysNameGUID);
             systemBindingSource.DataSource = SystemToWorkWith;
             this.Text = string.Format(
               

@@ -24,9 +24,9 @@ namespace AldaVio
         {
             if (!isInitialized)
                 return;
-            // While e5svAfrki9 is set, the form is changing sysNameLookup itself, and returning
+            // While addNext is set, the form is changing sysNameLookup itself, and returning
             // here keeps those assignments from re-entering this handler.
-            if (e5svAfrki9)
+            if (addNext)
                 return;
             if (sysNameLookup.Properties.SelectedObject == null)
             {
@@ -53,12 +53,12 @@ namespace AldaVio
                     this.InitNew(EquipMent, SystemToWorkWith);
                     // Set around the EditValue assignment so the change it raises is ignored by
                     // this handler.
-                    e5svAfrki9 = true;
+                    addNext = true;
                     sysNameLookup.EditValue = item.SysName;
                     this.SystemToWorkWith.Alias = item.SysName;
                     this.SystemToWorkWith.Location = Translation.xlate.TR("No Selection");
                     this.SystemToWorkWith.Elevation = Translation.xlate.TR("No Selection");
-                    e5svAfrki9 = false;
+                    addNext = false;
 
                     this.SystemToWorkWith.OldSysName = null;
                     this.SystemToWorkWith.OldLocation = null;
@@ -78,9 +78,9 @@ namespace AldaVio
                     {
                         // Only the first system with this SysNameGUID is used.
                         currentSystem = coll[0];
-                        e5svAfrki9 = true;
+                        addNext = true;
                         sysNameLookup.EditValue = this.SystemToWorkWith.Sysname;
-                        e5svAfrki9 = false;
+                        addNext = false;
 
                         this.systemBindingSource.DataSource = this.SystemToWorkWith;
                         actionButton.Text = Translation.xlate.TR("OK (Save Changes to System)");
@@ -106,9 +106,9 @@ namespace AldaVio
         private void LoadAvailableSysNames()
         {
             string format = helper.GetLikeString(SystemToWorkWith, sysNameFormatMasters[0]);
-            AvailableShowModes mode = AvailableShowModes.available;
+            AvailableShowModes mode = AvailableShowModes.ExistingAvailAble;
             SystemsCollection systems = new SystemsCollection(workspace.CurrentProjectConnection, workspace.Settings.ProjectSettings.LocationDelimeter); 
-            if (mode == AvailableShowModes.all)
+            if (mode == AvailableShowModes.ShowAll)
             {
                 systems.Query.Select(@"Sysname,SysNameGUID,Location,Elevation,Conflict,available").OrderBy(systems.Query.Sysname, esOrderByDirection.Ascending);
             }
@@ -131,7 +131,7 @@ namespace AldaVio
             {
                 try 
                 {
-                    viovvEUfow = helper.GetAvailableList(systems, true, sysNameFormatMasters[0].FormatMaskComplex);
+                    addedNames = helper.GetAvailableList(systems, true, sysNameFormatMasters[0].FormatMaskComplex);
                 }
                 catch
                 {
@@ -141,14 +141,14 @@ namespace AldaVio
             // be chosen. Contains keeps it from being listed twice.
             if (this.originalSysName != null)
             {
-                if (!this.viovvEUfow.Contains(this.originalSysName))
-                    this.viovvEUfow.Add(this.originalSysName);
+                if (!this.addedNames.Contains(this.originalSysName))
+                    this.addedNames.Add(this.originalSysName);
             }
             // newNumber is listed as Retaken, so choosing it goes through the free-name branch of
             // OnSysNameSelectionChanged and is treated as a new system.
-            this.viovvEUfow.Add(new SysNameInfo(this.newNumber, null, null, null, null, AvailableStatus.Retaken));
+            this.addedNames.Add(new SysNameInfo(this.newNumber, null, null, null, null, AvailableStatus.Retaken, null));
 
-            F1j21dolpP.DataSource = this.viovvEUfow;
+            lookupBindingSource.DataSource = this.addedNames;
         }
      
         private bool ValidateInputs()
@@ -315,7 +315,7 @@ namespace AldaVio
 
             sysNameLookup.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             InitNew(EquipMent, SystemToWorkWith);
-            e5svAfrki9 = true;
+            addNext = true;
             // Builds the next name from the selected format and uses it for the lookup text, the
             // alias and the system name.
             newNumber = helper.BuildSysNameString(SystemToWorkWith, sysNameFormatMasters[0]);
@@ -324,7 +324,7 @@ namespace AldaVio
             this.SystemToWorkWith.Sysname = newNumber;
             this.SystemToWorkWith.Location = Translation.xlate.TR("No Selection");
             this.SystemToWorkWith.Elevation = Translation.xlate.TR("No Selection");
-            e5svAfrki9 = false;
+            addNext = false;
             this.SystemToWorkWith.OldSysName = null;
             this.SystemToWorkWith.OldLocation = null;
             actionButton.Text = Translation.xlate.TR("OK (Add a new System Drawing)");

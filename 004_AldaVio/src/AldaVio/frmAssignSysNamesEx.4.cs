@@ -152,12 +152,12 @@ namespace AldaVio
         //Equipment Changed
         private void ApplyEquipmentSelection(object sender, EventArgs e)
         {
-            // e5svAfrki9 blocks re-entry, because setting the name and system fields below can
+            // addNext blocks re-entry, because setting the name and system fields below can
             // raise change events that call back here.
-            if ( e5svAfrki9 )
+            if ( addNext )
                 return;
 
-            e5svAfrki9 = true;
+            addNext = true;
 
             equipment = modelCombo.SelectedItem as Equipment;
 
@@ -165,7 +165,7 @@ namespace AldaVio
             {
                 // The flag is cleared before this early return; otherwise every later model
                 // selection would be ignored.
-                e5svAfrki9 = false;
+                addNext = false;
                 return;
             }
 
@@ -181,7 +181,7 @@ namespace AldaVio
             this.SystemToWorkWith.Location = Translation.xlate.TR("500");
             this.SystemToWorkWith.Elevation = Translation.xlate.TR( "ABOVE" );
 
-            e5svAfrki9 = false;
+            addNext = false;
 
             // A newly chosen model starts with no previous name or location recorded.
             this.SystemToWorkWith.OldSysName = null;

@@ -778,7 +778,7 @@ namespace AldaVio
         if (!formatCollection.Query.Load())
         {
           DevExpress.XtraEditors.XtraMessageBox.Show(this, xlate.TR("No System Name format is selected. Please select one first."));
-          frmFormatSysNames formatForm = new frmFormatSysNames(m_ws);
+          frmFormatCableNumbers formatForm = new frmFormatCableNumbers(m_ws, AldaVio.Enums.FormatModes.SysNames);
           if (formatForm.ShowDialog() == DialogResult.Cancel)
             return;
           continue;
@@ -787,7 +787,7 @@ namespace AldaVio
           break;
 
         DevExpress.XtraEditors.XtraMessageBox.Show(this, xlate.TR("The selected System Name format has no details. Please define them first."));
-        frmFormatSysNames detailForm = new frmFormatSysNames(m_ws);
+        frmFormatCableNumbers detailForm = new frmFormatCableNumbers(m_ws, AldaVio.Enums.FormatModes.SysNames);
         if (detailForm.ShowDialog() == DialogResult.Cancel)
           return;
       }

@@ -155,7 +155,7 @@ namespace AldaVio
       while (!string.IsNullOrEmpty(str))
       {
         XtraMessageBox.Show((IWin32Window) this, xlate.TR(str));
-        using (frmFormatSysNames formFormatSysNames = new frmFormatSysNames(this.application))
+        using (frmFormatCableNumbers formFormatSysNames = new frmFormatCableNumbers(this.application, AldaVio.Enums.FormatModes.SysNames))
         {
           if (formFormatSysNames.ShowDialog() == DialogResult.Cancel)
             return;

@@ -170,7 +170,7 @@ namespace AldaVio
 			while (!string.IsNullOrEmpty(prefMessage))
 			{
 				XtraMessageBox.Show(this, xlate.TR(prefMessage));
-				var ss = new frmFormatSysNames(application);
+				var ss = new frmFormatCableNumbers(application, AldaVio.Enums.FormatModes.SysNames);
 				if (ss.ShowDialog() == DialogResult.Cancel)
 					return;
 				prefMessage = frmEquipment.PreFlightMessage();

@@ -31,8 +31,7 @@ namespace AldaVio
             if (eq == null)
                 return;
 
-            frmSaveEquipmentAs frm = new frmSaveEquipmentAs(workspace, eq);
-            frm.ShowDialog();
+            new EquipmentSaveAs.EquipmentSaveAsController(workspace).SaveEquipmentCopy(eq);
         } //end method
 
         private void AddSystemFromEquipment(object sender, System.EventArgs e)

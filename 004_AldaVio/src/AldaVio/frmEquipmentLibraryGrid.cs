@@ -40,8 +40,7 @@ namespace AldaVio {
                 return;
             }
 
-            frmSaveEquipmentAs f = new frmSaveEquipmentAs(myWorkSpace, currEquipment);
-            f.ShowDialog();
+            new EquipmentSaveAs.EquipmentSaveAsController(myWorkSpace).SaveEquipmentCopy(currEquipment);
         }
 
         #region Constructor, Events and Methods

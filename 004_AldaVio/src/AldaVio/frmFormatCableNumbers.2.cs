@@ -151,7 +151,7 @@ namespace AldaVio
       StringBuilder sbSimple = new StringBuilder();
       StringBuilder sbComplex = new StringBuilder();
 
-      if (formatMode == FormatModes.CableFormat)
+      if (formatMode == FormatModes.Cables)
       {
         CableNoFormatMaster cableformat = cableNoFormats.FindByPrimaryKey((Guid)formatLookUp.EditValue);
         if (cableformat == null)
@@ -234,7 +234,7 @@ namespace AldaVio
     /// </summary>
     private void OnOkClick(object sender, EventArgs e)
     {
-      if (formatMode == FormatModes.CableFormat)
+      if (formatMode == FormatModes.Cables)
       {
         // With no format chosen, the dialog stays open.
         if (formatLookUp.EditValue == null)

@@ -30,7 +30,7 @@ namespace AldaVio
 		{
 
 			#region Detail Maps Total loop
-			if (this.formatMode == AldaVio.Enums.FormatModes.CableNumber)
+			if (this.formatMode == AldaVio.Enums.FormatModes.Cables)
 			{
 				#region  Detail Maps Total loop for Cable Numbers  
 
@@ -201,7 +201,7 @@ namespace AldaVio
 		{
 			#region cable Numbers loop
 
-			if (this.formatMode == AldaVio.Enums.FormatModes.CableNumber)
+			if (this.formatMode == AldaVio.Enums.FormatModes.Cables)
 			{
 				// Unboxing a null EditValue to Guid throws here. The selection handler returns
 				// early on null instead, so Save needs a format to be chosen.
@@ -233,7 +233,7 @@ namespace AldaVio
 		}
 		private void OnCancelClicked(object sender, EventArgs e)
 		{
-			if (formatMode == AldaVio.Enums.FormatModes.CableNumber)
+			if (formatMode == AldaVio.Enums.FormatModes.Cables)
 			{
 				CableNoFormatMaster cableNoFormat = cableNoFormats.FindByPrimaryKey((System.Guid)this.formatLookUp.EditValue);
 

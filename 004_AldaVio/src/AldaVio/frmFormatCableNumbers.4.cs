@@ -32,7 +32,7 @@ namespace AldaVio
                 if (input_format_name == null)
                     return;
 
-                if (this.formatMode == FormatModes.CableNo)
+                if (this.formatMode == FormatModes.Cables)
                 {
                     CableNoFormatMasterCollection tmpCableNoFormatMasterCollection = new CableNoFormatMasterCollection();
                     // The connection name is set before loading so the duplicate check queries the
@@ -88,7 +88,7 @@ namespace AldaVio
                 if (DialogResult.No == XtraMessageBox.Show(this, string.Format(xlate.TR("هل أنت واثق من حذف النمط {0}"), this.formatLookUp.Text), xlate.TR("الحذف"), MessageBoxButtons.YesNo))
                     return;
 
-                if (this.formatMode == FormatModes.CableNo)
+                if (this.formatMode == FormatModes.Cables)
                 {
                     CableNoFormatMaster cableNoFormatMaster = this.cableNoFormats.FindByPrimaryKey((System.Guid)this.formatLookUp.EditValue);
                     // MarkAsDeleted only flags the row. It is removed from the database when the
@@ -105,15 +105,15 @@ namespace AldaVio
 
         private void OnCellValueChanged(object sender, CellValueChangedEventArgs e)
         {
-            // Choosing a part name copies its mapped value from o62BoimIbI into FormatPartValue.
-            // Any other column edit runs jucki8aRBn and then rebuilds the preview.
+            // Choosing a part name copies its mapped value from maskCodes into FormatPartValue.
+            // Any other column edit runs OnCableFormatSelectedValueChanged and then rebuilds the preview.
             if (e.Column.Name == "colFormatPartName")
             {
-                this.gridView.SetRowCellValue(e.RowHandle, "FormatPartValue", this.o62BoimIbI[e.Value.ToString()]);
+                this.gridView.SetRowCellValue(e.RowHandle, "FormatPartValue", this.maskCodes[e.Value.ToString()]);
             }
             else
             {
-                this.jucki8aRBn();
+                this.OnCableFormatSelectedValueChanged();
                 this.BuildPreview();
             }
         }
@@ -125,9 +125,9 @@ namespace AldaVio
                 return;
             // The value is copied only when the key exists. Otherwise FormatPartValue keeps
             // whatever it held.
-            if (this.o62BoimIbI.ContainsKey(this.gridView.GetFocusedRowCellDisplayText("colFormatPartName").ToString()))
+            if (this.maskCodes.ContainsKey(this.gridView.GetFocusedRowCellDisplayText("colFormatPartName").ToString()))
             {
-                this.gridView.SetRowCellValue(this.gridView.FocusedRowHandle, "FormatPartValue", this.o62BoimIbI[this.gridView.GetFocusedRowCellDisplayText("colFormatPartName").ToString()]);
+                this.gridView.SetRowCellValue(this.gridView.FocusedRowHandle, "FormatPartValue", this.maskCodes[this.gridView.GetFocusedRowCellDisplayText("colFormatPartName").ToString()]);
             } 
         }
 
@@ -143,7 +143,7 @@ namespace AldaVio
 
         private void LoadDetailItems()
         {
-            if (this.formatMode == FormatModes.CableNo)
+            if (this.formatMode == FormatModes.Cables)
             {
                 // The list is cleared first so that switching templates does not pile up entries
                 // from the previous one.
@@ -235,8 +235,8 @@ namespace AldaVio
 
         private void OnRefreshRequested(object sender, EventArgs e)
         {
-            // This runs in the same order as a cell edit, with jucki8aRBn before BuildPreview.
-            this.jucki8aRBn();
+            // This runs in the same order as a cell edit, with OnCableFormatSelectedValueChanged before BuildPreview.
+            this.OnCableFormatSelectedValueChanged();
             this.BuildPreview();
         }
 

@@ -24,7 +24,7 @@ namespace AldaVio
             StringBuilder sbSentence = new StringBuilder();
             StringBuilder sbFormatRegex = new StringBuilder();
 
-            if (formatMode == FormatModes.SysName)
+            if (formatMode == FormatModes.SysNames)
             {
                 // EditValue must hold the Guid of a stored format; a missing record stops the
                 // preview with an exception.
@@ -96,7 +96,7 @@ namespace AldaVio
                 }
             }
             previewLabel.Text = sbSentence.ToString();
-            pIMu5PewrG.Text = sbFormatRegex.ToString();
+            patternLabel.Text = sbFormatRegex.ToString();
         }
 
 
@@ -106,7 +106,7 @@ namespace AldaVio
         private void OnFormatSourceChanged(object sender, EventArgs e)
         {
 
-            LoadFormatDetails();
+            LoadDetailItems();
             BuildPreview();
         }
 

@@ -39,7 +39,7 @@ namespace AldaVio
     private LayoutControl layoutControl;
     private LayoutControlGroup rootGroup;
     private SimpleButton okButton;
-    private SimpleButton cancelButton;
+    private SimpleButton acceptButton;
     private SimpleButton applyButton;
     private GridControl detailGrid;
     private GridView gridView;
@@ -134,10 +134,10 @@ namespace AldaVio
       // A mode value that matches neither case keeps the designer caption.
       switch (mode)
       {
-        case FormatModes.cable:
+        case FormatModes.Cables:
           this.Text = xlate.TR(StringTable.XZMojP307J9(361822));
           break;
-        case FormatModes.cable_system_names:
+        case FormatModes.SysNames:
           this.Text = xlate.TR(StringTable.XZMojP307J9(361880));
           break;
       }
@@ -159,7 +159,7 @@ namespace AldaVio
       this.FillHelpTables();
       // Any mode other than cable, including cable_system_names, falls through to the system-name
       // collection.
-      if (formatMode == FormatModes.cable)
+      if (formatMode == FormatModes.Cables)
       {
         cableNoFormats = new CableNoFormatMasterCollection(projectWorkspace.CurrentProjectConnection);
         ((esEntityCollectionBase) cableNoFormats).LoadAll();

@@ -137,7 +137,7 @@ namespace AldaVio
                     backgroundTimer.Tick += new EventHandler(OnProjectTextTimerTick);
                     backgroundTimer.Interval = 5000;
                     backgroundTimer.Enabled = true;
-                    workspace.mSvoHont2F8.Refresh();
+                    workspace.StartupScreen.Refresh();
                 }
 
                 if (workspace.Settings.UserSettings.ShowStartPage)
@@ -237,7 +237,7 @@ namespace AldaVio
 
             if (File.Exists(barManagerFileName))
             {
-                jmd4pcriceP.RestoreLayoutFromXml(barManagerFileName);
+                barManager.RestoreLayoutFromXml(barManagerFileName);
             }
 
             if (File.Exists(dockManagerFileName))
@@ -250,9 +250,9 @@ namespace AldaVio
             StatusBars.Clear();
             barVisibilityState.Clear();
 
-            this.jmd4pcriceP.BeginUpdate();
-            this.jmd4pcriceP.ForceLinkCreate();
-            foreach (Bar bar in jmd4pcriceP.Bars)
+            this.barManager.BeginUpdate();
+            this.barManager.ForceLinkCreate();
+            foreach (Bar bar in barManager.Bars)
             {
                 // Every bar except "menu" and "statusbar" (any case) becomes an empty proxy that
                 // waits for a child form to merge into it. Those two are reset to their designed
@@ -267,7 +267,7 @@ namespace AldaVio
                     bar.Reset();
                 }
             }
-            workspace.mSvoHont2F8.Refresh();
+            workspace.StartupScreen.Refresh();
             Application.DoEvents();
             // Proxies start invisible but not Hidden, so a later merge can show them. Their
             // restored visibility is kept in barVisibilityState for that merge.
@@ -277,14 +277,14 @@ namespace AldaVio
                 bar.Visible = false;
                 bar.OptionsBar.Hidden = false;
             }
-            jmd4pcriceP.AllowMoveBarOnToolbar = true;
-            this.jmd4pcriceP.EndUpdate();
+            barManager.AllowMoveBarOnToolbar = true;
+            this.barManager.EndUpdate();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowAllBarsClick(object sender, ItemClickEventArgs e)
         {
-            foreach (Bar bar in this.jmd4pcriceP.Bars)
+            foreach (Bar bar in this.barManager.Bars)
             {
                 bar.Visible = true;
                 bar.OptionsBar.Hidden = false;
@@ -303,7 +303,7 @@ namespace AldaVio
         private void BuildPanelMenuItems()
         {
             // View_Panels has to be a BarSubItem; the casts below depend on it.
-            BarItem mis = jmd4pcriceP.Items["View_Panels"];
+            BarItem mis = barManager.Items["View_Panels"];
 
             foreach (DevExpress.XtraBars.Docking.DockPanel dp in DockHost.Panels)
             {
@@ -333,7 +333,7 @@ namespace AldaVio
                     if (!panelAlreadyHasCheckbox)
                     {
                         // The new item starts checked only if the panel is currently visible.
-                        BarCheckItem checkItem = new BarCheckItem(jmd4pcriceP, (dp.Visibility == DevExpress.XtraBars.Docking.DockVisibility.Visible));
+                        BarCheckItem checkItem = new BarCheckItem(barManager, (dp.Visibility == DevExpress.XtraBars.Docking.DockVisibility.Visible));
                         checkItem.Tag = dp;
                         checkItem.Caption = dp.Text;
                         CheckItems.Add(checkItem);
@@ -344,7 +344,7 @@ namespace AldaVio
             }
 
             // The command line always gets its own entry, added after the panels.
-            CommandLineCheckItem = new BarCheckItem(jmd4pcriceP, CommandLine.Visible);
+            CommandLineCheckItem = new BarCheckItem(barManager, CommandLine.Visible);
             CommandLineCheckItem.Tag = CommandLine;
             CommandLineCheckItem.Caption = xlate.TR("Command Line");
             CheckItems.Add(CommandLineCheckItem);
@@ -489,7 +489,7 @@ namespace AldaVio
             Commands.CloseActiveProjectEx(workspace,false);
             var settingsPath = ApplicationPaths.GetUserAppSettingsFolderPath(AldaVioVersionNumber.TalsaRen);
             var dockManagerFileName = settingsPath + "LayoutDock.txt";
-            BarItem mis = jmd4pcriceP.Items["View_Panels"];
+            BarItem mis = barManager.Items["View_Panels"];
             mis.Links.Clear();
             DockHost.SaveLayoutToXml(dockManagerFileName);
             workspace.Settings.UserSettings.SkinName = defaultLookAndFeel1.LookAndFeel.SkinName;
@@ -542,10 +542,10 @@ namespace AldaVio
         {
             // Links have to exist before bars are looked up and merged. BeginUpdate holds off
             // redrawing until every bar is done.
-            this.jmd4pcriceP.ForceInitialize();
-            this.jmd4pcriceP.ForceLinkCreate();
+            this.barManager.ForceInitialize();
+            this.barManager.ForceLinkCreate();
 
-            this.jmd4pcriceP.BeginUpdate();
+            this.barManager.BeginUpdate();
             foreach (Bar bar in childManager.Bars)
             {
                 Bar proxyBar = null;
@@ -554,7 +554,7 @@ namespace AldaVio
                 if (bar.BarName.ToUpper() == "MENU" || bar.BarName.ToUpper() == "STATUSBAR")
                 {
                     bar.Reset();
-                    proxyBar = jmd4pcriceP.Bars[bar.BarName];
+                    proxyBar = barManager.Bars[bar.BarName];
                     if (proxyBar != null)
                     {
                         proxyBar.UnMerge();
@@ -563,7 +563,7 @@ namespace AldaVio
                 }
                 else
                 {
-                    foreach (Bar b in jmd4pcriceP.Bars)
+                    foreach (Bar b in barManager.Bars)
                     {
                         if (b.BarName.ToLower() == bar.BarName.ToLower())
                         {
@@ -577,7 +577,7 @@ namespace AldaVio
                     // visibility. Renaming and customization are turned off on it.
                     if (proxyBar == null)
                     {
-                        proxyBar = new Bar(jmd4pcriceP, bar.BarName);
+                        proxyBar = new Bar(barManager, bar.BarName);
                         proxyBar.Text = bar.Text;
                         proxyBar.Offset = bar.Offset;
                         proxyBar.FloatLocation = bar.FloatLocation;
@@ -644,7 +644,7 @@ namespace AldaVio
                 }
             }
 
-            this.jmd4pcriceP.EndUpdate();
+            this.barManager.EndUpdate();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -658,7 +658,7 @@ namespace AldaVio
         {
             foreach (Bar bar in childManager.Bars)
             {
-                var proxyBar = jmd4pcriceP.Bars[bar.BarName];
+                var proxyBar = barManager.Bars[bar.BarName];
                 if (proxyBar != null)
                 {
                     proxyBar.UnMerge();

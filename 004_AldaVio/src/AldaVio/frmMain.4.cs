@@ -80,7 +80,7 @@ namespace AldaVio
             {
                 case PanelMode.Default:
                     // Default brings back both panels that the other two modes hide.
-                    n1x4orJrooL.Visibility = DevExpress.XtraBars.Docking.DockVisibility.Visible;
+                    PropertiesPanel.Visibility = DevExpress.XtraBars.Docking.DockVisibility.Visible;
                     bottomPanel.Visibility = DevExpress.XtraBars.Docking.DockVisibility.Visible;
 
 
@@ -92,7 +92,7 @@ namespace AldaVio
                     break;
                 case PanelMode.RoutingCableTray:
                     bottomPanel.Visibility = DevExpress.XtraBars.Docking.DockVisibility.Hidden;
-                    n1x4orJrooL.Visibility = DevExpress.XtraBars.Docking.DockVisibility.Hidden;
+                    PropertiesPanel.Visibility = DevExpress.XtraBars.Docking.DockVisibility.Hidden;
                     // Routing mode always brings ProjectPanel up, whatever the user setting
                     // checked in Default mode says.
                     ProjectPanel.Visibility = DevExpress.XtraBars.Docking.DockVisibility.Visible;
@@ -100,7 +100,7 @@ namespace AldaVio
                     break;
                 case PanelMode.Cablelayout:
                     bottomPanel.Visibility = DevExpress.XtraBars.Docking.DockVisibility.Hidden;
-                    n1x4orJrooL.Visibility = DevExpress.XtraBars.Docking.DockVisibility.Hidden;
+                    PropertiesPanel.Visibility = DevExpress.XtraBars.Docking.DockVisibility.Hidden;
                     // Cablelayout does not touch ProjectPanel, so it stays as the previous mode
                     // left it.
                     CommandLine.Visible = false;
@@ -134,7 +134,7 @@ namespace AldaVio
             commandButton46.Tag = cmdManager.GetCommandInfoByNameOrShortCut(StringTable.StringLookup.XZMojP307J9(416932));
             commandButton47.Tag = cmdManager.GetCommandInfoByNameOrShortCut(StringTable.StringLookup.XZMojP307J9(416948));
             aboutMenuButton.Tag = cmdManager.GetCommandInfoByNameOrShortCut(StringTable.StringLookup.XZMojP307J9(416964));
-            dud4otscd7m.Tag = cmdManager.GetCommandInfoByNameOrShortCut(StringTable.StringLookup.XZMojP307J9(416984));
+            commandButton06.Tag = cmdManager.GetCommandInfoByNameOrShortCut(StringTable.StringLookup.XZMojP307J9(416984));
             commandButton10.Tag = cmdManager.GetCommandInfoByNameOrShortCut(StringTable.StringLookup.XZMojP307J9(417024));
             commandButton05.Tag = cmdManager.GetCommandInfoByNameOrShortCut(StringTable.StringLookup.XZMojP307J9(417052));
             commandButton11.Tag = cmdManager.GetCommandInfoByNameOrShortCut(StringTable.StringLookup.XZMojP307J9(417088));
@@ -173,7 +173,7 @@ namespace AldaVio
             commandButton45.Tag = cmdManager.GetCommandInfoByNameOrShortCut(StringTable.StringLookup.XZMojP307J9(418090));
             commandButton48.Tag = cmdManager.GetCommandInfoByNameOrShortCut(StringTable.StringLookup.XZMojP307J9(418144));
             commandButton39.Tag = cmdManager.GetCommandInfoByNameOrShortCut(StringTable.StringLookup.XZMojP307J9(418170));
-            HVA4pHhOopi.Tag = cmdManager.GetCommandInfoByNameOrShortCut(StringTable.StringLookup.XZMojP307J9(418228));
+            commandButton49.Tag = cmdManager.GetCommandInfoByNameOrShortCut(StringTable.StringLookup.XZMojP307J9(418228));
             commandButton51.Tag = cmdManager.GetCommandInfoByNameOrShortCut(StringTable.StringLookup.XZMojP307J9(418262));
             // This command is held in a local so preset arguments can be attached before it goes
             // into the button's Tag.

@@ -142,12 +142,12 @@ namespace AldaVio
 		private BarButtonItem commandButton04;
 		private BarButtonItem redoButton;
 		private RepositoryItemProgressBar progressRepository;
-		private BarEditItem progressEditItem;
+		internal BarEditItem progressBar;
 		private RepositoryItemProgressBar loadProgressRepository;
 		private RepositoryItemProgressBar statusProgressRepository;
 		internal BarStaticItem statusTextItem;
 		private BarButtonItem helpButton;
-		internal BarStaticItem infoStatusItem;
+		internal BarStaticItem stNumbers;
 		internal BarStaticItem detailStatusItem;
 		private BarButtonItem commandButton05;
 		private BarButtonItem pasteButton;
@@ -247,7 +247,7 @@ namespace AldaVio
 		private BarButtonItem commandButton48;
 		private System.Windows.Forms.Timer repaintTimer;
 		private BarButtonItem aboutMenuButton;
-		internal vdPropertyGrid.vdPropertyGrid propertyGrid;
+		internal vdPropertyGrid.vdPropertyGrid devGridNavBar1;
 		private BarStaticItem messageStatusItem;
 		private System.Windows.Forms.Timer portInfoTimer;
 		private BarButtonItem zoomFitButton;

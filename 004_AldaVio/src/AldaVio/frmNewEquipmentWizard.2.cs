@@ -12,12 +12,12 @@ namespace AldaVio
 		{
 			if (editor.Text == null || editor.Text.Trim().Length == 0)
 			{
-				this.FaPopXej1iZ.SetError(editor, xlate.TR("Text should not be empty!"), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
+				this.dxErrorProvider1.SetError(editor, xlate.TR("Text should not be empty!"), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
 				return false;
 			}
 			if (editor.Text.Length > maxLength)
 			{
-				this.FaPopXej1iZ.SetError(editor, string.Format(xlate.TR("Max. number of characters in this field is: {0}!"), maxLength.ToString()), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
+				this.dxErrorProvider1.SetError(editor, string.Format(xlate.TR("Max. number of characters in this field is: {0}!"), maxLength.ToString()), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
 				return false;
 			}
 
@@ -27,7 +27,7 @@ namespace AldaVio
 			q.Where(q.EquipmentName == editor.Text.Trim(), q.FKManufacturer == ((System.Guid)this.manufacturerLookUp.EditValue));
 			if (this.equipmentList.Load(q))
 			{
-				this.FaPopXej1iZ.SetError(editor,
+				this.dxErrorProvider1.SetError(editor,
 										  xlate.TR
 											  (
 											   "The name that you have entered for this equipment already exists in the database. Please enter another name!"
@@ -35,7 +35,7 @@ namespace AldaVio
 				return false;
 			}
 			else
-				this.FaPopXej1iZ.SetError(editor, "");
+				this.dxErrorProvider1.SetError(editor, "");
 
 			return true;
 		}
@@ -44,7 +44,7 @@ namespace AldaVio
 		{
 			if (editor.Text.Length > maxLength)
 			{
-				this.FaPopXej1iZ.SetError(editor,
+				this.dxErrorProvider1.SetError(editor,
 										  string.Format
 											  (
 											   xlate.TR("Max. number of characters in this field is: {0}!"),
@@ -52,7 +52,7 @@ namespace AldaVio
 				return false;
 			}
 			else
-				this.FaPopXej1iZ.SetError(editor, "");
+				this.dxErrorProvider1.SetError(editor, "");
 
 			return true;
 		}

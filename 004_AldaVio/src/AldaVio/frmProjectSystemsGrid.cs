@@ -277,7 +277,7 @@ namespace AldaVio
                     if (!masters1.Query.Load())
                     {
                         XtraMessageBox.Show(this, AldaVio.Translation.xlate.TR(StringLookup.StringTable.Get(516562)));
-                        if (new frmFormatSysNames(this.workspace).ShowDialog() != DialogResult.Cancel)
+                        if (new frmFormatCableNumbers(this.workspace, AldaVio.Enums.FormatModes.SysNames).ShowDialog() != DialogResult.Cancel)
                         {
                             continue;
                         }
@@ -288,7 +288,7 @@ namespace AldaVio
                         XtraMessageBox.Show(this, AldaVio.Translation.xlate.TR(StringLookup.StringTable.Get(516642)));
                         // If the format has no details and this dialog is cancelled, control falls
                         // to the break and the add is abandoned.
-                        if (new frmFormatSysNames(this.workspace).ShowDialog() != DialogResult.Cancel)
+                        if (new frmFormatCableNumbers(this.workspace, AldaVio.Enums.FormatModes.SysNames).ShowDialog() != DialogResult.Cancel)
                         {
                             continue;
                         }

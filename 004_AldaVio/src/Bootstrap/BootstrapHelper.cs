@@ -13,7 +13,7 @@ using AldaVio.ES.Common;
 
 namespace Bootstrap
 {
-    class BootstrapHelper
+    partial class BootstrapHelper
     {
     }
 }

@@ -203,6 +203,14 @@ namespace AldaVio.Enums
         New = 2,
         GapInSequence = 3,
         UserAdded = 4,
+        UnusedSelf = 5,
+        Spare = 6,
+        Unknown = 7,
+        WaitingForResult = 8,
+        Up = 9,
+        Retaken = 10,
+        ToRetake = 11,
+        SoftRetake = 12,
     }
 
     public enum SysNameConflictResolutionModes //must be consecutive and starting at 0

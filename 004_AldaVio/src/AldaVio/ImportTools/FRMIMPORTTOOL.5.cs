@@ -94,7 +94,7 @@ namespace AldaVio.ImportTools
             #region Gui Updation .........
 
             string LocationDelimeter = workspace.Settings.ProjectSettings.LocationDelimeter;
-            this.N6TorsUPNDN.Items.Clear();
+            this.lstDxfMsg.Items.Clear();
             // The bar runs from 0 to the last row index, the same range as the row loop that sets
             // EditValue.
             this.progressBar.Properties.Maximum = importRows.Rows.Count - 1;
@@ -143,7 +143,7 @@ namespace AldaVio.ImportTools
                 // entries. The fallback scans below compare without case.
                 if (!String.IsNullOrEmpty(dr[ToSysNameColIndex].ToString()) && !SysnameNnameDct.ContainsKey(dr[ToSysNameColIndex].ToString()))
                 {
-                    sinfo = new SysNameInfo(dr[ToSysNameColIndex].ToString(), null, null, null, null, Enums.AvailableStatus.Unused, null);
+                    sinfo = new SysNameInfo(dr[ToSysNameColIndex].ToString(), null, null, null, null, Enums.AvailableStatus.Available, null);
                     // If this row has a manufacturer, equipment is taken only from this same row.
                     // A manufacturer with no equipment here leaves Equip null and is not filled by
                     // the scan.
@@ -177,7 +177,7 @@ namespace AldaVio.ImportTools
                 sinfo = null;
                 if (!String.IsNullOrEmpty(dr[FromSysNameColIndex].ToString()) && !SysnameNnameDct.ContainsKey(dr[FromSysNameColIndex].ToString()))
                 {
-                    sinfo = new SysNameInfo(dr[FromSysNameColIndex].ToString(), null, null, null, null, Enums.AvailableStatus.Unused, null);
+                    sinfo = new SysNameInfo(dr[FromSysNameColIndex].ToString(), null, null, null, null, Enums.AvailableStatus.Available, null);
                     if (!String.IsNullOrEmpty(dr[FromMfgColIndex].ToString()))
                     {
                         sinfo.Manufacturer = dr[FromMfgColIndex].ToString();
@@ -297,7 +297,7 @@ namespace AldaVio.ImportTools
                             // When this box is checked, schematic-only rows skip the system name,
                             // cable and location checks. Their cable number format has already
                             // been checked above.
-                            if (xGlor1l0NCu.Checked)
+                            if (chkContinueProject.Checked)
                             {
                                 if (bln == true)
                                     continue;
@@ -428,7 +428,7 @@ namespace AldaVio.ImportTools
             #region Display The Output Messages
             // The list was cleared before the column checks, so its count covers only this run.
             // The final status line goes into the same list.
-            if (this.N6TorsUPNDN.Items.Count == 0)
+            if (this.lstDxfMsg.Items.Count == 0)
                 AddError("Data Check : COMPLETE");
             else
                 AddError("Data Check :COMPLETE WITH ERROR");

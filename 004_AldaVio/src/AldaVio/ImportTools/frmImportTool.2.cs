@@ -93,7 +93,7 @@ namespace AldaVio.ImportTools
             manCol.es.Connection.Name = workspace.GlobalEquipmentConnection.Name;
             string locationDelimiter = workspace.Settings.ProjectSettings.LocationDelimeter;
             //
-            lstProcessingResults.Items.Clear();
+            lstDxfMsg.Items.Clear();
             // The maximum is the last zero-based row index. With an empty import it is -1.
             progressBar.Properties.Maximum = importRows.Rows.Count - 1;
             int srcManufacturerIDX = -1; int dstManufacturerIDX = -1; int srcEquipmentIDX = -1; int dstEquipmentIDX = -1;
@@ -138,7 +138,7 @@ namespace AldaVio.ImportTools
                 //
                 if (string.IsNullOrEmpty(testrow[srcSysnameIDX].ToString()) == false && missingSystemsInfo.ContainsKey(testrow[srcSysnameIDX].ToString()) == false)
                 {
-                    testInfo = new SysNameInfo(testrow[srcSysnameIDX].ToString(), null, null, null, null, AvailableStatus.Available);
+                    testInfo = new SysNameInfo(testrow[srcSysnameIDX].ToString(), null, null, null, null, AvailableStatus.Available, null);
                     // Equipment is only taken from the row when the same row also names a
                     // manufacturer. A row with equipment but no manufacturer falls through to the
                     // scan below.
@@ -180,7 +180,7 @@ namespace AldaVio.ImportTools
                 // also holds.
                 if (string.IsNullOrEmpty(testrow[dstSysnameIDX].ToString()) == false && missingSystemsInfo.ContainsKey(testrow[dstSysnameIDX].ToString()) == false)
                 {
-                    testInfo = new SysNameInfo(testrow[dstSysnameIDX].ToString(), null, null, null, null, AvailableStatus.Available);
+                    testInfo = new SysNameInfo(testrow[dstSysnameIDX].ToString(), null, null, null, null, AvailableStatus.Available, null);
                     if (string.IsNullOrEmpty(testrow[dstManufacturerIDX].ToString()) == false)
                     {
                         testInfo.Manufacturer = testrow[dstManufacturerIDX].ToString();
@@ -319,9 +319,9 @@ namespace AldaVio.ImportTools
                             errorProcessing = false;
                         }
                     }
-                    // Rows flagged with an error are only skipped while uxShowOnlyProcessingErrors
+                    // Rows flagged with an error are only skipped while chkContinueProject
                     // is checked. Otherwise they are imported like any other row.
-                    if (uxShowOnlyProcessingErrors.Checked)
+                    if (chkContinueProject.Checked)
                     {
                         if (errorProcessing == true)
                         {

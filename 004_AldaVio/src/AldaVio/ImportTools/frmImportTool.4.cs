@@ -142,8 +142,8 @@ namespace AldaVio.ImportTools
                         }   
                     }
 
-                    // Marked rows are skipped only while xGlor1l0NCu is checked.
-                    if (xGlor1l0NCu.Checked)
+                    // Marked rows are skipped only while chkContinueProject is checked.
+                    if (chkContinueProject.Checked)
                     {
                     if (isMarked)
                     {

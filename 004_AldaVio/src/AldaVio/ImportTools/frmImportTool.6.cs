@@ -16,7 +16,7 @@ namespace AldaVio.ImportTools
     {
         /// <summary>
         /// Checks every imported row against the selected system name format, the project's systems
-        /// and the shared catalogue, and lists each problem in lstErrors.
+        /// and the shared catalogue, and lists each problem in lstDxfMsg.
         /// </summary>
         private void ImportRows()
         {
@@ -53,7 +53,7 @@ namespace AldaVio.ImportTools
             equipmentCollection.es.Connection.Name = workspace.GlobalEquipmentConnection.Name;
             manufacturersCollection.es.Connection.Name = workspace.GlobalEquipmentConnection.Name;
             string delimeter = workspace.Settings.ProjectSettings.LocationDelimeter;
-            lstErrors.Items.Clear();
+            lstDxfMsg.Items.Clear();
             // The maximum is the last row index, so the bar is full when i reaches Count - 1.
             progressBar.Properties.Maximum = importRows.Rows.Count - 1;
 
@@ -207,7 +207,7 @@ namespace AldaVio.ImportTools
             }
 
             // An empty list means no row raised a problem.
-            if (lstErrors.Items.Count == 0)
+            if (lstDxfMsg.Items.Count == 0)
             {
                 AddError("");
             }
@@ -225,10 +225,10 @@ namespace AldaVio.ImportTools
         {
             // Duplicate messages are dropped, so a missing column, checked again on every row, is
             // listed only once for the whole file.
-            if (lstErrors.Items.Contains(msg) == false)
-                lstErrors.Items.Add(msg);
-            lstErrors.MakeItemVisible(lstErrors.ItemCount);
-            lstErrors.Refresh();
+            if (lstDxfMsg.Items.Contains(msg) == false)
+                lstDxfMsg.Items.Add(msg);
+            lstDxfMsg.MakeItemVisible(lstDxfMsg.ItemCount);
+            lstDxfMsg.Refresh();
         }
         
         private void AddLogEntry(string msg)

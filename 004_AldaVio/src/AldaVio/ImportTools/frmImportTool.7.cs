@@ -90,7 +90,7 @@ namespace AldaVio.ImportTools
             mans.es.Connection.Name = workspace.GlobalEquipmentConnection.Name;
             loc_del = workspace.Settings.ProjectSettings.LocationDelimeter;
 
-            N6TorsUPNDN.Items.Clear();
+            lstDxfMsg.Items.Clear();
             // EditValue is the zero-based row index, so the maximum is Count - 1 and the last row
             // fills the bar. With no rows the loop never runs.
             progressBar.Properties.Maximum = importRows.Rows.Count - 1;
@@ -149,10 +149,10 @@ namespace AldaVio.ImportTools
                                 if (tval.ToLower() == "y") { tchecked = true; }
                                 else if (tval.ToLower() == "n") { tchecked = false; }
                             }
-                            // When xGlor1l0NCu is ticked, rows marked as checked skip the From, To
+                            // When chkContinueProject is ticked, rows marked as checked skip the From, To
                             // and catalogue checks. The cable-number existence and format checks
                             // above have already run for them.
-                            if (xGlor1l0NCu.Checked == true)
+                            if (chkContinueProject.Checked == true)
                             {
                                 if (tchecked == true)
                                 { continue; }
@@ -315,9 +315,9 @@ namespace AldaVio.ImportTools
                 }
             }
 
-            // The success message is added only when N6TorsUPNDN holds no items after all rows.
+            // The success message is added only when lstDxfMsg holds no items after all rows.
             // Otherwise an end marker follows the listed problems.
-            if (N6TorsUPNDN.Items.Count == 0)
+            if (lstDxfMsg.Items.Count == 0)
             {
                 AddError("DOĞRULAMA BAŞARILI");
             }
@@ -333,7 +333,7 @@ namespace AldaVio.ImportTools
         private void HandleFormLoad(object sender, EventArgs e)
         {
             PopulateOptionLists();
-            AGBormqSH3d.IndicatorWidth = 65;
+            GridView3.IndicatorWidth = 65;
             UpdatePreviewImage(null, null);
         }
     }

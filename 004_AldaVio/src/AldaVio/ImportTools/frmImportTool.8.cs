@@ -16,50 +16,50 @@ namespace AldaVio.ImportTools
         {
             Cables cables = new Cables();
 
-            dRdorQ8MxsL.Items.Add("SK");
-            dRdorQ8MxsL.Items.Add("SK-size-1");
-            dRdorQ8MxsL.Items.Add("SK-size-2");
-            dRdorQ8MxsL.Items.Add("Size_1");
-            dRdorQ8MxsL.Items.Add("Size_2");
-            dRdorQ8MxsL.Items.Add("Size2");
-            dRdorQ8MxsL.Items.Add("12/24/36 VP");
-            dRdorQ8MxsL.Items.Add("FL");
-            dRdorQ8MxsL.Items.Add("FU");
-            dRdorQ8MxsL.Items.Add("GD");
-            dRdorQ8MxsL.Items.Add("GT");
-            dRdorQ8MxsL.Items.Add("HD");
-            dRdorQ8MxsL.Items.Add("MS");
-            dRdorQ8MxsL.Items.Add("MT");
-            dRdorQ8MxsL.Items.Add("Size");
-            dRdorQ8MxsL.Items.Add("Size_1 (2)");
-            dRdorQ8MxsL.Items.Add("Size_1 (3)");
-            dRdorQ8MxsL.Items.Add("Size_10");
-            dRdorQ8MxsL.Items.Add("Size_2 (2)");
-            dRdorQ8MxsL.Items.Add("Size_2 (3)");
-            dRdorQ8MxsL.Items.Add("Size_3");
-            dRdorQ8MxsL.Items.Add("Size_3 (2)");
-            dRdorQ8MxsL.Items.Add("Size_3 (3)");
-            dRdorQ8MxsL.Items.Add("Size_4");
-            dRdorQ8MxsL.Items.Add("Size_4 (2)");
-            dRdorQ8MxsL.Items.Add("Size_4 (3)");
-            dRdorQ8MxsL.Items.Add("Size_5");
-            dRdorQ8MxsL.Items.Add("Size_5 (2)");
-            dRdorQ8MxsL.Items.Add("Size_6");
-            dRdorQ8MxsL.Items.Add("Size_6 (2)");
-            dRdorQ8MxsL.Items.Add("Size_6 (3)");
-            dRdorQ8MxsL.Items.Add("Size_7");
-            dRdorQ8MxsL.Items.Add("Size_7 (2)");
-            dRdorQ8MxsL.Items.Add("Size_7 (3)");
-            dRdorQ8MxsL.Items.Add("Size_8");
-            dRdorQ8MxsL.Items.Add("Size_8 (2)");
-            dRdorQ8MxsL.Items.Add("Size_8 (3)");
-            dRdorQ8MxsL.Items.Add("Size_9");
-            dRdorQ8MxsL.Items.Add("Size_9 (3)");
-            dRdorQ8MxsL.Items.Add("SIZE_P1");
-            dRdorQ8MxsL.Items.Add("SIZE_P1 (2)");
+            RepositoryItemComboBox1.Items.Add("SK");
+            RepositoryItemComboBox1.Items.Add("SK-size-1");
+            RepositoryItemComboBox1.Items.Add("SK-size-2");
+            RepositoryItemComboBox1.Items.Add("Size_1");
+            RepositoryItemComboBox1.Items.Add("Size_2");
+            RepositoryItemComboBox1.Items.Add("Size2");
+            RepositoryItemComboBox1.Items.Add("12/24/36 VP");
+            RepositoryItemComboBox1.Items.Add("FL");
+            RepositoryItemComboBox1.Items.Add("FU");
+            RepositoryItemComboBox1.Items.Add("GD");
+            RepositoryItemComboBox1.Items.Add("GT");
+            RepositoryItemComboBox1.Items.Add("HD");
+            RepositoryItemComboBox1.Items.Add("MS");
+            RepositoryItemComboBox1.Items.Add("MT");
+            RepositoryItemComboBox1.Items.Add("Size");
+            RepositoryItemComboBox1.Items.Add("Size_1 (2)");
+            RepositoryItemComboBox1.Items.Add("Size_1 (3)");
+            RepositoryItemComboBox1.Items.Add("Size_10");
+            RepositoryItemComboBox1.Items.Add("Size_2 (2)");
+            RepositoryItemComboBox1.Items.Add("Size_2 (3)");
+            RepositoryItemComboBox1.Items.Add("Size_3");
+            RepositoryItemComboBox1.Items.Add("Size_3 (2)");
+            RepositoryItemComboBox1.Items.Add("Size_3 (3)");
+            RepositoryItemComboBox1.Items.Add("Size_4");
+            RepositoryItemComboBox1.Items.Add("Size_4 (2)");
+            RepositoryItemComboBox1.Items.Add("Size_4 (3)");
+            RepositoryItemComboBox1.Items.Add("Size_5");
+            RepositoryItemComboBox1.Items.Add("Size_5 (2)");
+            RepositoryItemComboBox1.Items.Add("Size_6");
+            RepositoryItemComboBox1.Items.Add("Size_6 (2)");
+            RepositoryItemComboBox1.Items.Add("Size_6 (3)");
+            RepositoryItemComboBox1.Items.Add("Size_7");
+            RepositoryItemComboBox1.Items.Add("Size_7 (2)");
+            RepositoryItemComboBox1.Items.Add("Size_7 (3)");
+            RepositoryItemComboBox1.Items.Add("Size_8");
+            RepositoryItemComboBox1.Items.Add("Size_8 (2)");
+            RepositoryItemComboBox1.Items.Add("Size_8 (3)");
+            RepositoryItemComboBox1.Items.Add("Size_9");
+            RepositoryItemComboBox1.Items.Add("Size_9 (3)");
+            RepositoryItemComboBox1.Items.Add("SIZE_P1");
+            RepositoryItemComboBox1.Items.Add("SIZE_P1 (2)");
             // Sorting is switched on after all items are added, so the list is shown
             // alphabetically whatever the order above.
-            dRdorQ8MxsL.Sorted = true;
+            RepositoryItemComboBox1.Sorted = true;
 
             secondListCombo.Items.Add("ACB");
             secondListCombo.Items.Add("BLACK");
@@ -168,7 +168,7 @@ namespace AldaVio.ImportTools
             ComboBoxItemCollection crit = null;
             if (ImportSystemsCheck.Checked)
             {
-                crit = dRdorQ8MxsL.Items;
+                crit = RepositoryItemComboBox1.Items;
             }
             else if (ImportEquipmentCheck.Checked)
             {
@@ -270,7 +270,7 @@ namespace AldaVio.ImportTools
 
         private void OnSyncSelectedRows(object a, EventArgs b)
         {
-            CopyFirstSelectedRowValues(AGBormqSH3d);
+            CopyFirstSelectedRowValues(GridView3);
         }
 
         /// <summary>
@@ -313,28 +313,28 @@ namespace AldaVio.ImportTools
         {
             if (ImportCablesCheck.Checked)
             {
-                j5jori7R3b8.Image = AldaVio.Properties.Resources.YoRoLomlmL0();
+                PictureBox1.Image = AldaVio.Properties.Resources.YoRoLomlmL0;
             }
             else if (ImportSystemsCheck.Checked)
             {
-                j5jori7R3b8.Image = AldaVio.Properties.Resources.YwIoLpflYID();
+                PictureBox1.Image = AldaVio.Properties.Resources.YwIoLpflYID;
             }
             else if (ImportEquipmentCheck.Checked)
             {
-                j5jori7R3b8.Image = AldaVio.Properties.Resources.ImfoLbb4teX();
+                PictureBox1.Image = AldaVio.Properties.Resources.ImfoLbb4teX;
                 XtraMessageBox.Show("Please make sure that you scrolled through the log window so that possible log warning are displayed");
             }
         }
 
         /// <summary>
-        /// Galo0YPGnud is released only on an explicit dispose, before the base form disposes its
+        /// components is released only on an explicit dispose, before the base form disposes its
         /// own components.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            if (disposing && Galo0YPGnud != null)
+            if (disposing && components != null)
             {
-                Galo0YPGnud.Dispose();
+                components.Dispose();
             }
 
             base.Dispose(disposing);

@@ -39,16 +39,16 @@ namespace AldaVio.ImportTools
         WelcomeWizardPage welcomePage;
         WizardPage formatPage;
         CompletionWizardPage completionPage;
-        LayoutControl formatPageLayout;
+        LayoutControl LayoutControl3;
         CheckEdit ImportEquipmentCheck;
         CheckEdit ImportSystemsCheck;
         CheckEdit ImportCablesCheck;
         LayoutControlGroup formatGroup;
         LayoutControlItem csvOptionItem;
-        LayoutControlItem cablesOptionItem;
+        LayoutControlItem LayoutControlItem2;
         LayoutControlItem textOptionItem;
-        LayoutControlGroup welcomeGroup;
-        SimpleLabelItem welcomeHintLabel;
+        LayoutControlGroup LayoutControlGroup3;
+        SimpleLabelItem SimpleLabelItem3;
         LayoutControl filePageLayout;
         ButtonEdit filePathEdit;
         LayoutControlGroup filePathGroup;
@@ -70,51 +70,51 @@ namespace AldaVio.ImportTools
         LayoutControl importProgressLayout;
         ProgressBarControl OverallProgressBar;
         LayoutControlGroup importProgressGroup;
-        LayoutControlItem overallProgressItem;
+        LayoutControlItem LayoutControlItem14;
         CheckEdit firstRowHeaderCheck;
         LayoutControlItem headerCheckItem;
-        RepositoryItemComboBox firstListCombo;
+        RepositoryItemComboBox RepositoryItemComboBox1;
         RepositoryItemComboBox excelColumnEditor;
         RepositoryItemComboBox secondListCombo;
         WizardPage resultPage;
         GridControl resultGrid;
-        GridView resultView;
+        GridView GridView3;
         SimpleButton clearButton;
         SimpleButton reloadButton;
-        LayoutControlItem clearButtonItem;
+        LayoutControlItem LayoutControlItem10;
         LayoutControlItem reloadButtonItem;
         SimpleButton exportButton;
         LayoutControlItem exportButtonItem;
-        ListBoxControl columnList;
+        ListBoxControl lstDxfMsg;
         LayoutControlItem columnListItem;
         System.Windows.Forms.Timer initTimer;
         ListBoxControl LogList;
-        LayoutControlItem logListItem;
+        LayoutControlItem LayoutControlItem16;
         System.Windows.Forms.Timer importTimer;
         EmptySpaceItem resultSpacer;
         LayoutControl finishLayout;
-        SimpleButton finishButton;
+        SimpleButton chkImportOptCopy;
         LayoutControlGroup finishGroup;
         LayoutControlItem finishButtonItem;
         LayoutControlItem finishLabelItem;
         EmptySpaceItem finishSpacer;
-        CheckEdit autoDetectCheck;
+        CheckEdit chkContinueProject;
         LayoutControlItem autoDetectItem;
-        PictureBox pictureEdit1;
-        LayoutControlItem pictureItem;
+        PictureBox PictureBox1;
+        LayoutControlItem LayoutControlItem9;
         ComboBoxEdit delimiterCombo;
         LayoutControlItem delimiterItem;
         EmptySpaceItem delimiterSpacer;
         EmptySpaceItem optionsSpacer;
         SimpleLabelItem welcomeLabel;
-        SimpleLabelItem filePageLabel;
+        SimpleLabelItem SimpleLabelItem1;
         SimpleLabelItem formatHintLabel;
-        EmptySpaceItem formatSpacer;
+        EmptySpaceItem EmptySpaceItem6;
         SimpleLabelItem fileHintLabel;
         SimpleLabelItem previewHintLabel;
         CheckEdit SplitLocationCheck;
         LayoutControlItem confirmItem;
-        SimpleSeparator separator;
+        SimpleSeparator SimpleSeparator1;
 
         public frmImportTool(Workspace ws)
         {
@@ -327,7 +327,7 @@ namespace AldaVio.ImportTools
             // column keeps whatever editor it had before.
             if (ImportSystemsCheck.Checked)
             {
-                previewView.Columns[1].ColumnEdit = firstListCombo;
+                previewView.Columns[1].ColumnEdit = RepositoryItemComboBox1;
             }
             else if (ImportCablesCheck.Checked)
             {
@@ -341,7 +341,7 @@ namespace AldaVio.ImportTools
             resultGrid.DataSource = null;
             // Columns from a previously loaded file are dropped, so the next binding builds
             // columns for the new table.
-            resultView.Columns.Clear();
+            GridView3.Columns.Clear();
 
             // The data rows are read again with the header flag and the same delimiter text.
             // FillDataView later pairs these columns with the FieldMap rows built above.
@@ -388,7 +388,7 @@ namespace AldaVio.ImportTools
             previewView.Columns[1].OptionsColumn.AllowSort = DefaultBoolean.True;
             if (ImportSystemsCheck.Checked)
             {
-                previewView.Columns[1].ColumnEdit = firstListCombo; 
+                previewView.Columns[1].ColumnEdit = RepositoryItemComboBox1; 
             }
             else if (ImportCablesCheck.Checked)
             {

@@ -398,7 +398,7 @@ namespace AldaVio.CMS.MIBETO.Core
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show(this, "Please select a default SysName Format");
 
-                    frmFormatSysNames frm = new frmFormatSysNames(workSpace);
+                    frmFormatCableNumbers frm = new frmFormatCableNumbers(workSpace, AldaVio.Enums.FormatModes.SysNames);
                     if (frm.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
                         return;
 
@@ -407,7 +407,7 @@ namespace AldaVio.CMS.MIBETO.Core
                 if (sysFormatCol[0].SysNameFormatDetailCollectionByFKSysNameFormatDetail.Count < 1)
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show(this, "Please select a default SysName Format with detail");
-                    frmFormatSysNames frm = new frmFormatSysNames(workSpace);
+                    frmFormatCableNumbers frm = new frmFormatCableNumbers(workSpace, AldaVio.Enums.FormatModes.SysNames);
                     if (frm.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
                         return;
 

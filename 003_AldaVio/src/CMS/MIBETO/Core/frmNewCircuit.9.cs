@@ -136,7 +136,7 @@ namespace AldaVio.CMS.MIBETO.Core
                 if (!sysNameFormatDefCol.Query.Load())
                 {
                     XtraMessageBox.Show(this, "Please select a default SysName Format");
-                    frmFormatSysNames sysnameformat = new frmFormatSysNames(workSpace);
+                    frmFormatCableNumbers sysnameformat = new frmFormatCableNumbers(workSpace, AldaVio.Enums.FormatModes.SysNames);
                     if (sysnameformat.ShowDialog() != DialogResult.Cancel) { continue; }
                     return;
                 }
@@ -144,7 +144,7 @@ namespace AldaVio.CMS.MIBETO.Core
                 if (sysNameFormatDefCol[0].SysNameFormatDetailCollectionByFKSysNameFormatDetail.Count < 1)
                 {
                     XtraMessageBox.Show(this, "Please select a default SysName Format with detail");
-                    frmFormatSysNames sysnameformat = new frmFormatSysNames(workSpace);
+                    frmFormatCableNumbers sysnameformat = new frmFormatCableNumbers(workSpace, AldaVio.Enums.FormatModes.SysNames);
                     if (sysnameformat.ShowDialog() == DialogResult.Cancel) { return; }
                     continue;
                 }
