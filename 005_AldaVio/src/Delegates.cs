@@ -9,7 +9,6 @@ using AldaVio.ProjectFile.DAL;
 using AldaVio.ProjectFileFunctions;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraPrinting;
-using AldaVio.Plugin;
 using VectorDraw.Professional.vdPrimaries;
 using DevExpress.XtraTabbedMdi;
 using DevExpress.XtraBars;

@@ -1067,6 +1067,7 @@ namespace DevExpress.XtraBars
         private readonly List<string> strings = new List<string>();
 
         public event ListItemClickEventHandler ListItemClick;
+        public event EventHandler GetItemData;
 
         public List<string> Strings { get { return strings; } }
         public int DataIndex { get; set; } = -1;
@@ -1076,7 +1077,12 @@ namespace DevExpress.XtraBars
         internal override ToolStripItem CreateShown(BarItemLink link, bool inMenu)
         {
             ToolStripMenuItem item = new ToolStripMenuItem();
-            item.DropDownOpening += (s, e) => Fill(item, link);
+            item.DropDownOpening += (s, e) =>
+            {
+                // The code fills Strings here, just before the list shows.
+                GetItemData?.Invoke(this, EventArgs.Empty);
+                Fill(item, link);
+            };
             Track(item, link);
             Fill(item, link);
             return item;

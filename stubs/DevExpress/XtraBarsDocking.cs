@@ -64,7 +64,7 @@ namespace DevExpress.XtraBars.Docking
 
     public class DockPanelCollection : List<DockPanel>
     {
-        public void AddRange(DockPanel[] panels)
+        public virtual void AddRange(DockPanel[] panels)
         {
             base.AddRange(panels);
         }
@@ -380,7 +380,7 @@ namespace DevExpress.XtraBars.Docking
                 this.manager = manager;
             }
 
-            public new void AddRange(DockPanel[] newPanels)
+            public override void AddRange(DockPanel[] newPanels)
             {
                 foreach (DockPanel panel in newPanels)
                 {

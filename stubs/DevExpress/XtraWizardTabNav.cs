@@ -1658,6 +1658,18 @@ namespace DevExpress.XtraVerticalGrid
             grid.Refresh();
         }
 
+        public void BeginUpdate()
+        {
+            grid.SuspendLayout();
+        }
+
+        /// <summary>Ends an update: the grid lays out again and shows the selected object's values.</summary>
+        public void EndUpdate()
+        {
+            grid.ResumeLayout();
+            grid.Refresh();
+        }
+
         public void UpdateRows()
         {
             grid.Refresh();

@@ -60,8 +60,12 @@ namespace VectorDraw.Actions
                 Application.DoEvents();
                 Thread.Sleep(10);
             }
+            Document.RunningActions.Remove(this);
+            OnFinished();
             return Cancelled ? StatusCode.Cancel : StatusCode.Success;
         }
+        /// <summary>Called once the action has its value or was cancelled (the engine's own actions do their work here).</summary>
+        protected virtual void OnFinished() { }
 
         internal static BaseAction Create(vdDocument doc, string name, ActionKind kind, gPoint reference)
         {
@@ -305,6 +309,45 @@ namespace VectorDraw.Professional.ActionUtilities
         }
     }
 
+}
+
+namespace VectorDraw.Professional.ActionUtilities
+{
+    using VectorDraw.Actions;
+    using VectorDraw.Generics;
+
+    /// <summary>The grip drag: waits for the next point (rubber line from the reference point), then moves,
+    /// for each figure of the selection, its grips of the same index in the list by the picked point less
+    /// the reference point. Esc leaves them.</summary>
+    public class CmdMoveGripPoints : BaseAction
+    {
+        private readonly vdSelection selection;
+        private readonly vdArray<Int32Array> gripIndexes;
+
+        public CmdMoveGripPoints(gPoint refPoint, vdLayout layout, vdSelection selection, vdArray<Int32Array> gripIndexes)
+            : base(layout.Document, "CmdMoveGripPoints", ActionKind.Point, refPoint)
+        {
+            this.selection = selection;
+            this.gripIndexes = gripIndexes;
+        }
+
+        protected override void OnFinished()
+        {
+            gPoint to = Value as gPoint;
+            if (!Cancelled && to != null)
+            {
+                double dx = to.x - ReferencePoint.x, dy = to.y - ReferencePoint.y, dz = to.z - ReferencePoint.z;
+                for (int i = 0; i < selection.Count && i < gripIndexes.Count; i++)
+                {
+                    selection[i].MoveGripPointsAt(gripIndexes[i], dx, dy, dz);
+                    selection[i].Update();
+                    Document.RaiseAfterModify(selection[i], "GripPoints");
+                }
+            }
+            Document.RaiseActionFinish(this);
+            Document.Redraw(true);
+        }
+    }
 }
 
 namespace VectorDraw.Professional.ActionUtility

@@ -7,6 +7,8 @@ using System.IO;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using VectorDraw.Professional.vdObjects;
+using VectorDraw.Professional.vdPrimaries;
+using VectorDraw.Professional.vdFigures;
 
 namespace VectorDraw.Professional.Utilities
 {
@@ -173,6 +175,152 @@ namespace VectorDraw.Professional.Dialogs
         {
             Form parent = owner != null ? owner.FindForm() : null;
             return parent != null ? dialog.ShowDialog(parent) : dialog.ShowDialog();
+        }
+    }
+
+    /// <summary>A plain table dialog: the entries by name on the left, the chosen one's properties on the
+    /// right, and the buttons each dialog adds below.</summary>
+    public class vdTableDialog : Form
+    {
+        protected readonly vdDocument document;
+        protected readonly ListBox list = new ListBox { Dock = DockStyle.Left, Width = 200, IntegralHeight = false };
+        protected readonly PropertyGrid grid = new PropertyGrid { Dock = DockStyle.Fill, ToolbarVisible = false };
+        protected readonly FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
+        private readonly Func<System.Collections.IEnumerable> entries;
+
+        public vdTableDialog(vdDocument doc, string title, Func<System.Collections.IEnumerable> entries)
+        {
+            document = doc;
+            this.entries = entries;
+            Text = title;
+            Size = new Size(600, 420);
+            StartPosition = FormStartPosition.CenterParent;
+            Controls.Add(grid);
+            Controls.Add(list);
+            Controls.Add(buttons);
+            AddButton("Close", delegate { Close(); });
+            list.SelectedIndexChanged += delegate { grid.SelectedObject = list.SelectedItem; };
+            grid.PropertyValueChanged += delegate(object s, PropertyValueChangedEventArgs e)
+            {
+                document.RaiseAfterModify(list.SelectedItem, e.ChangedItem.Label);
+                FillList(list.SelectedItem);
+                document.Redraw(true);
+            };
+            FillList(null);
+        }
+
+        protected void AddButton(string text, EventHandler click)
+        {
+            Button b = new Button { Text = text, AutoSize = true };
+            b.Click += click;
+            buttons.Controls.Add(b);
+        }
+
+        protected void FillList(object select)
+        {
+            list.Items.Clear();
+            foreach (object o in entries()) list.Items.Add(o);
+            if (select != null && list.Items.Contains(select)) list.SelectedItem = select;
+            else if (list.Items.Count > 0) list.SelectedIndex = 0;
+            else grid.SelectedObject = null;
+        }
+
+        /// <summary>Adds a "New" button with a name box: the table's entry of the typed name is made and chosen.</summary>
+        protected void AddNewButton(Func<string, object> add)
+        {
+            TextBox name = new TextBox { Width = 140 };
+            AddButton("New", delegate
+            {
+                if (name.Text.Trim().Length == 0) return;
+                object o = add(name.Text.Trim());
+                document.RaiseAfterAddItem(o);
+                name.Text = "";
+                FillList(o);
+            });
+            buttons.Controls.Add(name);
+        }
+    }
+
+    /// <summary>The text styles of the document: pick, edit, add one and make it the active style.</summary>
+    public class frmTextStyle : vdTableDialog
+    {
+        private frmTextStyle(vdDocument doc) : base(doc, "Text Styles", () => doc.TextStyles)
+        {
+            AddButton("Set Current", delegate { vdTextstyle t = list.SelectedItem as vdTextstyle; if (t != null) doc.ActiveTextStyle = t; });
+            AddNewButton(n => doc.TextStyles.Add(n));
+            list.SelectedItem = doc.ActiveTextStyle;
+        }
+
+        public static DialogResult Show(vdDocument doc)
+        {
+            using (frmTextStyle f = new frmTextStyle(doc)) return f.ShowDialog();
+        }
+    }
+
+    /// <summary>The dimension styles of the document, as the text styles dialog.</summary>
+    public class frmDimStyle : vdTableDialog
+    {
+        private frmDimStyle(vdDocument doc) : base(doc, "Dimension Styles", () => doc.DimStyles)
+        {
+            AddButton("Set Current", delegate { vdDimstyle d = list.SelectedItem as vdDimstyle; if (d != null) doc.ActiveDimStyle = d; });
+            AddNewButton(n => doc.DimStyles.Add(n));
+            list.SelectedItem = doc.ActiveDimStyle;
+        }
+
+        public static DialogResult Show(vdDocument doc)
+        {
+            using (frmDimStyle f = new frmDimStyle(doc)) return f.ShowDialog();
+        }
+    }
+
+    /// <summary>The external references: the document's xref blocks, each read from its drawing file;
+    /// attach one, detach it (its inserts go too) or read it again from its file.</summary>
+    public class frmXrefManager : vdTableDialog
+    {
+        private const string PathProperty = "XrefPath";
+
+        private frmXrefManager(vdDocument doc) : base(doc, "External References", () => doc.Blocks.FindAll(b => b.IsXref))
+        {
+            AddButton("Reload", delegate
+            {
+                vdBlock b = list.SelectedItem as vdBlock;
+                vdXProperty path = b == null ? null : b.XProperties.FindName(PathProperty);
+                if (path != null) Attach(path.PropValue as string);
+            });
+            AddButton("Detach", delegate
+            {
+                vdBlock b = list.SelectedItem as vdBlock;
+                if (b == null) return;
+                foreach (vdLayout l in doc.AllLayouts()) l.Entities.RemoveAll(f => f is vdInsert && ((vdInsert)f).Block == b);
+                doc.Blocks.RemoveItem(b);
+                doc.RaiseAfterModify(b, "Detach");
+                FillList(null);
+                doc.Redraw(true);
+            });
+            AddButton("Attach...", delegate
+            {
+                using (OpenFileDialog dlg = new OpenFileDialog())
+                {
+                    dlg.Filter = "Drawings (*.vdml;*.vdcl)|*.vdml;*.vdcl|All files (*.*)|*.*";
+                    if (dlg.ShowDialog(this) == DialogResult.OK) Attach(dlg.FileName);
+                }
+            });
+        }
+
+        private void Attach(string fileName)
+        {
+            vdBlock b = string.IsNullOrEmpty(fileName) ? null : document.Blocks.AddFromFile(fileName, true);
+            if (b == null) { MessageBox.Show(this, "The file could not be read: " + fileName, Text); return; }
+            b.IsXref = true;
+            b.XProperties.Add(PathProperty).PropValue = fileName;
+            document.RaiseAfterModify(b, "Xref");
+            FillList(b);
+            document.Redraw(true);
+        }
+
+        public static DialogResult Show(vdDocument doc)
+        {
+            using (frmXrefManager f = new frmXrefManager(doc)) return f.ShowDialog();
         }
     }
 

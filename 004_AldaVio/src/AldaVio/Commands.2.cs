@@ -17,6 +17,7 @@ using VectorDraw.Professional.vdCollections;
 using DevExpress.XtraReports.UI;
 using AldaVio.ProjectFile.DAL;
 using AldaVio.CommonPaths;
+using AldaVio.Properties;
 using System.Runtime.CompilerServices;
 
 namespace AldaVio
@@ -135,7 +136,7 @@ namespace AldaVio
             string IntialDir = @"";
             if (Commands.IsActiveProject(ws,false))
             {
-                IntialDir = System.IO.Path.Combine(ws.CurrentProjectLocation.ProjectPath,Resources.Strings.PROJECT_FOLDER_DRAWINGS);
+                IntialDir = System.IO.Path.Combine(ws.CurrentProjectLocation.ProjectPath,DefaultSubFolders.Drawings);
             }
             VectorDraw.Professional.vdObjects.vdDocument doc = frm.vdScrollableControl1.BaseControl.ActiveDocument;
             // Returns null on cancel, or either a single string or a string array, depending on
@@ -174,7 +175,7 @@ namespace AldaVio
 
                 if (ws.CurrentProjectLocation != null)
                 {
-                    string projectDrawingsFolder = Pathing.GetUNCPath(System.IO.Path.Combine(ws.CurrentProjectLocation.ProjectPath, Resources.Strings.PROJECT_FOLDER_DRAWINGS));
+                    string projectDrawingsFolder = Pathing.GetUNCPath(System.IO.Path.Combine(ws.CurrentProjectLocation.ProjectPath, DefaultSubFolders.Drawings));
 
                     // A drawing outside the project's drawings folder can be copied in (Yes),
                     // opened where it is (No), or skipped (Cancel). File.Copy does not overwrite,
@@ -188,7 +189,7 @@ namespace AldaVio
                                 frm.Dispose();
                                 return false;
                             case System.Windows.Forms.DialogResult.Yes:
-                                string DestFolder = ws.CurrentProjectLocation.ProjectPath + "\\" + Resources.Strings.PROJECT_FOLDER_DRAWINGS;
+                                string DestFolder = ws.CurrentProjectLocation.ProjectPath + "\\" + DefaultSubFolders.Drawings;
                                 string NewFileName = Path.Combine(DestFolder, System.IO.Path.GetFileName(Filename));
                                 try
                                 {
@@ -233,7 +234,7 @@ namespace AldaVio
                 {
                     // The project's drawing list is resynchronised with the folder before the
                     // lookup, so a file copied in just above can be found.
-                    ProjectFileFunctions.ProjectFileOperations.ScanforAndAddDrawings(Path.Combine(ws.CurrentProjectLocation.ProjectPath, Resources.Strings.PROJECT_FOLDER_DRAWINGS), ws);
+                    ProjectFileFunctions.ProjectFileOperations.ScanforAndAddDrawings(Path.Combine(ws.CurrentProjectLocation.ProjectPath, DefaultSubFolders.Drawings), ws);
                     ProjectFileFunctions.ProjectFileOperations.RemoveMissingDrawings(ws);
                     if (FindDrawingsItem(ws, Filename, frm))
                     {
@@ -308,7 +309,7 @@ namespace AldaVio
 
             if (!isReadOnly)
             {
-                if (!UserPermissions.CanEdit(ws, FormsPermissions.frmDraw))
+                if (!UserPermissions.CanEdit(ws, "frmDraw"))
                 {
                     isReadOnly = true;
                     f.Text = f.Text + xlate.TR(Resources.ReadOnly);
@@ -673,7 +674,7 @@ namespace AldaVio
             util.SBMessage += new AldaVio.Delegates.WCGenericEventHandler(ws.Commands.util_SBMessage);
             util.Progress += new ProgressHandler(ws.Commands.util_Progress);
             util.ScanDrawingsForCables();
-            ws.MainForm.CommandLine.AppendHistory(Resources.Strings.SCAN_DRAWINGS_FOR_CABLES);
+            ws.MainForm.CommandLine.AppendHistory(Resources.SCAN_DRAWINGS_FOR_CABLES);
             util.SBMessage -= new AldaVio.Delegates.WCGenericEventHandler(ws.Commands.util_SBMessage);
             util.Progress -= new ProgressHandler(ws.Commands.util_Progress);
         }
@@ -725,7 +726,7 @@ namespace AldaVio
             // Unpacking is refused while a project is open.
             if (IsActiveProject(ws, false))
             {
-                XtraMessageBox.Show(Resources.Strings.UNPACK_PROJECT_OPEN);
+                XtraMessageBox.Show(Resources.UNPACK_PROJECT_OPEN);
                 return;
             }
             using (frmUnPack frm = new frmUnPack(ws))

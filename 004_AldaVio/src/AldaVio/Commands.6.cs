@@ -20,7 +20,6 @@ using VectorDraw.Professional.vdPrimaries;
 using ExtraMethods;
 using VectorDraw.Actions;
 using AldaVio.HelperClasses;
-using AldaVio.Plugin;
 using AldaVio.Translation;
 using AldaVio.BaseForms;
 using AldaVio.ProjectFileFunctions;

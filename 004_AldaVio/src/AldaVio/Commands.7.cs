@@ -15,7 +15,6 @@ using VectorDraw.Professional.vdCollections;
 using System.IO;
 using VectorDraw.Geometry;
 using VectorDraw.Professional.Utilities;
-using AldaVio.Plugin;
 using EntitySpaces.Interfaces;
 using VectorDraw.Actions;
 using System.Runtime.CompilerServices;
@@ -601,7 +600,7 @@ namespace AldaVio
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ControlSoftwareActivation(Workspace ws)
         {
-            ws.ControlSoftwareActivation();
+            ws.ShowRegistrationForm();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -10,7 +10,6 @@ using VectorDraw.Geometry;
 using VectorDraw.Render;
 using DevExpress.XtraEditors;
 using AldaVio.Find;
-using AldaVio.Plugin;
 using AldaVio.Permissions;
 using DevExpress.XtraBars;
 using System.Diagnostics.CodeAnalysis;

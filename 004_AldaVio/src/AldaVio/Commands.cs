@@ -562,7 +562,7 @@ namespace AldaVio
         public static void ShowProjectFormatSysNamesDialog(Workspace workSpace)
         {
             if (!IsActiveProject(workSpace, true)) { return; }
-            frmFormatCableNumbers f = new frmFormatCableNumbers(workSpace, AldaVio.Enums.FormatModes.SysNames);
+            frmFormatCableNumbers f = new frmFormatCableNumbers(workSpace, FormatModes.SysNames);
             f.ShowDialog();
         }
 

@@ -11,7 +11,6 @@ using System.Threading;
 using VectorDraw.Actions;
 using VectorDraw.Professional.ActionUtilities;
 using VectorDraw.Generics;
-using AldaVio.Plugin;
 using AldaVio.ProjectFile.DAL;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;

@@ -15,7 +15,6 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using AldaVio.GlobalDataAccess;
 using DevExpress.LookAndFeel;
-using AldaVio.Plugin;
 using VectorDraw.Generics;
 using EntitySpaces.DynamicQuery;
 using EntitySpaces.Core;

@@ -440,6 +440,7 @@ namespace AldaVio
                 string strGlobalDB = System.IO.Path.Combine(SupportPath, "Global.vdb");
                 // Exclusive=false opens the VistaDB file in shared mode, so it is not locked to
                 // this connection.
+                AldaVio.ES.Common.DatabaseSchema.EnsureDatabase(strGlobalDB, AldaVio.ES.Common.DatabaseSchema.Global);
                 ConnectionString.ConnectionString = string.Format("DataBase={0};Exclusive=false", strGlobalDB);
                 ConnectionString.Provider = "EntitySpaces.Provider.VistaDB";
                 ConnectionString.ProviderClass = "DataProvider";

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using AldaVio.Creator;
 using VectorDraw.Serialize;
 using VectorDraw.Render;
-using AldaVio.Plugin;
 using AldaVio.CreatorManager;
 using AldaVio.Exceptions;
 using AldaVio.Translation;

@@ -1054,7 +1054,7 @@ namespace AldaVio
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Image = global::AldaVio.Properties.Resources.PluginManagerImage();
+            this.pictureBox1.Image = global::AldaVio.Properties.Resources.PluginManagerImage;
             this.pictureBox1.Location = new System.Drawing.Point(12, 12);
             this.pictureBox1.Name = StringTable.StringLookup.GetString(874058);
             this.pictureBox1.Size = new System.Drawing.Size(100, 116);

@@ -6,7 +6,6 @@ using VectorDraw.Professional.vdObjects;
 using VectorDraw.Geometry;
 using VectorDraw.Professional.vdFigures;
 using AldaVio;
-using AldaVio.Plugin;
 using VectorDraw.Professional.vdPrimaries;
 using AldaVio.BaseForms;
 using AldaVio.ProjectFile.DAL;

@@ -25,7 +25,6 @@ using EntitySpaces.Core;
 using System.Runtime.CompilerServices;
 using VectorDraw.Professional.vdObjects;
 using AldaVio.Delegates;
-using AldaVio.Plugin;
 using System.Globalization;
 using AldaVio.BaseForms;
 using vdxFcnv;

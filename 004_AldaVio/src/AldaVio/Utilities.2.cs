@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using AldaVio.Translation;
 using AldaVio.ProjectFile.DAL;
-using AldaVio.Plugin;
 using AldaVio.Delegates;
 
 using VectorDraw.Serialize;

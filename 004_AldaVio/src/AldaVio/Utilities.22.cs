@@ -32,7 +32,6 @@ using VectorDraw.Actions;
 using AldaVio.Find;
 using DevExpress.XtraNavBar;
 using Microsoft.VisualBasic;
-using AldaVio.Plugin;
 using AldaVio.ProjectFile;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.Dialogs;

@@ -29,7 +29,6 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using AldaVio.ES.Common;
-using AldaVio.Plugin;
 #endregion
 
 #region Linq References

@@ -13,7 +13,6 @@ using VistaDB.Provider;
 using AldaVio.Properties;
 using VectorDraw.Professional.Constants;
 using AldaVio.ProjectFile.DAL;
-using AldaVio.Plugin;
 using AldaVio.Translation;
 #endregion
 

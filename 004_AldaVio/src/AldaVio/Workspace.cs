@@ -194,7 +194,7 @@ namespace AldaVio
             // Saved registration values lead to key activation. Without them, the trial dialog
             // runs, unless any argument contains "regkey", which opens the registration form
             // instead.
-            if (this.myRegKeyMode.CheckRegistrationSavedValues())
+            if (this.myRegKeyMode.CheckLicense())
             {
                 this.ActivateKey();
             }
@@ -409,7 +409,7 @@ namespace AldaVio
         private void ActivateKey()
         {
             // Any non-zero licence status opens the licence dialog before the key is read.
-            if (this.myRegKeyMode.GetLicenseStatus() != 0)
+            if (this.myRegKeyMode.ValidateLease() != 0)
                 this.myRegKeyMode.ShowDialog();
             if (this.myRegKeyMode.IsLicensed)
             {

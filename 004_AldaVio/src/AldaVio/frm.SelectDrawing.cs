@@ -53,7 +53,7 @@ namespace AldaVio
             base.Icon = ws.ProgramIcon;
             global::AldaVio.Translation.xlate.xLateForm(this);
             // This replaces the image that InitializeComponent already assigned through EditValue.
-            this.pictureEdit.Image = global::AldaVio.Properties.Resources.zoZoynUYtH0();
+            this.pictureEdit.Image = global::AldaVio.Properties.Resources.zoZoynUYtH0;
         }
 
         private void btnOK_Click(object a, global::System.EventArgs b)
@@ -161,7 +161,7 @@ namespace AldaVio
             this.btnOK.TabIndex = 5;
             this.btnOK.Text = StringTable.StringLookup.XZMojP307J9(558856);
             this.btnOK.Click += new global::System.EventHandler(this.btnOK_Click);
-            this.pictureEdit.EditValue = global::AldaVio.Properties.Resources.zoZoynUYtH0();
+            this.pictureEdit.EditValue = global::AldaVio.Properties.Resources.zoZoynUYtH0;
             this.pictureEdit.Location = new global::System.Drawing.Point(12, 12);
             this.pictureEdit.Name = StringTable.StringLookup.XZMojP307J9(558864);
             this.pictureEdit.Properties.SizeMode = global::DevExpress.XtraEditors.Controls.PictureSizeMode.StretchVertical;

@@ -14,7 +14,6 @@ using AldaVio.HelperClasses;
 using AldaVio.Interfaces;
 using AldaVio.ProjectFile.DAL;
 using VectorDraw.Serialize;
-using AldaVio.Plugin;
 using VectorDraw.Render;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Geometry;

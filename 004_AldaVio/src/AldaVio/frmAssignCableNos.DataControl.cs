@@ -16,7 +16,6 @@ using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdObjects;
 using EntitySpaces.DynamicQuery;
 using EntitySpaces.Interfaces;
-using AldaVio.Plugin;
 using AldaVio.Translation;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;

@@ -160,7 +160,6 @@ namespace AldaVio
             this.manufacturerCombo.Name = "manufacturerCombo";
             this.manufacturerCombo.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.manufacturerCombo.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
             this.manufacturerCombo.StyleController = this.dataLayout;
             this.manufacturerCombo.TabIndex = 4;
             this.manufacturerCombo.SelectedIndexChanged += new System.EventHandler(this.HandleManufacturerChanged);
@@ -171,7 +170,6 @@ namespace AldaVio
             this.modelCombo.Name = "modelCombo";
             this.modelCombo.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.modelCombo.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
             this.modelCombo.StyleController = this.dataLayout;
             this.modelCombo.TabIndex = 5;
             this.modelCombo.SelectedIndexChanged += new System.EventHandler(this.HandleEquipmentComboChanged);
@@ -181,7 +179,6 @@ namespace AldaVio
             this.countCombo.Name = "countCombo";
             this.countCombo.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.countCombo.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
             this.countCombo.StyleController = this.dataLayout;
             this.countCombo.TabIndex = 6;
             // 
@@ -366,11 +363,7 @@ namespace AldaVio
             this.Controls.Add(this.rightDock);
             this.Controls.Add(this.bottomDock);
             this.Controls.Add(this.topDock);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
             this.Name = "frmAssignSysNamesEx";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Load += new System.EventHandler(this.HandleLoad);
             this.Load += new System.EventHandler(this.OnFormLoad);
             ((System.ComponentModel.ISupportInitialize)(this.dataLayout)).EndInit();

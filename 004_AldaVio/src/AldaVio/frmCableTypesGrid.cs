@@ -144,7 +144,7 @@ namespace AldaVio
         {
             // The permission check runs before the dialog opens, so users without permission never
             // see it.
-            if (!UserPermissions.CanAddNew(workspace, FeatureGUIDs.CableTypes))
+            if (!UserPermissions.CanAddNew(workspace, "CableTypes"))
             {
                 XtraMessageBox.Show(AldaVio.Translation.xlate.TR("Current user does not have permission to add new records"));
                 return;

@@ -25,7 +25,6 @@ using AldaVio.ES.Common;
 using AldaVio.Exceptions;
 using AldaVio.GlobalDataAccess;
 using AldaVio.Interfaces;
-using AldaVio.Plugin;
 using AldaVio.ProjectFile.DAL;
 using AldaVio.Properties;
 using AldaVio.Translation;

@@ -11,7 +11,6 @@ using wcControls;
 
 using GALVAVIK.Utils;
 using AldaVio.Interfaces;
-using AldaVio.Plugin;
 using AldaVio.BaseForms;
 using AldaVio.Find;
 using AldaVio.ProjectFile.DAL;

@@ -21,7 +21,6 @@ namespace AldaVio
     using VectorDraw.Professional.vdPrimaries;
     using VectorDraw.Render;
     using VectorDraw.Geometry;
-    using AldaVio.Plugin;
     using wcControls;
     using AldaVio.ES.Common;
     using AldaVio.GlobalDataAccess;

@@ -15,7 +15,6 @@ using AldaVio.BaseForms;
 using AldaVio.Enums;
 using AldaVio.Interfaces;
 using AldaVio.Permissions;
-using AldaVio.Plugin;
 using AldaVio.Translation;
 using System.Runtime.CompilerServices;
 

@@ -18,7 +18,6 @@ using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Render;
 using VectorDraw.Serialize;
 using AldaVio.Interfaces;
-using AldaVio.Plugin;
 using AldaVio.ProjectFile.DAL;
 using AldaVio.Translation;
 using AldaVio.ProjectFile;

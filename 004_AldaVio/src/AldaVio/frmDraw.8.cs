@@ -11,7 +11,6 @@ using DevExpress.XtraEditors;
 using AldaVio.Translation;
 using DevExpress.XtraBars;
 using System.IO;
-using AldaVio.Plugin;
 using AldaVio.ES.Common;
 using DevExpress.LookAndFeel;
 using wcControls;

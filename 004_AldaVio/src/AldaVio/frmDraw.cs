@@ -30,7 +30,7 @@ namespace AldaVio
         /// </summary>
         internal Utilities utilities;
 
-        private bool FlagB;
+        private bool FASQ5h5rwU;
 
         private frmMain mainForm;
 
@@ -51,7 +51,7 @@ namespace AldaVio
         /// </summary>
         protected internal Workspace application;
 
-        private vdDocument StoredDocument;
+        private vdDocument j9vQImel5R;
 
         private string TextSettingC;
 
@@ -141,14 +141,14 @@ namespace AldaVio
         private BarButtonItem ButtonItem41;
         private BarButtonItem ButtonItem42;
         private BarButtonItem ButtonItem43;
-        private BarCheckItem CheckItem44;
+        private BarCheckItem HitR80bBHJ;
         private BarCheckItem CheckItem45;
         private BarCheckItem CheckItem46;
         private BarCheckItem CenterItem;
         private BarCheckItem CheckItem48;
         private BarCheckItem CheckItem49;
         private BarCheckItem CheckItem50;
-        private BarCheckItem CheckItem51;
+        private BarCheckItem Mi0RiroKK1;
         private BarCheckItem CheckItem52;
         private BarCheckItem CheckItem53;
         private BarCheckItem CheckItem54;
@@ -236,8 +236,8 @@ namespace AldaVio
         private BarCheckItem CheckItem131;
         private BarCheckItem CheckItem132;
         private BarCheckItem CheckItem133;
-        private BarCheckItem CheckItem134;
-        private BarStaticItem StaticItem135;
+        private BarCheckItem IDErbe72Hg;
+        private BarStaticItem lusr4Rc99O;
         private Bar ToolbarH;
         private BarButtonItem ButtonItem136;
         private BarButtonItem ButtonItem137;

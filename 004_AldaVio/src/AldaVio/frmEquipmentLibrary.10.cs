@@ -345,9 +345,9 @@ namespace AldaVio
                 return;
             }
 
-            propertyGridControl1.EndUpdate();
+            propertyGrid.EndUpdate();
 
-            DisplayPropertyInfo displayProp = (DisplayPropertyInfo)this.propertyGridControl1.SelectedObject;
+            DisplayPropertyInfo displayProp = (DisplayPropertyInfo)this.propertyGrid.SelectedObject;
             workspace.Settings.ProjectSettings.DefaultBlockSettings = displayProp.ToString();
             workspace.Settings.SaveProjectSettings();
 
@@ -392,7 +392,7 @@ namespace AldaVio
                 return;
             }
 
-            propertyGridControl1.EndUpdate();
+            propertyGrid.EndUpdate();
 
             workspace.Settings.ProjectSettings.DefaultBlockSettings = string.Empty;
             workspace.Settings.SaveProjectSettings();

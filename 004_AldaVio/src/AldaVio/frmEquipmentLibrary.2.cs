@@ -72,7 +72,7 @@ namespace AldaVio
             if (!IsPreviewReady)
                 return;
 
-            DisplayPropertyInfo p = (DisplayPropertyInfo)eAtsc9Bfj7.SelectedObject;
+            DisplayPropertyInfo p = (DisplayPropertyInfo)propertyGrid.SelectedObject;
 
             MechanicalStencilInfo st = stencilBindingSource.Current as MechanicalStencilInfo;
 
@@ -94,7 +94,7 @@ namespace AldaVio
 
         private void OnDisplayPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            DisplayPropertyInfo p = (DisplayPropertyInfo)eAtsc9Bfj7.SelectedObject;
+            DisplayPropertyInfo p = (DisplayPropertyInfo)propertyGrid.SelectedObject;
 
             if (p == null)
             {
@@ -135,7 +135,7 @@ namespace AldaVio
 
         private void OnBodyColorButtonPressed(object sender, ButtonPressedEventArgs e)
         {
-            DisplayPropertyInfo p = (DisplayPropertyInfo)eAtsc9Bfj7.SelectedObject;
+            DisplayPropertyInfo p = (DisplayPropertyInfo)propertyGrid.SelectedObject;
 
             if (p.BodyColor.Palette == null)
             {
@@ -149,7 +149,7 @@ namespace AldaVio
             {
                 return;
             }
-            eAtsc9Bfj7.Refresh();
+            propertyGrid.Refresh();
         }
 
         private void OnDescriptorLocationsButtonPressed(object sender, ButtonPressedEventArgs e)
@@ -157,14 +157,14 @@ namespace AldaVio
             ucDescriptorLocations editor = new ucDescriptorLocations();
             // The current editing value is passed to the dialog. On cancel it is left untouched,
             // and on OK it is replaced by the dialog's string.
-            string oldstring = eAtsc9Bfj7.Rows["DisplayProperties"].ChildRows["DescriptorPositions"].Grid.EditingValue.ToString();
+            string oldstring = propertyGrid.Rows["DisplayProperties"].ChildRows["DescriptorPositions"].Grid.EditingValue.ToString();
 
             editor.InitDescriptorPositions(oldstring);
 
             if (editor.ShowDialog() == DialogResult.Cancel)
                 return;
-            eAtsc9Bfj7.Rows["DisplayProperties"].ChildRows["DescriptorPositions"].Grid.EditingValue = editor.returnString;
-            eAtsc9Bfj7.Refresh();
+            propertyGrid.Rows["DisplayProperties"].ChildRows["DescriptorPositions"].Grid.EditingValue = editor.returnString;
+            propertyGrid.Refresh();
         }
 
         private void HideEquipmentColumns()

@@ -405,9 +405,9 @@ namespace AldaVio
         #region GlobalSettingsChanged Functions
 
         private void SetStatusText(string aTxt) {
-            y1DgMBobaA.Text = aTxt;
+            statusLabel.Text = aTxt;
             // Refresh repaints right away, so the text shows even while the UI thread stays busy.
-            y1DgMBobaA.Refresh();
+            statusLabel.Refresh();
         }
 #endregion
     }

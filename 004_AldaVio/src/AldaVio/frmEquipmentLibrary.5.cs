@@ -110,7 +110,7 @@ namespace AldaVio
             // The display settings are checked after the row lists are built but before anything
             // is cleared or saved, so a missing selection leaves the drawing and the store
             // untouched.
-            DisplayPropertyInfo dispInfo = (DisplayPropertyInfo)this.eAtsc9Bfj7.SelectedObject;
+            DisplayPropertyInfo dispInfo = (DisplayPropertyInfo)this.propertyGrid.SelectedObject;
                   if (dispInfo == null)
                    return null;
 //dont use default sysinfor as it will be creating an error
@@ -173,7 +173,7 @@ namespace AldaVio
                     _Outputs.Add(row);
             }
 
-            DisplayPropertyInfo dispInfo = (DisplayPropertyInfo)this.eAtsc9Bfj7.SelectedObject;
+            DisplayPropertyInfo dispInfo = (DisplayPropertyInfo)this.propertyGrid.SelectedObject;
             if (dispInfo == null)
                 return null;
             CreateBlock creator  = new CreateBlock(workspace);
@@ -212,7 +212,7 @@ namespace AldaVio
         {
             if (e.Page == null)
                 return;
-            DisplayPropertyInfo displSettings = (DisplayPropertyInfo)this.eAtsc9Bfj7.SelectedObject;
+            DisplayPropertyInfo displSettings = (DisplayPropertyInfo)this.propertyGrid.SelectedObject;
 
             string pageName = e.Page.Name;
             if (pageName == StringTable.StringLookup.XOR(161278))
@@ -229,7 +229,7 @@ namespace AldaVio
             }
             // Refreshed before UpdateRowVisibility so the grid shows the new ShapeMode when rows
             // are hidden or shown.
-            this.eAtsc9Bfj7.Refresh();
+            this.propertyGrid.Refresh();
             UpdateRowVisibility(displSettings.ShapeMode);
             if (this.autoPreviewCheck.Checked)
             {
@@ -250,13 +250,13 @@ namespace AldaVio
 
             StockShapesInfo info = new StockShapesInfo()
             {
-                ShapeImage = Resources.B3LoFYmTOQx(),
+                ShapeImage = Resources.B3LoFYmTOQx,
                 Description = StringTable.StringLookup.XOR(161388),
             };
             stockShapes.Add(info);
             info = new StockShapesInfo()
             {
-                ShapeImage = Resources.pJyoF1CQS11(),
+                ShapeImage = Resources.pJyoF1CQS11,
                 ShapeNumber = 1,
                 TextOutside = true,
                 ForceCenter = true,
@@ -265,7 +265,7 @@ namespace AldaVio
             stockShapes.Add(info);
             info = new StockShapesInfo()
             {
-                ShapeImage = Resources.fkEoFO85B7A(),
+                ShapeImage = Resources.fkEoFO85B7A,
                 ShapeNumber = 0,
                 TearBottom = true,
                 Description = StringTable.StringLookup.XOR(161520)
@@ -274,7 +274,7 @@ namespace AldaVio
 
             info = new StockShapesInfo()
             {
-                ShapeImage = Resources.qEZoFK0gGCY(),
+                ShapeImage = Resources.qEZoFK0gGCY,
                 ShapeNumber = 0,
                 TearLeft = true,
                 Description = StringTable.StringLookup.XOR(161604)
@@ -283,7 +283,7 @@ namespace AldaVio
 
             info = new StockShapesInfo()
             {
-                ShapeImage = Resources.KgUoFkWp30D(),
+                ShapeImage = Resources.KgUoFkWp30D,
                 ShapeNumber = 0,
                 TearRight = true,
                 Description = StringTable.StringLookup.XOR(161684)
@@ -292,7 +292,7 @@ namespace AldaVio
 
             info = new StockShapesInfo()
             {
-                ShapeImage = Resources.QmjoFu7Lunh(),
+                ShapeImage = Resources.QmjoFu7Lunh,
                 ShapeNumber = 0,
                 TearTop = true,
                 Description = StringTable.StringLookup.XOR(161766)
@@ -302,7 +302,7 @@ namespace AldaVio
             // OnStockShapeSelected. This entry uses +30 on the right and -30 on the left.
             info = new StockShapesInfo()
             {
-                ShapeImage = Resources.HCYoFnHTLdw(),
+                ShapeImage = Resources.HCYoFnHTLdw,
                 ShapeNumber = 2,
                 TearLeft = true,
                 TearRight = true,
@@ -314,7 +314,7 @@ namespace AldaVio
 
             info = new StockShapesInfo()
             {
-                ShapeImage = Resources.jl3oybZN3Ce(),
+                ShapeImage = Resources.jl3oybZN3Ce,
                 ShapeNumber = 2,
                 TearLeft = true,
                 BulgeLeft = 30,
@@ -324,7 +324,7 @@ namespace AldaVio
 
             info = new StockShapesInfo()
             {
-                ShapeImage = Resources.yhAoyol8HZW(),
+                ShapeImage = Resources.yhAoyol8HZW,
                 ShapeNumber = 2,
                 TearLeft = true,
                 TearRight = true,
@@ -335,7 +335,7 @@ namespace AldaVio
             stockShapes.Add(info);
             info = new StockShapesInfo()
             {
-                ShapeImage = Resources.LISoypm0Hbp(),
+                ShapeImage = Resources.LISoypm0Hbp,
                 ShapeNumber = 2,
                 TearRight = true,
                 BulgeLeft = 0,
@@ -345,7 +345,7 @@ namespace AldaVio
             stockShapes.Add(info);
             info = new StockShapesInfo()
             {
-                ShapeImage = Resources.fFcoFi3EK2Q(),
+                ShapeImage = Resources.fFcoFi3EK2Q,
                 ShapeNumber = 2,
                 TearLeft = true,
                 TearRight = true,
@@ -356,7 +356,7 @@ namespace AldaVio
             stockShapes.Add(info);
             info = new StockShapesInfo()
             {
-                ShapeImage = Resources.FfnoFZr6Ys9(),
+                ShapeImage = Resources.FfnoFZr6Ys9,
                 ShapeNumber = 3,
                 TearLeft = false,
                 TearRight = false,
@@ -370,7 +370,7 @@ namespace AldaVio
 
             info = new StockShapesInfo()
             {
-                ShapeImage = Resources.PX4oFDtWlYT(),
+                ShapeImage = Resources.PX4oFDtWlYT,
                 ShapeNumber = 3,
                 TearLeft = false,
                 TearRight = false,
@@ -383,7 +383,7 @@ namespace AldaVio
 
             info = new StockShapesInfo()
             {
-                ShapeImage = Resources.ERBoFj5UHm2(),
+                ShapeImage = Resources.ERBoFj5UHm2,
                 ShapeNumber = 3,
                 TearLeft = false,
                 TearRight = false,
@@ -396,7 +396,7 @@ namespace AldaVio
             stockShapes.Add(info);
             info = new StockShapesInfo()
             {
-                ShapeImage = Resources.EaQoFvkLDTx(),
+                ShapeImage = Resources.EaQoFvkLDTx,
                 ShapeNumber = 3,
                 TearLeft = false,
                 TearRight = false,
@@ -409,7 +409,7 @@ namespace AldaVio
 
             info = new StockShapesInfo()
             {
-                ShapeImage = Resources.owVoFlkE9L9(),
+                ShapeImage = Resources.owVoFlkE9L9,
                 ShapeNumber = 3,
                 TearLeft = true,
                 TearRight = true,
@@ -433,7 +433,7 @@ namespace AldaVio
             {
                 StencilName = StringTable.StringLookup.XOR(162154),
                 Description = StringTable.StringLookup.XOR(162186),
-                Image = Resources.mWxoLSZ2pwh(),
+                Image = Resources.mWxoLSZ2pwh,
                 MethodName=StringTable.StringLookup.XOR(162228)
             };
             mechanicalStencils.Add(infocutSheetStencil);
@@ -442,7 +442,7 @@ namespace AldaVio
             {
                 StencilName = StringTable.StringLookup.XOR(162272),
                 Description = StringTable.StringLookup.XOR(162294),
-                Image = Resources.ovioLHfld7v(),
+                Image = Resources.ovioLHfld7v,
                  MethodName=StringTable.StringLookup.XOR(162326)
             };
             mechanicalStencils.Add(infocutSheetStencil);
@@ -451,7 +451,7 @@ namespace AldaVio
             {
                 StencilName = StringTable.StringLookup.XOR(162360),
                 Description = StringTable.StringLookup.XOR(162372),
-                Image = Resources.VF8oLeNurJo(),
+                Image = Resources.VF8oLeNurJo,
                  MethodName=StringTable.StringLookup.XOR(162454)
             };
             mechanicalStencils.Add(infocutSheetStencil);
@@ -460,7 +460,7 @@ namespace AldaVio
             {
                 StencilName = StringTable.StringLookup.XOR(162480),
                 Description = StringTable.StringLookup.XOR(162512),
-                Image = Resources.soEoLdLbyRN(),
+                Image = Resources.soEoLdLbyRN,
                 MethodName=StringTable.StringLookup.XOR(162554)
             };
             mechanicalStencils.Add(infocutSheetStencil);
@@ -469,7 +469,7 @@ namespace AldaVio
             {
                 StencilName =  StringTable.StringLookup.XOR(162614),
                 Description =  StringTable.StringLookup.XOR(162648),
-                Image = Resources.K6KoLJjB5eB(),
+                Image = Resources.K6KoLJjB5eB,
                 MethodName =  StringTable.StringLookup.XOR(162690)
             };
             mechanicalStencils.Add(infocutSheetStencil);
@@ -490,7 +490,7 @@ namespace AldaVio
         /// </summary>
         private void OnStockShapeSelected(object sender, EventArgs e)
         {
-            DisplayPropertyInfo displSettings = (DisplayPropertyInfo)this.eAtsc9Bfj7.SelectedObject;
+            DisplayPropertyInfo displSettings = (DisplayPropertyInfo)this.propertyGrid.SelectedObject;
             StockShapesInfo SelectedItem = (StockShapesInfo)StockShapeSource.Current;
             displSettings.StockShapeNumber = SelectedItem.ShapeNumber;
             displSettings.BottomBulgeFactor = SelectedItem.BulgeBottom;
@@ -504,7 +504,7 @@ namespace AldaVio
 
             displSettings.VerticallyCenterPins = SelectedItem.ForceCenter;
             displSettings.TextOutSide = SelectedItem.TextOutside;
-                this.eAtsc9Bfj7.Refresh();
+                this.propertyGrid.Refresh();
 
                 // The settings are still copied while suppressPreview is set; only the rebuild is
                 // skipped.
@@ -563,7 +563,7 @@ namespace AldaVio
         private void OnCreationModeChanged(object sender, EventArgs e)
         {
 
-            DisplayPropertyInfo dispInfo = (DisplayPropertyInfo)this.eAtsc9Bfj7.SelectedObject;
+            DisplayPropertyInfo dispInfo = (DisplayPropertyInfo)this.propertyGrid.SelectedObject;
                    if (dispInfo == null)
                        return;
             switch (CreationModeGroup.SelectedIndex)
@@ -594,7 +594,7 @@ namespace AldaVio
             EnableDisableTabPagesOperationalMode(dispInfo.CreationMode);
             dispInfo.FreezePropertyChangedEvent(false);
            
-            this.eAtsc9Bfj7.Refresh();
+            this.propertyGrid.Refresh();
             if (suppressPreview)
                 return;
             UpdatePreview(drawingControl.ActiveDocument);

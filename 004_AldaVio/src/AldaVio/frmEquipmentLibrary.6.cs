@@ -50,12 +50,12 @@ namespace AldaVio
                 // Single quotes are doubled so a folder name holding an apostrophe stays one
                 // string literal in the filter, e.g. O'Neil becomes 'O''Neil'.
                 string groupName = node.Tag.ToString().Replace("'", "''");
-                pEKyClBmel.ActiveFilterString = ("GroupName = " + "'" + groupName + "'");
+                filteredLayoutView.ActiveFilterString = ("GroupName = " + "'" + groupName + "'");
             }
             else
             {
                 // A click outside any node clears the filter, so every shape shows again.
-                pEKyClBmel.ActiveFilterString = "";
+                filteredLayoutView.ActiveFilterString = "";
             }
         }
         /// <summary>
@@ -171,11 +171,11 @@ namespace AldaVio
         /// </summary>
         void OnShapeSelectionChanged(object sender, EventArgs e)
         {
-            DisplayPropertyInfo displayInfo = (DisplayPropertyInfo)eAtsc9Bfj7.SelectedObject;
+            DisplayPropertyInfo displayInfo = (DisplayPropertyInfo)propertyGrid.SelectedObject;
             ShapeFileInfo shapeInfo = (ShapeFileInfo)allBindingSource.Current;
             // The path is pushed to the property grid even when the preview is suppressed.
             displayInfo.ShapePath = shapeInfo.Path;
-            eAtsc9Bfj7.Refresh();
+            propertyGrid.Refresh();
 
             if (suppressPreview == true)
             {

@@ -9,7 +9,6 @@ using VectorDraw.Professional.vdCollections;
 using VectorDraw.Render;
 using AldaVio.BaseForms;
 using AldaVio.Interfaces;
-using AldaVio.Plugin;
 
 namespace AldaVio
 {

@@ -142,13 +142,13 @@ namespace AldaVio
                 case EquipmentLibraryEditModes.EditBlockInPlace:
                     mainTabs.SelectedTabPage = dataTab;
                     dataTab.PageEnabled = true;
-                    W5VNUaLLUM.PageEnabled = true;
+                    otherTab.PageEnabled = true;
                     break;
 
                 case EquipmentLibraryEditModes.EditBlockReference:
                     mainTabs.SelectedTabPage = inputsTab;
                     dataTab.PageEnabled = false;
-                    W5VNUaLLUM.PageEnabled = false;
+                    otherTab.PageEnabled = false;
                     break;
             }
             this.fileLabelItem.Visibility = LayoutVisibility.Always;
@@ -224,9 +224,9 @@ namespace AldaVio
             // The grid is detached and the source cleared before rebinding, so the grid reloads
             // the new collection.
             this.inputsGrid.DataSource = null;
-            this.uSHLY2ZOK0.DataSource = null;
-            this.uSHLY2ZOK0.DataSource = eq.InputsCollectionByFKEquip;
-            this.inputsGrid.DataSource = this.uSHLY2ZOK0;
+            this.inputsBindingSource.DataSource = null;
+            this.inputsBindingSource.DataSource = eq.InputsCollectionByFKEquip;
+            this.inputsGrid.DataSource = this.inputsBindingSource;
 
             //
             // Repeat for outputs
@@ -298,7 +298,7 @@ namespace AldaVio
             this.okButton.Enabled = false;
             this.acceptButton.Enabled = false;
             this.browseButton.Enabled = false;
-            y1DgMBobaA.Visible = false;
+            statusLabel.Visible = false;
 
             this.autoPreviewCheck.Checked = false;
 
@@ -367,19 +367,19 @@ namespace AldaVio
                 // Removing the handler before adding it keeps repeated calls from subscribing it
                 // twice. It is attached only after the grid holds the object.
                 prefsDisplayInfo.PropertyChanged -= new PropertyChangedEventHandler(OnDisplayPropertyChanged);
-                this.eAtsc9Bfj7.SelectedObject = prefsDisplayInfo;
+                this.propertyGrid.SelectedObject = prefsDisplayInfo;
                 prefsDisplayInfo.PropertyChanged += new PropertyChangedEventHandler(OnDisplayPropertyChanged);
             }//end if
 
             else //ok good to go, simply load what the block says
             {
                 drawingDisplayInfo.PropertyChanged -= new PropertyChangedEventHandler(OnDisplayPropertyChanged);
-                this.eAtsc9Bfj7.SelectedObject = drawingDisplayInfo;
+                this.propertyGrid.SelectedObject = drawingDisplayInfo;
                 drawingDisplayInfo.PropertyChanged += new PropertyChangedEventHandler(OnDisplayPropertyChanged);
             }//end else
 
             // Editors are assigned after the grids are rebound, so the columns they target exist.
-            this.eAtsc9Bfj7.Rows[ResourceStrings.DisplayInformation].ChildRows[ResourceStrings.BlockColor].Properties.RowEdit = this.blockButtonEdit;
+            this.propertyGrid.Rows[ResourceStrings.DisplayInformation].ChildRows[ResourceStrings.BlockColor].Properties.RowEdit = this.blockButtonEdit;
             this.inputsGridView.Columns[ColumnAlias.Direction].ColumnEdit = this.inputLookUpEdit;
             this.inputsGridView.Columns[ColumnAlias.Type].ColumnEdit = this.outputLookUpEdit;
             this.communityGridView.Columns[ColumnAlias.Direction].ColumnEdit = this.inputLookUpEdit;

@@ -471,10 +471,10 @@ namespace AldaVio
             if (this.Visible == false)
                 return;
 
-            DisplayPropertyInfo dp = (DisplayPropertyInfo)displayPropertyGrid.SelectedObject;
+            DisplayPropertyInfo dp = (DisplayPropertyInfo)propertyGrid.SelectedObject;
             ShapeFileInfo sfi = (ShapeFileInfo)filteredBindingSource.Current;
             dp.ShapePath = sfi.Path;
-            displayPropertyGrid.Refresh();
+            propertyGrid.Refresh();
 
             // Only these three page names set a mode; any other page leaves ShapeMode and
             // CreationMode as they were.
@@ -511,7 +511,7 @@ namespace AldaVio
             if (this.Visible == false)
                 return;
 
-            DisplayPropertyInfo dp = (DisplayPropertyInfo)displayPropertyGrid.SelectedObject;
+            DisplayPropertyInfo dp = (DisplayPropertyInfo)propertyGrid.SelectedObject;
             switch (SettingsTabs.SelectedTabPage.Name)
             {
                 case "stockShapesTabPage":
@@ -558,7 +558,7 @@ namespace AldaVio
             if (this.Visible == false)
                 return;
 
-            DisplayPropertyInfo dp = (DisplayPropertyInfo)displayPropertyGrid.SelectedObject;
+            DisplayPropertyInfo dp = (DisplayPropertyInfo)propertyGrid.SelectedObject;
             switch (SettingsTabs.SelectedTabPage.Name)
             {
                 case "stockShapesTabPage":
@@ -574,10 +574,10 @@ namespace AldaVio
 
             // The shape is read from the row handle passed with the event, not from the binding
             // source.
-            ShapeFileInfo sfi = (ShapeFileInfo)shapesLayoutView.GetRow(e.FocusedRowHandle);
+            ShapeFileInfo sfi = (ShapeFileInfo)layoutView.GetRow(e.FocusedRowHandle);
             dp.ShapePath = sfi.Path;
 
-            displayPropertyGrid.Refresh();
+            propertyGrid.Refresh();
 
             // Selecting a shape always turns the creation mode into FunctionalBlock for the three
             // known pages.

@@ -90,8 +90,8 @@ namespace AldaVio
 				fromPreset = false;
 				fromDeviceSettings = true;
 			}
-			propertyGridControl1.SelectedObject = activeSettings;
-			((Control)propertyGridControl1).Refresh();
+			propertyGrid.SelectedObject = activeSettings;
+			((Control)propertyGrid).Refresh();
 			((esEntityCollection<Inputs>)equipment.InputsCollectionByFKEquip).ListChanged -= OnCollectionChanged;
 			((esEntityCollection<Outputs>)equipment.OutputsCollectionByFkEquipment).ListChanged -= OnCollectionChanged;
 			((esEntityCollection<Inputs>)equipment.InputsCollectionByFKEquip).ListChanged += OnCollectionChanged;
@@ -102,12 +102,12 @@ namespace AldaVio
 			workspace.DataAccess.PermissionsFunctions.SetPermissionsOnCollection(workspace.Identity.MyGroup, (esEntityCollectionBase)equipment.InputsCollectionByFKEquip);
 			outputsBindingSource.DataSource = null;
 			outputsBindingSource.DataSource = equipment.OutputsCollectionByFkEquipment;
-			bindingSource_Outputs.DataSource = null;
-			bindingSource_Outputs.DataSource = equipment.InputsCollectionByFKEquip;
+			inputsBindingSource.DataSource = null;
+			inputsBindingSource.DataSource = equipment.InputsCollectionByFKEquip;
 			try
 			{
 				outputsGrid.DataSource = outputsBindingSource;
-				inputsGrid.DataSource = bindingSource_Outputs;
+				inputsGrid.DataSource = inputsBindingSource;
 			}
 			catch
 			{
@@ -193,7 +193,7 @@ namespace AldaVio
 			{
 				equipmentBindingSource2.DataSource = null;
 			}
-			DisplayPropertyInfo selectedSettings = (DisplayPropertyInfo)propertyGridControl1.SelectedObject;
+			DisplayPropertyInfo selectedSettings = (DisplayPropertyInfo)propertyGrid.SelectedObject;
 			if (selectedSettings != null)
 			{
 				string fullPath = helpers.FullPathFromSupportPath(((esEquipment)equipment).BlockRef);
@@ -357,7 +357,7 @@ namespace AldaVio
 				CopyInputsToOutputs(inputsGridView, outputs);
 				return;
 			}
-			InputsCollection inputs = bindingSource_Outputs.DataSource as InputsCollection;
+			InputsCollection inputs = inputsBindingSource.DataSource as InputsCollection;
 			CopyOutputsToInputs(communityGridView, inputs);
 		}
 

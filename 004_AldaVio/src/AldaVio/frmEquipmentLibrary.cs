@@ -32,7 +32,6 @@ using DevExpress.XtraEditors;
 using VectorDraw.Professional.vdFigures;
 using AldaVio.BaseForms;
 using System.DirectoryServices;
-using AldaVio.Plugin;
 using AldaVio.CommonPaths;
 using AldaVio.Equipment_Library;
 using System.Management;
@@ -445,16 +444,16 @@ namespace AldaVio
                 Application.DoEvents();
 
                 DisplayPropertyInfo o_DPI = new DisplayPropertyInfo(PresetModes.UserValues);
-                this.vGrid.SelectedObject = null;
+                this.propertyGrid.SelectedObject = null;
                 o_DPI.PropertyChanged -= new PropertyChangedEventHandler(OnDisplayPropertyChanged);
                 // OnDisplayPropertyChanged is hooked only after the object has been placed in the
                 // grid.
-                this.vGrid.SelectedObject = o_DPI;
+                this.propertyGrid.SelectedObject = o_DPI;
                 o_DPI.PropertyChanged += new PropertyChangedEventHandler(OnDisplayPropertyChanged);
 
                 // Editors are tied to vertical grid rows by their names. If a row is renamed, the
                 // lookup fails here.
-                this.vGrid.Rows["cpCommunityOptions"].ChildRows["cbCommunityPageSize"].Properties.RowEdit = blockButtonEdit;
+                this.propertyGrid.Rows["cpCommunityOptions"].ChildRows["cbCommunityPageSize"].Properties.RowEdit = blockButtonEdit;
             }
 
             this.pageSizeSpinEdit.EditValue = workspace.Settings.UserSettings.LibraryCommunityPageSize;
@@ -462,7 +461,7 @@ namespace AldaVio
 
             // This runs in every mode, so the manufacturer options row must exist even outside
             // Standard mode.
-            this.vGrid.Rows["cpManufacturerOptions"].ChildRows["cbManufacturerPageSize"].Properties.RowEdit = communityButtonEdit;
+            this.propertyGrid.Rows["cpManufacturerOptions"].ChildRows["cbManufacturerPageSize"].Properties.RowEdit = communityButtonEdit;
             communityButtonEdit.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(cbManufacturerPageSize_ButtonClick);
 
             SetupCollections();
@@ -498,8 +497,8 @@ namespace AldaVio
             if (EditMode == EquipmentLibraryEditModes.Standard)
             {
                 UpdateControlStates(null, null);
-                DisplayPropertyInfo DPI = (DisplayPropertyInfo)vGrid.SelectedObject;
-                // By this point vGrid must hold a DisplayPropertyInfo. In Standard mode it was set
+                DisplayPropertyInfo DPI = (DisplayPropertyInfo)propertyGrid.SelectedObject;
+                // By this point propertyGrid must hold a DisplayPropertyInfo. In Standard mode it was set
                 // above.
                 if (DPI == null)
                     throw new NullReferenceException("BAH!!!");
@@ -512,9 +511,9 @@ namespace AldaVio
             }
             else
             {
-                // Outside Standard mode, nothing in this method sets vGrid, so it must already
+                // Outside Standard mode, nothing in this method sets propertyGrid, so it must already
                 // hold a DisplayPropertyInfo by the time the form is shown.
-                DisplayPropertyInfo DPI = (DisplayPropertyInfo)vGrid.SelectedObject;
+                DisplayPropertyInfo DPI = (DisplayPropertyInfo)propertyGrid.SelectedObject;
                 if (DPI == null)
                     throw new NullReferenceException("BAH 2!!!");
                 if (this.loadShapesWorker.IsBusy == false)

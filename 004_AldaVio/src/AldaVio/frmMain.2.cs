@@ -500,15 +500,15 @@ namespace AldaVio
                 // The lease is released only when LeasePeriodInSeconds is neither 0 nor
                 // Int32.MaxValue and ReleaseLeaseOnShutdown is set. The release call's returned
                 // text replaces the caption.
-                if(workspace.GetLicenseForm().License.LeasePeriodInSeconds != 0)
+                if(workspace.GetLicenseForm().Record.LeasePeriodInSeconds != 0)
                 {
-                    if(workspace.GetLicenseForm().License.LeasePeriodInSeconds != Int32.MaxValue)
+                    if(workspace.GetLicenseForm().Record.LeasePeriodInSeconds != Int32.MaxValue)
                     {
                         if(workspace.Settings.ApplicationSettings.ReleaseLeaseOnShutdown)
                         {
                             statusBarItem.Caption = xlate.TR("Releasing License Token");
                             statusBarItem.Refresh();
-                            statusBarItem.Caption = workspace.GetLicenseForm().ReleaseUserConstrainedToken(true);
+                            statusBarItem.Caption = workspace.GetLicenseForm().OnlineActivate(true);
                         }
                     }
                 }

@@ -115,7 +115,7 @@ namespace AldaVio
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void OnDockWindowVisibilityChanged(object sender, DevExpress.XtraBars.Docking.VisibilityChangedEventArgs e)
     {
-      SelectWindowsMenu();
+      SetDockPanelsVisibility();
     }
 
 

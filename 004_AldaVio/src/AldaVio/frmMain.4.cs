@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using VectorDraw.Actions;
 using AldaVio.Interfaces;
-using AldaVio.Plugin;
 using AldaVio.Translation;
 using AldaVio.BaseForms;
 using VectorDraw.Generics;

@@ -38,6 +38,7 @@ namespace AldaVio
             this.ToolDock = new BarDockControl();
             this.MainMenuBar = new Bar();
             this.StatusBar = new Bar();
+            this.printBarManager = new PrintBarManager();
             this.FileMenu = new BarSubItem();
             this.ProjectPanel = new DockPanel();
             this.ProjectPanelContainer = new ControlContainer();
@@ -96,7 +97,7 @@ namespace AldaVio
             this.statusTextItem = new BarStaticItem();
             this.helpButton = new BarButtonItem();
             this.stNumbers = new BarStaticItem();
-            this.detailStatusItem = new BarStaticItem();
+            this.pixelCoordItem = new BarStaticItem();
             this.commandButton05 = new BarButtonItem();
             this.pasteButton = new BarButtonItem();
             this.commandButton06 = new BarButtonItem();
@@ -214,6 +215,7 @@ namespace AldaVio
             this.commandButton50 = new BarButtonItem();
             this.loadLayoutButton = new BarButtonItem();
             this.commandButton51 = new BarButtonItem();
+            ((System.ComponentModel.ISupportInitialize)(this.printBarManager)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControl)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.rootLayoutGroup)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.zoomLayoutItem)).BeginInit();
@@ -248,6 +250,8 @@ namespace AldaVio
             this.commandPanel.SuspendLayout();
             this.layoutControl.SuspendLayout();
             this.SuspendLayout();
+            // The MDI client is made before the bar manager and the tabbed MDI manager attach to the form.
+            this.IsMdiContainer = true;
             // 
             // barManager
             // 
@@ -296,7 +300,7 @@ namespace AldaVio
             this.statusTextItem,
             this.helpButton,
             this.stNumbers,
-            this.detailStatusItem,
+            this.pixelCoordItem,
             this.commandButton05,
             this.pasteButton,
             this.commandButton06,
@@ -460,7 +464,7 @@ namespace AldaVio
             new DevExpress.XtraBars.LinkPersistInfo(this.statusTextItem),
             new DevExpress.XtraBars.LinkPersistInfo(this.lblCoord),
             new DevExpress.XtraBars.LinkPersistInfo(this.stNumbers),
-            new DevExpress.XtraBars.LinkPersistInfo(this.detailStatusItem),
+            new DevExpress.XtraBars.LinkPersistInfo(this.pixelCoordItem),
             new DevExpress.XtraBars.LinkPersistInfo(this.messageStatusItem),
             new DevExpress.XtraBars.LinkPersistInfo(this.autoSaveStatusItem),
             new DevExpress.XtraBars.LinkPersistInfo(this.progressBar)});
@@ -685,7 +689,7 @@ namespace AldaVio
             this.statusTextItem.Name = "statusTextItem";
             this.helpButton.Name = "helpButton";
             this.stNumbers.Name = "stNumbers";
-            this.detailStatusItem.Name = "detailStatusItem";
+            this.pixelCoordItem.Name = "pixelCoordItem";
             this.commandButton05.Name = "commandButton05";
             this.pasteButton.Name = "pasteButton";
             this.commandButton06.Name = "commandButton06";
@@ -921,6 +925,7 @@ namespace AldaVio
             // 
             this.findPanelContainer.Controls.Add(this.findControl);
             this.findPanelContainer.Name = "findPanelContainer";
+            this.findPanel.Visibility = DevExpress.XtraBars.Docking.DockVisibility.Hidden;
             // 
             // commandPanel: the right-hand panel that holds the properties panel
             // 
@@ -1012,7 +1017,6 @@ namespace AldaVio
             // frmMain
             // 
             this.ClientSize = new System.Drawing.Size(1024, 768);
-            this.IsMdiContainer = true;
             this.KeyPreview = true;
             this.Controls.Add(this.LeftDock);
             this.Controls.Add(this.RightDock);
@@ -1044,6 +1048,7 @@ namespace AldaVio
             ((System.ComponentModel.ISupportInitialize)(this.zoomLayoutItem)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.rootLayoutGroup)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControl)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.printBarManager)).EndInit();
             this.ProjectPanel.ResumeLayout(false);
             this.ProjectPanelContainer.ResumeLayout(false);
             this.PropertiesPanel.ResumeLayout(false);

@@ -148,7 +148,7 @@ namespace AldaVio
 		internal BarStaticItem statusTextItem;
 		private BarButtonItem helpButton;
 		internal BarStaticItem stNumbers;
-		internal BarStaticItem detailStatusItem;
+		internal BarStaticItem pixelCoordItem;
 		private BarButtonItem commandButton05;
 		private BarButtonItem pasteButton;
 		private BarButtonItem commandButton06;
@@ -395,7 +395,7 @@ namespace AldaVio
 			// Every tab header gets a close button, not only the active one.
 			TheTabManager.ClosePageButtonShowMode = DevExpress.XtraTab.ClosePageButtonShowMode.InAllTabPageHeaders;
 			workspace.StartupScreen.Refresh();
-			PrepareLayout();
+			RestoreBarLayout();
 
 			// Lets queued window messages run, such as repaints of the start-up screen, before the
 			// panels are initialised.

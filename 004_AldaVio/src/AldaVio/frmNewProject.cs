@@ -755,6 +755,7 @@ namespace AldaVio
         void CopyFileDatabaseTemplate(string databasePath)
         {
             string template = System.IO.Path.Combine(AldaVio.CommonPaths.Paths.GetSupportPath("Templates"), "ProjectTemplate.vdb3");
+            AldaVio.ES.Common.DatabaseSchema.EnsureDatabase(template, AldaVio.ES.Common.DatabaseSchema.Project);
             System.IO.File.Copy(template, System.IO.Path.Combine(ProjectLocator.DatabasePath, ProjectLocator.DatabaseFileName), true);
         }
 

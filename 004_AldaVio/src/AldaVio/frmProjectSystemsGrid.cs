@@ -277,7 +277,7 @@ namespace AldaVio
                     if (!masters1.Query.Load())
                     {
                         XtraMessageBox.Show(this, AldaVio.Translation.xlate.TR(StringLookup.StringTable.Get(516562)));
-                        if (new frmFormatCableNumbers(this.workspace, AldaVio.Enums.FormatModes.SysNames).ShowDialog() != DialogResult.Cancel)
+                        if (new frmFormatCableNumbers(this.workspace, FormatModes.SysNames).ShowDialog() != DialogResult.Cancel)
                         {
                             continue;
                         }
@@ -288,7 +288,7 @@ namespace AldaVio
                         XtraMessageBox.Show(this, AldaVio.Translation.xlate.TR(StringLookup.StringTable.Get(516642)));
                         // If the format has no details and this dialog is cancelled, control falls
                         // to the break and the add is abandoned.
-                        if (new frmFormatCableNumbers(this.workspace, AldaVio.Enums.FormatModes.SysNames).ShowDialog() != DialogResult.Cancel)
+                        if (new frmFormatCableNumbers(this.workspace, FormatModes.SysNames).ShowDialog() != DialogResult.Cancel)
                         {
                             continue;
                         }
@@ -457,7 +457,7 @@ namespace AldaVio
             this.buttonEditRepository.Buttons[0].Kind = ButtonPredefines.Ellipsis;
             this.buttonEditRepository.Buttons[0].IsLeft = true;
             this.buttonEditRepository.Buttons[0].ImageLocation = ImageLocation.MiddleRight;
-            this.buttonEditRepository.Buttons[0].Image = AldaVio.Properties.Resources.ZoomImage();
+            this.buttonEditRepository.Buttons[0].Image = AldaVio.Properties.Resources.ZoomImage;
             this.buttonEditRepository.Buttons[0].Caption = AldaVio.Translation.xlate.TR(StringLookup.StringTable.Get(517530));
             this.buttonEditRepository.ButtonClick += new ButtonPressedEventHandler(this.drawingButtonEdit_ButtonClick);
             // Each detail view is registered in the level tree under the name in textArray. It is
@@ -1739,17 +1739,17 @@ namespace AldaVio
             this.gridContextMenu.Items.AddRange(new ToolStripItem[] { this.renameSystemMenuItem, this.updateSystemMenuItem, this.updateSelectedMenuItem, this.menuSeparator, this.spareMenuItem, this.associateDrawingsMenuItem });
             this.gridContextMenu.Name = StringLookup.StringTable.Get(524198);
             this.gridContextMenu.Size = new System.Drawing.Size(302, 120);
-            this.renameSystemMenuItem.Image = AldaVio.Properties.Resources.RenameImage();
+            this.renameSystemMenuItem.Image = AldaVio.Properties.Resources.RenameImage;
             this.renameSystemMenuItem.Name = StringLookup.StringTable.Get(524236);
             this.renameSystemMenuItem.Size = new System.Drawing.Size(301, 22);
             this.renameSystemMenuItem.Text = StringLookup.StringTable.Get(524304);
             this.renameSystemMenuItem.Click += new EventHandler(this.renameSystemMenuItem_Click);
-            this.updateSystemMenuItem.Image = AldaVio.Properties.Resources.RefreshImage();
+            this.updateSystemMenuItem.Image = AldaVio.Properties.Resources.RefreshImage;
             this.updateSystemMenuItem.Name = StringLookup.StringTable.Get(524342);
             this.updateSystemMenuItem.Size = new System.Drawing.Size(301, 22);
             this.updateSystemMenuItem.Text = StringLookup.StringTable.Get(524428);
             this.updateSystemMenuItem.Click += new EventHandler(this.updateSystemMenuItem_Click);
-            this.updateSelectedMenuItem.Image = AldaVio.Properties.Resources.RefreshImage();
+            this.updateSelectedMenuItem.Image = AldaVio.Properties.Resources.RefreshImage;
             this.updateSelectedMenuItem.Name = StringLookup.StringTable.Get(524486);
             this.updateSelectedMenuItem.Size = new System.Drawing.Size(301, 22);
             this.updateSelectedMenuItem.Text = StringLookup.StringTable.Get(524588);
@@ -1782,7 +1782,7 @@ namespace AldaVio
             item1.Text = StringLookup.StringTable.Get(525374);
             tip1.Items.Add(titleItem1);
             tip1.Items.Add(item1);
-            this.drawingButtonEdit.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Ellipsis, StringLookup.StringTable.Get(525476), -1, true, true, true, ImageLocation.MiddleRight, AldaVio.Properties.Resources.ZoomImage(), new DevExpress.Utils.KeyShortcut(Keys.None), appearance1, "", null, tip1, false) });
+            this.drawingButtonEdit.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Ellipsis, StringLookup.StringTable.Get(525476), -1, true, true, true, ImageLocation.MiddleRight, AldaVio.Properties.Resources.ZoomImage, new DevExpress.Utils.KeyShortcut(Keys.None), appearance1, "", null, tip1, false) });
             this.drawingButtonEdit.Name = StringLookup.StringTable.Get(525494);
             this.drawingButtonEdit.ButtonClick += new ButtonPressedEventHandler(this.drawingButtonEdit_ButtonClick);
             this.equipmentLookUp.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo) });

@@ -171,15 +171,15 @@ namespace AldaVio
                 // This cast assumes the active drawing's control is hosted on a frmDraw form. The
                 // form is frozen while cables are cleared and unfrozen afterwards.
                 frmDraw parentForm = (frmDraw)ws.ActiveDrawing.ActionControl.FindForm();
-                parentForm.inFreeze = true;
-                parentForm.mdiTools = DialogResult.No;
+                parentForm.ApplyToAllDecision = true;
+                parentForm.DialogResultA = DialogResult.No;
 
                 this.pBar.Caption = AldaVio.Translation.xlate.TR("Clearing cables ...");
                 utils.ClearAllCables(ws.ActiveDrawing);
                 ws.ActiveDrawing.CommandAction.RegenAll();
                 this.pBar.Caption = AldaVio.Translation.xlate.TR("Completed");
 
-                parentForm.inFreeze = false;
+                parentForm.ApplyToAllDecision = false;
             }
             finally
             {

@@ -225,7 +225,7 @@ namespace AldaVio
         {
             // For trial mode, or when the license form flag is set, the watermark command is kept
             // off the preview toolbar.
-            if ((workspace.AppMode == AppModes.TRIAL) || (workspace.GetLicenseForm().CDIox82G5Qo))
+            if ((workspace.AppMode == AppModes.TRIAL) || (workspace.GetLicenseForm().IsRegistering))
             {
                 XtraReport report = (XtraReport)sender;
                 PrintingSystem ps = report.PrintingSystem;
@@ -236,7 +236,7 @@ namespace AldaVio
 
         void BlankReport_PrintingSystemClearFields(object sender, EventArgs e)
         {
-            if ((workspace.AppMode == AppModes.TRIAL) || (workspace.GetLicenseForm().CDIox82G5Qo))
+            if ((workspace.AppMode == AppModes.TRIAL) || (workspace.GetLicenseForm().IsRegistering))
             {
                 XtraReport report = (XtraReport)sender;
                 PrintingSystem ps = report.PrintingSystem;

@@ -1249,7 +1249,7 @@ namespace AldaVio
             this.tbPadSave.Caption = StringLookup.StringTable.XZMojP307J9(898114);
             this.tbPadSave.CategoryGuid = new System.Guid(StringLookup.StringTable.XZMojP307J9(898128));
             this.tbPadSave.Description = StringLookup.StringTable.XZMojP307J9(898204);
-            this.tbPadSave.Glyph = AldaVio.Properties.Resources.E7Oosjo9g1S();
+            this.tbPadSave.Glyph = AldaVio.Properties.Resources.E7Oosjo9g1S;
             this.tbPadSave.Hint = StringLookup.StringTable.XZMojP307J9(898314);
             this.tbPadSave.Id = 3;
             this.tbPadSave.Name = StringLookup.StringTable.XZMojP307J9(898326);
@@ -1263,7 +1263,7 @@ namespace AldaVio
             this.biOpenEditorActiveScript.Caption = StringLookup.StringTable.XZMojP307J9(898352);
             this.biOpenEditorActiveScript.CategoryGuid = new System.Guid(StringLookup.StringTable.XZMojP307J9(898378));
             this.biOpenEditorActiveScript.Description = StringLookup.StringTable.XZMojP307J9(898454);
-            this.biOpenEditorActiveScript.Glyph = AldaVio.Properties.Resources.hr1osvhIeGt();
+            this.biOpenEditorActiveScript.Glyph = AldaVio.Properties.Resources.hr1osvhIeGt;
             this.biOpenEditorActiveScript.Id = 4;
             this.biOpenEditorActiveScript.Name = StringLookup.StringTable.XZMojP307J9(898564);
             this.biOpenEditorActiveScript.ItemClick += new ItemClickEventHandler(this.tbFileSaveAs_Click);
@@ -1334,7 +1334,7 @@ namespace AldaVio
             // tbPadGotoLine
             // 
             this.tbPadGotoLine.Caption = StringLookup.StringTable.XZMojP307J9(899604);
-            this.tbPadGotoLine.Glyph = AldaVio.Properties.Resources.RhCoNAmaRy7();
+            this.tbPadGotoLine.Glyph = AldaVio.Properties.Resources.RhCoNAmaRy7;
             this.tbPadGotoLine.Id = 109;
             this.tbPadGotoLine.Name = StringLookup.StringTable.XZMojP307J9(899626);
             this.tbPadGotoLine.ItemClick += new ItemClickEventHandler(this.tbOpenEditor_Click);
@@ -1448,7 +1448,7 @@ namespace AldaVio
             // tbPadRun
             // 
             this.tbPadRun.Caption = StringLookup.StringTable.XZMojP307J9(900382);
-            this.tbPadRun.Glyph = AldaVio.Properties.Resources.aQkosLs1lWK();
+            this.tbPadRun.Glyph = AldaVio.Properties.Resources.aQkosLs1lWK;
             this.tbPadRun.Id = 96;
             this.tbPadRun.Name = StringLookup.StringTable.XZMojP307J9(900392);
             toolTipTitleItem8.Text = StringLookup.StringTable.XZMojP307J9(900408);
@@ -1476,7 +1476,7 @@ namespace AldaVio
             // tbPadComment
             // 
             this.tbPadComment.Caption = StringLookup.StringTable.XZMojP307J9(900492);
-            this.tbPadComment.Glyph = AldaVio.Properties.Resources.iUKosIpjChI();
+            this.tbPadComment.Glyph = AldaVio.Properties.Resources.iUKosIpjChI;
             this.tbPadComment.Id = 105;
             this.tbPadComment.Name = StringLookup.StringTable.XZMojP307J9(900510);
             toolTipTitleItem9.Text = StringLookup.StringTable.XZMojP307J9(900534);
@@ -1487,7 +1487,7 @@ namespace AldaVio
             // tbPadUncomment
             // 
             this.tbPadUncomment.Caption = StringLookup.StringTable.XZMojP307J9(900572);
-            this.tbPadUncomment.Glyph = AldaVio.Properties.Resources.F1bosNClBQ0();
+            this.tbPadUncomment.Glyph = AldaVio.Properties.Resources.F1bosNClBQ0;
             this.tbPadUncomment.Id = 106;
             this.tbPadUncomment.Name = StringLookup.StringTable.XZMojP307J9(900594);
             toolTipTitleItem10.Text = StringLookup.StringTable.XZMojP307J9(900622);
@@ -1498,7 +1498,7 @@ namespace AldaVio
             // tbPadIndent
             // 
             this.tbPadIndent.Caption = StringLookup.StringTable.XZMojP307J9(900656);
-            this.tbPadIndent.Glyph = AldaVio.Properties.Resources.rVwo9NqR4sN();
+            this.tbPadIndent.Glyph = AldaVio.Properties.Resources.rVwo9NqR4sN;
             this.tbPadIndent.Id = 107;
             this.tbPadIndent.Name = StringLookup.StringTable.XZMojP307J9(900672);
             toolTipTitleItem11.Text = StringLookup.StringTable.XZMojP307J9(900694);
@@ -1509,7 +1509,7 @@ namespace AldaVio
             // tbPadUnIndent
             // 
             this.tbPadUnIndent.Caption = StringLookup.StringTable.XZMojP307J9(900710);
-            this.tbPadUnIndent.Glyph = AldaVio.Properties.Resources.zZwo9FgKDDh();
+            this.tbPadUnIndent.Glyph = AldaVio.Properties.Resources.zZwo9FgKDDh;
             this.tbPadUnIndent.Id = 108;
             this.tbPadUnIndent.Name = StringLookup.StringTable.XZMojP307J9(900730);
             toolTipTitleItem12.Text = StringLookup.StringTable.XZMojP307J9(900756);

@@ -58,7 +58,7 @@ namespace AldaVio
         {
             // The comparison is strict, so a LastDate exactly 15 days after StartDate is outside
             // the period.
-            return (this._ws.GetLicenseForm().Now.LastDate < this._ws.GetLicenseForm().Now.StartDate.AddDays(15.0));
+            return (this._ws.GetLicenseForm().Record.LastDate < this._ws.GetLicenseForm().Record.StartDate.AddDays(15.0));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -66,7 +66,7 @@ namespace AldaVio
         {
             // The span runs from LastDate to the end of the 15-day period, and Days drops the
             // part-day: 11 days 18 hours left shows as 11.
-            TimeSpan span = (TimeSpan)(this._ws.GetLicenseForm().Now.StartDate.AddDays(15.0) - this._ws.GetLicenseForm().Now.LastDate);
+            TimeSpan span = (TimeSpan)(this._ws.GetLicenseForm().Record.StartDate.AddDays(15.0) - this._ws.GetLicenseForm().Record.LastDate);
             this.pbProgress.Properties.Maximum = 14;
             this.pbProgress.EditValue = span.Days;
         }

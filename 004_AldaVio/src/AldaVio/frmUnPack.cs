@@ -35,6 +35,7 @@ namespace AldaVio
             this.ws = ws;
             this.Icon = ws.ProgramIcon;
             this.IsCheckIn = false;
+            xlate.xLateForm(this);
         }
 
         /// <summary>

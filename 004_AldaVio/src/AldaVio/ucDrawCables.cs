@@ -77,7 +77,7 @@ namespace AldaVio
         private SpinEdit oneToTerminalSpin;
         private LayoutControlGroup oneToTerminalGroup;
         private LayoutControlItem oneToTerminalItem;
-        private LayoutControlGroup manyGroup;
+        private LayoutControlGroup layoutControlGroupMultitermination;
         private LayoutControlItem manyItem;
         private SpinEdit manySpin;
         private LayoutControlItem manyLayoutItem;
@@ -115,7 +115,7 @@ namespace AldaVio
         private BarButtonItem selectAllButton;
         internal BarButtonItem PropertiesButton;
         private ucPropWindow propertyWindow;
-        private BarCheckItem showSelectedItemCheck;
+        private BarCheckItem barCheckItem8;
         private SimpleButton helpButton;
         private LayoutControlItem helpItem;
         private RadioGroup entryModeRadio;
@@ -158,7 +158,7 @@ namespace AldaVio
         private SpinEdit slackSpin;
         private LayoutControlItem sagItem;
         private LayoutControlItem slackItem;
-        private BindingSource bindingSource;
+        private BindingSource gridControl1;
         internal BarManager ToolbarManager;
         internal Bar MainBar;
         internal BarCheckItem ShowGridCheck;

@@ -17,7 +17,6 @@ using EntitySpaces.DynamicQuery;
 using EntitySpaces.Core;
 using Microsoft.Win32;
 
-using AldaVio.Plugin;
 using AldaVio.BaseForms;
 using System.Runtime.CompilerServices;
 

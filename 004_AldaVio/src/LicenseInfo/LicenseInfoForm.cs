@@ -26,7 +26,6 @@ using Microsoft.Win32;
 
 
 
-using AldaVio.Plugin;
 using AldaVio.BaseForms;
 using System.Reflection;
 using System.ComponentModel.Design;
@@ -86,8 +85,8 @@ namespace LicenseInfo
                 return;
 
             // Read key information
-            txtKey.Text = workspace.GetLicenseForm().vNgoxf7IIfv.Key;
-            txtMachineID.Text = workspace.GetLicenseForm().vNgoxf7IIfv.MachineID;
+            txtKey.Text = workspace.GetLicenseForm().Record.Key;
+            txtMachineID.Text = workspace.GetLicenseForm().Record.MachineID;
             txtAppMode.Text =workspace.AppMode.ToString();
 
             if (workspace.GetLicenseForm() != null)
@@ -95,15 +94,15 @@ namespace LicenseInfo
                 // LeasePeriodInSeconds is counted from 1970-01-01 00:00:00, so 86400 gives
                 // 1970-01-02 00:00:00. The date is built before the checks below, but it is shown
                 // only when neither special value matches.
-                DateTime d = new DateTime(1970, 1, 1, 0, 0, 0).AddSeconds(workspace.GetLicenseForm().vNgoxf7IIfv.LeasePeriodInSeconds);
+                DateTime d = new DateTime(1970, 1, 1, 0, 0, 0).AddSeconds(workspace.GetLicenseForm().Record.LeasePeriodInSeconds);
                 // Zero and int.MaxValue are not shown as dates. Each puts a translated message in
                 // txtMessage and returns.
-                if (workspace.GetLicenseForm().vNgoxf7IIfv.LeasePeriodInSeconds == 0)
+                if (workspace.GetLicenseForm().Record.LeasePeriodInSeconds == 0)
                 {
                     txtMessage.Text = AldaVio.Translation.xlate.TR(StringLookup.StringTable.XZMojP307J9(216592));
                     return;
                 }
-                else if (workspace.GetLicenseForm().vNgoxf7IIfv.LeasePeriodInSeconds == int.MaxValue)
+                else if (workspace.GetLicenseForm().Record.LeasePeriodInSeconds == int.MaxValue)
                 {
                     txtMessage.Text = AldaVio.Translation.xlate.TR(StringLookup.StringTable.XZMojP307J9(216622));
                     return;

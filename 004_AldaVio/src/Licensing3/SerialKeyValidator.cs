@@ -2,7 +2,7 @@ using System;
 
 namespace Licensing3
 {
-    class SerialKeyValidator
+    partial class SerialKeyValidator
     {
         private int threshold;
 

@@ -11,7 +11,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraTabbedMdi;
-using AldaVio.Plugin;
 using System.Windows.Interop;
 using HWND = System.IntPtr;
 

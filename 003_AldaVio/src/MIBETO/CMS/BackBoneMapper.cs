@@ -9,7 +9,6 @@ using VectorDraw.Geometry;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.Constants;
 using VectorDraw.Professional.vdCollections;
-using AldaVio.Plugin;
 using AldaVio.GlobalDataAccess;
 using EntitySpaces.Interfaces;
 using EntitySpaces.Core;

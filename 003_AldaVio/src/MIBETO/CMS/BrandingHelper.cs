@@ -8,7 +8,6 @@ using VectorDraw.Render;
 using VectorDraw.Professional.vdPrimaries;
 using AldaVio.GlobalDataAccess;
 using AldaVio.ProjectFile.DAL;
-using AldaVio.Plugin;
 using VectorDraw.Serialize;
 using EntitySpaces.DynamicQuery;
 using GALVAVIK.Utils;

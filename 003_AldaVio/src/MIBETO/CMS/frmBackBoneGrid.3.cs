@@ -22,7 +22,6 @@ using VectorDraw.Professional.vdFigures;
 using DevExpress.XtraGrid.Views.Base;
 using System.Net.Mail;
 using System.Net.Mime;
-using AldaVio.Plugin;
 using VectorDraw.Professional.Utilities;
 using VectorDraw.Professional.Constants;
 using VectorDraw.Geometry;

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using AldaVio.BaseForms;
 using AldaVio.Interfaces;
-using AldaVio.Plugin;
 using AldaVio.Translation;
 using AldaVio.ProjectFile.DAL;
 using EntitySpaces.Core;

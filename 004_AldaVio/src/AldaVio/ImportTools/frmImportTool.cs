@@ -19,7 +19,6 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using VectorDraw.Geometry;
-using AldaVio.Plugin;
 using AldaVio.Translation;
 using Bootstrap;
 using CsvImport;

@@ -201,7 +201,6 @@ namespace AldaVio.CMS.MIBETO.Core
             this.cboFromLoc.Name = "cboFromLoc";
             this.cboFromLoc.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.cboFromLoc.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
             this.cboFromLoc.StyleController = this.layoutControl1;
             this.cboFromLoc.TabIndex = 2;
             this.cboFromLoc.SelectedIndexChanged += new System.EventHandler(this.cboFromLoc_SelectedIndexChanged);
@@ -332,7 +331,6 @@ namespace AldaVio.CMS.MIBETO.Core
             this.cboToLoc.Name = "cboToLoc";
             this.cboToLoc.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.cboToLoc.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
             this.cboToLoc.StyleController = this.layoutControl1;
             this.cboToLoc.TabIndex = 6;
             this.cboToLoc.SelectedIndexChanged += new System.EventHandler(this.cboToLoc_SelectedIndexChanged);
@@ -440,20 +438,10 @@ namespace AldaVio.CMS.MIBETO.Core
             // 
             // beBackboneID
             // 
-            this.beBackboneID.EditValue = new decimal(new int[] {
-            0,
-            0,
-            0,
-            0});
             this.beBackboneID.Name = "beBackboneID";
             this.beBackboneID.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
             this.beBackboneID.Properties.IsFloatValue = false;
-            this.beBackboneID.Properties.MaxValue = new decimal(new int[] {
-            99999,
-            0,
-            0,
-            0});
             this.beBackboneID.StyleController = this.layoutControl1;
             this.beBackboneID.TabIndex = 10;
             this.beBackboneID.EditValueChanged += new System.EventHandler(this.beBackboneID_EditValueChanged);

@@ -18,7 +18,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using vdPropertyGrid;
 
 using AldaVio.ProjectFile.DAL;
-using AldaVio.Plugin;
 using AldaVio.BaseForms;
 using AldaVio.Core;
 using DevExpress.XtraGrid;

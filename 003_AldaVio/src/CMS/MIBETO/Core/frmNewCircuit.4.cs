@@ -20,7 +20,6 @@ using AldaVio.ProjectFile.DAL;
 
 using DevExpress.XtraGrid.Views.Base;
 using CSScriptLibrary;
-using AldaVio.Plugin;
 using InputBoxes;
 namespace AldaVio.CMS.MIBETO.Core
 {
