@@ -2627,4 +2627,45 @@ namespace DevExpress.XtraEditors
 
         internal IEnumerable<NavigatorButton> All { get { return buttons.Values; } }
     }
+
+    /// <summary>A scroll bar: a Windows Forms bar inside, whose Scroll and ValueChanged reach the code
+    /// with this control as the sender.</summary>
+    public class ScrollBarBase : Control
+    {
+        private readonly System.Windows.Forms.ScrollBar bar;
+
+        public event ScrollEventHandler Scroll;
+        public event EventHandler ValueChanged;
+
+        protected ScrollBarBase(System.Windows.Forms.ScrollBar bar)
+        {
+            this.bar = bar;
+            bar.Dock = DockStyle.Fill;
+            bar.Scroll += (s, e) => Scroll?.Invoke(this, e);
+            bar.ValueChanged += (s, e) => ValueChanged?.Invoke(this, e);
+            Controls.Add(bar);
+        }
+
+        public int Value { get { return bar.Value; } set { bar.Value = value; } }
+        public int Minimum { get { return bar.Minimum; } set { bar.Minimum = value; } }
+        public int Maximum { get { return bar.Maximum; } set { bar.Maximum = value; } }
+        public int SmallChange { get { return bar.SmallChange; } set { bar.SmallChange = value; } }
+        public int LargeChange { get { return bar.LargeChange; } set { bar.LargeChange = value; } }
+    }
+
+    public class HScrollBarBase : ScrollBarBase
+    {
+        public HScrollBarBase() : base(new System.Windows.Forms.HScrollBar())
+        {
+            Height = SystemInformation.HorizontalScrollBarHeight;
+        }
+    }
+
+    public class VScrollBarBase : ScrollBarBase
+    {
+        public VScrollBarBase() : base(new System.Windows.Forms.VScrollBar())
+        {
+            Width = SystemInformation.VerticalScrollBarWidth;
+        }
+    }
 }

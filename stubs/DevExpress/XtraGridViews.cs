@@ -512,6 +512,12 @@ namespace DevExpress.XtraGrid.Views.Base
         {
         }
 
+        /// <summary>Makes the view ready before it is shown: its columns stand for the grid's data.</summary>
+        public void ForceInitialize()
+        {
+            EnsureColumns();
+        }
+
         internal virtual void RebuildColumns()
         {
         }

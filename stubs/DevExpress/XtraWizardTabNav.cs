@@ -1536,6 +1536,45 @@ namespace DevExpress.XtraVerticalGrid
             }
         }
 
+        /// <summary>Opens the editor of the focused row's value cell.</summary>
+        public void ShowEditor()
+        {
+            if (grid.CurrentRow == null || !(grid.CurrentRow.Tag is BaseRow) || grid.CurrentRow.ReadOnly)
+            {
+                return;
+            }
+            grid.CurrentCell = grid.CurrentRow.Cells[1];
+            grid.BeginEdit(true);
+        }
+
+        /// <summary>The value in the open editor (or, with none open, of the focused row); setting it
+        /// puts the value into that editor and the focused row's cell.</summary>
+        public object EditingValue
+        {
+            get
+            {
+                if (grid.IsCurrentCellInEditMode && grid.CurrentCell != null && grid.CurrentCell.ColumnIndex == 1)
+                {
+                    return grid.CurrentCell.EditedFormattedValue;
+                }
+                BaseRow row = FocusedRow;
+                return row == null ? null : row.Properties.Value;
+            }
+            set
+            {
+                if (grid.CurrentRow == null || !(grid.CurrentRow.Tag is BaseRow))
+                {
+                    return;
+                }
+                DataGridViewCell cell = grid.CurrentRow.Cells[1];
+                if (grid.IsCurrentCellInEditMode && grid.CurrentCell == cell && grid.EditingControl != null)
+                {
+                    grid.EditingControl.Text = Convert.ToString(value);
+                }
+                cell.Value = value;
+            }
+        }
+
         public void CloseEditor()
         {
             grid.EndEdit();

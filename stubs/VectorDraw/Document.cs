@@ -44,7 +44,7 @@ namespace VectorDraw.Professional.vdObjects
         public delegate void AfterAddItemEventHandler(object obj);
         public delegate void DrawAfterEventHandler(object sender, vdRender render);
         public delegate void NoFileFindEventHandler(object sender, ref string path, ref bool throwError);
-        public delegate void UndoStoreValueEventHandler(object sender, bool isUndo, object obj, string propertyName, object value);
+        public delegate void UndoStoreValueEventHandler(object sender, bool isUndo, object newValue, string propertyName, object oldValue, ref bool cancel);
         public delegate void FigureDrawGripsEventHandler(object sender, vdRender render, ref bool cancel);
 
         public event GenericErrorEventHandler GenericError;
@@ -150,6 +150,8 @@ namespace VectorDraw.Professional.vdObjects
         public bool PolarTrack { get; set; }
         public bool GripSnap { get; set; }
         public OsnapMode osnapMode { get; set; }
+        /// <summary>Keeps the running snaps through each user request; the stand-in never changes them.</summary>
+        public bool OsnapModePreserve { get; set; }
         public int PointStyleMode { get; set; }
         public double PointStyleSize { get; set; } = 1.0;
         public double MouseWheelZoomScale { get; set; } = 0.8;
@@ -403,7 +405,13 @@ namespace VectorDraw.Professional.vdObjects
         internal void RaiseFigureDrawGrips(vdRender render, ref bool cancel) { if (OnFigureDrawGrips != null) OnFigureDrawGrips(this, render, ref cancel); }
         internal void RaiseActionDrawOsnap(OsnapMode mode, vdRender render, ref bool cancel) { if (OnActionDrawOsnap != null) OnActionDrawOsnap(this, mode, render, ref cancel); }
         internal void RaiseFilterOsnap(FilterOsnapEventArgs e) { if (OnFilterOsnap != null) OnFilterOsnap(this, e); }
-        internal void RaiseUndoStoreValue(object obj, string name, object value) { if (OnUndoStoreValue != null) OnUndoStoreValue(this, false, obj, name, value); }
+        /// <summary>Tells the handlers of a new undo entry; true when one of them cancels it.</summary>
+        internal bool RaiseUndoStoreValue(object newValue, string name, object oldValue)
+        {
+            bool cancel = false;
+            if (OnUndoStoreValue != null) OnUndoStoreValue(this, false, newValue, name ?? "", oldValue, ref cancel);
+            return cancel;
+        }
         internal string SaveFilter()
         {
             string filter = "VectorDraw files (*.vdml)|*.vdml";
@@ -453,13 +461,18 @@ namespace VectorDraw.Professional.vdObjects
         private readonly vdDocument document;
         public vdUndoHistory(vdDocument doc) { document = doc; }
 
-        public Stack<VectorDraw.Professional.UndoRedo.UndoGroup> UndoStackCollection { get; } = new Stack<VectorDraw.Professional.UndoRedo.UndoGroup>();
-        public object LatestUndoHistoryValue { get { return UndoStackCollection.Count > 0 ? UndoStackCollection.Peek() : null; } }
+        public VectorDraw.Professional.UndoRedo.UndoStack UndoStackCollection { get; } = new VectorDraw.Professional.UndoRedo.UndoStack();
+        public VectorDraw.Professional.UndoRedo.UndoGroup LatestUndoHistoryValue { get { return UndoStackCollection.Count > 0 ? UndoStackCollection.Peek() : null; } }
         public int GroupDepth { get; private set; }
 
         public void StoreUndoGroup(bool begin, string name)
         {
-            if (begin) { GroupDepth++; UndoStackCollection.Push(new VectorDraw.Professional.UndoRedo.UndoGroup(name)); }
+            if (begin)
+            {
+                GroupDepth++;
+                VectorDraw.Professional.UndoRedo.UndoGroup group = new VectorDraw.Professional.UndoRedo.UndoGroup(name);
+                if (!document.RaiseUndoStoreValue(group, name, null)) UndoStackCollection.Push(group);
+            }
             else if (GroupDepth > 0) GroupDepth--;
         }
         public void StoreUndoGroup(bool begin) { StoreUndoGroup(begin, ""); }

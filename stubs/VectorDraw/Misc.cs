@@ -30,7 +30,17 @@ namespace VectorDraw.Professional.UndoRedo
     {
         public UndoGroup(string description) { Description = description; }
         public string Description { get; private set; }
+        public string PropertyName { get { return Description; } }
+        /// <summary>The value the entry would restore: none, as the stand-in keeps no undo data.</summary>
+        public object Value { get { return null; } }
         public override string ToString() { return Description; }
+    }
+
+    /// <summary>The undo entries, newest on top. The stand-in stores fewer entries than an engine that
+    /// records every changed value, so popping more than it holds gives null.</summary>
+    public class UndoStack : System.Collections.Generic.Stack<UndoGroup>
+    {
+        public new UndoGroup Pop() { return Count > 0 ? base.Pop() : null; }
     }
 
     public interface ISupportUndoStream

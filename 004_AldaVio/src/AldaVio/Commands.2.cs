@@ -534,7 +534,7 @@ namespace AldaVio
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void ShowAbout()
         {
-            LicenseInfo.AboutBox frm = new LicenseInfo.AboutBox(workspace);
+            LicenseInfo.LicenseInfoForm frm = new LicenseInfo.LicenseInfoForm(workspace);
             frm.ShowDialog();
         }
 

@@ -571,7 +571,7 @@ namespace AldaVio
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void About(Workspace ws)
         {
-            LicenseInfo.AboutBox frm = new LicenseInfo.AboutBox(ws);
+            LicenseInfo.LicenseInfoForm frm = new LicenseInfo.LicenseInfoForm(ws);
             frm.ShowDialog();
         }
 

@@ -23,7 +23,7 @@ namespace AldaVio
     /// The single application-wide instance, obtained through GetWorkSpace. The constructor checks
     /// that it runs on the thread named "MAIN"; the other members make no such check.
     /// </summary>
-    public class Workspace : IWin32Window, IDisposable, IWorkspace
+    public partial class Workspace : IWin32Window, IDisposable, IWorkspace
     {
         private static Workspace sWorkspace;
         private static object sWorkspaceLock = new object();

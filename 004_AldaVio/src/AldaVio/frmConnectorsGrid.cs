@@ -75,7 +75,7 @@ namespace AldaVio
                 this.mainGridView.EndSort();
             }
             this.Text = xlate.TR("GRID_CONNECTORS_CAPTION");
-            gridView.ForceInitialize();
+            mainGridView.ForceInitialize();
             InitDocumentTab();
             this.mainGridView.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Top;
         }

@@ -131,7 +131,7 @@ namespace AldaVio
             // Pushing false keeps entity draw events raised while this entry is on top of the
             // freeze stack.
             vdScrollableControl1.BaseControl.ActiveDocument.FreezeEntityDrawEvents.Push(false);
-            vdScrollableControl1.BaseControl.ActiveDocument.OnUndoStoreValue += OnUndoStoreValue;
+            vdScrollableControl1.BaseControl.ActiveDocument.OnUndoStoreValue += ActiveDocument_ActionRawValueChanged;
             vdScrollableControl1.BaseControl.ActiveDocument.OnProgress += OnProgressChanged;
             vdScrollableControl1.BaseControl.MouseMoveAfter += new VectorDraw.Professional.Control.MouseMoveAfterEventHandler(UpdateCoordinateDisplay);
             dynamicDrawHelper.Document = vdScrollableControl1.BaseControl.ActiveDocument;

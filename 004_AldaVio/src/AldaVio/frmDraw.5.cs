@@ -88,12 +88,12 @@ namespace AldaVio
 		public void ClearSelection()
 		{
 			// Exits early so document properties are not reloaded when no grip selection exists.
-			if (GetGripSelection(create: false) == null)
+			if (GetGripSelection(Create: false) == null)
 			{
 				return;
 			}
 			LoadDocumentProperties(vdScrollableControl1.BaseControl.ActiveDocument);
-			VectorDraw.Professional.vdCollections.vdSelection gripSelection = GetGripSelection(create: false);
+			VectorDraw.Professional.vdCollections.vdSelection gripSelection = GetGripSelection(Create: false);
 			if (gripSelection != null)
 			{
 				foreach (vdFigure item in gripSelection)

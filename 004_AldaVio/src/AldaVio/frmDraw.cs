@@ -450,7 +450,7 @@ namespace AldaVio
             // is touched.
             if (vdScrollableControl1.BaseControl.ActiveDocument != null)
             {
-                vdScrollableControl1.BaseControl.ActiveDocument.OnUndoStoreValue -= new VectorDraw.Professional.vdObjects.vdDocument.UndoStoreValueEventHandler(HandleUndoStoreValue);
+                vdScrollableControl1.BaseControl.ActiveDocument.OnUndoStoreValue -= new VectorDraw.Professional.vdObjects.vdDocument.UndoStoreValueEventHandler(ActiveDocument_ActionRawValueChanged);
                 vdScrollableControl1.BaseControl.ActiveDocument.OnProgress -= new VectorDraw.Professional.Utilities.ProgressEventHandler(OnProgressChanged);
                 vdScrollableControl1.BaseControl.MouseMoveAfter -= new VectorDraw.Professional.Control.MouseMoveAfterEventHandler(UpdateCoordinateDisplay);
                 vdScrollableControl1.BaseControl.ActionLayoutActivated -= new VectorDraw.Professional.Control.ActionLayoutActivatedEventHandler(OnActiveLayoutChanged);

@@ -98,36 +98,36 @@ namespace AldaVio {
             mainGridView.OptionsView.ShowAutoFilterRow = true;
             // Forces the bar manager to finish setting up so that its main menu exists before the
             // Tools menu is added.
-            barManager1.ForceInitialize();
+            barManager.ForceInitialize();
             BarSubItem yourDefinedMenu = new BarSubItem();
             // Every runtime bar item gets a fresh ID from the manager so it doesn't clash with
             // items from the designer.
-            yourDefinedMenu.Id = barManager1.GetNewItemId();
-            barManager1.Items.Add(yourDefinedMenu);
-            barManager1.MainMenu.AddItem(yourDefinedMenu);
+            yourDefinedMenu.Id = barManager.GetNewItemId();
+            barManager.Items.Add(yourDefinedMenu);
+            barManager.MainMenu.AddItem(yourDefinedMenu);
             yourDefinedMenu.Caption = "Tools";
 
             BarItem barItem1 = new BarButtonItem();
-            barItem1.Id = barManager1.GetNewItemId();
+            barItem1.Id = barManager.GetNewItemId();
             barItem1.Caption = "Check Wizard Manufacturers";
             barItem1.Visibility = BarItemVisibility.Always;
-            barManager1.Items.Add(barItem1);
+            barManager.Items.Add(barItem1);
             yourDefinedMenu.ItemLinks.Add(barItem1);
             barItem1.ItemClick += barItem1_ItemClick;
 
             BarItem pasteModelFromClipBoard = new BarButtonItem();
-            pasteModelFromClipBoard.Id = barManager1.GetNewItemId();
+            pasteModelFromClipBoard.Id = barManager.GetNewItemId();
             pasteModelFromClipBoard.Caption = "Attach Document";
             pasteModelFromClipBoard.Visibility = BarItemVisibility.Always;
-            barManager1.Items.Add(pasteModelFromClipBoard);
+            barManager.Items.Add(pasteModelFromClipBoard);
             yourDefinedMenu.ItemLinks.Add(pasteModelFromClipBoard);
             pasteModelFromClipBoard.ItemClick += openDocument_ItemClick;
 
             BarItem barItem2 = new BarButtonItem();
-            barItem2.Id = barManager1.GetNewItemId();
+            barItem2.Id = barManager.GetNewItemId();
             barItem2.Caption = "Find Duplicated Equipment";
             barItem2.Visibility = BarItemVisibility.Always;
-            barManager1.Items.Add(barItem2);
+            barManager.Items.Add(barItem2);
             yourDefinedMenu.ItemLinks.Add(barItem2);
             barItem2.ItemClick += findDupes_ItemClick;
 

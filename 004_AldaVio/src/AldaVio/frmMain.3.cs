@@ -356,7 +356,7 @@ namespace AldaVio
       // An alert is shown only when the update check returned true.
       if (isShuttingDown)
       {
-        AlertInfo costumAlert = new AlertInfo(AldaVio.Translation.xlate.TR("A new update is available. Please click to show details"), AldaVio.Translation.xlate.TR("AldaVio Updates"), Resources.UpdateAlertImage());
+        AlertInfo costumAlert = new AlertInfo(AldaVio.Translation.xlate.TR("A new update is available. Please click to show details"), AldaVio.Translation.xlate.TR("AldaVio Updates"), Resources.UpdateAlertImage);
         alertControl.ShowToolTips = false;
         alertControl.FormLocation = DevExpress.XtraBars.Alerter.AlertFormLocation.BottomRight;
         alertControl.AlertClick += OnUpdateAlertClick;

@@ -512,7 +512,7 @@ namespace AldaVio
 			// The start-up screen is closed before the modal progress dialog below can appear.
 			workspace.StartupScreen.Finish();
 
-			if ( workspace.AppMode == Workspace.ApplicationMode.FreeMe)
+			if ( workspace.AppMode == AppModes.TRIAL)
 			{
 				ProgressDialog pr1 = new ProgressDialog(workspace);
 				pr1.ShowDialog();

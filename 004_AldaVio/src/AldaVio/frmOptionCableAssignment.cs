@@ -74,11 +74,11 @@ namespace AldaVio {
             // its designer text.
             switch (ErrorMode) {
 
-                case CableErrors.CableNumberExists:
+                case CableErrors.SourceExists:
                     lblError.Text = xlate.TR("cableNumberExist_Msg");
                     break;
 
-                case CableErrors.InvalidCableNumber:
+                case CableErrors.DestExists:
                     lblError.Text = xlate.TR("noNewCableNo_Msg");
                     break;
 

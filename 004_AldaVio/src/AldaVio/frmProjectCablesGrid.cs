@@ -342,7 +342,7 @@ namespace AldaVio
 					gridView1.Columns[cableCollection.Query.DestConn.ToString()].AppearanceCell.ForeColor = foreColor;
 				}
 			gridView1.CellValueChanged += new CellValueChangedEventHandler(gridView1_CellValueChanged);
-			doLoad();
+			FillNamedPathsCollection();
 		    // This assignment runs after the one made in the editable branch, so the NamedPath
 		    // column always ends up using repositoryItemMainComboBox, the list filled by
 		    // FillNamedPathsCollection.
@@ -865,7 +865,7 @@ namespace AldaVio
 
 		public override void OnTool2Click(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			Cables ent = cablesGridView.Current as Cables;
+			Cables ent = bindingSource.Current as Cables;
 			if (ent == null)
 			{
 				DevExpress.XtraEditors.XtraMessageBox.Show("Select a record first...");

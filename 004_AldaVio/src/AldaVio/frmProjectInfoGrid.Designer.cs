@@ -1837,7 +1837,7 @@ namespace AldaVio
             this.Controls.Add(this.projectGridLayout);
             this.Name = "frmProjectInfoGrid";
             this.Text = "Project";
-            this.Load += new System.EventHandler(this.mFormInfoGrid_Load);
+            this.Load += new System.EventHandler(this.OnFormLoad);
             this.Controls.SetChildIndex(this.projectGridLayout, 0);
             ((System.ComponentModel.ISupportInitialize)(this.projectInfoBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.projectInfoLayout)).EndInit();

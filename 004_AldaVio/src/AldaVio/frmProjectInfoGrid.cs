@@ -26,14 +26,14 @@ namespace AldaVio
             // The navigator hook and the bar item hook must come after InitializeComponent, which
             // creates the controls they attach to.
             this.projectGrid.EmbeddedNavigator.ButtonClick += new DevExpress.XtraEditors.NavigatorButtonClickEventHandler(this.OnNavigatorButtonClick);
-            this.JkrhCCq4D0.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnBarItemClick);
+            this.btnGenerate.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnBarItemClick);
             AldaVio.Translation.xlate.xLateForm(this);
             // These four bar items are hidden in every case, after translation has run over the
             // form.
-            this.lWuh2AFRbI.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
-            this.dPZhlyKV1W.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
-            this.JSshDpAarQ.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
-            this.JkrhCCq4D0.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+            this.btnPublish.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+            this.btnSendMessage.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+            this.btnSearch.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+            this.btnGenerate.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
         }
         
         private void OnBarItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -162,8 +162,8 @@ namespace AldaVio
 
             // These two items follow IsDirty after the save attempt, whether or not the save
             // succeeded.
-            this.wLQhHT89vA.Enabled = this.Collection.IsDirty;
-            this.UTFh6YLs7M.Enabled = this.Collection.IsDirty;
+            this.btnSave.Enabled = this.Collection.IsDirty;
+            this.btnClear.Enabled = this.Collection.IsDirty;
         }
 
         #region RegularStuff

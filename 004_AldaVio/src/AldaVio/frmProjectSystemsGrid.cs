@@ -250,7 +250,7 @@ namespace AldaVio
         {
             // The menu captions name the focused system. They stay unchanged when there is no
             // current row.
-            Systems systems1 = (Systems) this.gridBindingSource.Current;
+            Systems systems1 = (Systems) this.bindingSource.Current;
             if (systems1 != null)
             {
                 this.renameSystemMenuItem.Text = string.Format(AldaVio.Translation.xlate.TR(StringLookup.StringTable.Get(516348)), systems1.Sysname);
@@ -377,7 +377,7 @@ namespace AldaVio
             base.gridView1.MasterRowGetRelationDisplayCaption += new MasterRowGetRelationNameEventHandler(this.gridView1_MasterRowGetRelationDisplayCaption);
             base.gridView1.OptionsView.ColumnAutoWidth = false;
             base.gridView1.OptionsSelection.MultiSelectMode = GridMultiSelectMode.CellSelect;
-            this.SetupGrid();
+            this.GetGridLayout();
             this.SetupDetailViews();
             // This is the first validation pass. The timer started in the constructor runs a
             // second one shortly after.
@@ -629,7 +629,7 @@ namespace AldaVio
 
         private void renameSystemMenuItem_Click(object sender, EventArgs e)
         {
-            Systems systems1 = (Systems) this.gridBindingSource.Current;
+            Systems systems1 = (Systems) this.bindingSource.Current;
             if (systems1 != null)
             {
                 // The current name is the default, and input is capped at 50 characters. A null
@@ -669,7 +669,7 @@ namespace AldaVio
                         systems1.GetCollection().Save();
                         // Refreshing the currency manager repaints the bound row with the new
                         // name.
-                        this.gridBindingSource.CurrencyManager.Refresh();
+                        this.bindingSource.CurrencyManager.Refresh();
                     }
                 }
             }
@@ -677,7 +677,7 @@ namespace AldaVio
 
         private void updateSystemMenuItem_Click(object sender, EventArgs e)
         {
-            Systems systems1 = (Systems) this.gridBindingSource.Current;
+            Systems systems1 = (Systems) this.bindingSource.Current;
             if (systems1 != null)
             {
                 StringBuilder builder1 = new StringBuilder();
@@ -1376,7 +1376,7 @@ namespace AldaVio
 
         public override void OnTool1Click(object sender, ItemClickEventArgs e)
         {
-            Systems systems1 = this.gridBindingSource.Current as Systems;
+            Systems systems1 = this.bindingSource.Current as Systems;
             if (systems1 == null)
             {
                 XtraMessageBox.Show(StringLookup.StringTable.Get(523326));

@@ -78,7 +78,7 @@ namespace AldaVio
             InitControls();
             this.Text = xlate.TR("Signal Types");
             xlate.xLateForm(this);
-            xlate.xLateBarManager(barManager1);
+            xlate.xLateBarManager(barManager);
         }
 
         private void frmSignalTypes_ShowingEditor(object sender, CancelEventArgs e)
@@ -231,29 +231,29 @@ namespace AldaVio
 
             // Forces the bar manager to finish initializing before the Tasks menu is added to
             // MainMenu.
-            barManager1.ForceInitialize();
+            barManager.ForceInitialize();
 
             BarItem bar;
             BarSubItem bss = new BarSubItem();
             // Each item gets a new id from the bar manager before it is added to Items.
-            bss.Id = barManager1.GetNewItemId();
-            barManager1.Items.Add(bss);
-            barManager1.MainMenu.AddItem(bss);
+            bss.Id = barManager.GetNewItemId();
+            barManager.Items.Add(bss);
+            barManager.MainMenu.AddItem(bss);
             bss.Caption = "Tasks";
 
             bar = new BarButtonItem();
-            bar.Id = barManager1.GetNewItemId();
+            bar.Id = barManager.GetNewItemId();
             bar.Caption = "Generate Signal Types";
             bar.Visibility = BarItemVisibility.Always;
-            barManager1.Items.Add(bar);
+            barManager.Items.Add(bar);
             bss.ItemLinks.Add(bar);
             bar.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(barGenerate_ItemClick);
 
             bar = new BarButtonItem();
-            bar.Id = barManager1.GetNewItemId();
+            bar.Id = barManager.GetNewItemId();
             bar.Caption = "Clear/Delete Signal Types";
             bar.Visibility = BarItemVisibility.Always;
-            barManager1.Items.Add(bar);
+            barManager.Items.Add(bar);
             bss.ItemLinks.Add(bar);
             bar.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(barClear_ItemClick);
 

@@ -348,9 +348,9 @@ namespace AldaVio
             // leaves the previous project closed.
             if (_ws.CurrentProjectLocation != null)
                 _ws.Settings.AddMRUFileName(_ws.CurrentProjectLocation.FullName);
-            _ws.MainForm.toolStrip1.UpdateMRU();
+            _ws.MainForm.TheProjectExplorer.UpdateMRU();
             if (_ws.CurrentProjectLocation != null)
-                _ws.MainForm.toolStrip1.imcboCurrProj.EditValue = _ws.CurrentProjectLocation.FullName;
+                _ws.MainForm.TheProjectExplorer.imcboCurrProj.EditValue = _ws.CurrentProjectLocation.FullName;
             RefreshRecentProjects();
         }
 

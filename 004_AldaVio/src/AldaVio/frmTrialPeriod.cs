@@ -131,7 +131,7 @@ namespace AldaVio
             this.expExel.Properties.BeginInit();
             this.gdrRefresh.Properties.BeginInit();
             this.pbProgress.Properties.BeginInit();
-            this.pbxLogo.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.pbxLogo).BeginInit();
             this.layoutControlMain_Group.BeginInit();
             this.licOrb.BeginInit();
             this.licOkButton.BeginInit();
@@ -332,7 +332,7 @@ namespace AldaVio
             this.expExel.Properties.EndInit();
             this.gdrRefresh.Properties.EndInit();
             this.pbProgress.Properties.EndInit();
-            this.pbxLogo.EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.pbxLogo).EndInit();
             this.layoutControlMain_Group.EndInit();
             this.licOrb.EndInit();
             this.licOkButton.EndInit();

@@ -54,7 +54,7 @@ namespace AldaVio.SettingsForm
         {
             // The bindings have already pushed edited values into ApplicationSettings; this call
             // only writes them to the configuration.
-            ws.Settings.ApplicationSettings.WriteKeysToConfig();
+            ws.Settings.ApplicationSettings.Save();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
