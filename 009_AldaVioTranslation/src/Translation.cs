@@ -129,11 +129,11 @@ namespace AldaVio.Translation
 
 
                 if (stringTable.Get("CalledBy").Value != null)
-                { calledBy = ((VistaDB.IVistaDBValue)stringTable.Get("CalledBy").Value).ToString(); }
+                { calledBy = stringTable.Get("CalledBy").Value.ToString(); }
                 if (stringTable.Get("KeyString").Value != null)
-                { keystring = ((VistaDB.IVistaDBValue)stringTable.Get("KeyString").Value).ToString(); }
+                { keystring = stringTable.Get("KeyString").Value.ToString(); }
                 if (stringTable.Get(_ci.TwoLetterISOLanguageName).Value != null)
-                { langString = ((VistaDB.IVistaDBValue)stringTable.Get(_ci.TwoLetterISOLanguageName).Value).ToString(); }
+                { langString = stringTable.Get(_ci.TwoLetterISOLanguageName).Value.ToString(); }
                 // Rows with no KeyString are skipped. The cursor must still advance before
                 // continue, or the loop reads the same row forever.
                 if (string.IsNullOrEmpty(keystring))
@@ -143,7 +143,7 @@ namespace AldaVio.Translation
                 if (string.IsNullOrEmpty(langString))
                 {
                     if (stringTable.Get("en").Value != null)
-                    { langString = ((VistaDB.IVistaDBValue)stringTable.Get("en").Value).ToString(); }
+                    { langString = stringTable.Get("en").Value.ToString(); }
                 }
                 // KeyString must be unique within each map, because Dictionary.Add throws on a
                 // repeated key and ends the rebuild.

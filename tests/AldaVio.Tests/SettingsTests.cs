@@ -1,10 +1,17 @@
+using System;
+using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Xml.Serialization;
 using AldaVio;
+using VectorDraw.Professional.vdObjects;
 using Xunit;
 
 namespace AldaVio.Tests
 {
-    /// <summary>The render settings keep their colours as text (XMLSerializerHelper).</summary>
+    /// <summary>The render settings: colours kept as text (XMLSerializerHelper), and every setting carried between drawing and settings file.</summary>
     public class SettingsTests
     {
         [Fact]
@@ -16,6 +23,53 @@ namespace AldaVio.Tests
             Assert.Equal("ARGB:255:0:128:255", XMLSerializerHelper.ColorToString(custom));
             Assert.Equal(custom.ToArgb(), XMLSerializerHelper.StringToColor("ARGB:255:0:128:255").ToArgb());
             Assert.Equal(Color.Empty, XMLSerializerHelper.StringToColor("ARGB:0:0:0:0"));
+        }
+
+        /// <summary>The settings the user edits (the Xml-named ones only carry them into the file).</summary>
+        private static IEnumerable<PropertyInfo> Settings()
+        {
+            return typeof(wcGlobalRenderProperties).GetProperties()
+                .Where(p => p.CanRead && p.CanWrite && !p.Name.StartsWith("Xml", StringComparison.Ordinal));
+        }
+
+        private static object Edited(object value, Type type)
+        {
+            if (type == typeof(int)) return (int)value + 7;
+            if (type == typeof(double)) return (double)value + 0.5;
+            if (type == typeof(bool)) return !(bool)value;
+            if (type == typeof(string)) return "Edited";
+            if (type == typeof(Color)) return Color.FromArgb(255, 1, 2, 3);
+            if (type == typeof(Font)) return new Font(FontFamily.GenericSansSerif, 13f);
+            if (type == typeof(Point)) return new Point(3, 4);
+            return Enum.GetValues(type).Cast<object>().First(v => !v.Equals(value));
+        }
+
+        [Fact]
+        public void EditedRenderSettingsReachTheDrawingAndTheSettingsFile()
+        {
+            // frmDraw applies the saved settings to a drawing (MatchPropertiesToDoc), or saves a
+            // drawing's (MatchPropertiesFromDoc, then RenderGlobes.xml through XmlSerializer).
+            wcGlobalRenderProperties edited = new wcGlobalRenderProperties();
+            foreach (PropertyInfo p in Settings())
+                p.SetValue(edited, Edited(p.GetValue(edited), p.PropertyType));
+            vdDocument doc = new vdDocument();
+            edited.MatchPropertiesToDoc(doc);
+            wcGlobalRenderProperties fromDoc = new wcGlobalRenderProperties();
+            fromDoc.MatchPropertiesFromDoc(doc);
+            XmlSerializer xml = new XmlSerializer(typeof(wcGlobalRenderProperties));
+            StringWriter file = new StringWriter();
+            xml.Serialize(file, fromDoc);
+            wcGlobalRenderProperties saved = (wcGlobalRenderProperties)xml.Deserialize(new StringReader(file.ToString()));
+            foreach (PropertyInfo p in Settings())
+            {
+                object want = p.GetValue(edited), got = p.GetValue(saved);
+                if (want is Color)
+                    Assert.True(((Color)want).ToArgb() == ((Color)got).ToArgb(), p.Name);
+                else if (want is Font)
+                    Assert.True(((Font)want).Size == ((Font)got).Size, p.Name);
+                else
+                    Assert.True(want.Equals(got), p.Name);
+            }
         }
     }
 }

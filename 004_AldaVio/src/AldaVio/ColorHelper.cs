@@ -84,7 +84,7 @@ namespace AldaVio
             else if (s.ToLower() == "bylayer")
             {
                 c = new vdColor();
-                c.ByBlock = true;
+                c.ByLayer = true;
                 c.Palette = new vdPalette();
                 return c;
             }
@@ -92,7 +92,7 @@ namespace AldaVio
             {
                 c = new vdColor();
                 c.Palette = new vdPalette();
-
+                c.ByBlock = true;
                 return c;
             }
             else if (vbReplacementFunctions.IsNumeric(s))

@@ -1,0 +1,44 @@
+using VectorDraw.Professional.vdFigures;
+using VectorDraw.Professional.vdObjects;
+using Xunit;
+
+namespace AldaVio.Tests
+{
+    /// <summary>Drawings: the defaults a drawing gets, and the database references a figure carries (link pointers).</summary>
+    public class DrawingTests
+    {
+        [Fact]
+        public void ADrawingGetsTheProgramsStylesAndLayersOnce()
+        {
+            vdDocument doc = new vdDocument();
+            ValidateDwg.EnsureAldaVioDefaults(doc, null);
+            int layers = doc.Layers.Count;
+            int styles = doc.TextStyles.Count;
+            Assert.NotNull(doc.Layers.FindName("DefPoint_SB"));
+            Assert.NotNull(doc.TextStyles.FindName("DefPoint_SB"));
+            ValidateDwg.EnsureAldaVioDefaults(doc, null);
+            Assert.Equal(layers, doc.Layers.Count);
+            Assert.Equal(styles, doc.TextStyles.Count);
+        }
+
+        [Fact]
+        public void AFiguresDatabaseReferencesReadBackAsWritten()
+        {
+            vdLine cable = new vdLine();
+            Assert.Equal("", modXData.GetWCEntity_Type(cable));
+            modXData.SetXDataRecord(cable, "CABLE", "C-001", "REF2", null, "REF4", "", "SRC1", "DST1", "v2000");
+            // A second record leaves the first as it is.
+            modXData.SetXDataRecord(cable, "SYSTEM", "S-001", null, null, null, null, null, null, null);
+            Assert.Equal("CABLE", modXData.GetWCEntity_Type(cable));
+            Assert.Equal("REF2", modXData.GetWCDB_REF_2(cable));
+            Assert.Equal("", modXData.GetWCDB_REF_3(cable));
+            Assert.Equal("DST1", modXData.GetWCDST(cable));
+            Assert.Equal("V2000", modXData.GetWCCloseSet(cable));
+            // As modLinkPointers links two figures.
+            Assert.True(modXData.SetWCASSOC(cable, "1F"));
+            Assert.True(modXData.SetWCDB_REF_2(cable, "REF2B"));
+            Assert.Equal("1F", modXData.GetWCASSOC(cable));
+            Assert.Equal("REF2B", modXData.GetWCDB_REF_2(cable));
+        }
+    }
+}
