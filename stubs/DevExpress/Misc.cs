@@ -51,6 +51,7 @@ namespace DevExpress.XtraPrinting
         public Image Image { get; set; }
         public bool ShowBehind { get; set; }
         public int TextTransparency { get; set; }
+        public int ImageTransparency { get; set; }
         public Font Font { get; set; }
         public Color ForeColor { get; set; }
     }
@@ -294,6 +295,7 @@ namespace DevExpress.XtraReports.UI
         public bool Landscape { get; set; }
         public PaperKind PaperKind { get; set; }
         public PrintingSystem PrintingSystem { get; } = new PrintingSystem();
+        public Watermark Watermark { get { return PrintingSystem.Watermark; } }
         public XtraReport RootReport { get { return this; } }
         public List<Parameters.Parameter> Parameters { get; } = new List<Parameters.Parameter>();
         public Form ParentForm { get; set; }

@@ -19,7 +19,7 @@ namespace AldaVio
     /// Grip editing of cables and inserts, with rubber-band previews drawn from the CAD command
     /// action.
     /// </summary>
-    public class DynamicDrawHelper
+    public partial class DynamicDrawHelper
     {
 
         public enum DrawType

@@ -30,7 +30,7 @@ namespace AldaVio
         #region Methods
         private void ChooseCellEditor(object sender, DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventArgs e)
         {
-            // BOOLEAN rows get ListEditorRepository. INT, DOUBLE and CURRENCY rows get zIr6ZJdieO.
+            // BOOLEAN rows get ListEditorRepository. INT, DOUBLE and CURRENCY rows get colorButtonRepository.
             // Other types keep the grid's default editor.
             if (e.Column.FieldName == ValrolorExtendedProperties.PropertiesNames.CodesPropertyName)
             {
@@ -44,8 +44,8 @@ namespace AldaVio
                     case "INT":
                     case "DOUBLE":
                     case "CURRENCY":
-                        if (e.RepositoryItem != zIr6ZJdieO)
-                        { e.RepositoryItem = zIr6ZJdieO; }
+                        if (e.RepositoryItem != colorButtonRepository)
+                        { e.RepositoryItem = colorButtonRepository; }
                         break;
                     default:
                         break;
@@ -200,7 +200,7 @@ namespace AldaVio
                 { MainWorkspace.Settings.ApplicationSettings.PermissionsDatabaseMode = DatabaseModes.SQL; }
             }
 
-            Paths.SetSupportPath(Settings.ApplicationSettings.ApplicationSettings.CommonPathAutoContributeEmailOutBox, this.SupportPathEdit.Text);
+            Paths.SetSupportPath(ProgramAppName.CommonPathAutoContributeEmailOutBox, this.SupportPathEdit.Text);
             // "My work" takes precedence over "approved". If neither is checked, the mode is
             // NoThanks.
             if (AutoContributeMyWorkCheck.Checked == true)
@@ -216,13 +216,13 @@ namespace AldaVio
                 MainWorkspace.Settings.ApplicationSettings.AutoContributeMode = AutoContributeModes.NoThanks;
             }
 
-            SettingsUtilities.DrawingSettings.setDrawingSettings(dc1jodDROG);
+            SettingsUtilities.DrawingSettings.setDrawingSettings(settingsTable);
             // Shortcuts are sorted before the commands form is updated, and only when they were
             // edited.
             if (ShortCutsControl.IsDirty == true)
             {
                 ShortCutsControl.Sort();
-                MainWorkspace.Commands.updateShortcutsForm();
+                MainWorkspace.Commands.SaveCommandList();
             }
 
             // Application settings are written before user settings.

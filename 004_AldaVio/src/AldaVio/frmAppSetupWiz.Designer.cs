@@ -1456,7 +1456,7 @@ namespace AldaVio
             this.InitializeButton.StyleController = this.adminLayout;
             this.InitializeButton.TabIndex = 6;
             this.InitializeButton.Text = "Επεξεργασία Άμεσων Στοιχείων";
-            this.InitializeButton.Click += new System.EventHandler(this.OnInitializeClicked);
+            this.InitializeButton.Click += new System.EventHandler(this.btnCreateTestProject_Click);
             // 
             // PermissionsModeCombo
             // 

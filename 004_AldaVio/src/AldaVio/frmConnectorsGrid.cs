@@ -18,7 +18,7 @@ using EntitySpaces.Interfaces;
 
 namespace AldaVio
 {
-    public class frmConnectorsGrid:GridFormBase.GridFormBase
+    public partial class frmConnectorsGrid:GridFormBase.GridFormBase
     {
         /// <summary>
         /// One combo editor serves every row of the BasicSignalName column, so its items are those

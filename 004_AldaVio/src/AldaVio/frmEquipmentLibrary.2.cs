@@ -258,7 +258,7 @@ namespace AldaVio
 
         private void OnSignalTypeSelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            if (A0dPd5anau)
+            if (isDrawing)
                 return;
             for (int c = 0; c <= inputsGridView.RowCount - 1; c++)
             {
@@ -278,7 +278,7 @@ namespace AldaVio
 
         private void OnConnectorSelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            if (A0dPd5anau)
+            if (isDrawing)
                 return;
             for (int c = 0; c <= communityGridView.RowCount - 1; c++)
             {

@@ -190,7 +190,7 @@ namespace AldaVio
             equipmentBindingSource.DataSource = null;
             equipmentBindingSource.DataSource = equipmentCollection;
             equipmentGrid.DataSource = equipmentBindingSource;
-            oMpcaMcFEJ();
+            HideEquipmentColumns();
             LoadEquipment();
             // A local search has no paging, so only the row count is reported.
             UpdatePageInfo(0, 0, equipmentCollection.Count);
@@ -200,7 +200,7 @@ namespace AldaVio
             // Clearing the text means the new mode starts with no filter.
             nameTextEdit.Text = null;
             if (isDefaultCheck.Checked) {
-                if (!kEDPP3dPRg) {
+                if (!_disconnectedMode) {
                     equipmentCollection.Load(BuildEquipmentQuery(null));
                     equipmentBindingSource.ResetBindings(false);
                 }

@@ -74,14 +74,14 @@ namespace AldaVio
         /// <summary>
         /// Rebuilds the symbol from the current equipment, the rows of both grids and the selected
         /// DisplayPropertyInfo, and may save DisplayParams on the way. Returns null without drawing
-        /// or saving when pkIPepux8C is set, the preview is not ready, there is no current
+        /// or saving when optionFlag is set, the preview is not ready, there is no current
         /// equipment or no display settings are selected.
         /// </summary>
         public vdInsert UpdatePreview(vdDocument doc)
         {
  
-            // Checked first, so while pkIPepux8C is set nothing is read, drawn or saved.
-            if (pkIPepux8C)
+            // Checked first, so while optionFlag is set nothing is read, drawn or saved.
+            if (optionFlag)
                 return null;
             if (!IsPreviewReady)
                 return null;
@@ -150,7 +150,7 @@ namespace AldaVio
         public vdInsert UpdatePreview(vdDocument doc,AldaVio.ProjectFile.DAL.Systems SysInfo)
         { 
 
-            // This overload differs from the one above: it skips the pkIPepux8C check, takes the
+            // This overload differs from the one above: it skips the optionFlag check, takes the
             // Systems record from the caller, always clears drawingControl's layout, and saves
             // without checking for a project location.
             if (!IsPreviewReady)

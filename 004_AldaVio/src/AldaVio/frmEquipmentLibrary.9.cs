@@ -24,6 +24,7 @@ namespace AldaVio
     using VectorDraw.Professional.vdPrimaries;
     using VectorDraw.Professional.vdFigures;
     using VectorDraw.Professional.vdObjects;
+    using vdCommandAction = VectorDraw.Professional.ActionCollectionObjects.vdCommandAction;
     using AldaVio.GlobalDataAccess;
     using AldaVio.Translation;
 

@@ -33,7 +33,7 @@ namespace AldaVio
         /// <summary>
         /// All bool fields in this class start false until they are assigned.
         /// </summary>
-        private bool stateFlag;
+        private bool isDrawing;
         private Workspace workspace;
         private bool hasChanges;
         /// <summary>
@@ -83,7 +83,7 @@ namespace AldaVio
         /// This starts null, not as an empty name.
         /// </summary>
         private string defaultBlockName;
-        private bool modeFlag;
+        private bool _disconnectedMode;
         private bool suppressPreview;
         /// <summary>
         /// Both paging fields start at 0 until they are assigned. Any arithmetic that divides by

@@ -366,9 +366,9 @@ namespace AldaVio
             // marked on this attempt. The limit is 50 for each size check. requiredTextBox3 gets
             // both a size check and a non-empty check, while requiredTextBox2 gets only the size
             // check.
-            bool valid =    ValidControlExt(nameEdit, 50) &&
-                            ValidControlSize(requiredTextBox2, 50) &&
-                            ValidControlSize(requiredTextBox3, 50) &&
+            bool valid =    ValidateEquipmentName(nameEdit, 50) &&
+                            ValidateMaxLength(requiredTextBox2, 50) &&
+                            ValidateMaxLength(requiredTextBox3, 50) &&
                             ValidateNotEmpty(manufacturerLookUp) &&
                             ValidateNotEmpty(requiredTextBox3) &&
                             ValidateNotEmpty(fourthTextEdit)

@@ -12,6 +12,7 @@ using VectorDraw.Professional.vdCollections;
 using AldaVio.GlobalDataAccess;
 using EntitySpaces.Interfaces;
 using EntitySpaces.Core;
+using EntitySpaces.DynamicQuery;
 
 namespace AldaVio.MIBETO.CMS
 {

@@ -38,7 +38,7 @@ namespace AldaVio.MIBETO.CMS {
       try {
         // If the byte-array load fails for any reason, the assembly is loaded straight from the
         // path instead.
-        assm = MethodInvocation.LoadAssemblyAsByteArray(resourceDllNameAndPath);//shadow copy
+        assm = AssemblyLoading.CommandLoader.LoadAssemblyWithPdb(resourceDllNameAndPath);//shadow copy
       } catch {
         assm = Assembly.LoadFile(resourceDllNameAndPath);
       }

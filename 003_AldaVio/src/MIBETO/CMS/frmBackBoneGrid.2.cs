@@ -52,14 +52,14 @@ namespace AldaVio.MIBETO.CMS
                 // The filter sorts by value, so the combo lists statuses alphabetically. For the
                 // seeded set that is DEAD, INSERVICE, PROPOSED.
                 projectSettingsCollection.Filter = (from o in projectSettingsCollection select o).OrderBy((o) => o.SettingValue);
-                foreach (ProjectSettings p in projectSettingsCollection)
+                foreach (AldaVio.ProjectFile.DAL.ProjectSettings p in projectSettingsCollection)
                 {
                     ricboStatus.Items.Add(p.SettingValue);
                 }
             }
             else
             {
-                ProjectSettings newPS;
+                AldaVio.ProjectFile.DAL.ProjectSettings newPS;
                 newPS = projectSettingsCollection.AddNew();
                 newPS.SettingD = Guid.NewGuid();
                 newPS.SettingName = "DEFAULT_BB_STATUS";
@@ -79,7 +79,7 @@ namespace AldaVio.MIBETO.CMS
                 // The combo is filled from the in-memory collection after Save, so the newly
                 // created rows appear without a second query.
                 projectSettingsCollection.Filter = (from o in projectSettingsCollection select o).OrderBy((o) => o.SettingValue);
-                foreach (ProjectSettings p in projectSettingsCollection)
+                foreach (AldaVio.ProjectFile.DAL.ProjectSettings p in projectSettingsCollection)
                 {
                     ricboStatus.Items.Add(p.SettingValue);
                 }
@@ -206,7 +206,7 @@ namespace AldaVio.MIBETO.CMS
             if (psc.Query.Load())
             {
                 psc.Filter = (from o in psc select o).OrderBy((o) => o.SettingValue);
-                foreach (ProjectSettings p in psc)
+                foreach (AldaVio.ProjectFile.DAL.ProjectSettings p in psc)
                 {
                     ricboStatus.Items.Add(p.SettingValue);
                 }

@@ -296,7 +296,7 @@ namespace AldaVio.MIBETO.CMS
             bm.JunctionDotRadius = Convert.ToInt32(spinJuncDotRad.EditValue.ToString());
             bm.SysNameTextHeight = Convert.ToInt32(spinSysNameTextHeight.EditValue.ToString());
             bm.BackboneTextHeight = Convert.ToInt32(spinBBTxtHeight.EditValue.ToString());
-            bm.LocationMarkerColor = VectorDraw.Professional.vdObjects.ColorHelper.FromStringOrInt(beMarkerColor.Text);
+            bm.LocationMarkerColor = AldaVio.ColorHelper.FromStringOrInt(beMarkerColor.Text);
             bm.RowSpacing = Convert.ToDouble(spinVSpace.EditValue.ToString());
             bm.SysNameLabelOffset = speSysNameOffset.EditValue as gPoint;
             bm.CenterLabelOffset = speCenterLabelOffset.EditValue as gPoint;
@@ -309,7 +309,7 @@ namespace AldaVio.MIBETO.CMS
             bm.TitleBlockTextHeight = Convert.ToInt32(spinTitleTextHeight.EditValue);
             bm.ColorBySignalType = ceColorBySignal.Checked;
             bm.TitleBlockPosition = (ObjectPositions)spotTitlePosition.EditValue;
-            bm.BackboneColor = VectorDraw.Professional.vdObjects.ColorHelper.FromStringOrInt(beBackboneColor.Text);
+            bm.BackboneColor = AldaVio.ColorHelper.FromStringOrInt(beBackboneColor.Text);
             bm.IgnoreSameLocations = ceIgnoreSameLocations.Checked;
             bm.ShowCenterLabel = cmsSettings.ProjectLevelSettings.cmsbbShowCenterLabel;
         }

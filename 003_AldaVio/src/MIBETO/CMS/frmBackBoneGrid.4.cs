@@ -43,7 +43,7 @@ namespace AldaVio.MIBETO.CMS
             // text and [2] the building text.
             string[] p = null;
 
-            if(cmsSettings.ProjectLevelSettings.BackboneDisplayMode== BackboneDisplayMode.Flat)
+            if(cmsSettings.ProjectLevelSettings.BackboneDisplayMode != BackBoneDisplayModes.RiserDiagram)
             {
                 p = new string[1];
                p[0] = cmsSettings.ProjectLevelSettings.cmsbbTitleText;

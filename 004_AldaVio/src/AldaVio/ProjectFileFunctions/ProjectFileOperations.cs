@@ -138,11 +138,11 @@ namespace AldaVio.ProjectFileFunctions
          }
 
          // The name is passed without the extension, which is appended here and in the path below.
-         newItem.FileName = fileName + Globals.FILE_EXTENTION;
+         newItem.FileName = fileName + AppStrings.ProjectFileExtension;
          newItem.ProjectPath = filePath;
          newItem.GUID = Guid.NewGuid();
 
-         SaveAs( filePath + "\\" + fileName + Globals.FILE_EXTENTION, newItem );
+         SaveAs( filePath + "\\" + fileName + AppStrings.ProjectFileExtension, newItem );
        
          return newItem;
       }
@@ -247,7 +247,7 @@ namespace AldaVio.ProjectFileFunctions
          isScanningForDrawings = false;
 
          string projectPath = ws.CurrentProjectLocation.ProjectPath;
-         projectPath = System.IO.Path.Combine(projectPath, ProjectFile.Globals.DrawingsFolderName);
+         projectPath = System.IO.Path.Combine(projectPath, CommonPaths.DefaultSubFolders.Drawings);
          string uncPath = Pathing.GetUNCPath(projectPath);
 
          // Without a resolvable UNC path for the drawings folder, nothing is checked or removed.

@@ -2,6 +2,7 @@ using System;
 using System.Xml.Serialization;
 using System.IO;
 using System.ComponentModel;
+using AldaVio.Properties;
 
 namespace AldaVio.ProjectFileFunctions
 {

@@ -3124,6 +3124,51 @@ namespace AldaVio.Properties {
                 return ResourceLookup.GetString("UNPACK_PROJECT_OPEN", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string SqlDatabaseName {
+            get {
+                return ResourceLookup.GetString("SqlDatabaseName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string SqlDatabaseUser {
+            get {
+                return ResourceLookup.GetString("SqlDatabaseUser", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string SqlDatabasePassword {
+            get {
+                return ResourceLookup.GetString("SqlDatabasePassword", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string ProjectFileFormatVersion {
+            get {
+                return ResourceLookup.GetString("ProjectFileFormatVersion", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string ProjectFileBackupExtension {
+            get {
+                return ResourceLookup.GetString("ProjectFileBackupExtension", resourceCulture);
+            }
+        }
     }
 }
 

@@ -232,7 +232,7 @@ namespace AldaVio.CMS.MIBETO.Core {
             ITSystmes.Query.es.DefaultConjunction = esConjunction.And;
             ITSystmes.Query.Where(ITSystmes.Query.SettingName == "IT_SYSTEM");
             ITSystmes.Query.Load();
-            foreach (ProjectSettings it in ITSystmes) {
+            foreach (AldaVio.ProjectFile.DAL.ProjectSettings it in ITSystmes) {
                 cboITSystem.Properties.Items.Add(it.SettingValue);
             }
         }
