@@ -227,10 +227,17 @@ namespace DevExpress.XtraBars
 
         public new void Add(LinkPersistInfo info)
         {
-            base.Add(info);
+            Insert(Count, info);
+        }
+
+        /// <summary>Puts the item's link at that place of the bar or menu.</summary>
+        public new void Insert(int index, LinkPersistInfo info)
+        {
+            index = Math.Max(0, Math.Min(index, Count));
+            base.Insert(index, info);
             if (info.Item != null)
             {
-                BarItemLink link = owner.ItemLinks.Add(info.Item);
+                BarItemLink link = owner.ItemLinks.Insert(index, info.Item);
                 link.BeginGroup = info.BeginGroup;
                 link.Visible = info.Visible;
                 if (!string.IsNullOrEmpty(info.Caption))
@@ -418,6 +425,7 @@ namespace DevExpress.XtraBars
         private BarShortcut itemShortcut = BarShortcut.Empty;
         private SuperToolTip superTip;
         private string hint;
+        private BarManager manager;
 
         public event ItemClickEventHandler ItemClick;
         public event ItemClickEventHandler ItemPress;
@@ -453,8 +461,25 @@ namespace DevExpress.XtraBars
         public bool ActAsDropDown { get; set; }
         public AppearanceObject Appearance { get { return appearance; } }
         public Font Font { get { return appearance.Font; } set { appearance.Font = value; } }
-        public BarManager Manager { get; internal set; }
         public List<BarItemLink> Links { get { return links; } }
+
+        /// <summary>The manager of the item; setting it joins the item to the manager's items.</summary>
+        public BarManager Manager
+        {
+            get { return manager; }
+            set
+            {
+                if (manager == value)
+                {
+                    return;
+                }
+                manager = value;
+                if (value != null)
+                {
+                    value.Items.Add(this);
+                }
+            }
+        }
         public bool IsLocked { get { return false; } }
 
         public string Caption
@@ -1697,7 +1722,7 @@ namespace DevExpress.XtraBars
             }
         }
 
-        internal int GetNewItemId()
+        public int GetNewItemId()
         {
             return MaxItemId++;
         }

@@ -113,7 +113,8 @@ namespace VectorDraw.Professional.vdFigures
             for (int i = vertexList.Count - 2; i >= 1; i--) any |= FilletRadiusAtIndex(i, radius);
             return any;
         }
-        public void InsertVertex(int index, gPoint p) { vertexList.InsertAt(index, p); }
+        /// <summary>Puts the point in after the vertex at the index, inside the segment that starts there.</summary>
+        public void InsertVertex(int index, gPoint p) { vertexList.InsertAt(index + 1, p); }
         /// <summary>The polyline's segments as lines.</summary>
         public override vdEntities Explode()
         {

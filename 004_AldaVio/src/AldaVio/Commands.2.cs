@@ -309,7 +309,7 @@ namespace AldaVio
 
             if (!isReadOnly)
             {
-                if (!UserPermissions.CanEdit(ws, "frmDraw"))
+                if (!UserPermissions.CanEdit(ws, "Drawings"))
                 {
                     isReadOnly = true;
                     f.Text = f.Text + xlate.TR(Resources.ReadOnly);

@@ -206,7 +206,7 @@ namespace AldaVio
 
         private void OnAddToCommunityClick(object sender, EventArgs e)
         {
-            if ((int)workspace.AppMode == (int) Appmode.CLOSE_MODE)
+            if ((int)workspace.AppMode == (int)AppModes.UNKNOWN)
             {
                 string err = AldaVio.Translation.xlate.TR("No application mode is opened.Please select application type from \"Start Page\".");
                 XtraMessageBox.Show(this, err, AldaVio.Translation.xlate.TR("Warning"));
@@ -408,7 +408,7 @@ namespace AldaVio
 
         private void OnEditSignalTypesClick(object sender, EventArgs e)
         {
-            if ((int)workspace.AppMode == (int)Appmode.CLOSE_MODE)
+            if ((int)workspace.AppMode == (int)AppModes.UNKNOWN)
             {
                 string err = AldaVio.Translation.xlate.TR("No application mode is opened.Please select application type from \"Start Page\".");
                 XtraMessageBox.Show(this, err, AldaVio.Translation.xlate.TR("Warning"));
@@ -416,7 +416,7 @@ namespace AldaVio
             }
             
             // Editing signal types requires the BASIC edit permission.
-            if (!UserPermissions.CanEdit(workspace, SgtUid.have_BASIC))
+            if (!UserPermissions.CanEdit(workspace, "SignalTypes"))
             {
                 XtraMessageBox.Show("You don't have permission to it.");
                 return;
@@ -599,7 +599,7 @@ namespace AldaVio
             }
 
             StyleFormatCondition styleFormatCondition = new StyleFormatCondition(FormatConditionEnum.Equal,
-                                (equipmentGridView).Columns[SgtUid.IsInCommunity], null, true);
+                                (equipmentGridView).Columns[EquipmentMetadata.ColumnNames.IsInCommunity], null, true);
 
             styleFormatCondition.ApplyToRow = true;
             styleFormatCondition.Appearance.ForeColor = SystemColors.ControlDark;

@@ -49,7 +49,7 @@ namespace AldaVio
         private void OnSecondaryItemClicked(object sender, ItemClickEventArgs e)
 
         {
-            sbtDeletecap_Click(null, null);
+            DeleteEquipment(null, null);
         }
         private void OnShownEmpty(object sender, EventArgs e)
         {
@@ -106,7 +106,7 @@ namespace AldaVio
                         _Outputs.Add(row);
             }
             CreateBlock creator = new CreateBlock(workspace);
-            creator.VD = doc;
+            creator.Document = doc;
             // The display settings are checked after the row lists are built but before anything
             // is cleared or saved, so a missing selection leaves the drawing and the store
             // untouched.
@@ -125,7 +125,7 @@ namespace AldaVio
             // new block is created so blocks do not pile up. The clearing always acts on
             // drawingControl's document, whatever doc was passed. DoEvents lets pending window
             // messages run before the redraw.
-            if (creator.VD.ActionControl.Name.ToLower() == StringTable.StringLookup.XOR(161230))
+            if (creator.Document.ActionControl.Name.ToLower() == StringTable.StringLookup.XOR(161230))
             {
                 drawingControl.ActiveDocument.ActiveLayOut.Entities.RemoveAll();
                 drawingControl.ActiveDocument.ClearEraseItems();
@@ -135,7 +135,7 @@ namespace AldaVio
             // DisplayParams is written only when the action control name differs from this value
             // and a project location is set. Saving goes through the equipment's collection, so
             // each preview refresh can write to the store.
-            if (creator.VD.ActionControl.Name.ToLower() != StringTable.StringLookup.XOR(161246) && workspace.CurrentProjectLocation!=null)
+            if (creator.Document.ActionControl.Name.ToLower() != StringTable.StringLookup.XOR(161246) && workspace.CurrentProjectLocation!=null)
             {
 
                 equipment.DisplayParams = dispInfo.ToString();
@@ -177,7 +177,7 @@ namespace AldaVio
             if (dispInfo == null)
                 return null;
             CreateBlock creator  = new CreateBlock(workspace);
-            creator.VD = doc;
+            creator.Document = doc;
             // LibEditMode is set only for in-place block editing. Otherwise CreateBlock keeps its
             // own default.
             if (EditMode == EquipmentLibraryEditModes.EditBlockInPlace)
@@ -190,7 +190,7 @@ namespace AldaVio
             drawingControl.ActiveDocument.ClearEraseItems();
             Application.DoEvents();
             drawingControl.Redraw();
-            if (creator.VD.ActionControl.Name.ToLower() != StringTable.StringLookup.XOR(161262))
+            if (creator.Document.ActionControl.Name.ToLower() != StringTable.StringLookup.XOR(161262))
             {
                 equipment.DisplayParams = dispInfo.ToString();
                 equipment.GetCollection().Save();
