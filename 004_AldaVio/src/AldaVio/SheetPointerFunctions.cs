@@ -232,11 +232,11 @@ namespace AldaVio
                     p2.SetAttribValue("SRCNAME", pdi1.Name);
                     p2.SetAttribValue("WCASSOCPORT", pdi1.ToString());
 
-                    p1.SetAttribValue("WCSYSTEM", pdi2.Sys.Sysname);
-                    p2.SetAttribValue("WCSYSTEM", pdi1.Sys.Sysname);
+                    p1.SetAttribValue("WCSYSTEM", pdi2.SystemRecord.Sysname);
+                    p2.SetAttribValue("WCSYSTEM", pdi1.SystemRecord.Sysname);
 
-                    p1.SetAttribValue("WCSYSTEMALIAS", pdi2.Sys.Alias);
-                    p2.SetAttribValue("WCSYSTEMALIAS", pdi1.Sys.Alias);
+                    p1.SetAttribValue("WCSYSTEMALIAS", pdi2.SystemRecord.Alias);
+                    p2.SetAttribValue("WCSYSTEMALIAS", pdi1.SystemRecord.Alias);
 
                     // Both from and to locations are blanked on every link; only WCLOCATION
                     // carries the far side's location.
@@ -246,8 +246,8 @@ namespace AldaVio
                     p1.SetAttribValue("WCTOLOC", "");
                     p2.SetAttribValue("WCTOLOC", "");
 
-                    ut.SafeSetAttributeValue(p1, "WCLOCATION", pdi2.Sys.QualifiedLocation);
-                    ut.SafeSetAttributeValue(p2, "WCLOCATION", pdi1.Sys.QualifiedLocation);
+                    ut.SafeSetAttributeValue(p1, "WCLOCATION", pdi2.SystemRecord.QualifiedLocation);
+                    ut.SafeSetAttributeValue(p2, "WCLOCATION", pdi1.SystemRecord.QualifiedLocation);
 
                     ret = true;
                 }
@@ -269,8 +269,8 @@ namespace AldaVio
 
                     p2.SetAttribValue("SRCNAME", pdi1.Name);
 
-                    p1.SetAttribValue("WCSYSTEM", pdi2.Sys.Sysname);
-                    p2.SetAttribValue("WCSYSTEM", pdi1.Sys.Sysname);
+                    p1.SetAttribValue("WCSYSTEM", pdi2.SystemRecord.Sysname);
+                    p2.SetAttribValue("WCSYSTEM", pdi1.SystemRecord.Sysname);
 
                     p1.SetAttribValue("WCFROMLOC", "");
                     p2.SetAttribValue("WCFROMLOC", "");

@@ -96,24 +96,24 @@ namespace AldaVio
 								{
 									cablesCollection.Query.Where(new object[]
 									{
-										cablesCollection.Query.SRCSys == src.Sys.Sysname && 
+										cablesCollection.Query.SRCSys == src.SystemRecord.Sysname && 
 										cablesCollection.Query.SRCPin == src.Name && 
-										cablesCollection.Query.SRCLoc == src.Sys.Location && 
-										cablesCollection.Query.DestSys == dest.Sys.Sysname && 
+										cablesCollection.Query.SRCLoc == src.SystemRecord.Location && 
+										cablesCollection.Query.DestSys == dest.SystemRecord.Sysname && 
 										cablesCollection.Query.DestPin == dest.Name && 
-										cablesCollection.Query.DestLoc == dest.Sys.Location
+										cablesCollection.Query.DestLoc == dest.SystemRecord.Location
 									});
 								}
 								else
 								{
 									cablesCollection.Query.Where(new object[]
 									{
-										cablesCollection.Query.SRCSys == src.Sys.Sysname && 
+										cablesCollection.Query.SRCSys == src.SystemRecord.Sysname && 
 										cablesCollection.Query.SRCPin == src.Name && 
-										cablesCollection.Query.SRCLoc == src.Sys.QualifiedLocation && 
-										cablesCollection.Query.DestSys == dest.Sys.Sysname && 
+										cablesCollection.Query.SRCLoc == src.SystemRecord.QualifiedLocation && 
+										cablesCollection.Query.DestSys == dest.SystemRecord.Sysname && 
 										cablesCollection.Query.DestPin == dest.Name && 
-										cablesCollection.Query.DestLoc == dest.Sys.QualifiedLocation
+										cablesCollection.Query.DestLoc == dest.SystemRecord.QualifiedLocation
 									});
 								}
 								// Load is true only when at least one row matches. Only the first
@@ -124,29 +124,29 @@ namespace AldaVio
                                     // The old far end becomes the source and the old near end
                                     // becomes the destination. SignalType is taken from the new
                                     // source port.
-                                    cablesCollection[0].SRCSys = dest2.Sys.Sysname;
+                                    cablesCollection[0].SRCSys = dest2.SystemRecord.Sysname;
 									cablesCollection[0].SRCPin = dest2.Name;
 									cablesCollection[0].SRCConn = dest2.Conn;
 									cablesCollection[0].SignalType = dest2.Type;
-									cablesCollection[0].SRCAlias = dest2.Sys.Alias;
+									cablesCollection[0].SRCAlias = dest2.SystemRecord.Alias;
 									if (application.Settings.ProjectSettings.UseV7Locations)
 									{
-										cablesCollection[0].SRCLoc = dest2.Sys.Location;
+										cablesCollection[0].SRCLoc = dest2.SystemRecord.Location;
 										// Elevations are written only in this mode. Otherwise they
 										// keep their stored values.
-										cablesCollection[0].SRCEl = dest2.Sys.Elevation;
-										cablesCollection[0].DestLoc = src2.Sys.Location;
-										cablesCollection[0].DestEl = src2.Sys.Elevation;
+										cablesCollection[0].SRCEl = dest2.SystemRecord.Elevation;
+										cablesCollection[0].DestLoc = src2.SystemRecord.Location;
+										cablesCollection[0].DestEl = src2.SystemRecord.Elevation;
 									}
 									else
 									{
-										cablesCollection[0].SRCLoc = dest2.Sys.QualifiedLocation;
-										cablesCollection[0].DestLoc = src2.Sys.QualifiedLocation;
+										cablesCollection[0].SRCLoc = dest2.SystemRecord.QualifiedLocation;
+										cablesCollection[0].DestLoc = src2.SystemRecord.QualifiedLocation;
 									}
-                                    cablesCollection[0].DestSys = src2.Sys.Sysname;
+                                    cablesCollection[0].DestSys = src2.SystemRecord.Sysname;
                                     cablesCollection[0].DestPin = src2.Name;
                                     cablesCollection[0].DestConn = src2.Conn;
-                                    cablesCollection[0].DSTAlias = src2.Sys.Alias;
+                                    cablesCollection[0].DSTAlias = src2.SystemRecord.Alias;
 									// The drawing is reversed in the same step as the record, so
 									// that both show the same direction.
 									vdPolyline.VertexList.Reverse();
@@ -217,8 +217,8 @@ namespace AldaVio
 			{
 				unassignedCables.DestConn = pdiDst.Conn;
 				unassignedCables.DestPin = pdiDst.Name;
-				unassignedCables.DestSys = pdiDst.Sys.Sysname;
-				unassignedCables.DestSysLoc = pdiDst.Sys.QualifiedLocation;
+				unassignedCables.DestSys = pdiDst.SystemRecord.Sysname;
+				unassignedCables.DestSysLoc = pdiDst.SystemRecord.QualifiedLocation;
 			}
 			unassignedCables.Handle = handleString;
 			if (pdiSrc != null)
@@ -226,8 +226,8 @@ namespace AldaVio
 				unassignedCables.SignalType = pdiSrc.Type;
 				unassignedCables.SRCConn = pdiSrc.Conn;
 				unassignedCables.SRCPin = pdiSrc.Name;
-				unassignedCables.SRCSys = pdiSrc.Sys.Sysname;
-				unassignedCables.SrcSysLoc = pdiSrc.Sys.QualifiedLocation;
+				unassignedCables.SRCSys = pdiSrc.SystemRecord.Sysname;
+				unassignedCables.SrcSysLoc = pdiSrc.SystemRecord.QualifiedLocation;
 			}
 			// Ties the record to this drawing.
 			unassignedCables.FKDrawing = DrawingsItem.DrawingGUID;

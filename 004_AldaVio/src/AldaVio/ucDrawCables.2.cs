@@ -99,7 +99,7 @@ namespace AldaVio
       this.firstCanvas.ActiveDocument.ShowUCSAxis = false;
       // The previews share cableInfo with the draw command. After this runs, StartPoint and
       // EndPoint hold (0,0) and (20,10) until the next pick replaces them.
-      DrawCableFunctions drawCableFunctions = new DrawCableFunctions(this.Ls14amujsR6);
+      DrawCableFunctions drawCableFunctions = new DrawCableFunctions(this.workspace);
       this.cableInfo.StartPoint = new gPoint(0.0,0.0);
       this.cableInfo.EndPoint = new gPoint(20.0,10.0);
       vdPolyline vdPolyline1 = drawCableFunctions.DrawCableEx("DrawCables.Preview",this.cableInfo,null,null,this.sourceDrawingControl.ActiveDocument);
@@ -148,17 +148,17 @@ namespace AldaVio
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal void RunCableDrawCommand()
     {
-      if (!Commands.IsActiveDrawing(this.Ls14amujsR6,true))
+      if (!Commands.IsActiveDrawing(this.workspace,true))
         return;
       // Captured values are cleared so that GetCapturedValue reflects only picks made during this
       // command.
       AttributeLookup.ClearCapturedValue();
       // Snapping goes to end, mid and center points, so picks land on existing geometry.
-      this.Ls14amujsR6.ActiveDrawing.osnapMode = OsnapMode.END | OsnapMode.MID | OsnapMode.CEN;
-      DrawCableFunctions drawCableFunctions = new DrawCableFunctions(this.Ls14amujsR6);
+      this.workspace.ActiveDrawing.osnapMode = OsnapMode.END | OsnapMode.MID | OsnapMode.CEN;
+      DrawCableFunctions drawCableFunctions = new DrawCableFunctions(this.workspace);
       // The command needs the active drawing window. Without an MDI child it stops before any
       // prompt.
-      frmDraw frmDraw = (frmDraw) ((Form) this.Ls14amujsR6.MainForm).ActiveMdiChild;
+      frmDraw frmDraw = (frmDraw) ((Form) this.workspace.MainForm).ActiveMdiChild;
       if (frmDraw == null)
         return;
       frmDraw.FlagE = true;
@@ -172,12 +172,12 @@ namespace AldaVio
         // it.
         do
         {
-          this.Ls14amujsR6.ActiveDrawing.Prompt(xlate.TR("Select a line that has cable attributes already assigned..."));
-          this.Ls14amujsR6.ActiveDrawing.UndoHistory.StoreUndoGroup(true,"DrawCable");
-          this.Ls14amujsR6.ActiveDrawing.CommandAction.CmdPolyLine((object) null);
-          vdSelection selection = this.Ls14amujsR6.ActiveDrawing.Selections.FindName("dynpolyline");
+          this.workspace.ActiveDrawing.Prompt(xlate.TR("Select a line that has cable attributes already assigned..."));
+          this.workspace.ActiveDrawing.UndoHistory.StoreUndoGroup(true,"DrawCable");
+          this.workspace.ActiveDrawing.CommandAction.CmdPolyLine((object) null);
+          vdSelection selection = this.workspace.ActiveDrawing.Selections.FindName("dynpolyline");
           if (selection == null)
-            selection = this.Ls14amujsR6.ActiveDrawing.Selections.Add("dynpolyline");
+            selection = this.workspace.ActiveDrawing.Selections.Add("dynpolyline");
           selection.RemoveAll();
           selection.Select((VectorDraw.Render.RenderSelect.SelectingMode) 7,(gPoints) null);
           if (selection.Count == 0)
@@ -196,7 +196,7 @@ namespace AldaVio
             break;
           // The signal type is read from text found at the first vertex. If no text is found
           // there, str2 keeps its value from an earlier pass, which is null on the first pass.
-          vdText textBehindCursorPoint = AttributeLookup.FindAttributeAtPoint(this.Ls14amujsR6.ActiveDrawing,vdPolyline.VertexList[0]);
+          vdText textBehindCursorPoint = AttributeLookup.FindAttributeAtPoint(this.workspace.ActiveDrawing,vdPolyline.VertexList[0]);
           if (textBehindCursorPoint != null)
           {
             if (!string.IsNullOrEmpty(textBehindCursorPoint.TextString))
@@ -206,10 +206,10 @@ namespace AldaVio
           }
           // The warning compares the type found at the line with the captured type. The line is
           // still tagged with the type found at the line.
-          if (this.Ls14amujsR6.Settings.UserSettings.WarnOfSignalTypeMismatch && str2 != stringIndex)
+          if (this.workspace.Settings.UserSettings.WarnOfSignalTypeMismatch && str2 != stringIndex)
             XtraMessageBox.Show((IWin32Window) this,string.Format(xlate.TR("Warning:\nThe Cable type '{0}' you are assigning does not match that of the parent cable type '{1}'.\nWe recommend that you set the type to '{1}'"),(object) str2,(object) stringIndex));
           this.cableInfo.SignalType = str2;
-          drawCableFunctions.SignalizeItem(vdPolyline,this.cableInfo,this.Ls14amujsR6.ActiveDrawing,SignalLayers.BaseLayer);
+          drawCableFunctions.SignalizeItem(vdPolyline,this.cableInfo,this.workspace.ActiveDrawing,SignalLayers.BaseLayer);
           VdConstHorJust startPointCableTextJustification = DrawCableFunctions.GetStartPointCableTextJustification(vdPolyline.VertexList[0]);
           VdConstHorJust textJustification = DrawCableFunctions.GetEndPointCableTextJustification(vdPolyline.VertexList[vdPolyline.VertexList.Count - 1]);
           // When drawing forward, labels follow the line direction, with SOURCE at the first
@@ -217,28 +217,28 @@ namespace AldaVio
           // goes on the first vertex, right-justified, and SOURCE on the last, left-justified.
           if (!this.cableInfo.DrawBackwards)
           {
-            drawCableFunctions.CreateCableText(this.Ls14amujsR6.ActiveDrawing,this.cableInfo,"SOURCE",vdPolyline.VertexList[0],startPointCableTextJustification,true);
-            drawCableFunctions.CreateAuxCableText(this.Ls14amujsR6.ActiveDrawing,this.cableInfo,"SOURCETAG",vdPolyline.VertexList[0],startPointCableTextJustification,true);
-            drawCableFunctions.CreateCableText(this.Ls14amujsR6.ActiveDrawing,this.cableInfo,"TARGET",vdPolyline.VertexList[vdPolyline.VertexList.Count - 1],textJustification,false);
-            drawCableFunctions.CreateAuxCableText(this.Ls14amujsR6.ActiveDrawing,this.cableInfo,"TARGETTAG",vdPolyline.VertexList[vdPolyline.VertexList.Count - 1],textJustification,true);
+            drawCableFunctions.CreateCableText(this.workspace.ActiveDrawing,this.cableInfo,"SOURCE",vdPolyline.VertexList[0],startPointCableTextJustification,true);
+            drawCableFunctions.CreateAuxCableText(this.workspace.ActiveDrawing,this.cableInfo,"SOURCETAG",vdPolyline.VertexList[0],startPointCableTextJustification,true);
+            drawCableFunctions.CreateCableText(this.workspace.ActiveDrawing,this.cableInfo,"TARGET",vdPolyline.VertexList[vdPolyline.VertexList.Count - 1],textJustification,false);
+            drawCableFunctions.CreateAuxCableText(this.workspace.ActiveDrawing,this.cableInfo,"TARGETTAG",vdPolyline.VertexList[vdPolyline.VertexList.Count - 1],textJustification,true);
           }
           else
           {
-            drawCableFunctions.CreateCableText(this.Ls14amujsR6.ActiveDrawing,this.cableInfo,"TARGET",vdPolyline.VertexList[0],VdConstHorJust.VdTextHorRight,true);
-            drawCableFunctions.CreateAuxCableText(this.Ls14amujsR6.ActiveDrawing,this.cableInfo,"TARGETTAG",vdPolyline.VertexList[0],VdConstHorJust.VdTextHorRight,true);
-            drawCableFunctions.CreateCableText(this.Ls14amujsR6.ActiveDrawing,this.cableInfo,"SOURCE",vdPolyline.VertexList[vdPolyline.VertexList.Count - 1],VdConstHorJust.VdTextHorLeft,false);
-            drawCableFunctions.CreateAuxCableText(this.Ls14amujsR6.ActiveDrawing,this.cableInfo,"SOURCETAG",vdPolyline.VertexList[vdPolyline.VertexList.Count - 1],VdConstHorJust.VdTextHorLeft,true);
+            drawCableFunctions.CreateCableText(this.workspace.ActiveDrawing,this.cableInfo,"TARGET",vdPolyline.VertexList[0],VdConstHorJust.VdTextHorRight,true);
+            drawCableFunctions.CreateAuxCableText(this.workspace.ActiveDrawing,this.cableInfo,"TARGETTAG",vdPolyline.VertexList[0],VdConstHorJust.VdTextHorRight,true);
+            drawCableFunctions.CreateCableText(this.workspace.ActiveDrawing,this.cableInfo,"SOURCE",vdPolyline.VertexList[vdPolyline.VertexList.Count - 1],VdConstHorJust.VdTextHorLeft,false);
+            drawCableFunctions.CreateAuxCableText(this.workspace.ActiveDrawing,this.cableInfo,"SOURCETAG",vdPolyline.VertexList[vdPolyline.VertexList.Count - 1],VdConstHorJust.VdTextHorLeft,true);
           }
           Console.WriteLine(this.cableInfo.ToString().Length.ToString());
           // The whole cableInfo is stored as a string in the polyline's DRAWCABLE extended data,
           // together with the version tag.
           XDataFunctions.SetWCXD((vdFigure) vdPolyline,"DRAWCABLE",(string) null,(string) null,(string) null,this.cableInfo.ToString(),(string) null,(string) null,(string) null,AldaVioVersionNumber.AldaVio6.ToString());
-          this.Ls14amujsR6.ActiveDrawing.CommandAction.RegenAll();
+          this.workspace.ActiveDrawing.CommandAction.RegenAll();
           // The undo group is closed only after the regen, so the signalized line and all four
           // labels undo as one step.
-          this.Ls14amujsR6.ActiveDrawing.UndoHistory.StoreUndoGroup(false,"DrawCable");
+          this.workspace.ActiveDrawing.UndoHistory.StoreUndoGroup(false,"DrawCable");
         }
-        while (this.Ls14amujsR6.MainForm.dynAldaVio.continuousDrawButton.Down);
+        while (this.workspace.MainForm.dynAldaVio.continuousDrawButton.Down);
       }
       else
       {
@@ -246,9 +246,9 @@ namespace AldaVio
         {
           gPoint userPoint1 = new gPoint();
           gPoint refPoint = new gPoint();
-          this.Ls14amujsR6.ActiveDrawing.Prompt(xlate.TR("Pick a cable start point (SOURCE)..."));
+          this.workspace.ActiveDrawing.Prompt(xlate.TR("Pick a cable start point (SOURCE)..."));
           // A null point means the pick was cancelled, and the command returns at once.
-          this.Ls14amujsR6.ActiveDrawing.ActionUtility.getUserPoint(out userPoint1);
+          this.workspace.ActiveDrawing.ActionUtility.getUserPoint(out userPoint1);
           if (userPoint1 == null)
             return;
           // The captured value now belongs to the start pick. A null value is only logged, and the
@@ -256,18 +256,18 @@ namespace AldaVio
           string stringIndex1 = AttributeLookup.GetCapturedValue();
           if (stringIndex1 == null)
           {
-            this.Ls14amujsR6.MainForm.CommandLine.AppendHistory(xlate.TR("Source Signal Type Layer not found!"));
+            this.workspace.MainForm.CommandLine.AppendHistory(xlate.TR("Source Signal Type Layer not found!"));
           }
           else
           {
             str2 = AttributeLookup.SplitTextPart(stringIndex1,AttributeLookup.TextPart.SignalType);
-            this.Ls14amujsR6.MainForm.CommandLine.AppendHistory(string.Format(xlate.TR("\nSource Parent Cable Tag:{0}, Child Cable Tag:{1}, Signal Type Group Layer: {2}"),(object) AttributeLookup.SplitTextPart(stringIndex1,AttributeLookup.TextPart.ParentTag),(object) AttributeLookup.SplitTextPart(stringIndex1,AttributeLookup.TextPart.ChildTag),(object) AttributeLookup.SplitTextPart(stringIndex1,AttributeLookup.TextPart.SignalType)));
+            this.workspace.MainForm.CommandLine.AppendHistory(string.Format(xlate.TR("\nSource Parent Cable Tag:{0}, Child Cable Tag:{1}, Signal Type Group Layer: {2}"),(object) AttributeLookup.SplitTextPart(stringIndex1,AttributeLookup.TextPart.ParentTag),(object) AttributeLookup.SplitTextPart(stringIndex1,AttributeLookup.TextPart.ChildTag),(object) AttributeLookup.SplitTextPart(stringIndex1,AttributeLookup.TextPart.SignalType)));
           }
-          this.Ls14amujsR6.ActiveDrawing.Prompt(xlate.TR("\nPick the cable end-point (TARGET)..."));
+          this.workspace.ActiveDrawing.Prompt(xlate.TR("\nPick the cable end-point (TARGET)..."));
           // The helper is in draw-cable mode only while the end point is picked. It is reset
           // before the cancel check, so a cancelled pick does not leave it in that mode.
           frmDraw.dynamicDrawHelper.Mode = DynamicDrawHelper.DrawType.wcDrawCable;
-          this.Ls14amujsR6.ActiveDrawing.ActionUtility.getUserRefPoint(userPoint1,out refPoint);
+          this.workspace.ActiveDrawing.ActionUtility.getUserRefPoint(userPoint1,out refPoint);
           frmDraw.dynamicDrawHelper.Mode = DynamicDrawHelper.DrawType.wcDrawNone;
           if (refPoint == null)
             return;
@@ -276,12 +276,12 @@ namespace AldaVio
           string stringIndex2 = AttributeLookup.GetCapturedValue();
           if (stringIndex2 == null)
           {
-            this.Ls14amujsR6.MainForm.CommandLine.AppendHistory(xlate.TR("Target Signal Type Layer not found!"));
+            this.workspace.MainForm.CommandLine.AppendHistory(xlate.TR("Target Signal Type Layer not found!"));
           }
           else
           {
             str1 = AttributeLookup.SplitTextPart(stringIndex2,AttributeLookup.TextPart.SignalType);
-            this.Ls14amujsR6.MainForm.CommandLine.AppendHistory(string.Format(xlate.TR("Target Parent Cable Tag:{0}, Child Cable Tag:{1}, Signal Type Group Layer:{2}"),(object) AttributeLookup.SplitTextPart(stringIndex2,AttributeLookup.TextPart.ParentTag),(object) AttributeLookup.SplitTextPart(stringIndex2,AttributeLookup.TextPart.ChildTag),(object) AttributeLookup.SplitTextPart(stringIndex2,AttributeLookup.TextPart.SignalType)));
+            this.workspace.MainForm.CommandLine.AppendHistory(string.Format(xlate.TR("Target Parent Cable Tag:{0}, Child Cable Tag:{1}, Signal Type Group Layer:{2}"),(object) AttributeLookup.SplitTextPart(stringIndex2,AttributeLookup.TextPart.ParentTag),(object) AttributeLookup.SplitTextPart(stringIndex2,AttributeLookup.TextPart.ChildTag),(object) AttributeLookup.SplitTextPart(stringIndex2,AttributeLookup.TextPart.SignalType)));
           }
           // isRefreshing blocks InitializeCanvases from overwriting cableInfo points while the
           // real cable is built. The preview documents are frozen for the same span.
@@ -296,33 +296,33 @@ namespace AldaVio
           this.cableInfo.CableBubbleDrawMode = DrawCableInfo.CableBubbleDrawModes.Normal;
           // The undo group covers only the creation of the cable. When DrawCableEx returns null,
           // the group stays empty.
-          this.Ls14amujsR6.ActiveDrawing.UndoHistory.StoreUndoGroup(true,"DrawCable");
-          vdPolyline vdPolyline = drawCableFunctions.DrawCableEx("DrawCable",this.cableInfo,null,null,this.Ls14amujsR6.ActiveDrawing);
+          this.workspace.ActiveDrawing.UndoHistory.StoreUndoGroup(true,"DrawCable");
+          vdPolyline vdPolyline = drawCableFunctions.DrawCableEx("DrawCable",this.cableInfo,null,null,this.workspace.ActiveDrawing);
           if (vdPolyline != null)
-            this.Ls14amujsR6.ActiveDrawing.ActiveLayOut.Entities.AddItem((vdFigure) vdPolyline);
-          this.Ls14amujsR6.ActiveDrawing.UndoHistory.StoreUndoGroup(false,"DrawCable");
-          if (this.Ls14amujsR6.Settings.UserSettings.WarnOfSignalTypeMismatch && str2 != str1)
+            this.workspace.ActiveDrawing.ActiveLayOut.Entities.AddItem((vdFigure) vdPolyline);
+          this.workspace.ActiveDrawing.UndoHistory.StoreUndoGroup(false,"DrawCable");
+          if (this.workspace.Settings.UserSettings.WarnOfSignalTypeMismatch && str2 != str1)
             XtraMessageBox.Show((IWin32Window) this,string.Format(xlate.TR("Warning:\nThe Cable Type you are assigning '{0}' does not match the destination Cable Type '{1}'."),(object) str2,(object) str1));
-          this.Ls14amujsR6.ActiveDrawing.Redraw(true);
+          this.workspace.ActiveDrawing.Redraw(true);
           this.sourceDrawingControl.ActiveDocument.FreezeActions = false;
           this.secondCanvas.ActiveDocument.FreezeActions = false;
           this.firstCanvas.ActiveDocument.FreezeActions = false;
           this.isRefreshing = false;
-          this.Ls14amujsR6.ActiveDrawing.CommandAction.RegenAll();
-          this.Ls14amujsR6.ActiveDrawing.Prompt("");
+          this.workspace.ActiveDrawing.CommandAction.RegenAll();
+          this.workspace.ActiveDrawing.Prompt("");
           // Numbering runs on a reused "DrawCables" selection that is emptied first, so only this
           // cable is numbered.
           if (this.assignNumberCheckItem.Checked)
           {
-            vdSelection selection = this.Ls14amujsR6.ActiveDrawing.Selections.FindName("DrawCables");
+            vdSelection selection = this.workspace.ActiveDrawing.Selections.FindName("DrawCables");
             if (selection == null)
-              selection = this.Ls14amujsR6.ActiveDrawing.Selections.Add("DrawCables");
+              selection = this.workspace.ActiveDrawing.Selections.Add("DrawCables");
             selection.RemoveAll();
             selection.AddItem((vdFigure) vdPolyline,false,vdSelection.AddItemCheck.Nochecking);
             frmDraw.AssignCableNumber(selection);
           }
         }
-        while (this.Ls14amujsR6.MainForm.dynAldaVio.continuousDrawButton.Down);
+        while (this.workspace.MainForm.dynAldaVio.continuousDrawButton.Down);
         // FlagE is reset only once the pick loop ends without a cancel.
         frmDraw.FlagE = false;
       }

@@ -74,7 +74,7 @@ namespace AldaVio
             // over one hundred, at the same y. For example, a pick at (4, 2) with a spin value of
             // 250 gives an end point of (6.5, 2).
             gPoint endPoint = new gPoint(startPoint.x + MathEx.DivideByOneHundred((double)oneToTerminalSpin.Value), startPoint.y);
-            DrawCableFunctions cableFunctions = new DrawCableFunctions(g_BaseControl);
+            DrawCableFunctions cableFunctions = new DrawCableFunctions(workspace);
             // The cable fields are set while property-changed events are frozen, and events are
             // unfrozen before DrawCableEx reads cableInfo.
             cableInfo.FreezePropertyChangedEvent(true);
@@ -83,10 +83,10 @@ namespace AldaVio
             cableInfo.StartPoint = startPoint;
             cableInfo.CableBubbleDrawMode = DrawCableInfo.CableBubbleDrawModes.Normal;
             cableInfo.FreezePropertyChangedEvent(false);
-            vdPolyline cable = cableFunctions.DrawCableEx(xlate.TR(StringTable.StringLookup.GetString(427096)), cableInfo, null, null, g_BaseControl.ActiveDrawing);
+            vdPolyline cable = cableFunctions.DrawCableEx(xlate.TR(StringTable.StringLookup.GetString(427096)), cableInfo, null, null, workspace.ActiveDrawing);
 
 
-            g_BaseControl.ActiveDrawing.ActiveLayOut.Entities.AddItem((vdFigure)cable);
+            workspace.ActiveDrawing.ActiveLayOut.Entities.AddItem((vdFigure)cable);
             ((vdFigure)cable).Invalidate();
             string blockName = Path.GetFileNameWithoutExtension(DraggingItem.Name);
             drawForm.vdScrollableControl1.BaseControl.ActiveDocument.CommandAction.CmdInsert(blockName, endPoint, 1d, 1d, 0d);
@@ -147,7 +147,7 @@ namespace AldaVio
             // one hundred. For example, a pick at x 10 with a spin value of 300 gives a start x of
             // 7.
             gPoint startPoint = new gPoint(endPoint.x - MathEx.DivideByOneHundred((double)manySpin.Value), endPoint.y);
-            DrawCableFunctions cableFunctions = new DrawCableFunctions(g_BaseControl);
+            DrawCableFunctions cableFunctions = new DrawCableFunctions(workspace);
             cableInfo.FreezePropertyChangedEvent(true);
             cableInfo.CableRelationship = DrawCableInfo.CableRelationships.OneToOne;
 
@@ -172,12 +172,12 @@ namespace AldaVio
             cableInfo.StartPoint = startPoint;
             cableInfo.CableBubbleDrawMode = DrawCableInfo.CableBubbleDrawModes.Normal;
             cableInfo.FreezePropertyChangedEvent(false);
-            vdPolyline cable = cableFunctions.DrawCableEx(xlate.TR(StringTable.StringLookup.GetString(427254)), cableInfo, null, null, g_BaseControl.ActiveDrawing);
+            vdPolyline cable = cableFunctions.DrawCableEx(xlate.TR(StringTable.StringLookup.GetString(427254)), cableInfo, null, null, workspace.ActiveDrawing);
 
             // The polyline is tied to the active drawing before it is added to its layout
             // entities.
-            cable.SetUnRegisterDocument(g_BaseControl.ActiveDrawing);
-            g_BaseControl.ActiveDrawing.ActiveLayOut.Entities.AddItem((vdFigure)cable);
+            cable.SetUnRegisterDocument(workspace.ActiveDrawing);
+            workspace.ActiveDrawing.ActiveLayOut.Entities.AddItem((vdFigure)cable);
             ((vdFigure)cable).Invalidate();
             string blockName = Path.GetFileNameWithoutExtension(DraggingItem.Name);
             // This insert is never added to the drawing. It only gives the block a document so
@@ -343,10 +343,10 @@ namespace AldaVio
                 }
             }
 
-            if (g_BaseControl.CurrentProjectLocation == null)
+            if (workspace.CurrentProjectLocation == null)
                 return;
 
-            cableinfoPath = g_BaseControl.CurrentProjectLocation.ProjectPath + StringTable.StringLookup.GetString(427458);
+            cableinfoPath = workspace.CurrentProjectLocation.ProjectPath + StringTable.StringLookup.GetString(427458);
                 DrawCableInfo loadedInfo = CableDrawingInfoFileOperations.LoadFromFile(cableinfoPath);
                 // If the new project has no readable settings file, the current cableInfo stays in
                 // use.
@@ -477,7 +477,7 @@ namespace AldaVio
 
             // In Trial mode the many-side relationship buttons stay disabled whatever the
             // auto-number state is.
-            if (g_BaseControl.AppMode != Common.AldaVioAppMode.Trial)
+            if (workspace.AppMode != Common.AldaVioAppMode.Trial)
             {
                 manyToManyButton.Enabled = !autoNumberCheck.Checked;
                 manyToOneButton.Enabled = !autoNumberCheck.Checked;
@@ -532,7 +532,7 @@ namespace AldaVio
         {
             // Trial mode forces the many-side relationships and the cable edit dialog option off,
             // then returns before the saved user setting is applied.
-            if (g_BaseControl.AppMode == Common.AldaVioAppMode.Trial)
+            if (workspace.AppMode == Common.AldaVioAppMode.Trial)
             {
                 manyToManyButton.Enabled = false;
                 manyToOneButton.Enabled = false;
@@ -549,15 +549,15 @@ namespace AldaVio
             oneToManyButton.Enabled = true;
 
             AutoRouteCheck.Enabled = true;
-            AutoRouteCheck.Checked = g_BaseControl.Settings.UserSettings.ShowCableEditDialog;
+            AutoRouteCheck.Checked = workspace.Settings.UserSettings.ShowCableEditDialog;
 
         }
 
         private void OnShowCableEditDialogClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             // The setting is written to the user settings file on every click.
-            g_BaseControl.Settings.UserSettings.ShowCableEditDialog = (AutoRouteCheck.Checked);
-            g_BaseControl.Settings.SaveUserSettings();
+            workspace.Settings.UserSettings.ShowCableEditDialog = (AutoRouteCheck.Checked);
+            workspace.Settings.SaveUserSettings();
         }
 
         private void OnUnusedEvent(object sender, EventArgs e)
@@ -610,7 +610,7 @@ namespace AldaVio
 
         private void OnTidyCablesClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            g_BaseControl.Settings.UserSettings.TidyCables = (TidyCablesItem.Checked);
+            workspace.Settings.UserSettings.TidyCables = (TidyCablesItem.Checked);
         }
     }
 }

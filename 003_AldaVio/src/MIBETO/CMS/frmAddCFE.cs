@@ -3,7 +3,6 @@
 // (see CFESysNameHelper). frmNewCircuit shows it in the popup of its source and destination CFE
 // boxes, reads back SelectedSystem and has the last pick kept in the project's CMS settings.
 using System;
-using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using EntitySpaces.DynamicQuery;
 using AldaVio.GlobalDataAccess;

@@ -5,7 +5,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 
-namespace AldaVio
+namespace AldaVio.HelperClasses
 {
     public static class BlobLauncher
     {
