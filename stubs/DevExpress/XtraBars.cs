@@ -749,6 +749,13 @@ namespace DevExpress.XtraBars
         public BarCheckStyles CheckStyle { get; set; }
         public bool AllowAllUp { get; set; }
 
+        /// <summary>Whether the item is pressed in: the same as Checked.</summary>
+        public bool Down
+        {
+            get { return Checked; }
+            set { Checked = value; }
+        }
+
         public bool Checked
         {
             get { return isChecked; }

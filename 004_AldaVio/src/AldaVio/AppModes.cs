@@ -16,6 +16,7 @@ namespace AldaVio
         Editing,
         VIEW,
         DEMO,
-        Panel
+        Panel,
+        NoProject
     }
 }

@@ -674,7 +674,7 @@ namespace AldaVio
                     }
                     if (!addedAvailable)
                     {
-                        inf = new CableNoInfo(TheSubqueriedGroupOfSystems[i].CableNo, TheSubqueriedGroupOfSystems[i].SRCSys, TheSubqueriedGroupOfSystems[i].DestSys, TheSubqueriedGroupOfSystems[i].SRCPin, TheSubqueriedGroupOfSystems[i].DestPin, AldaVio.Enums.AvailableStatus.NotAvailable);
+                        inf = new CableNoInfo(TheSubqueriedGroupOfSystems[i].CableNo, TheSubqueriedGroupOfSystems[i].SRCSys, TheSubqueriedGroupOfSystems[i].DestSys, TheSubqueriedGroupOfSystems[i].SRCPin, TheSubqueriedGroupOfSystems[i].DestPin, AldaVio.Enums.AvailableStatus.ExistingInUse);
                         inf.Identifier = TheSubqueriedGroupOfSystems[i].CableGUID.Value;
                         lastNumber = TheSubqueriedGroupOfSystems[i].CableNo;
                         part = part;
@@ -717,7 +717,7 @@ namespace AldaVio
                                 // "C006" adds "C004" and "C005" as Filler.
                                 for (int xx = Convert.ToInt32(part) + 1; xx < nexS; xx++)
                                 {
-                                    inf = new CableNoInfo(lastNumber.Replace(part, xx.ToString().PadLeft(part.Length, '0')), null, null, null, null, AldaVio.Enums.AvailableStatus.Filler);
+                                    inf = new CableNoInfo(lastNumber.Replace(part, xx.ToString().PadLeft(part.Length, '0')), null, null, null, null, AldaVio.Enums.AvailableStatus.GapInSequence);
                                     if (!CableNoList.Contains(inf))
                                         CableNoList.Add(inf);
                                 }
@@ -825,10 +825,10 @@ namespace AldaVio
                 cablQ.Where(cablQ.SRCSys == cab.SRCSys, cablQ.SRCLoc == cab.QualifiedSrcLocation, cablQ.SRCPin == cab.SRCPin);
             if (cabCol.Load(cablQ))
             {
-                cabErrorsMask = AldaVio.Enums.CableErrors.SourceError;
+                cabErrorsMask = AldaVio.Enums.CableErrors.SourceExists;
                 foreach (Cables cb in cabCol)
                 {
-                    errList.Add(new CableNoInfo(cb.CableNo, cb.SRCSys, cb.DestSys, cb.SRCPin, cb.DestPin, AldaVio.Enums.CableErrors.SourceError));
+                    errList.Add(new CableNoInfo(cb.CableNo, cb.SRCSys, cb.DestSys, cb.SRCPin, cb.DestPin, AldaVio.Enums.CableErrors.SourceExists));
                 }
             }
 
@@ -845,15 +845,15 @@ namespace AldaVio
                 //We don't know if we have one or more errors already
                 if (cabErrorsMask == AldaVio.Enums.CableErrors.None)
                 {
-                    cabErrorsMask = AldaVio.Enums.CableErrors.DestinationError;
+                    cabErrorsMask = AldaVio.Enums.CableErrors.DestExists;
                 }
                 else
                 {
-                    cabErrorsMask = cabErrorsMask | AldaVio.Enums.CableErrors.SourceError;
+                    cabErrorsMask = cabErrorsMask | AldaVio.Enums.CableErrors.DestExists;
                 }
                 foreach (Cables cb in cabCol)
                 {
-                    errList.Add(new CableNoInfo(cb.CableNo, cb.SRCSys, cb.DestSys, cb.SRCPin, cb.DestPin, AldaVio.Enums.CableErrors.DestinationError));
+                    errList.Add(new CableNoInfo(cb.CableNo, cb.SRCSys, cb.DestSys, cb.SRCPin, cb.DestPin, AldaVio.Enums.CableErrors.DestExists));
                 }
             }
           

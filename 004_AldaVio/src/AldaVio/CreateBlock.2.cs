@@ -875,11 +875,11 @@ namespace AldaVio
                             || pi.CreationMode == CreationModes.MechanicalSideElevation
                             )
                         {
-                            XDataFunctions.SetWCXD(SelSet[xNum], "ALDAVIO, INC!", equip.EquipmentGUID.ToString(), "", "", "", "", "", "", AppShell.AppVersion);
+                            XDataFunctions.SetWCXD(SelSet[xNum], "ALDAVIO, INC!", equip.EquipmentGUID.ToString(), "", "", "", "", "", "", workspace.AppVersion);
                         }
                         else
                         {
-                            XDataFunctions.SetWCXD(SelSet[xNum], "ALDAVIO, INC!", equip.EquipmentGUID.ToString(), "", "", pi.ToString(), "", "", "", AppShell.AppVersion);
+                            XDataFunctions.SetWCXD(SelSet[xNum], "ALDAVIO, INC!", equip.EquipmentGUID.ToString(), "", "", pi.ToString(), "", "", "", workspace.AppVersion);
                         }
                         // "standalone" is matched without regard to case. Other systems get a
                         // tooltip of the form "EquipmentName-Sysname", for example "PUMP-SYS1".
@@ -915,13 +915,13 @@ namespace AldaVio
                     Document.CommandAction.RegenAll();
                     Document.CommandAction.Zoom("LASTZOOM", null, null);
                 }
-                else if (AppShell.ActiveDrawing != null)
+                else if (workspace.ActiveDrawing != null)
                 {
                     Document.CommandAction.RegenAll();
 
                     // ActiveMdiChild must be a frmDraw or null here, because the direct cast
                     // throws InvalidCastException for any other form.
-                    frmDraw ff = (frmDraw)AppShell.MainForm.ActiveMdiChild;
+                    frmDraw ff = (frmDraw)workspace.MainForm.ActiveMdiChild;
                     if (ff != null)
                     {
                         ff.RefreshBlockList();

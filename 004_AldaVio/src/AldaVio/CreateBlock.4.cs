@@ -79,7 +79,7 @@ namespace AldaVio
             foreach (vdFigure fig in selDraw)
             {
                 // The block gets clones, so the figures in selDraw are left as they were.
-                ww = (vdFigure)fig.Clone(this.InaxeuTd9Z);
+                ww = (vdFigure)fig.Clone(this.document);
                 block.Entities.AddItem(ww);
             }
 
@@ -236,7 +236,7 @@ namespace AldaVio
 
 
                         //Old Data
-                        XDataFunctions.SetWCXD(minsert, CST.WCXD_EQUIPMENT_FILE_NAME,
+                        XDataFunctions.SetWCXD(minsert, "ALDAVIO, INC!",
                             sysInfo.EquipID.ToString(), "", "", "", "", "", "", this.workspace.AppVersion);
 
 
@@ -304,7 +304,7 @@ namespace AldaVio
                         utilities1.SafeSetAttributeValue(minsert, "{GUID}", equip.EquipmentGUID.ToString());
 
                         //Old Data
-                        XDataFunctions.SetWCXD(minsert, CST.WCXD_EQUIPMENT_FILE_NAME,
+                        XDataFunctions.SetWCXD(minsert, "ALDAVIO, INC!",
                             sysInfo.EquipID.ToString(), "", "", "", "", "", "", this.workspace.AppVersion);
 
                         minsert.ToolTip = "Click right mouse button on this object in order to access relevant options.";

@@ -139,7 +139,7 @@ namespace AldaVio
                     // equipment.
                     ShapeScaleFactor = 1;
                     CalculateBlockHeight(equip, info);
-                    if (ShapeScaleMode == ShapeScaleModes.shapeSColumn)
+                    if (ShapeScaleMode == ShapeScaleModes.shapeFit)
                     {
                         bound = pridBlk.BoundingBox();
                         double ShpWid = bound.Width;
@@ -527,7 +527,7 @@ namespace AldaVio
                             }
                             else
                             {
-                                XtraMessageBox.Show(AppShell.MainForm, "Blocks must have Input Pin to be useable!");
+                                XtraMessageBox.Show(workspace.MainForm, "Blocks must have Input Pin to be useable!");
                                 break;
                             }
                             // In this branch the connector text is the Conn code. The

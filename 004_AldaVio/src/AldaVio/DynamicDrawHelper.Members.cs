@@ -7,14 +7,12 @@ namespace AldaVio
 {
     public partial class DynamicDrawHelper
     {
-        private readonly SystemsCollection systemsForUpdate = new SystemsCollection();
-
         /// <summary>
-        /// The queue of changed systems, empty until an edit adds one.
+        /// The queue of changed systems: the collection the grip edits attach each changed system to.
         /// </summary>
         public SystemsCollection SystemsForUpdate
         {
-            get { return systemsForUpdate; }
+            get { return systemsCollection; }
         }
     }
 }

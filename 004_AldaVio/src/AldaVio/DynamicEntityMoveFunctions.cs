@@ -20,9 +20,8 @@ namespace AldaVio
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static void MoveEntWithWires(Box RefBox, vdInsert EntityToMove, gPoint sp, gPoint EP, ref vdDocument VD, bool StickyWires, Workspace ws )
 		{
-			// Takes the avoid-other-cables choice from the workspace setting
-			// MoveEntities_LimitRouterCableMoves.Down.
-			MoveEntWithWires(RefBox, EntityToMove, sp, EP, ref VD, StickyWires, ws, ws.MainForm.Config.MoveEntities_LimitRouterCableMoves.Down);
+			// Takes the avoid-other-cables choice from the main window's auto-route check item.
+			MoveEntWithWires(RefBox, EntityToMove, sp, EP, ref VD, StickyWires, ws, ws.MainForm.autoRouteCheckItem.Down);
 		}
 
 

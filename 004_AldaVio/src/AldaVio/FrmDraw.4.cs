@@ -395,8 +395,8 @@ namespace AldaVio
                     // truncated to int.
                     application.MainForm.CommandLine.CalculatePictureCenter(
                         vdScrollableControl1.BaseControl.ActiveDocument.ActiveLayOut.Entities.GetBoundingBox(true, false),
-                       (short)application.MainForm.CommandLine.cmdPictureBox.Width,
-                       (short)application.MainForm.CommandLine.cmdPictureBox.Height,
+                       (short)application.MainForm.CommandLine.previewBox.Width,
+                       (short)application.MainForm.CommandLine.previewBox.Height,
                        ref x, ref y,
                         vdScrollableControl1.BaseControl.ActiveDocument.ActiveLayOut.ViewCenter
                         );
@@ -478,7 +478,7 @@ namespace AldaVio
                         // copy-to-clipboard command skips the refresh, and any exception is
                         // ignored.
                         if (command.ToLower() != Common.CN_COPYCLIP)
-                            this.Invoke(new RefreshCallback(application.MainForm.wHr4p9uwURL.RefreshGrid));
+                            this.Invoke(new RefreshCallback(application.MainForm.devGridNavBar1.Refresh));
                     }
                 }
                 catch

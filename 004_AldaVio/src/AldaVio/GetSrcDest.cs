@@ -68,9 +68,9 @@ namespace AldaVio
 
                 // The SC attribute value holds name, type and connector in one string; each part
                 // is split out separately.
-                psrc.Name = AttributeLookup.SplitTextPart(SrcCPAttrib.ValueString, AttributeLookup.TextPart.Name);
-                psrc.Type = AttributeLookup.SplitTextPart(SrcCPAttrib.ValueString, AttributeLookup.TextPart.Type);
-                psrc.Conn = AttributeLookup.SplitTextPart(SrcCPAttrib.ValueString, AttributeLookup.TextPart.Conn);
+                psrc.Name = AttributeLookup.SplitTextPart(SrcCPAttrib.ValueString, AttributeLookup.TextPart.Start);
+                psrc.Type = AttributeLookup.SplitTextPart(SrcCPAttrib.ValueString, AttributeLookup.TextPart.Middle);
+                psrc.Conn = AttributeLookup.SplitTextPart(SrcCPAttrib.ValueString, AttributeLookup.TextPart.End);
             }
             else
             {
@@ -172,9 +172,9 @@ namespace AldaVio
                     return null;
                 }
 
-                pdest.Name = AttributeLookup.SplitTextPart(DestCPAttrib.ValueString, AttributeLookup.TextPart.Name);
-                pdest.Type = AttributeLookup.SplitTextPart(DestCPAttrib.ValueString, AttributeLookup.TextPart.Type);
-                pdest.Conn = AttributeLookup.SplitTextPart(DestCPAttrib.ValueString, AttributeLookup.TextPart.Conn);
+                pdest.Name = AttributeLookup.SplitTextPart(DestCPAttrib.ValueString, AttributeLookup.TextPart.Start);
+                pdest.Type = AttributeLookup.SplitTextPart(DestCPAttrib.ValueString, AttributeLookup.TextPart.Middle);
+                pdest.Conn = AttributeLookup.SplitTextPart(DestCPAttrib.ValueString, AttributeLookup.TextPart.End);
             }
             else
             {

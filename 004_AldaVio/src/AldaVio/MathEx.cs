@@ -2,12 +2,12 @@ namespace AldaVio
 {
     public static class MathEx
     {
-        public static double DivideByOneHundred(double NumIn)
+        public static double DivideByOneHundred(this double NumIn)
         {
             return NumIn / 100;
         }
 
-        public static double DivideByOneHundred(int NumIn)
+        public static double DivideByOneHundred(this int NumIn)
         {
             double x = double.Parse(NumIn.ToString());
             return x / 100;

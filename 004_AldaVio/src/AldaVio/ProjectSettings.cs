@@ -523,6 +523,14 @@ namespace AldaVio
         }
 
         /// <summary>
+        /// The project settings file that these settings are read from and written to.
+        /// </summary>
+        public string FileNameAndPath
+        {
+            get { return this.fsettings.ProjectSettingsFilePath; }
+        }
+
+        /// <summary>
         /// Indicates whether to automatically select the linked terminal port.
         /// </summary>
         public bool TerminalSelectionTracks

@@ -60,7 +60,7 @@ namespace AldaVio
         [MethodImpl(MethodImplOptions.NoInlining)]
         static void RunApplication(string[] a)
         {
-            Thread.CurrentThread.Name = "Main AldaVio UI Thread";
+            Thread.CurrentThread.Name = "MAIN";
 
             WriteApplicationLogEntry(StringTable.StringLookup.XZMojP307J9(877434));
 

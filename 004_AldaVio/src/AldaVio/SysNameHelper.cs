@@ -106,7 +106,7 @@ namespace AldaVio
         /// Creates a default format of Location, Elevation and a sequence counted per Elevation,
         /// marks it selected and overwrites SysNameMask on every system with its simple mask.
         /// </summary>
-        internal void AddSysNameFormat(Workspace ws)
+        internal void CreateDefaultFormat(Workspace ws)
         {
             //  Adding a new SysNameFormat
 
@@ -548,14 +548,14 @@ namespace AldaVio
 
                         if (TheSubqueriedGroupOfSystems[idx].Available != null && TheSubqueriedGroupOfSystems[idx].Available.Value)
                         {
-                            sysnameitem = new SysNameInfo(TheSubqueriedGroupOfSystems[idx].Sysname, TheSubqueriedGroupOfSystems[idx].Manufacturer, TheSubqueriedGroupOfSystems[idx].EquipmentName, TheSubqueriedGroupOfSystems[idx].Location, TheSubqueriedGroupOfSystems[idx].Elevation, AvailableStatus.Free, TheSubqueriedGroupOfSystems[idx].SysNameGUID);
+                            sysnameitem = new SysNameInfo(TheSubqueriedGroupOfSystems[idx].Sysname, TheSubqueriedGroupOfSystems[idx].Manufacturer, TheSubqueriedGroupOfSystems[idx].EquipmentName, TheSubqueriedGroupOfSystems[idx].Location, TheSubqueriedGroupOfSystems[idx].Elevation, AvailableStatus.Available, TheSubqueriedGroupOfSystems[idx].SysNameGUID);
                             sysnameitem.sysnamePK = TheSubqueriedGroupOfSystems[idx].SysNameGUID.Value;
                             strLastSeq = TheSubqueriedGroupOfSystems[idx].Sysname;
 
                             continue;
                         }
 
-                        sysnameitem = new SysNameInfo(TheSubqueriedGroupOfSystems[idx].Sysname, TheSubqueriedGroupOfSystems[idx].Manufacturer, TheSubqueriedGroupOfSystems[idx].EquipmentName, TheSubqueriedGroupOfSystems[idx].Location, TheSubqueriedGroupOfSystems[idx].Elevation, AvailableStatus.Taken, TheSubqueriedGroupOfSystems[idx].SysNameGUID);
+                        sysnameitem = new SysNameInfo(TheSubqueriedGroupOfSystems[idx].Sysname, TheSubqueriedGroupOfSystems[idx].Manufacturer, TheSubqueriedGroupOfSystems[idx].EquipmentName, TheSubqueriedGroupOfSystems[idx].Location, TheSubqueriedGroupOfSystems[idx].Elevation, AvailableStatus.ExistingInUse, TheSubqueriedGroupOfSystems[idx].SysNameGUID);
                         sysnameitem.sysnamePK = TheSubqueriedGroupOfSystems[idx].SysNameGUID.Value;
                         strLastSeq = TheSubqueriedGroupOfSystems[idx].Sysname;
 
@@ -564,7 +564,7 @@ namespace AldaVio
                         {
                             // An item equal to one already listed, by SysNameInfo's own equality,
                             // marks the listed entry Free and gives it this system's GUID.
-                            theList[theList.IndexOf(sysnameitem)].Status = AvailableStatus.Free;
+                            theList[theList.IndexOf(sysnameitem)].Status = AvailableStatus.Available;
                             theList[theList.IndexOf(sysnameitem)].sysnamePK = TheSubqueriedGroupOfSystems[idx].SysNameGUID.Value;
                         }
                         else
@@ -588,11 +588,11 @@ namespace AldaVio
                             {
                                 if (TheSubqueriedGroupOfSystems[idx].Available != null && TheSubqueriedGroupOfSystems[idx].Available.Value)
                                 {
-                                    sysnameitem = new SysNameInfo(TheSubqueriedGroupOfSystems[idx].Sysname, TheSubqueriedGroupOfSystems[idx].Manufacturer, TheSubqueriedGroupOfSystems[idx].EquipmentName, TheSubqueriedGroupOfSystems[idx].Location, TheSubqueriedGroupOfSystems[idx].Elevation, AvailableStatus.Free, TheSubqueriedGroupOfSystems[idx].SysNameGUID);
+                                    sysnameitem = new SysNameInfo(TheSubqueriedGroupOfSystems[idx].Sysname, TheSubqueriedGroupOfSystems[idx].Manufacturer, TheSubqueriedGroupOfSystems[idx].EquipmentName, TheSubqueriedGroupOfSystems[idx].Location, TheSubqueriedGroupOfSystems[idx].Elevation, AvailableStatus.Available, TheSubqueriedGroupOfSystems[idx].SysNameGUID);
                                 }
                                 else
                                 {
-                                    sysnameitem = new SysNameInfo(TheSubqueriedGroupOfSystems[idx].Sysname, TheSubqueriedGroupOfSystems[idx].Manufacturer, TheSubqueriedGroupOfSystems[idx].EquipmentName, TheSubqueriedGroupOfSystems[idx].Location, TheSubqueriedGroupOfSystems[idx].Elevation, AvailableStatus.Taken, TheSubqueriedGroupOfSystems[idx].SysNameGUID);
+                                    sysnameitem = new SysNameInfo(TheSubqueriedGroupOfSystems[idx].Sysname, TheSubqueriedGroupOfSystems[idx].Manufacturer, TheSubqueriedGroupOfSystems[idx].EquipmentName, TheSubqueriedGroupOfSystems[idx].Location, TheSubqueriedGroupOfSystems[idx].Elevation, AvailableStatus.ExistingInUse, TheSubqueriedGroupOfSystems[idx].SysNameGUID);
                                 }
                                 sysnameitem.sysnamePK = TheSubqueriedGroupOfSystems[idx].SysNameGUID.Value;
                                 strLastSeq = TheSubqueriedGroupOfSystems[idx].Sysname;
@@ -601,7 +601,7 @@ namespace AldaVio
                                 // Add, but ensure no duplicates (edge case)
                                 if (theList.Contains(sysnameitem))
                                 {
-                                    theList[theList.IndexOf(sysnameitem)].Status = AvailableStatus.Free;
+                                    theList[theList.IndexOf(sysnameitem)].Status = AvailableStatus.Available;
                                     theList[theList.IndexOf(sysnameitem)].sysnamePK = TheSubqueriedGroupOfSystems[idx].SysNameGUID.Value;
                                 }
                                 else
@@ -667,7 +667,7 @@ namespace AldaVio
                                                         // text swapped for the padded gap number: "AB-0002"
                                                         // followed by "AB-0005" adds "AB-0003" and
                                                         // "AB-0004".
-                                                        sysnameitem = new SysNameInfo(strLastSeq.Replace(strLastValue, idx3.ToString().PadLeft(strLastValue.Length, Constants.char0)), null, string.Empty, null, null, AvailableStatus.Gaps, default(Guid?));
+                                                        sysnameitem = new SysNameInfo(strLastSeq.Replace(strLastValue, idx3.ToString().PadLeft(strLastValue.Length, Constants.char0)), null, string.Empty, null, null, AvailableStatus.GapInSequence, default(Guid?));
                                                         if (!theList.Contains(sysnameitem))
                                                         {
                                                             theList.Add(sysnameitem);

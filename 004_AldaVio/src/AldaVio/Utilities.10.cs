@@ -415,7 +415,7 @@ namespace AldaVio
         /// (default false). Label and Point come from the text itself.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static CachedEntry ReadLocationInfo(vdText LocationText)
+        private CachedEntry ReadLocationInfo(vdText LocationText)
         {
 
             CachedEntry block_parameters = new CachedEntry();

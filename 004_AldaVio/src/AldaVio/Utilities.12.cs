@@ -230,7 +230,7 @@ namespace AldaVio
                 // The format comes from the UI text box, with {0} as manufacturer type, {1} as
                 // cable type and {2} as length.
                 case DrawCableInfo.AuxTextVariables.CableType:      // Get cable type from database::::
-                    auxValue = string.Format(workspace.MainForm.customDrawingTagUserControl.txtAuxTextformat.Text,
+                    auxValue = string.Format(workspace.MainForm.drawCablesControl.txtAuxTextformat.Text,
                         cable.CableTypeManu, cable.CableType, cable.Length);
                     break;
                 default:
@@ -315,7 +315,7 @@ namespace AldaVio
                         string.Empty : string.Format(cableData.AuxTextFormat, cable.User4, null);
                     break;
                 case DrawCableInfo.AuxTextVariables.CableType:      // Get cable type from database::::
-                    auxValue = string.Format(workspace.MainForm.customDrawingTagUserControl.txtAuxTextformat.Text,
+                    auxValue = string.Format(workspace.MainForm.drawCablesControl.txtAuxTextformat.Text,
                         cable.CableTypeManu, cable.CableType, cable.Length);
                     break;
                 default:

@@ -296,9 +296,9 @@ namespace AldaVio
         {
             // These are the default display settings: functional block, stock shape 0, pin spacing
             // 2.0.
-            DisplayPropertyInfo pi = new DisplayPropertyInfo(VectorDraw.Serialize.PresetModes.DefaultValues);
-            pi.CreationMode = VectorDraw.Serialize.CreationModes.FunctionalBlock;
-            pi.ShapeMode = VectorDraw.Serialize.ShapeModes.StockShape;
+            DisplayPropertyInfo pi = new DisplayPropertyInfo(PresetModes.DefaultValues);
+            pi.CreationMode = CreationModes.FunctionalBlock;
+            pi.ShapeMode = ShapeModes.StockShape;
             pi.StockShapeNumber = 0;
             pi.PinSpacing = 2.0;
 

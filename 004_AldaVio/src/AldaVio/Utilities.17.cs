@@ -4,6 +4,7 @@ using System.Runtime.CompilerServices;
 using AldaVio.ProjectFile.DAL;
 using EntitySpaces.Interfaces;
 using EntitySpaces.DynamicQuery;
+using EntitySpaces.Core;
 using VectorDraw.Professional.Components;
 using AldaVio.Delegates;
 using AldaVio.Translation;

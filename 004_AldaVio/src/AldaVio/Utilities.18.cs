@@ -402,7 +402,7 @@ namespace AldaVio
         /// <param name="SearchText"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string GetCaseInsensitiveRegex(string SearchText)
+        public string GetCaseInsensitiveRegex(string SearchText)
         {
             // Each character becomes a class holding its lower and upper case, so "ab" gives
             // "[aA][bB]". A null SearchText throws.

@@ -12,7 +12,7 @@ using VectorDraw.Generics;
 
 namespace AldaVio
 {
-    public class XDataFunctions
+    public partial class XDataFunctions
     {
        /// <summary>
        /// Holds one string per schema field; as a struct, every field is null until assigned.

@@ -299,15 +299,15 @@ namespace AldaVio
                     view[i].Columns.AddField(DocModifiedBy.FieldName).VisibleIndex = 5;
                     // The ModificationDate column carries the hyperlink editor whose click opens
                     // the stored document.
-                    DevExpress.XtraGrid.Columns.GridColumn col = view[i].Columns[DocModificationDate.FieldName];
+                    DevExpress.XtraGrid.Columns.GridColumn col = view[i].Columns.AddVisible(DocModificationDate.FieldName);
                     col.Caption = "Modified Date";
                     col.ColumnEdit = repositoryItemHyperLinkEdit1;
                     col.OptionsColumn.ReadOnly = true;
                     DevExpress.XtraGrid.Columns.GridColumn col2 = view[i].Columns[DocModificationDate.FieldName];
                     col2.OptionsColumn.ReadOnly = true;
-                    DevExpress.XtraGrid.Columns.GridColumn col3 = view[i].Columns[DocDocument.FieldName];
+                    DevExpress.XtraGrid.Columns.GridColumn col3 = view[i].Columns.AddField(DocDocument.FieldName);
                     col3.OptionsColumn.ReadOnly = true;
-                    DevExpress.XtraGrid.Columns.GridColumn col4 = view[i].Columns[DocOrigin.FieldName];
+                    DevExpress.XtraGrid.Columns.GridColumn col4 = view[i].Columns.AddField(DocOrigin.FieldName);
                     col4.OptionsColumn.ReadOnly = true;
                     view[i].ViewCaption = "Documents";
                 }

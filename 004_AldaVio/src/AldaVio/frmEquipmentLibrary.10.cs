@@ -170,7 +170,7 @@ namespace AldaVio
                 var query = BuildEquipmentQuery(manuID);
                 allEquipment = NavigatePage(allEquipment, query, direction);
 
-                this.btnSearch.Enabled = allEquipment.Count > 0;
+                this.pageNavigatorEdit.Enabled = allEquipment.Count > 0;
                 this.equipmentBindingSource.DataSource = allEquipment;
                 this.equipmentBindingSource.ResetBindings(false);
                 RefreshCommunityHighlights();

@@ -273,7 +273,7 @@ namespace AldaVio
                     ConfirmDeleteRows(inputsGridView, string.Format(AldaVio.Translation.xlate.TR("Delete terminals for selected equipment in database?\nThe {0} selected records will be permanently deleted in the Database also!\nAre you sure you want to remove them?"), inputsGridView.GetSelectedRows().Length.ToString()));
                 if (communityGridView.SelectedRowsCount > 0)
                     ConfirmDeleteRows(communityGridView, string.Format(AldaVio.Translation.xlate.TR("Delete outputs for selected equipment from database?\nTheir {0} related inputs will be deleted also!\nAre you sure you want to remove them?"), communityGridView.GetSelectedRows().Length.ToString()));
-                this.kNacmGY6i3(null, null);
+                this.barButtonSave_ItemClick(null, null);
             }
         }
 

@@ -149,7 +149,7 @@ namespace AldaVio
                 okButton.Enabled = true;
 
                 pageSizeSpinEdit.Enabled = true;
-                eqpListGridView.Enabled = allEquipment.Count > 0;
+                pageNavigatorEdit.Enabled = allEquipment.Count > 0;
                 eqpLocalListGridView.Expanded = true;
             }
             else if ((isDefaultCheck.Checked) && isSearchPending)
@@ -163,7 +163,7 @@ namespace AldaVio
                 okButton.Enabled = false;
 
                 pageSizeSpinEdit.Enabled = false;
-                eqpListGridView.Enabled = false;
+                pageNavigatorEdit.Enabled = false;
                 eqpLocalListGridView.Expanded = false;
             }
             else if (!isSearchPending)
@@ -172,7 +172,7 @@ namespace AldaVio
                 okButton.Enabled = false;
 
                 pageSizeSpinEdit.Enabled = false;
-                eqpListGridView.Enabled = false;
+                pageNavigatorEdit.Enabled = false;
                 eqpLocalListGridView.Expanded = false;
             }
 

@@ -10,6 +10,7 @@ using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdPrimaries;
 using AldaVio;
+using Mode = AldaVio.AppModes;
 using AldaVio.GlobalDataAccess;
 using DevExpress.XtraBars;
 using VectorDraw.Professional.Constants;

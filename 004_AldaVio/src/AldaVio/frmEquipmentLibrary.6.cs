@@ -382,7 +382,7 @@ namespace AldaVio
             {
                 this.Hide();
             }
-            if (EditMode == EquipmentLibraryEditModes.Create)
+            if (EditMode == EquipmentLibraryEditModes.Standard)
             {
                 UpdatePreview(workspace.ActiveDrawing);
             }
@@ -397,16 +397,16 @@ namespace AldaVio
         /// </summary>
         void OnFormClosingSaveSettings(object sender, FormClosingEventArgs e)
         {
-            // kNacmGY6i3 runs on every close. Only a create-mode close with changes also clears
+            // The save runs on every close. Only a create-mode close with changes also clears
             // hasChanges.
-            if (hasChanges == true && editMode == EquipmentLibraryEditModes.Create)
+            if (hasChanges == true && editMode == EquipmentLibraryEditModes.Standard)
             {
-                kNacmGY6i3(null, null);
+                barButtonSave_ItemClick(null, null);
                 hasChanges = false;
             }
             else
             {
-                kNacmGY6i3(null, null);
+                barButtonSave_ItemClick(null, null);
             }
             // Application, project and user settings are saved on every close, whatever the edit
             // mode.

@@ -116,7 +116,7 @@ namespace AldaVio
 			outputsGrid.ForceInitialize();
 			try
 			{
-				if (EditMode == EquipmentLibraryEditModes.ConceptArchitectMode)
+				if (EditMode == EquipmentLibraryEditModes.Standard)
 				{
 					if (showGridCheck.Checked)
 					{
@@ -178,7 +178,7 @@ namespace AldaVio
 					((BaseEdit)progressBar).EditValue = 0;
 					((Control)progressBar).Refresh();
 				}
-				btnDeleteGraphic.Enabled = ((esEntityCollectionBase)allEquipment).Count > 0;
+				pageNavigatorEdit.Enabled = ((esEntityCollectionBase)allEquipment).Count > 0;
 			}
 			Guid? fKManufacturer = ((esEquipment)equipment).FKManufacturer;
 			if (fKManufacturer.HasValue)
@@ -341,9 +341,9 @@ namespace AldaVio
 				IsPreviewReady = ((Control)this).Visible;
 				return;
 			}
-			if (hasChanges && editMode == EquipmentLibraryEditModes.ConceptArchitectMode)
+			if (hasChanges && editMode == EquipmentLibraryEditModes.Standard)
 			{
-				btnSTATUS_CHECK_Click(null, null);
+				barButtonSave_ItemClick(null, null);
 				hasChanges = false;
 			}
 		}

@@ -302,7 +302,7 @@ namespace AldaVio
             suppressPreview = true;
             base.Invoke(new MethodInvoker(BindGridSources));
             base.Invoke(new MethodInvoker(BuildModeTree));
-            PathHandler loadShapeFiles = new PathHandler(GetShapeFileInfos);
+            PathHandler loadShapeFiles = new PathHandler(CollectLibraryShapes);
             // The one-element array passes a single null argument to the PathHandler.
             base.Invoke(loadShapeFiles, new object[1]);
             PathHandler loadShapeTree = new PathHandler(LoadShapeTree);
@@ -439,7 +439,7 @@ namespace AldaVio
                 // events such as timers and Activated run in the middle of this method.
                 Application.DoEvents();
 
-                FindHousingsAndJacks();
+                LoadEquipment();
 
                 Application.DoEvents();
 
@@ -462,9 +462,9 @@ namespace AldaVio
             // This runs in every mode, so the manufacturer options row must exist even outside
             // Standard mode.
             this.propertyGrid.Rows["cpManufacturerOptions"].ChildRows["cbManufacturerPageSize"].Properties.RowEdit = communityButtonEdit;
-            communityButtonEdit.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(cbManufacturerPageSize_ButtonClick);
+            communityButtonEdit.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(OnBodyColorButtonPressed);
 
-            SetupCollections();
+            InitMappingFilters();
 
             Application.DoEvents();
 

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using VectorDraw.Professional.vdObjects;
+using VectorDraw.Professional.vdPrimaries;
 using AldaVio.Translation;
 
 namespace AldaVio

@@ -128,7 +128,7 @@ namespace AldaVio
 		private BarButtonItem closeAllButton;
 		private BarCheckItem gridCheckItem;
 		private BarCheckItem snapCheckItem;
-		private BarCheckItem orthoCheckItem;
+		internal BarCheckItem orthoCheckItem;
 		private BarCheckItem layerCheckItem;
 		private BarCheckItem statusBarCheckItem;
 		private RepositoryItemRadioGroup unitRadioGroup;
@@ -172,7 +172,7 @@ namespace AldaVio
 		public XtraTabbedMdiManager TabManager;
 		private BarButtonItem hiddenVisibilityButton;
 		private BarSubItem DiagnosticsMenu;
-		private BarCheckItem autoRouteCheckItem;
+		internal BarCheckItem autoRouteCheckItem;
 		internal BarEditItem widthEditItem;
 		private BarSubItem PluginsMenu;
 		private BarToolbarsListItem windowToolbarsList;

@@ -25,11 +25,11 @@ namespace AldaVio
             // This is set after xLateForm so that this translated title is the one shown.
             this.Text = AldaVio.Translation.xlate.TR("New Cable Types");
             // Save is the only one of these bar actions left visible.
-            bbtnNew.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+            bbiNew.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
             bbtnDelete.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
             bbtnCancel.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
-            bbtnSave.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(bbtnSave_ItemClick);
-            bbtnClose.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+            bbSave.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(bbtnSave_ItemClick);
+            bbExit.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
             bbtnHelp.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(bbtnHelp_ItemClick);
         }
 

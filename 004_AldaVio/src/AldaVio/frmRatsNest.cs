@@ -168,8 +168,8 @@ namespace AldaVio
             AldaVio.HelperClasses.HourGlass hg = new AldaVio.HelperClasses.HourGlass();
             try
             {
-                // This cast assumes the active drawing's control is hosted on a frmDraw form. The
-                // form is frozen while cables are cleared and unfrozen afterwards.
+                // This cast assumes the active drawing's control is hosted on a frmDraw form. While
+                // the cables are cleared, its deletion prompt is answered No for all of them.
                 frmDraw parentForm = (frmDraw)ws.ActiveDrawing.ActionControl.FindForm();
                 parentForm.ApplyToAllDecision = true;
                 parentForm.DialogResultA = DialogResult.No;

@@ -3,6 +3,7 @@ using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Geometry;
 using VectorDraw.Professional.vdObjects;
+using VectorDraw.Professional.vdCollections;
 using System.Runtime.CompilerServices;
 
 namespace AldaVio

@@ -183,7 +183,7 @@ namespace AldaVio
           if (selection.Count == 0)
             break;
           string cableListSignal = AttributeLookup.GetCapturedValue();
-          string stringIndex = AttributeLookup.SplitTextPart(cableListSignal,AttributeLookup.TextPart.SignalType);
+          string stringIndex = AttributeLookup.SplitTextPart(cableListSignal,AttributeLookup.TextPart.End);
           // The polyline type and a non-empty vertex list are checked because later steps index
           // VertexList[0] and VertexList[Count - 1].
           if (!(selection[0] is vdPolyline))
@@ -200,7 +200,7 @@ namespace AldaVio
           if (textBehindCursorPoint != null)
           {
             if (!string.IsNullOrEmpty(textBehindCursorPoint.TextString))
-              str2 = AttributeLookup.SplitTextPart(textBehindCursorPoint.TextString,AttributeLookup.TextPart.SignalType);
+              str2 = AttributeLookup.SplitTextPart(textBehindCursorPoint.TextString,AttributeLookup.TextPart.End);
             if (string.IsNullOrEmpty(str2))
               str2 = string.Empty;
           }
@@ -238,7 +238,7 @@ namespace AldaVio
           // labels undo as one step.
           this.workspace.ActiveDrawing.UndoHistory.StoreUndoGroup(false,"DrawCable");
         }
-        while (this.workspace.MainForm.dynAldaVio.continuousDrawButton.Down);
+        while (this.workspace.MainForm.drawCablesControl.continuousDrawButton.Down);
       }
       else
       {
@@ -260,8 +260,8 @@ namespace AldaVio
           }
           else
           {
-            str2 = AttributeLookup.SplitTextPart(stringIndex1,AttributeLookup.TextPart.SignalType);
-            this.workspace.MainForm.CommandLine.AppendHistory(string.Format(xlate.TR("\nSource Parent Cable Tag:{0}, Child Cable Tag:{1}, Signal Type Group Layer: {2}"),(object) AttributeLookup.SplitTextPart(stringIndex1,AttributeLookup.TextPart.ParentTag),(object) AttributeLookup.SplitTextPart(stringIndex1,AttributeLookup.TextPart.ChildTag),(object) AttributeLookup.SplitTextPart(stringIndex1,AttributeLookup.TextPart.SignalType)));
+            str2 = AttributeLookup.SplitTextPart(stringIndex1,AttributeLookup.TextPart.End);
+            this.workspace.MainForm.CommandLine.AppendHistory(string.Format(xlate.TR("\nSource Parent Cable Tag:{0}, Child Cable Tag:{1}, Signal Type Group Layer: {2}"),(object) AttributeLookup.SplitTextPart(stringIndex1,AttributeLookup.TextPart.Start),(object) AttributeLookup.SplitTextPart(stringIndex1,AttributeLookup.TextPart.Middle),(object) AttributeLookup.SplitTextPart(stringIndex1,AttributeLookup.TextPart.End)));
           }
           this.workspace.ActiveDrawing.Prompt(xlate.TR("\nPick the cable end-point (TARGET)..."));
           // The helper is in draw-cable mode only while the end point is picked. It is reset
@@ -280,8 +280,8 @@ namespace AldaVio
           }
           else
           {
-            str1 = AttributeLookup.SplitTextPart(stringIndex2,AttributeLookup.TextPart.SignalType);
-            this.workspace.MainForm.CommandLine.AppendHistory(string.Format(xlate.TR("Target Parent Cable Tag:{0}, Child Cable Tag:{1}, Signal Type Group Layer:{2}"),(object) AttributeLookup.SplitTextPart(stringIndex2,AttributeLookup.TextPart.ParentTag),(object) AttributeLookup.SplitTextPart(stringIndex2,AttributeLookup.TextPart.ChildTag),(object) AttributeLookup.SplitTextPart(stringIndex2,AttributeLookup.TextPart.SignalType)));
+            str1 = AttributeLookup.SplitTextPart(stringIndex2,AttributeLookup.TextPart.End);
+            this.workspace.MainForm.CommandLine.AppendHistory(string.Format(xlate.TR("Target Parent Cable Tag:{0}, Child Cable Tag:{1}, Signal Type Group Layer:{2}"),(object) AttributeLookup.SplitTextPart(stringIndex2,AttributeLookup.TextPart.Start),(object) AttributeLookup.SplitTextPart(stringIndex2,AttributeLookup.TextPart.Middle),(object) AttributeLookup.SplitTextPart(stringIndex2,AttributeLookup.TextPart.End)));
           }
           // isRefreshing blocks InitializeCanvases from overwriting cableInfo points while the
           // real cable is built. The preview documents are frozen for the same span.
@@ -322,7 +322,7 @@ namespace AldaVio
             frmDraw.AssignCableNumber(selection);
           }
         }
-        while (this.workspace.MainForm.dynAldaVio.continuousDrawButton.Down);
+        while (this.workspace.MainForm.drawCablesControl.continuousDrawButton.Down);
         // FlagE is reset only once the pick loop ends without a cancel.
         frmDraw.FlagE = false;
       }

@@ -158,7 +158,7 @@ namespace AldaVio
                 attrib = AttributeSelection.AttributeLookup.FindAttributeAtPoint(drawForm.vdScrollableControl1.BaseControl.ActiveDocument, endPoint);
                 if (attrib != null && AttributeSelection.AttributeLookup.TryCaptureValue(attrib))
                 {
-                    signalType = AttributeSelection.AttributeLookup.SplitTextPart(attrib.ValueString, AttributeSelection.AttributeLookup.TextPart.Second);
+                    signalType = AttributeSelection.AttributeLookup.SplitTextPart(attrib.ValueString, AttributeSelection.AttributeLookup.TextPart.Middle);
                 }
 
             }

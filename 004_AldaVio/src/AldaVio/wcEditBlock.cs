@@ -444,7 +444,7 @@ namespace AldaVio
                 // is pressed.
                 ConnectorRouting.ConnectorRouter.RouteAround(newCablePt, CableRootPt, ref newVtx, Drawing, null, null, false);
 
-                if (ws_.MainForm.mnuCADUseManhattan.Down)
+                if (ws_.MainForm.orthoCheckItem.Down)
                     global::PolylineEditing.PolylineEditor.AdjustPolylineVertexes(newCablePt, CableRootPt, Drawing, ref newVtx);
 
                 DrawCableFunctions clsCd = new DrawCableFunctions(ws_);

@@ -4,6 +4,7 @@ namespace CadSettingsExport
     using System.IO;
     using System.Runtime.CompilerServices;
     using System.Text;
+    using ShellInterop;
     using VectorDraw.Professional.Components;
 
     /// <summary>
@@ -346,6 +347,44 @@ namespace CadSettingsExport
             _ = resourcesTable.Columns.Add( "DESCRIPTION" );
             _ = resourcesTable.Columns.Add( "COMMERCIAL_TITLE" );
             resourcesTable.WriteXml( folderPath + "GALVAVIKSpatial.xsd", XmlWriteMode.WriteSchema );
+        }
+
+        /// <summary>
+        /// Writes the support path table that Paths.GetSupportPath reads (column 1 the path, column
+        /// 2 the default, column 4 the ID), one row for each ID the program looks up, each a folder
+        /// under the app data folder (the databases' IDs the folder itself), and makes the folders.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void funcCreateSupportPathFile()
+        {
+            var appDataDir = AldaVio.CommonPaths.Paths.GetAppDataDir();
+            var supportPaths = new DataTable( "SUPPORT_PATHS" );
+            supportPaths.Columns.Add( "ID" );
+            supportPaths.Columns.Add( "INFORMATION" );
+            supportPaths.Columns.Add( "VALUE" );
+            supportPaths.Columns.Add( "TYPE_OF_INFORMATION" );
+            supportPaths.Columns.Add( "TYPE_OF_INFORMATION_VALUE" );
+            string[,] folders =
+            {
+                { "Global.vdb", "" }, { "Permissions.vdb", "" }, { "", "" }, { "App", "" },
+                { "Templates", "Templates" }, { "Projects", "Projects" }, { "My Projects", "Projects" }, { @"..\Projects", "Projects" },
+                { "%BLOCKS%", "Blocks" }, { "Cables", "Cables" }, { "Common Files", "CommonFiles" },
+                { @"CommonFiles\Equipment\3D", @"CommonFiles\Equipment\3D" }, { @"CommonFiles\Equipment\Graphic", @"CommonFiles\Equipment\Graphic" },
+                { @"CommonFiles\Equipment\Graphic - Concept", @"CommonFiles\Equipment\Graphic - Concept" },
+                { @"CommonFiles\Equipment\Graphic - Low detail", @"CommonFiles\Equipment\Graphic - Low detail" },
+                { "Equipment Database Library", "Equipment Database Library" },
+                { "AldaVio_Cable_Galvavik_System_Shapes_Pack", "AldaVio_Cable_Galvavik_System_Shapes_Pack" },
+                { "SAMP_COMP_PATH", "SampleComponents" }, { @"..\SampleComponents", "SampleComponents" }, { @"..\Macros", "Macros" },
+                { @"..\Inches", "Inches" }, { @"..\Metric", "Metric" }, { @"..\SysDwgs", "SysDwgs" },
+                { AldaVio.StringTable.Get( 446158 ), "Support" }, { AldaVio.StringTable.Get( 446708 ), "Support" }
+            };
+            for (int i = 0; i < folders.GetLength( 0 ); i++ )
+            {
+                var folder = Path.Combine( appDataDir, folders[i, 1].Replace( '\\', Path.DirectorySeparatorChar ) );
+                Directory.CreateDirectory( folder );
+                _ = supportPaths.Rows.Add( new object[] { ( i + 1 ).ToString( "000" ), folder, folder, AldaVio.Translation.xlate.TR( "Path" ), folders[i, 0] } );
+            }
+            supportPaths.WriteXml( AldaVio.CommonPaths.Paths.GetSupportPathFilePath( ), XmlWriteMode.WriteSchema );
         }
     }
 

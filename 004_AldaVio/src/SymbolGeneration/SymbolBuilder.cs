@@ -103,7 +103,7 @@ namespace SymbolGeneration
       // CreatePinSymbols and CreateLabelSelection return a named selection that belongs to the
       // document and is emptied and refilled on every call. Its items are copied into this
       // selection here, before the next helper call clears it.
-      rselection = this.CreatePinSymbols(pWidth, pVertCount, 1.75, pvHeight, Sides.SideBoth);
+      rselection = this.CreatePinSymbols(pWidth, pVertCount, 1.75, pvHeight, Sides.Both);
 
       foreach (vdFigure qfigure in rselection)
       {
@@ -315,7 +315,7 @@ namespace SymbolGeneration
         case 1:
         case 2:
           {
-            if (pSideType == Sides.SideLeft || pSideType == Sides.SideBoth)
+            if (pSideType == Sides.Left || pSideType == Sides.Both)
             {
               qinsert = new vdInsert();
 
@@ -351,7 +351,7 @@ namespace SymbolGeneration
               qSelection.AddItem(qinsert, false, vdSelection.AddItemCheck.Nochecking);
             }
 
-            if (pSideType == Sides.SideRight || pSideType == Sides.SideBoth)
+            if (pSideType == Sides.Right || pSideType == Sides.Both)
             {
               qinsert = new vdInsert();
               qinsert.SetUnRegisterDocument(this.vDocument);
@@ -386,7 +386,7 @@ namespace SymbolGeneration
           }
         case 3:
           {
-            if (pSideType == Sides.SideLeft || pSideType == Sides.SideBoth)
+            if (pSideType == Sides.Left || pSideType == Sides.Both)
             {
               qinsert = new vdInsert();
               qinsert.SetUnRegisterDocument(this.vDocument);
@@ -417,7 +417,7 @@ namespace SymbolGeneration
               qinsert.Update();
               qSelection.AddItem(qinsert, false, vdSelection.AddItemCheck.Nochecking);
             }
-            if (pSideType == Sides.SideRight || pSideType == Sides.SideBoth)
+            if (pSideType == Sides.Right || pSideType == Sides.Both)
             {
               qinsert = new vdInsert();
               qinsert.SetUnRegisterDocument(this.vDocument);
@@ -453,7 +453,7 @@ namespace SymbolGeneration
 
         default:
           {
-            if (pSideType == Sides.SideLeft || pSideType == Sides.SideBoth)
+            if (pSideType == Sides.Left || pSideType == Sides.Both)
             {
               qinsert = new vdInsert();
               qinsert.SetUnRegisterDocument(this.vDocument);
@@ -485,7 +485,7 @@ namespace SymbolGeneration
               qinsert.Update();
               qSelection.AddItem(qinsert, false, vdSelection.AddItemCheck.Nochecking);
             }
-            if (pSideType == Sides.SideRight || pSideType == Sides.SideBoth)
+            if (pSideType == Sides.Right || pSideType == Sides.Both)
             {
               qinsert = new vdInsert();
               qinsert.SetUnRegisterDocument(this.vDocument);
@@ -617,7 +617,7 @@ namespace SymbolGeneration
 
       vdSelection tempselection = null;
 
-      tempselection = this.CreatePinSymbols(pWidth, pVertCount, 1.75, pvHeight, Sides.SideLeft);
+      tempselection = this.CreatePinSymbols(pWidth, pVertCount, 1.75, pvHeight, Sides.Left);
 
       foreach (vdFigure tempfigure in tempselection)
       {
@@ -686,7 +686,7 @@ namespace SymbolGeneration
 
       vdSelection tempselection = null;
 
-      tempselection = this.CreatePinSymbols(pWidth, pVertCount, 1.75, pvHeight, Sides.SideLeft);
+      tempselection = this.CreatePinSymbols(pWidth, pVertCount, 1.75, pvHeight, Sides.Left);
 
       foreach (vdFigure tempfigure in tempselection)
       {
@@ -766,7 +766,7 @@ namespace SymbolGeneration
 
       vdSelection tempselection = null;
 
-      tempselection = this.CreatePinSymbols(pWidth, pVertCount, 1.75, pvHeight, Sides.SideBoth);
+      tempselection = this.CreatePinSymbols(pWidth, pVertCount, 1.75, pvHeight, Sides.Both);
 
       foreach (vdFigure tempfigure in tempselection)
       {

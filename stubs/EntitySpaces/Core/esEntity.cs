@@ -456,6 +456,17 @@ namespace EntitySpaces.Core
             return collection;
         }
 
+        /// <summary>Gives another entity of the same table this entity's values, original values, changed columns, row state and connection.</summary>
+        internal void CopyTo(esEntity copy)
+        {
+            foreach (KeyValuePair<string, object> pair in values)
+                copy.values[pair.Key] = pair.Value;
+            copy.original = original == null ? null : new Dictionary<string, object>(original, StringComparer.OrdinalIgnoreCase);
+            copy.modified.AddRange(modified);
+            copy.rowState = rowState;
+            copy.es.Connection.Name = es.Connection.Name;
+        }
+
         internal Dictionary<string, object> Values
         {
             get { return values; }

@@ -112,6 +112,12 @@ namespace EntitySpaces.Core
             }
         }
 
+        /// <summary>Whether the collection or any entity in it, with the child collections it holds, has unsaved changes (IsDirty walks them all).</summary>
+        public bool IsGraphDirty
+        {
+            get { return IsDirty; }
+        }
+
         // ---- loading ----
 
         protected void InitQuery(esDynamicQuery query)
@@ -603,6 +609,21 @@ namespace EntitySpaces.Core
                 if (value != null)
                     SetView(value.ToList().Cast<esEntity>());
             }
+        }
+
+        /// <summary>A new collection on the same connection holding a copy of each entity (values and row state); changing a copy leaves the original as it was.</summary>
+        public TCollection Clone<TCollection>()
+            where TCollection : esEntityCollection<T>, new()
+        {
+            TCollection clone = new TCollection();
+            clone.es.Connection.Name = es.Connection.Name;
+            foreach (esEntity entity in AllEntities.Concat(DeletedEntities))
+            {
+                T copy = new T();
+                entity.CopyTo(copy);
+                clone.AttachEntityCore(copy);
+            }
+            return clone;
         }
 
         public new IEnumerator<T> GetEnumerator()

@@ -8,6 +8,7 @@ using AldaVio.Translation;
 using System.Data;
 using System.Runtime.CompilerServices;
 using LocalizedStrings;
+using ShellInterop;
 
 
 namespace AldaVio.CommonPaths

@@ -472,7 +472,9 @@ CREATE TABLE IF NOT EXISTS [WorkOrderDetail] (
 
 CREATE TABLE IF NOT EXISTS [Customers] (
     [CustomerGUID] UNIQUEIDENTIFIER NOT NULL PRIMARY KEY,
-    [CustomerFullName] NVARCHAR(255)
+    [CustomerFullName] NVARCHAR(255),
+    [CustomerFirstName] NVARCHAR(255),
+    [CustomerLastName] NVARCHAR(255)
 );
 
 CREATE TABLE IF NOT EXISTS [SchemaVersion] (

@@ -15,6 +15,8 @@ namespace AldaVio.ProjectFile.DAL
         {
             public const string CustomerGUID = "CustomerGUID";
             public const string CustomerFullName = "CustomerFullName";
+            public const string CustomerFirstName = "CustomerFirstName";
+            public const string CustomerLastName = "CustomerLastName";
         }
 
         private static readonly CustomersMetadata meta = new CustomersMetadata();
@@ -24,6 +26,8 @@ namespace AldaVio.ProjectFile.DAL
         {
             AddColumn(ColumnNames.CustomerGUID, typeof(Guid), isInPrimaryKey: true);
             AddColumn(ColumnNames.CustomerFullName, typeof(string));
+            AddColumn(ColumnNames.CustomerFirstName, typeof(string));
+            AddColumn(ColumnNames.CustomerLastName, typeof(string));
         }
 
         public static IMetadata Meta()
@@ -65,6 +69,18 @@ namespace AldaVio.ProjectFile.DAL
         {
             get { return GetString(CustomersMetadata.ColumnNames.CustomerFullName); }
             set { SetColumn(CustomersMetadata.ColumnNames.CustomerFullName, value); }
+        }
+
+        public virtual string CustomerFirstName
+        {
+            get { return GetString(CustomersMetadata.ColumnNames.CustomerFirstName); }
+            set { SetColumn(CustomersMetadata.ColumnNames.CustomerFirstName, value); }
+        }
+
+        public virtual string CustomerLastName
+        {
+            get { return GetString(CustomersMetadata.ColumnNames.CustomerLastName); }
+            set { SetColumn(CustomersMetadata.ColumnNames.CustomerLastName, value); }
         }
     }
 
@@ -139,6 +155,16 @@ namespace AldaVio.ProjectFile.DAL
         public esQueryItem CustomerFullName
         {
             get { return new esQueryItem(this, CustomersMetadata.ColumnNames.CustomerFullName, typeof(string)); }
+        }
+
+        public esQueryItem CustomerFirstName
+        {
+            get { return new esQueryItem(this, CustomersMetadata.ColumnNames.CustomerFirstName, typeof(string)); }
+        }
+
+        public esQueryItem CustomerLastName
+        {
+            get { return new esQueryItem(this, CustomersMetadata.ColumnNames.CustomerLastName, typeof(string)); }
         }
     }
 
