@@ -1386,15 +1386,17 @@ namespace DevExpress.XtraBars
             get { return bars.FirstOrDefault(b => b.BarName == barName) ?? bars.FirstOrDefault(b => string.Equals(b.BarName, barName, StringComparison.OrdinalIgnoreCase)); }
         }
 
-        public void Add(Bar bar)
+        /// <summary>Adds the bar (a bar made with the manager is in already) and gives its index.</summary>
+        public int Add(Bar bar)
         {
             if (bars.Contains(bar))
             {
-                return;
+                return bars.IndexOf(bar);
             }
             bars.Add(bar);
             bar.Manager = manager;
             manager.RequestRebuild();
+            return bars.Count - 1;
         }
 
         public void AddRange(Bar[] newBars)

@@ -2513,17 +2513,73 @@ namespace DevExpress.XtraEditors
         }
 
         private readonly AppearanceObject appearance = new AppearanceObject();
+        private readonly CheckedListBoxItemCollection items = new CheckedListBoxItemCollection();
         private SelectionMode selectionMode = SelectionMode.One;
+        private bool syncing;
 
         public CheckedListBoxControl()
         {
             CheckOnClick = true;
+            items.Changed += FillList;
+            ItemCheck += (s, e) =>
+            {
+                if (!syncing && DataSource == null && e.Index < items.Count)
+                {
+                    items[e.Index].SetCheckStateSilently(e.NewValue);
+                }
+            };
         }
 
         public AppearanceObject Appearance { get { return appearance; } }
         public IStyleController StyleController { get; set; }
         public SuperToolTip SuperTip { get; set; }
-        public int ItemCount { get { return Items.Count; } }
+        public int ItemCount { get { return base.Items.Count; } }
+
+        /// <summary>The items added by the code (each value wrapped in a CheckedListBoxItem); the list shows them.</summary>
+        public new CheckedListBoxItemCollection Items { get { return items; } }
+
+        private void FillList()
+        {
+            if (DataSource != null)
+            {
+                return;
+            }
+            syncing = true;
+            BeginUpdate();
+            try
+            {
+                base.Items.Clear();
+                foreach (CheckedListBoxItem item in items)
+                {
+                    item.CheckStateChanged = OnItemCheckStateChanged;
+                    int index = base.Items.Add(item);
+                    SetItemCheckState(index, item.CheckState);
+                }
+            }
+            finally
+            {
+                EndUpdate();
+                syncing = false;
+            }
+        }
+
+        private void OnItemCheckStateChanged(CheckedListBoxItem item)
+        {
+            int index = items.IndexOf(item);
+            if (syncing || DataSource != null || index < 0 || index >= base.Items.Count)
+            {
+                return;
+            }
+            syncing = true;
+            try
+            {
+                SetItemCheckState(index, item.CheckState);
+            }
+            finally
+            {
+                syncing = false;
+            }
+        }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
 
         /// <summary>The selection mode the code asks for; the Windows Forms list selects one item at a time.</summary>
@@ -2545,7 +2601,7 @@ namespace DevExpress.XtraEditors
 
         private void SetAll(bool check)
         {
-            for (int i = 0; i < Items.Count; i++)
+            for (int i = 0; i < base.Items.Count; i++)
             {
                 SetItemChecked(i, check);
             }
@@ -2569,7 +2625,8 @@ namespace DevExpress.XtraEditors
 
         public object GetItemValue(int index)
         {
-            return FilterItemOnProperty(Items[index], ValueMember);
+            CheckedListBoxItem item = base.Items[index] as CheckedListBoxItem;
+            return item != null ? item.Value : FilterItemOnProperty(base.Items[index], ValueMember);
         }
     }
 

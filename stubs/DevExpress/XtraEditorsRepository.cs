@@ -1466,9 +1466,28 @@ namespace DevExpress.XtraEditors.Controls
             CheckState = checkState;
         }
 
+        private CheckState checkState;
+
         public string Description { get; set; }
-        public CheckState CheckState { get; set; }
         public bool Enabled { get; set; } = true;
+
+        /// <summary>Told when the code checks or unchecks the item, so that the list that shows it follows.</summary>
+        internal Action<CheckedListBoxItem> CheckStateChanged;
+
+        public CheckState CheckState
+        {
+            get { return checkState; }
+            set
+            {
+                checkState = value;
+                CheckStateChanged?.Invoke(this);
+            }
+        }
+
+        internal void SetCheckStateSilently(CheckState value)
+        {
+            checkState = value;
+        }
 
         public override string ToString()
         {
@@ -1478,7 +1497,35 @@ namespace DevExpress.XtraEditors.Controls
 
     public class CheckedListBoxItemCollection : CollectionBase
     {
+        /// <summary>Told after items are added, removed or cleared.</summary>
+        internal event Action Changed;
+
         public CheckedListBoxItem this[int index] { get { return (CheckedListBoxItem)List[index]; } }
+
+        public int IndexOf(CheckedListBoxItem item)
+        {
+            return List.IndexOf(item);
+        }
+
+        protected override void OnInsertComplete(int index, object value)
+        {
+            Changed?.Invoke();
+        }
+
+        protected override void OnRemoveComplete(int index, object value)
+        {
+            Changed?.Invoke();
+        }
+
+        protected override void OnSetComplete(int index, object oldValue, object newValue)
+        {
+            Changed?.Invoke();
+        }
+
+        protected override void OnClearComplete()
+        {
+            Changed?.Invoke();
+        }
 
         public CheckedListBoxItem this[object value]
         {

@@ -387,11 +387,12 @@ namespace VectorDraw.Professional.ActionCollectionObjects
 
         // --- view
         /// <summary>Zoom: "E"/"EXTENTS"/"ALL" to the figures, "S"/"SCALE" by a factor (or to the
-        /// points given), "W"/"WINDOW" to two points, "P"/"LASTZOOM"/"PREVIOUS" back.</summary>
-        public bool Zoom(string mode, object p1, object p2)
+        /// points given), "W"/"WINDOW" to two points, "P"/"LASTZOOM"/"PREVIOUS" back. The mode is
+        /// read from its text.</summary>
+        public bool Zoom(object mode, object p1, object p2)
         {
             vdLayout l = doc.ActiveLayOut;
-            string m = (mode ?? "E").Trim().ToUpperInvariant();
+            string m = (mode == null ? "E" : mode.ToString()).Trim().ToUpperInvariant();
             KeyValuePair<gPoint, double> before = new KeyValuePair<gPoint, double>(l.ViewCenter.Clone(), l.ViewSize);
             if (m == "P" || m == "LASTZOOM" || m == "PREVIOUS")
             {

@@ -141,7 +141,8 @@ namespace VectorDraw.Professional.vdObjects
         public bool DisableZoomOnResize { get; set; }
         public bool DisableRedraw { get; set; }
         public bool FreezeActions { get; set; }
-        public bool FreezeEntityDrawEvents { get; set; }
+        /// <summary>Entity draw events are held back while the top entry is true.</summary>
+        public Stack<bool> FreezeEntityDrawEvents { get; } = new Stack<bool>();
         public bool ShowUCSAxis { get; set; }
         public bool MirrorText { get; set; }
         public bool OrthoMode { get; set; }
@@ -402,7 +403,11 @@ namespace VectorDraw.Professional.vdObjects
         internal void RaiseAfterModify(object obj, string property) { IsModified = true; if (OnAfterModifyObject != null) OnAfterModifyObject(obj, property); }
         internal void RaiseAfterAddItem(object obj) { IsModified = true; if (OnAfterAddItem != null) OnAfterAddItem(obj); }
         internal void RaiseDrawAfter(vdRender render) { if (OnDrawAfter != null) OnDrawAfter(this, render); }
-        internal void RaiseFigureDrawGrips(vdRender render, ref bool cancel) { if (OnFigureDrawGrips != null) OnFigureDrawGrips(this, render, ref cancel); }
+        internal void RaiseFigureDrawGrips(vdRender render, ref bool cancel)
+        {
+            if (FreezeEntityDrawEvents.Count > 0 && FreezeEntityDrawEvents.Peek()) return;
+            if (OnFigureDrawGrips != null) OnFigureDrawGrips(this, render, ref cancel);
+        }
         internal void RaiseActionDrawOsnap(OsnapMode mode, vdRender render, ref bool cancel) { if (OnActionDrawOsnap != null) OnActionDrawOsnap(this, mode, render, ref cancel); }
         internal void RaiseFilterOsnap(FilterOsnapEventArgs e) { if (OnFilterOsnap != null) OnFilterOsnap(this, e); }
         /// <summary>Tells the handlers of a new undo entry; true when one of them cancels it.</summary>

@@ -89,13 +89,14 @@ namespace VectorDraw.Professional.vdFigures
         }
         public int SegmentIndexFromPoint(gPoint p) { return SegmentIndexFromPoint(p, double.MaxValue); }
         /// <summary>Rounds the corner at the vertex with an arc of the radius (the vertex becomes two with a bulge).</summary>
-        public bool FilletRadiusAtIndex(int index, double radius)
+        public bool FilletRadiusAtIndex(double radius, int index)
         {
             if (index <= 0 || index >= vertexList.Count - 1 || radius <= 0) return false;
             gPoint a = vertexList[index - 1], b = vertexList[index], c = vertexList[index + 1];
             double a1 = Globals.GetAngle(b, a), a2 = Globals.GetAngle(b, c);
             double half = Math.Abs(Math.Atan2(Math.Sin(a2 - a1), Math.Cos(a2 - a1))) / 2.0;
-            if (half < 1e-9 || Math.Abs(half - Math.PI / 2) < 1e-9 && false) return false;
+            // A reversal or a straight run has no corner to round.
+            if (half < 1e-9 || Math.Abs(half - Math.PI / 2) < 1e-9) return false;
             double t = radius / Math.Tan(half);
             if (t > b.Distance2D(a) || t > b.Distance2D(c)) return false;
             Vertex p1 = new Vertex(b.Polar(a1, t)), p2 = new Vertex(b.Polar(a2, t));
@@ -110,7 +111,7 @@ namespace VectorDraw.Professional.vdFigures
         public bool FilletRadius(double radius)
         {
             bool any = false;
-            for (int i = vertexList.Count - 2; i >= 1; i--) any |= FilletRadiusAtIndex(i, radius);
+            for (int i = vertexList.Count - 2; i >= 1; i--) any |= FilletRadiusAtIndex(radius, i);
             return any;
         }
         /// <summary>Puts the point in after the vertex at the index, inside the segment that starts there.</summary>

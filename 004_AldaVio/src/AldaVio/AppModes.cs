@@ -1,7 +1,7 @@
 // The program's own missing enum: the mode the licence puts the program in (Workspace.AppMode).
 // UNKNOWN (0) is the mode before the licence has been checked. The licence check (Workspace) sets
 // TRIAL, XLT, PRO, ENTERPRISE or XL; the windows also test for the restricted modes Normal,
-// Editing, VIEW, DEMO and Panel.
+// Editing, VIEW, DEMO, Panel and NoProject (the equipment library's settings pages).
 namespace AldaVio
 {
     public enum AppModes

@@ -20,5 +20,12 @@ namespace AldaVio
         {
             AldaVio.Translation.Plugin.ShowTranslationsForm(ws);
         }
+
+        /// <summary>Opens a plug-in's source solution (the plug-in manager's Open Solution) with the program the machine associates with it.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void OpenSolution(Workspace ws, string solutionPath)
+        {
+            System.Diagnostics.Process.Start(solutionPath);
+        }
     }
 }

@@ -531,6 +531,15 @@ namespace AldaVio
         }
 
         /// <summary>
+        /// The location a system has when none was given: the translated word that the system
+        /// name dialog stores for a missing or empty location. Not a stored setting.
+        /// </summary>
+        public string DefaultLocation
+        {
+            get { return AldaVio.Translation.xlate.TR("unspecified"); }
+        }
+
+        /// <summary>
         /// Indicates whether to automatically select the linked terminal port.
         /// </summary>
         public bool TerminalSelectionTracks

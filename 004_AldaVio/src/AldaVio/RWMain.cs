@@ -383,10 +383,10 @@ namespace AldaVio
             WriteApplicationLogEntry(StringTable.StringLookup.XZMojP307J9(876848) + args.Name);
 
             Workspace w = Program.MainWorkSpace;
-            // Assemblies the workspace loaded at run time are checked first. Two specific names
-            // are mapped to this executable. Returning null lets the runtime report the load as
-            // failed.
-            if (w.DynamicallyLoadedAssemblies.ContainsKey(args.Name))
+            // Assemblies the workspace loaded at run time are checked first (once there is a
+            // workspace: loads while it is being built come here too). Two specific names are
+            // mapped to this executable. Returning null lets the runtime report the load as failed.
+            if (w != null && w.DynamicallyLoadedAssemblies.ContainsKey(args.Name))
             {
                 return w.DynamicallyLoadedAssemblies[args.Name] as Assembly;
             }

@@ -397,7 +397,7 @@ namespace AldaVio
         /// </summary>
         void OnFormClosingSaveSettings(object sender, FormClosingEventArgs e)
         {
-            // The save runs on every close. Only a create-mode close with changes also clears
+            // The save runs on every close. Only a Standard-mode close with changes also clears
             // hasChanges.
             if (hasChanges == true && editMode == EquipmentLibraryEditModes.Standard)
             {

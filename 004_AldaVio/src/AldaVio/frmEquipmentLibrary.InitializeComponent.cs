@@ -141,6 +141,7 @@ namespace AldaVio
             this.gridButton = new DevExpress.XtraEditors.SimpleButton();
             this.signalTypeButton10 = new DevExpress.XtraEditors.SimpleButton();
             this.checksGroup = new DevExpress.XtraLayout.LayoutControlGroup();
+            this.eqpLocalListGridView = new DevExpress.XtraLayout.LayoutControlGroup();
             this.viewModeGroup = new DevExpress.XtraLayout.LayoutControlGroup();
             this.propertiesGroup = new DevExpress.XtraLayout.LayoutControlGroup();
             this.rootGroup = new DevExpress.XtraLayout.LayoutControlGroup();
@@ -613,7 +614,6 @@ namespace AldaVio
             this.blockButtonEdit.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
             this.blockButtonEdit.Name = "blockButtonEdit";
-            this.blockButtonEdit.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.OnBodyColorButtonPressed);
             // 
             // communityButtonEdit
             // 
@@ -1270,6 +1270,18 @@ namespace AldaVio
             this.signalTypeButton10.Click += new System.EventHandler(this.OnSignalTypeButtonClick);
             this.signalTypeButton10.StyleController = this.equipmentLayout;
             // 
+            // eqpLocalListGridView
+            // 
+            this.eqpLocalListGridView.ExpandButtonVisible = true;
+            this.eqpLocalListGridView.GroupBordersVisible = false;
+            this.eqpLocalListGridView.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
+            this.pageNavigatorItem,
+            this.pageSizeItem});
+            this.eqpLocalListGridView.Location = new System.Drawing.Point(0, 76);
+            this.eqpLocalListGridView.Name = "eqpLocalListGridView";
+            this.eqpLocalListGridView.Size = new System.Drawing.Size(600, 24);
+            this.eqpLocalListGridView.TextVisible = false;
+            // 
             // checksGroup
             // 
             this.checksGroup.GroupBordersVisible = false;
@@ -1323,8 +1335,7 @@ namespace AldaVio
             this.nameItem,
             this.searchItem,
             this.refreshItem,
-            this.pageNavigatorItem,
-            this.pageSizeItem,
+            this.eqpLocalListGridView,
             this.manufacturersGridItem,
             this.addButtonItem,
             this.deleteButtonItem,
@@ -1467,14 +1478,14 @@ namespace AldaVio
             // pageNavigatorItem
             // 
             this.pageNavigatorItem.Control = this.pageNavigatorEdit;
-            this.pageNavigatorItem.Location = new System.Drawing.Point(0, 76);
+            this.pageNavigatorItem.Location = new System.Drawing.Point(0, 0);
             this.pageNavigatorItem.Name = "pageNavigatorItem";
             this.pageNavigatorItem.Size = new System.Drawing.Size(400, 24);
             // 
             // pageSizeItem
             // 
             this.pageSizeItem.Control = this.pageSizeSpinEdit;
-            this.pageSizeItem.Location = new System.Drawing.Point(400, 76);
+            this.pageSizeItem.Location = new System.Drawing.Point(400, 0);
             this.pageSizeItem.Name = "pageSizeItem";
             this.pageSizeItem.Size = new System.Drawing.Size(200, 24);
             // 

@@ -27,7 +27,7 @@ namespace ColorPicker2
 		private System.Windows.Forms.Label pickLum;
 		private Point pickBoxLocation;
 		private Color Color;
-		private ColorChangedHandler ColorChanged;
+		public event ColorChangedHandler ColorChanged;
 
 		#endregion Fields
 

@@ -271,7 +271,7 @@ namespace LicenseInfo
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnSendComment_Click(object sender, EventArgs e)
         {
-            workspace.ClmoDKMEHdg();
+            workspace.SendComment();
         }
     }
 }

@@ -88,3 +88,19 @@ namespace StringLookup
         }
     }
 }
+
+/// <summary>
+/// The same hidden-string lookup under the obfuscated name CommandBridge calls; it answers with the
+/// placeholder too.
+/// </summary>
+internal static class Ykha2vWjMhbeN3WjWIU
+{
+    internal static class cHSRFmWdh37dqpjp9Iq
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string JcA28wUk4TU(int id)
+        {
+            return AldaVio.StringTable.Placeholder(id);
+        }
+    }
+}

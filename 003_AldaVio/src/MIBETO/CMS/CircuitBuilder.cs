@@ -399,7 +399,7 @@ namespace AldaVio.MIBETO.CMS
 
 
                         bc = new BlockCreator(workSpace);
-                        bc.VD = VD;
+                        bc.Document = VD;
                         bc.IsRackBuilder = true;
                         bc.MergeAndCenter = cmsSettings.ProjectLevelSettings.cmscktMergeAndCenter;
                         // Blocks are placed at (x, -y), so a growing y moves later rows downward.
@@ -694,7 +694,7 @@ namespace AldaVio.MIBETO.CMS
                             }
                         }
                         bc = new BlockCreator(workSpace);
-                        bc.VD = VD;
+                        bc.Document = VD;
                         bc.IsRackBuilder = true;
                         bc.MergeAndCenter = cmsSettings.ProjectLevelSettings.cmscktMergeAndCenter;
                         insert = bc.CreateBlockInDrawing(true, new gPoint(x, -y), "", true, piMid, sys, eq, InputList, outputList);
@@ -862,7 +862,7 @@ namespace AldaVio.MIBETO.CMS
                         }
                         
                         bc = new BlockCreator(workSpace);
-                        bc.VD = VD;
+                        bc.Document = VD;
                         bc.IsRackBuilder = true;
                         bc.MergeAndCenter = cmsSettings.ProjectLevelSettings.cmscktMergeAndCenter;
                         insert = bc.CreateBlockInDrawing(true, new gPoint(x, -y), "", true, piDest, sys, eq, InputList, outputList);

@@ -301,7 +301,7 @@ namespace AldaVio.MIBETO.CMS
                             }
                         }
                         BlockCreator bc = new BlockCreator(workSpace);
-                        bc.VD = theDocument;
+                        bc.Document = theDocument;
                         bc.IsRackBuilder =  true;
                         if (Progress != null)
                         {

@@ -55,7 +55,7 @@ namespace GALVAVIK.Controls
             pc = new ColorEditor(theColor, (IWindowsFormsEditorService)null);
 
             pcc.Controls.Add(pc);
-            pc.WhatColor(SelectedColor);
+            pc.SetCurrentColor(SelectedColor);
 
             pc.Dock = DockStyle.Fill;
             this.PopupControl = pcc;
@@ -98,7 +98,7 @@ namespace GALVAVIK.Controls
             // colour.
             if (pcc.OwnerEdit != null && pcc.OwnerEdit.EditValue is VectorDraw.Professional.vdObjects.vdColor)
             {
-                pc.WhatColor((VectorDraw.Professional.vdObjects.vdColor)pcc.OwnerEdit.EditValue);
+                pc.SetCurrentColor((VectorDraw.Professional.vdObjects.vdColor)pcc.OwnerEdit.EditValue);
             }
         }
 
