@@ -2090,6 +2090,31 @@ namespace DevExpress.XtraEditors
             set { EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value].Value : null; }
         }
 
+        /// <summary>The selected item's caption. Setting it selects the item of that caption; any other
+        /// text (a translated caption, say) leaves the selection as it is.</summary>
+        public override string Text
+        {
+            get
+            {
+                int index = SelectedIndex;
+                return index >= 0 ? Properties.Items[index].Description : base.Text;
+            }
+            set
+            {
+                for (int i = 0; i < Properties.Items.Count; i++)
+                {
+                    if (Properties.Items[i].Description == value)
+                    {
+                        if (SelectedIndex != i)
+                        {
+                            SelectedIndex = i;
+                        }
+                        return;
+                    }
+                }
+            }
+        }
+
         protected override void ApplyProperties()
         {
             base.ApplyProperties();

@@ -51,6 +51,30 @@ namespace VectorDraw.Professional.UndoRedo
 
 namespace VectorDraw.Professional.vdObjects
 {
+    /// <summary>Printer margins in hundredths of an inch.</summary>
+    public struct MARGINS
+    {
+        public int Left;
+        public int Right;
+        public int Top;
+        public int Bottom;
+        public MARGINS(int left, int right, int top, int bottom) { Left = left; Right = right; Top = top; Bottom = bottom; }
+    }
+
+    /// <summary>The engine's COM wrapper of an object; the stand-in has no COM side, so nothing implements it.</summary>
+    public interface IWrapperObjectPtr
+    {
+        long objectptr { get; }
+    }
+
+    /// <summary>Marks a property whose change needs the drawing redrawn.</summary>
+    [AttributeUsage(AttributeTargets.Property)]
+    public sealed class NeedRedrawAttribute : Attribute { }
+
+    /// <summary>Marks a property whose change needs only the control repainted.</summary>
+    [AttributeUsage(AttributeTargets.Property)]
+    public sealed class NeedRefreshAttribute : Attribute { }
+
     /// <summary>A layout's printer settings. Printing itself is not done by the stand-in: print and
     /// preview only draw the layout into a bitmap.</summary>
     public class vdPrint
@@ -77,7 +101,7 @@ namespace VectorDraw.Professional.vdObjects
         public vdDocument Document { get; set; }
         public VectorDraw.Professional.vdPrimaries.vdLayout Layout { get; private set; }
         public Scale PrintScale { get; } = new Scale();
-        public System.Drawing.Printing.Margins margins { get; set; } = new System.Drawing.Printing.Margins(25, 25, 25, 25);
+        public MARGINS margins { get; set; } = new MARGINS(25, 25, 25, 25);
         /// <summary>The printable area in hundredths of a millimetre.</summary>
         public Rectangle PrintableAreaMM
         {
@@ -138,7 +162,7 @@ namespace VectorDraw.Professional.vdObjects
 
         public Rectangle paperSize { get; set; } = new Rectangle(0, 0, 827, 1169);
         public bool LandScape { get; set; }
-        public System.Drawing.Printing.Margins Hardmargins { get; set; } = new System.Drawing.Printing.Margins(0, 0, 0, 0);
+        public MARGINS Hardmargins { get; set; }
         public VectorDraw.Geometry.Box PrintWindow { get; set; }
         public bool DisplayStatusDialog { get; set; }
         public string PrinterName { get; set; } = "";
@@ -331,6 +355,41 @@ namespace VectorDraw.Professional.Dialogs
         public static DialogResult Show(vdDocument doc)
         {
             using (frmXrefManager f = new frmXrefManager(doc)) return f.ShowDialog();
+        }
+    }
+
+    /// <summary>The pen widths of the printer, one per palette colour (0 keeps the figure's own width):
+    /// a grid of colour index and width, edited in place.</summary>
+    public class frmPenAsigment : Form
+    {
+        private readonly DataGridView grid = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false, RowHeadersVisible = false };
+
+        private frmPenAsigment(vdPrint printer)
+        {
+            Text = "Pen Widths";
+            Size = new Size(300, 480);
+            StartPosition = FormStartPosition.CenterParent;
+            grid.Columns.Add("Color", "Color");
+            grid.Columns.Add("Width", "Width");
+            grid.Columns[0].ReadOnly = true;
+            while (printer.Penwidth.Count < 256) printer.Penwidth.Add(0.0);
+            for (int i = 0; i < 256; i++)
+            {
+                int r = grid.Rows.Add(i, printer.Penwidth[i].ToString(System.Globalization.CultureInfo.InvariantCulture));
+                grid.Rows[r].Cells[0].Style.BackColor = vdColor.DefaultPalette[i].SystemColor;
+            }
+            grid.CellValueChanged += delegate(object s, DataGridViewCellEventArgs e)
+            {
+                double w;
+                if (e.RowIndex >= 0 && e.ColumnIndex == 1 && double.TryParse(Convert.ToString(grid.Rows[e.RowIndex].Cells[1].Value), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out w) && w >= 0)
+                    printer.Penwidth[e.RowIndex] = w;
+            };
+            Controls.Add(grid);
+        }
+
+        public static DialogResult Show(vdPrint printer, IWin32Window owner)
+        {
+            using (frmPenAsigment f = new frmPenAsigment(printer)) return f.ShowDialog(owner);
         }
     }
 

@@ -396,12 +396,12 @@ namespace VectorDraw.Professional.vdPrimaries
 
     public class vdLayer : vdNamedPrimary
     {
-        public vdColor PenColor { get; set; } = new vdColor(Color.White);
-        public vdLineType LineType { get; set; }
-        public VdConstLineWeight LineWeight { get; set; } = VdConstLineWeight.LW_DEFAULT;
-        public bool Frozen { get; set; }
+        [NeedRedraw] public vdColor PenColor { get; set; } = new vdColor(Color.White);
+        [NeedRedraw] public vdLineType LineType { get; set; }
+        [NeedRedraw] public VdConstLineWeight LineWeight { get; set; } = VdConstLineWeight.LW_DEFAULT;
+        [NeedRedraw] public bool Frozen { get; set; }
         public bool Lock { get; set; }
-        public bool _LayerOn { get; set; } = true;
+        [NeedRedraw] public bool _LayerOn { get; set; } = true;
         public bool Plot { get; set; } = true;
         public vdEntities Entities
         {
@@ -423,9 +423,9 @@ namespace VectorDraw.Professional.vdPrimaries
 
     public class vdTextstyle : vdNamedPrimary
     {
-        public string FontFile { get; set; } = "Arial";
-        public double Height { get; set; }
-        public double WidthFactor { get; set; } = 1.0;
+        [NeedRedraw] public string FontFile { get; set; } = "Arial";
+        [NeedRedraw] public double Height { get; set; }
+        [NeedRedraw] public double WidthFactor { get; set; } = 1.0;
         public bool Bold { get; set; }
         public bool Italic { get; set; }
     }

@@ -37,7 +37,7 @@ namespace AldaVio
             {
                 // Handled stays false, so the designer's own new-report command still runs, now
                 // from the support folder.
-                Directory.SetCurrentDirectory(Paths.GetSupportPath());
+                Directory.SetCurrentDirectory(Paths.GetSupportPath(""));
                 handled = false;
                 return;
             }
