@@ -1240,6 +1240,7 @@ namespace DevExpress.XtraBars
         private readonly List<BarItemLink> mergedLinks = new List<BarItemLink>();
         private bool visible = true;
         private BarDockStyle dockStyle = BarDockStyle.Top;
+        private BarManager manager;
 
         public Bar()
         {
@@ -1261,7 +1262,29 @@ namespace DevExpress.XtraBars
             }
         }
 
-        public BarManager Manager { get; internal set; }
+        /// <summary>The manager of the bar; setting it moves the bar into that manager's bars.</summary>
+        public BarManager Manager
+        {
+            get { return manager; }
+            set
+            {
+                if (manager == value)
+                {
+                    return;
+                }
+                BarManager old = manager;
+                manager = value;
+                if (old != null)
+                {
+                    old.Bars.Remove(this);
+                }
+                if (value != null)
+                {
+                    value.Bars.Add(this);
+                }
+            }
+        }
+
         public string BarName { get; set; } = string.Empty;
         public string Text { get; set; }
         public int DockRow { get; set; }

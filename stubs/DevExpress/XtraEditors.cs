@@ -648,10 +648,19 @@ namespace DevExpress.XtraEditors
         {
         }
 
+        /// <summary>The value's display text. Setting it sets the value, unless the text is the one
+        /// shown already (as when the form's texts are translated in place).</summary>
         public override string Text
         {
             get { return GetDisplayText(); }
-            set { EditValue = value; }
+            set
+            {
+                if (value == GetDisplayText())
+                {
+                    return;
+                }
+                EditValue = value;
+            }
         }
 
         protected virtual string GetDisplayText()
@@ -1489,6 +1498,10 @@ namespace DevExpress.XtraEditors
             get { return base.Text; }
             set
             {
+                if (value == GetDisplayText())
+                {
+                    return;
+                }
                 object key = Properties.GetKeyValueByDisplayText(value);
                 EditValue = key ?? (string.IsNullOrEmpty(value) ? null : value);
             }

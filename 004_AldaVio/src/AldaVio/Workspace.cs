@@ -194,7 +194,17 @@ namespace AldaVio
             // Saved registration values lead to key activation. Without them, the trial dialog
             // runs, unless any argument contains "regkey", which opens the registration form
             // instead.
-            if (this.myRegKeyMode.CheckLicense())
+            bool licenseRecordFound;
+            try
+            {
+                licenseRecordFound = this.myRegKeyMode.CheckLicense();
+            }
+            catch (VistaDB.Diagnostic.VistaDBException)
+            {
+                // A licence store that can't be opened holds no registration: the trial dialog runs.
+                licenseRecordFound = false;
+            }
+            if (licenseRecordFound)
             {
                 this.ActivateKey();
             }
