@@ -443,7 +443,7 @@ namespace DevExpress.XtraBars
             }
         }
 
-        public string Name { get; set; }
+        public string Name { get; set; } = string.Empty;
         public int Id { get; set; } = -1;
         public object Tag { get; set; }
         public string Description { get; set; }

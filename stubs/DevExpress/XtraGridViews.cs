@@ -858,12 +858,10 @@ namespace DevExpress.XtraGrid.Views.Base
             optionsView.Changed = ApplyOptions;
         }
 
+        /// <summary>A view of the grid: its main view when the grid has none yet, else a view it holds (a detail level).</summary>
         public ColumnView(GridControl grid) : this()
         {
-            if (grid != null)
-            {
-                grid.MainView = this;
-            }
+            GridControl = grid;
         }
 
         public GridColumnCollection Columns { get { return columns; } }
@@ -1202,8 +1200,22 @@ namespace DevExpress.XtraGrid.Views.Base
             grid.CellFormatting += OnCellFormatting;
             grid.CellPainting += OnCellPainting;
             grid.Scroll += (s, e) => TopRowChanged?.Invoke(this, EventArgs.Empty);
-            grid.RowsAdded += (s, e) => RowCountChanged?.Invoke(this, EventArgs.Empty);
-            grid.RowsRemoved += (s, e) => RowCountChanged?.Invoke(this, EventArgs.Empty);
+            // The DataGridView drops and makes its rows again while the columns are rebuilt; the
+            // view's row count does not change then.
+            grid.RowsAdded += (s, e) =>
+            {
+                if (!rebuilding)
+                {
+                    RowCountChanged?.Invoke(this, EventArgs.Empty);
+                }
+            };
+            grid.RowsRemoved += (s, e) =>
+            {
+                if (!rebuilding)
+                {
+                    RowCountChanged?.Invoke(this, EventArgs.Empty);
+                }
+            };
             grid.Sorted += (s, e) => EndSorting?.Invoke(this, EventArgs.Empty);
             grid.DataError += (s, e) =>
             {
@@ -1484,6 +1496,36 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
+        private static readonly Image emptyCellImage = new Bitmap(1, 1);
+        private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<byte[], Image> cellImages = new System.Runtime.CompilerServices.ConditionalWeakTable<byte[], Image>();
+
+        /// <summary>The picture of an image cell: an image as it is, the bytes of a stored picture read
+        /// once, and anything else (no picture, unreadable bytes) an empty image.</summary>
+        private static Image CellImage(object value)
+        {
+            Image image = value as Image;
+            if (image != null)
+            {
+                return image;
+            }
+            byte[] bytes = value as byte[];
+            if (bytes == null || bytes.Length == 0)
+            {
+                return emptyCellImage;
+            }
+            return cellImages.GetValue(bytes, b =>
+            {
+                try
+                {
+                    return Image.FromStream(new MemoryStream(b));
+                }
+                catch (ArgumentException)
+                {
+                    return emptyCellImage;
+                }
+            });
+        }
+
         /// <summary>The text of each cell: the editor's display text, the display format, the code's own text, unbound values and colour rules.</summary>
         private void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
@@ -1518,6 +1560,11 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 CheckState state = ((RepositoryItemCheckEdit)item).GetCheckState(e.Value);
                 e.Value = ((DataGridViewCheckBoxColumn)gridColumn).ThreeState ? (object)state : state == CheckState.Checked;
+                e.FormattingApplied = true;
+            }
+            else if (gridColumn is DataGridViewImageColumn)
+            {
+                e.Value = CellImage(e.Value);
                 e.FormattingApplied = true;
             }
             foreach (StyleFormatCondition condition in FormatConditions)

@@ -111,7 +111,7 @@ namespace DevExpress.XtraLayout
             viewInfo.Item = this;
         }
 
-        public string Name { get; set; }
+        public string Name { get; set; } = string.Empty;
         public string CustomizationFormText { get; set; }
         public Point Location { get; set; }
         public Size Size { get; set; }
@@ -635,6 +635,7 @@ namespace DevExpress.XtraLayout
                 if (root == null)
                 {
                     Root = new LayoutControlGroup();
+                    root.Name = "Root";
                 }
                 return root;
             }

@@ -550,7 +550,7 @@ namespace VectorDraw.Professional.ActionCollectionObjects
         {
             vdSelection sel = SelectionOf(selection); if (sel == null) return false;
             // Erased figures stay in their lists, marked deleted, until ClearEraseItems.
-            foreach (vdFigure f in sel) f.Deleted = true;
+            foreach (vdFigure f in sel) if (doc.EraseCancelled == null || !doc.EraseCancelled(f)) f.Deleted = true;
             sel.RemoveAll();
             doc.RaiseAfterModify(sel, "Erase");
             doc.Redraw(true);

@@ -76,9 +76,12 @@ namespace VectorDraw.Professional.Control
             document.ActionControl = this;
             document.OnAfterModifyObject += (s, p) => { if (AfterModifyObject != null) AfterModifyObject(s, p); };
             document.OnAfterAddItem += o => { if (AfterAddItem != null) AfterAddItem(o); };
-            document.AfterNew += (s, e) => { if (AfterNewDocument != null) AfterNewDocument(this); Invalidate(); };
-            document.AfterOpen += (s, e) => { if (AfterOpenDocument != null) AfterOpenDocument(this); Invalidate(); };
+            // The new or opened document is the events' source.
+            document.AfterNew += (s, e) => { if (AfterNewDocument != null) AfterNewDocument(document); Invalidate(); };
+            document.AfterOpen += (s, e) => { if (AfterOpenDocument != null) AfterOpenDocument(document); Invalidate(); };
             document.LayoutActivated += (o, n) => { if (ActionLayoutActivated != null) ActionLayoutActivated(this, o, n); Invalidate(); };
+            // Each figure about to be erased goes to the EraseObject handlers (the figure as source); true cancels.
+            document.EraseCancelled = f => { bool cancel = false; if (EraseObject != null) EraseObject(f, ref cancel); return cancel; };
             document.ActionFinish += (s, a) => { if (ActionEnd != null) ActionEnd(this, ((VectorDraw.Actions.BaseAction)a).Name); };
         }
 
@@ -105,16 +108,17 @@ namespace VectorDraw.Professional.Control
             vdSelection grips = doc.Selections.FindName("GRIPSELECTION");
             if (grips != null && grips.Count > 0)
             {
-                bool cancel = false;
-                if (FigureDrawGrips != null) FigureDrawGrips(this, r, ref cancel);
-                doc.RaiseFigureDrawGrips(r, ref cancel);
-                if (!cancel)
-                {
-                    int s = doc.GlobalRenderProperties.GripSize;
-                    using (Pen p = new Pen(doc.GlobalRenderProperties.GripColor))
-                        foreach (vdFigure f in grips)
-                            foreach (gPoint g in f.GetGripPoints()) { PointF px = r.WorldToPixel(g); e.Graphics.DrawRectangle(p, px.X - s / 2f, px.Y - s / 2f, s, s); }
-                }
+                // Each figure's grips: its handlers (the figure as source) may draw them their own way.
+                int s = doc.GlobalRenderProperties.GripSize;
+                using (Pen p = new Pen(doc.GlobalRenderProperties.GripColor))
+                    foreach (vdFigure f in grips)
+                    {
+                        bool cancel = false;
+                        if (FigureDrawGrips != null) FigureDrawGrips(f, r, ref cancel);
+                        doc.RaiseFigureDrawGrips(f, r, ref cancel);
+                        if (cancel) continue;
+                        foreach (gPoint g in f.GetGripPoints()) { PointF px = r.WorldToPixel(g); e.Graphics.DrawRectangle(p, px.X - s / 2f, px.Y - s / 2f, s, s); }
+                    }
             }
             VectorDraw.Actions.BaseAction action = doc.RunningActions[doc.RunningActions.Count - 1];
             if (action.Kind != VectorDraw.Actions.ActionKind.Idle)
@@ -206,9 +210,7 @@ namespace VectorDraw.Professional.Control
             else if (e.KeyCode == Keys.Delete)
             {
                 vdSelection grips = GetGripSelection();
-                bool cancel = false;
-                if (EraseObject != null) EraseObject(this, ref cancel);
-                if (!cancel && grips.Count > 0) doc.CommandAction.CmdErase(grips);
+                if (grips.Count > 0) doc.CommandAction.CmdErase(grips);
             }
         }
 

@@ -403,11 +403,13 @@ namespace VectorDraw.Professional.vdObjects
         internal void RaiseAfterModify(object obj, string property) { IsModified = true; if (OnAfterModifyObject != null) OnAfterModifyObject(obj, property); }
         internal void RaiseAfterAddItem(object obj) { IsModified = true; if (OnAfterAddItem != null) OnAfterAddItem(obj); }
         internal void RaiseDrawAfter(vdRender render) { if (OnDrawAfter != null) OnDrawAfter(this, render); }
-        internal void RaiseFigureDrawGrips(vdRender render, ref bool cancel)
+        internal void RaiseFigureDrawGrips(vdFigure figure, vdRender render, ref bool cancel)
         {
             if (FreezeEntityDrawEvents.Count > 0 && FreezeEntityDrawEvents.Peek()) return;
-            if (OnFigureDrawGrips != null) OnFigureDrawGrips(this, render, ref cancel);
+            if (OnFigureDrawGrips != null) OnFigureDrawGrips(figure, render, ref cancel);
         }
+        /// <summary>Asks the control's EraseObject handlers about a figure; true when they keep it.</summary>
+        internal Func<vdFigure, bool> EraseCancelled;
         internal void RaiseActionDrawOsnap(OsnapMode mode, vdRender render, ref bool cancel) { if (OnActionDrawOsnap != null) OnActionDrawOsnap(this, mode, render, ref cancel); }
         internal void RaiseFilterOsnap(FilterOsnapEventArgs e) { if (OnFilterOsnap != null) OnFilterOsnap(this, e); }
         /// <summary>Tells the handlers of a new undo entry; true when one of them cancels it.</summary>

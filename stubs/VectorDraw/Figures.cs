@@ -216,6 +216,16 @@ namespace VectorDraw.Professional.vdFigures
         }
         public override void Draw(vdRender render) { if (!InVisibleMode) render.DrawText(this); }
         protected override void CopyDeep(vdBaseObject source) { base.CopyDeep(source); InsertionPoint = InsertionPoint.Clone(); }
+        /// <summary>Takes the other text's string, size, rotation, style and justification; the position stays.</summary>
+        public override void MatchProperties(vdPrimary other, vdDocument doc)
+        {
+            base.MatchProperties(other, doc);
+            vdText o = other as vdText;
+            if (o == null) return;
+            TextString = o.TextString; Height = o.Height; Rotation = o.Rotation; WidthFactor = o.WidthFactor;
+            HorJustify = o.HorJustify; VerJustify = o.VerJustify;
+            Style = o.Style == null || doc == null || o.Style.Document == doc ? o.Style : doc.TextStyles.Add(o.Style.Name);
+        }
     }
 
     public class vdMText : vdText

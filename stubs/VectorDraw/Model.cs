@@ -384,6 +384,18 @@ namespace VectorDraw.Professional.vdPrimaries
         {
             penColor = ((vdFigure)source).penColor.Clone();
         }
+
+        /// <summary>Takes the other figure's layer, colour, line type and weight (the document's entries of
+        /// the same names when the other lies in another document).</summary>
+        public override void MatchProperties(vdPrimary other, vdDocument doc)
+        {
+            vdFigure o = other as vdFigure;
+            if (o == null) return;
+            Layer = o.Layer == null || doc == null || o.Layer.Document == doc ? o.Layer : doc.Layers.Add(o.Layer.Name);
+            LineType = o.LineType == null || doc == null || o.LineType.Document == doc ? o.LineType : doc.LineTypes.Add(o.LineType.Name);
+            PenColor = o.PenColor.Clone();
+            LineWeight = o.LineWeight;
+        }
     }
 
     /// <summary>A named table entry (layer, text style, line type, block...).</summary>

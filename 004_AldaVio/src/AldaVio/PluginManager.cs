@@ -171,9 +171,9 @@ namespace AldaVio
             {
                 AldaVio.Plugins.PluginInfo pluginInfo = new AldaVio.Plugins.PluginInfo();
                 Type pluginType = plugin.GetType();
-                // Every core plugin type must expose a method under this looked-up name. GetMethod
-                // returns null otherwise, and the next line then throws.
-                System.Reflection.MethodInfo allReferences = pluginType.GetMethod(StringTable.StringLookup.GetString(868554));
+                // A core plugin type without a method under this looked-up name is named by its
+                // IPluginCore attach method instead.
+                System.Reflection.MethodInfo allReferences = pluginType.GetMethod(StringTable.StringLookup.GetString(868554)) ?? pluginType.GetMethod(Constants.attachWsMethodName);
                 pluginInfo.AssemblyNameAndPath = allReferences.Module.Assembly.FullName;
                 corePlugins.Add(pluginInfo);
             }

@@ -46,8 +46,9 @@ namespace AldaVio
             // Starts as an empty string rather than null, but the setter accepts null.
             this.LastProjectPath = string.Empty;
             this.SkinName = "Blue";
-            // Starts empty, and the setter takes any string unchecked.
-            this.signalTypeButtonMap = "";
+            // Starts with ten empty entries, one a signal type button (the readers split it by
+            // position); the setter takes any string unchecked.
+            this.signalTypeButtonMap = ",,,,,,,,,";
             this.SortDisplayOrder = false;
             this.ShowCableEditDialog = true;
             this.OPENDrawingAtStartup = false;

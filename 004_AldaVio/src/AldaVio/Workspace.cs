@@ -48,7 +48,7 @@ namespace AldaVio
         private Commands myCommands;
 
         private vdDocument myActiveDrawing;
-        private List<IPluginCore> myCoreConfigurations;
+        private List<IPluginCore> myCoreConfigurations = new List<IPluginCore>();
 
         private DataAccess myDataAccess;
 

@@ -159,6 +159,7 @@ namespace AldaVio
           if (formFormatSysNames.ShowDialog() == DialogResult.Cancel)
             return;
         }
+        str = formAssignSysNamesEx.PreFlightMessage();
       }
       // An empty name or "FLOATING", in any case, counts as an unnamed block and opens the dialog
       // in new mode. Any other name opens it in edit mode.

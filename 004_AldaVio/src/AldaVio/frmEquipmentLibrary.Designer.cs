@@ -138,15 +138,15 @@ namespace AldaVio
 			catch
 			{
 			}
-			((ColumnView)inputsGridView).Columns["Connected to"].ColumnEdit = (RepositoryItem)inputLookUpEdit;
-			((ColumnView)inputsGridView).Columns["Redirection"].ColumnEdit = (RepositoryItem)outputLookUpEdit;
+			((ColumnView)inputsGridView).Columns[ColumnAlias.Direction].ColumnEdit = (RepositoryItem)inputLookUpEdit;
+			((ColumnView)inputsGridView).Columns[ColumnAlias.Type].ColumnEdit = (RepositoryItem)outputLookUpEdit;
 			inputsGridView.OptionsBehavior.EditorShowMode = EditorShowMode.Click;
 			((ColumnView)inputsGridView).Columns["Can be pulled from commodity"].Visible = false;
 			((ColumnView)communityGridView).Columns["Can be pulled from commodity"].Visible = false;
 			((ColumnView)inputsGridView).Columns["Can be pulled from community"].Visible = false;
 			((ColumnView)communityGridView).Columns["Unit of measure"].Visible = false;
-			((ColumnView)communityGridView).Columns["Connected to"].ColumnEdit = (RepositoryItem)inputLookUpEdit;
-			((ColumnView)communityGridView).Columns["Redirection"].ColumnEdit = (RepositoryItem)outputLookUpEdit;
+			((ColumnView)communityGridView).Columns[ColumnAlias.Direction].ColumnEdit = (RepositoryItem)inputLookUpEdit;
+			((ColumnView)communityGridView).Columns[ColumnAlias.Type].ColumnEdit = (RepositoryItem)outputLookUpEdit;
 			communityGridView.OptionsBehavior.EditorShowMode = EditorShowMode.Click;
 			if (!isDefaultCheck.Checked)
 			{

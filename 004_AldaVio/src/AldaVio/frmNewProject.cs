@@ -508,6 +508,8 @@ namespace AldaVio
                     string subPath = projectPath + System.IO.Path.DirectorySeparatorChar + Translation.xlate.TR("Logs");
                     System.IO.Directory.CreateDirectory(subPath);
                     Log(Translation.xlate.TR("Created the log directory: ") + subPath);
+                    // The project explorer scans this folder on every open.
+                    System.IO.Directory.CreateDirectory(System.IO.Path.Combine(projectPath, "Drawings"));
 
                     // subPath is reassigned to the database folder here. That last value is what
                     // ProjectLocator.DatabasePath receives below, so this step has to stay after
@@ -623,9 +625,9 @@ namespace AldaVio
                     cableNumberHelper.CreateDefaultFormat(this.workspace);
 
                     Log(Translation.xlate.TR("Writing the project settings..."));
-                    // The three settings pages write into the same ProjectSettings.config in turn.
+                    // The three settings pages write into the same ProjSettings.config in turn.
                     // A page that returns null settings writes nothing.
-                    string configPath = System.IO.Path.Combine(projectPath, "ProjectSettings.config");
+                    string configPath = System.IO.Path.Combine(projectPath, "ProjSettings.config");
                     ProjectSettings settings = this.ucProjectLocations1.RetrieveSettingFromGui(this.workspace.Settings.ProjectSettings);
                     if (settings != null)
                     {

@@ -312,8 +312,9 @@ namespace CadSettingsExport
         {
             new DataTable( );
             var liquidsTable = new DataTable( "LIQUIDS" );
-            _ = liquidsTable.Columns.Add( "Name" );
-            _ = liquidsTable.Columns.Add( "Volume" );
+            // The columns GetProjectSetting and SetProjectSetting look settings up by.
+            _ = liquidsTable.Columns.Add( "SETTINGNAME" );
+            _ = liquidsTable.Columns.Add( "Value" );
             if (string.IsNullOrEmpty( filePath ) )
             {
                 return;

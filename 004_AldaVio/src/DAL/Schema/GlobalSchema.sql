@@ -97,7 +97,9 @@ CREATE TABLE IF NOT EXISTS [SignalTypes] (
     [CreatedOn] DATETIME,
     [LineType] NVARCHAR(255),
     [ModifiedBy] NVARCHAR(255),
-    [ModifiedOn] DATETIME
+    [ModifiedOn] DATETIME,
+    [CreatedBy] NVARCHAR(255),
+    [CreatedByName] NVARCHAR(255)
 );
 
 CREATE TABLE IF NOT EXISTS [CableTypes] (
@@ -140,7 +142,8 @@ CREATE TABLE IF NOT EXISTS [ColorCodes] (
     [CCDescription] NVARCHAR(255),
     [CCName] NVARCHAR(255),
     [ConductorNumber] NVARCHAR(255),
-    [ColorCode] NVARCHAR(255)
+    [ColorCode] NVARCHAR(255),
+    [C$KEY] NVARCHAR(255)
 );
 
 CREATE TABLE IF NOT EXISTS [Connectors] (

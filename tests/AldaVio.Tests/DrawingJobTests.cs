@@ -1,0 +1,264 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using AldaVio.ES.Common;
+using AldaVio.GlobalDataAccess;
+using AldaVio.ProjectFile.DAL;
+using AldaVio.ProjectFileFunctions;
+using EntitySpaces.Interfaces;
+using VectorDraw.Geometry;
+using VectorDraw.Professional.vdCollections;
+using VectorDraw.Professional.vdFigures;
+using VectorDraw.Professional.vdObjects;
+using Xunit;
+
+namespace AldaVio.Tests
+{
+    /// <summary>
+    /// The drawing jobs' numbering: cable numbers (CableNumberHelper, as frmAssignCableNos and
+    /// frmDraw's cable assignment use it) and system names (SysNameHelper, as frmAssignSysNamesEx
+    /// uses it), in a project opened as Commands.OpenProject connects it.
+    /// </summary>
+    public class DrawingJobTests : IDisposable
+    {
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "AldaVio.DrawingJobs." + Guid.NewGuid().ToString("N"));
+        private readonly Workspace ws;
+
+        /// <summary>A workspace with its settings and nothing else (the instance a second start gets).</summary>
+        private sealed class ProjectWorkspace : Workspace
+        {
+            public ProjectWorkspace() : base(null) { }
+        }
+
+        public DrawingJobTests()
+        {
+            esProviderFactory.Factory = new EntitySpaces.Loader.esDataProviderFactory();
+            Directory.CreateDirectory(folder);
+            Program.GotMutex = true;
+            try { ws = new ProjectWorkspace(); }
+            finally { Program.GotMutex = false; }
+            ws.Settings = new Settings(ws);
+            Program.mainWorkSpace = ws;
+
+            // As frmNewProject copies the template and Commands.OpenProject connects the file.
+            string database = Path.Combine(folder, "Plant1.vdb3");
+            DatabaseSchema.EnsureDatabase(database, DatabaseSchema.Project);
+            esConnectionElement e = new esConnectionElement();
+            e.Name = "ProjectDatabase" + Guid.NewGuid().ToString("N");
+            e.ConnectionString = @"DataProvider=VistaDB; BatchSQL=On; Connection Type=File; File Name=" + database;
+            e.Provider = "EntitySpaces.VistaDB";
+            e.ProviderClass = "DataProvider";
+            e.SqlAccessType = esSqlAccessType.DynamicSQL;
+            e.ProviderMetadataKey = "esDefault";
+            esConfigSettings.ConnectionInfo.Connections.Add(e);
+            ws.CurrentProjectLocation = new ProjectLocatorFile();
+            ws.CurrentProjectLocation.ProjectPath = folder;
+            ws.CurrentProjectConnection = e;
+        }
+
+        public void Dispose()
+        {
+            if (Directory.Exists(folder))
+                Directory.Delete(folder, true);
+        }
+
+        /// <summary>A cable number format of the source system, a dash and a sequence kept per source system.</summary>
+        private CableNoFormatMaster SystemDashSequence()
+        {
+            CableNoFormatMasterCollection masters = new CableNoFormatMasterCollection(ws.CurrentProjectConnection);
+            CableNoFormatMaster master = masters.AddNew();
+            master.FormatName = "BySystem";
+            master.FormatGUID = Guid.NewGuid();
+            master.SelectedFormat = true;
+            masters.Save();
+            CableNoFormatDetailCollection details = master.CableNoFormatDetailCollectionByFKCableFormatMaster;
+            string[][] parts = { new[] { "SourceSystem", @"\w{3}" }, new[] { "ReadOnly", "-" }, new[] { "Sequence", @"(?<SEQUENCE>\d{4})" } };
+            for (int i = 0; i < parts.Length; i++)
+            {
+                CableNoFormatDetail d = details.AddNew();
+                d.Field = parts[i][0];
+                d.Format = parts[i][1];
+                d.Order = i;
+                d.CableFormat = master.FormatName;
+                if (i == 2)
+                    d.SeqOn = "SourceSystem";
+            }
+            details.Save();
+            new CableNumberHelper(ws).EnsureRegex(master, details);
+            return master;
+        }
+
+        private Cables SaveCable(string no, string srcSys, string srcPin, string destSys, string destPin)
+        {
+            CablesCollection cables = new CablesCollection(ws.CurrentProjectConnection, "/");
+            Cables c = cables.AddNew();
+            c.CableNo = no;
+            c.SRCSys = srcSys;
+            c.SRCPin = srcPin;
+            c.DestSys = destSys;
+            c.DestPin = destPin;
+            cables.Save();
+            return c;
+        }
+
+        [Fact]
+        public void AssignedCableNumbersFollowTheProjectsFormatAndSkipTakenOnes()
+        {
+            CableNoFormatMaster master = SystemDashSequence();
+            CableNumberHelper helper = new CableNumberHelper(ws);
+            // As frmDraw checks the selected format before it draws any cable.
+            Assert.Null(helper.PreFlightMessage(new CableNoFormatMasterCollection(ws.CurrentProjectConnection)));
+
+            Cables amp = new CablesCollection(ws.CurrentProjectConnection, "/").AddNew();
+            amp.SRCSys = "AMPLIFIER";
+            string first = helper.BuildCableNoString(amp, master, null, "000", "1001", null);
+            Assert.Equal("AMP-1001", first);
+            SaveCable(first, "AMPLIFIER", "1", "SPK", "1");
+            // A number already on a cable in the project is passed over.
+            SaveCable("AMP-1002", "AMPLIFIER", "2", "SPK", "2");
+            Assert.Equal("AMP-1003", helper.BuildCableNoString(amp, master, null, "000", "1001", null));
+            // Each source system counts on its own.
+            Cables mixer = new CablesCollection(ws.CurrentProjectConnection, "/").AddNew();
+            mixer.SRCSys = "MIXER";
+            Assert.Equal("MIX-1001", helper.BuildCableNoString(mixer, master, null, "000", "1001", null));
+        }
+
+        [Fact]
+        public void GapsInCableNumbersAreListedAsFree()
+        {
+            string mask = SystemDashSequence().FormatMaskComplex;
+            CablesCollection cables = new CablesCollection(ws.CurrentProjectConnection, "/");
+            foreach (string no in new[] { "AMP-1004", "AMP-1001" })
+            {
+                Cables c = cables.AddNew();
+                c.CableNo = no;
+                c.CableGUID = Guid.NewGuid();
+            }
+            List<CableNoInfo> list = new CableNumberHelper(ws).GetAvailableList(cables, true, mask);
+            Assert.Equal(new[] { "AMP-1001", "AMP-1002", "AMP-1003", "AMP-1004" }, list.Select(i => i.CableNo).ToArray());
+            Assert.Equal(AldaVio.Enums.AvailableStatus.GapInSequence, list[1].Status);
+            Assert.Equal(AldaVio.Enums.AvailableStatus.ExistingInUse, list[3].Status);
+        }
+
+        [Fact]
+        public void ACableBetweenTakenEndsIsReportedOrFound()
+        {
+            SaveCable("AMP-1001", "AMP", "1", "SPK", "1");
+            CableNumberHelper helper = new CableNumberHelper(ws);
+            // The same ends: the stored cable and its number come back.
+            Cables same = new CablesCollection(ws.CurrentProjectConnection, "/").AddNew();
+            same.SRCSys = "AMP"; same.SRCPin = "1"; same.DestSys = "SPK"; same.DestPin = "1";
+            List<CableNoInfo> errors;
+            Assert.Equal(AldaVio.Enums.CableErrors.Both, helper.GetCableErrors(ref same, out errors, ws.CurrentProjectConnection.Name));
+            Assert.Equal("AMP-1001", same.CableNo);
+            // Only the source pin taken: a duplicate source is reported with the cable holding it.
+            Cables other = new CablesCollection(ws.CurrentProjectConnection, "/").AddNew();
+            other.SRCSys = "AMP"; other.SRCPin = "1"; other.DestSys = "SPK"; other.DestPin = "2";
+            Assert.Equal(AldaVio.Enums.CableErrors.SourceExists, helper.GetCableErrors(ref other, out errors, ws.CurrentProjectConnection.Name));
+            Assert.Equal("AMP-1001", errors.Single().CableNo);
+        }
+
+        [Fact]
+        public void SystemNamesFollowTheNewProjectsFormatPerElevation()
+        {
+            // As frmNewProject makes the default format and frmAssignSysNamesEx names systems.
+            SysNameHelper helper = new SysNameHelper(ws);
+            helper.CreateDefaultFormat(ws);
+            SysNameFormatMasterCollection masters = new SysNameFormatMasterCollection(ws.CurrentProjectConnection);
+            masters.Query.Where(masters.Query.SelectedFormat == true);
+            Assert.True(masters.Query.Load());
+            SysNameFormatMaster master = masters[0];
+
+            SystemsCollection systems = new SystemsCollection(ws.CurrentProjectConnection, "/");
+            Systems rack = systems.AddNew();
+            rack.Location = "RM101";
+            rack.Elevation = "3";
+            string first = helper.BuildSysNameString(rack, master);
+            Assert.Equal("RM31", first);
+            rack.Sysname = first;
+            systems.Save();
+            Assert.Equal("RM32", helper.BuildSysNameString(rack, master));
+            Systems ground = systems.AddNew();
+            ground.Location = "RM101";
+            ground.Elevation = "0";
+            Assert.Equal("RM01", helper.BuildSysNameString(ground, master));
+        }
+
+        [Fact]
+        public void ACableDrawnInANewDrawingOpensAgainWithItsData()
+        {
+            // As Commands.NewDrawingWithWiz makes a drawing without the wizard (frmDraw's own
+            // handlers need the main window, which this workspace lacks).
+            vdDocument doc = new vdDocument();
+            doc.New();
+            ValidateDwg.EnsureAldaVioDefaults(doc, null);
+            ws.ActiveDrawing = doc;
+            // The signal type comes from the global library, connected as DataAccess.GetGlobalConnection does.
+            esConnectionElement library = new esConnectionElement();
+            library.Name = "aldaVio_connection_vista" + Guid.NewGuid().ToString("N");
+            library.ConnectionString = string.Format("DataBase={0};Exclusive=false", Path.Combine(folder, "Global.vdb"));
+            library.Provider = "EntitySpaces.Provider.VistaDB";
+            library.ProviderClass = "DataProvider";
+            library.SqlAccessType = esSqlAccessType.DynamicSql;
+            library.ProviderMetadataKey = "esDefault";
+            esConfigSettings.ConnectionInfo.Connections.Add(library);
+            DatabaseSchema.EnsureDatabase(Path.Combine(folder, "Global.vdb"), DatabaseSchema.Global);
+            ws.GlobalEquipmentConnection = library;
+            SignalTypesCollection signals = new SignalTypesCollection(library);
+            SignalTypes audio = signals.AddNew();
+            audio.Type = "AUDIO";
+            audio.Color = "(255, 128, 0)";
+            signals.Save();
+
+            // As CircuitFinder draws a cable between two ports.
+            DrawCableInfo info = new DrawCableInfo();
+            info.StartPoint = new gPoint(0, 0);
+            info.EndPoint = new gPoint(100, 40);
+            info.SignalType = "AUDIO";
+            info.CableBubbleDrawMode = DrawCableInfo.CableBubbleDrawModes.Normal;
+            info.CableTextHeight = 25;
+            vdPolyline cable = new DrawCableFunctions(ws).DrawCableEx("AMP-1001", info, null, null, doc);
+            doc.ActiveLayOut.Entities.AddItem(cable);
+            int vertices = cable.VertexList.Count;
+
+            // As Commands.Save writes the drawing and frmDraw opens a file into its document.
+            string file = Path.Combine(folder, "Sheet1.vdml");
+            Assert.True(doc.SaveAs(file));
+            vdDocument again = new vdDocument();
+            Assert.True(again.Open(file));
+            vdPolyline read = again.ActiveLayOut.Entities.OfType<vdPolyline>().Single(p => XDataFunctions.GetWCDB_REF_4(p) != "");
+            Assert.Equal(vertices, read.VertexList.Count);
+            Assert.Equal("POS2", read.XProperties.FindName("POS1").PropValue.ToString());
+            // frmDraw's cable assignment reads the drawing information back from the figure.
+            DrawCableInfo back = new DrawCableInfo(XDataFunctions.GetWCDB_REF_4(read));
+            Assert.Equal("AUDIO", back.SignalType);
+            Assert.Equal(info.DestYPointIndex, back.DestYPointIndex);
+            Assert.NotNull(again.Layers.FindName("DefPoint_SB"));
+            // The cable lies on its signal's layer, in the signal's colour.
+            Assert.Equal("AUDIO", read.Layer.Name);
+            Assert.Equal(128, again.Layers.FindName("AUDIO").PenColor.SystemColor.G);
+        }
+
+        [Fact]
+        public void EraseTypedAtTheCommandLineRemovesTheSelectedFigures()
+        {
+            // A drawing window whose document is the active drawing, as frmDraw's activation sets it.
+            frmDraw drawing = new frmDraw(ws);
+            vdDocument doc = drawing.vdScrollableControl1.BaseControl.ActiveDocument;
+            ws.ActiveDrawing = doc;
+            vdLine erased = new vdLine(new gPoint(0, 0), new gPoint(10, 0));
+            vdLine kept = new vdLine(new gPoint(0, 5), new gPoint(10, 5));
+            doc.ActiveLayOut.Entities.AddItem(erased);
+            doc.ActiveLayOut.Entities.AddItem(kept);
+            // The figures picked before the command, in the layout's selection set.
+            doc.Selections.Add("SELECTION_" + doc.ActiveLayOut.Handle.ToStringValue()).AddItem(erased, false, vdSelection.AddItemCheck.Nochecking);
+
+            Commands.Erase(ws);
+
+            Assert.True(erased.Deleted);
+            Assert.False(kept.Deleted);
+            Assert.False(drawing.FreezePropertyGridUpdate);
+        }
+    }
+}

@@ -1,0 +1,138 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using AldaVio.Interfaces;
+using AldaVio.Plugins;
+using AldaVio.PluginIntegration;
+using EntitySpaces.Interfaces;
+using Xunit;
+
+namespace AldaVio.Tests
+{
+    /// <summary>
+    /// Plug-ins: the program's loader over the plug-in folder the build makes beside AldaVio.exe (the
+    /// plug-in projects are referenced so that it is built), the commands their descriptors register
+    /// and the command router, and the plug-in manager's lists. The workspace is in TRIAL mode, the
+    /// mode the licence check gives a machine without a licence.
+    /// </summary>
+    public class PluginTests : IDisposable
+    {
+        private static void Set(object o, string field, object value)
+        {
+            typeof(Workspace).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(o, value);
+        }
+
+        /// <summary>Plugins/ beside the program's own build output (bin/AldaVio/&lt;configuration&gt;).</summary>
+        private static readonly string pluginsFolder = Path.GetFullPath(Path.Combine(
+            Path.GetDirectoryName(typeof(PluginTests).Assembly.Location), "..", "..", "AldaVio",
+            new DirectoryInfo(Path.GetDirectoryName(typeof(PluginTests).Assembly.Location)).Name, "Plugins"));
+
+        private readonly Workspace ws;
+
+        public PluginTests()
+        {
+            if (Thread.CurrentThread.Name == null)
+                Thread.CurrentThread.Name = "MAIN";
+            esProviderFactory.Factory = new EntitySpaces.Loader.esDataProviderFactory();
+            Assert.True(SettingsUtilities.CreatePathsAndFilesIfNotFound());
+            Assert.True(SettingsUtilities.CreateSupportPathsFile());
+            // The workspace class itself (a plug-in command takes exactly a Workspace); Program.GotMutex
+            // skips the start's licence and global database steps.
+            Program.GotMutex = true;
+            try { ws = (Workspace)Activator.CreateInstance(typeof(Workspace), BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { null }, null); }
+            finally { Program.GotMutex = false; }
+            ws.Settings = new Settings(ws);
+            Set(ws, "myMainForm", new frmMain(ws));
+            ws.Identity = new Identity(ws);
+            ws.UnLoadedPlugins = new Dictionary<PluginInfo, IPluginCore>();
+            ws.LoadedPlugins = new Dictionary<PluginInfo, IPluginCore>();
+            Set(ws, "myCommands", new Commands(ws));
+            Set(ws, "myDataAccess", new DataAccess(ws));
+            Set(ws, "mAppMode", AppModes.TRIAL);
+            Program.mainWorkSpace = ws;
+        }
+
+        public void Dispose()
+        {
+            Program.mainWorkSpace = null;
+            ws.MainForm.Dispose();
+        }
+
+        private static IEnumerable<PluginInfo> BuiltDescriptors()
+        {
+            return Directory.GetFiles(pluginsFolder, "*.plugin", SearchOption.AllDirectories).Select(PluginSerializer.LoadFromFile);
+        }
+
+        [Fact]
+        public void InTrialModeNoPluginIsLoaded()
+        {
+            PluginIntegration.PluginIntegration loader = new PluginIntegration.PluginIntegration(ws);
+            loader.LoadPlugins(pluginsFolder, ws);
+            Assert.Empty(ws.LoadedPlugins);
+            Assert.Empty(ws.UnLoadedPlugins);
+            Assert.Empty(ws.GetPluginCores());
+            Assert.Equal(7, BuiltDescriptors().Count());
+            foreach (PluginInfo pi in BuiltDescriptors())
+            {
+                Assert.Equal(PluginLoadReturnValues.NotPermittedToRun, loader.LoadPlugin(pi));
+                Assert.Null(ws.Commands.GetCommandInfoByNameOrShortCut(pi.CommandLineLongName));
+            }
+            // A descriptor naming a missing DLL is refused before the file is looked for.
+            PluginInfo missing = new PluginInfo { Name = "Missing", AssemblyNameAndPath = "Plugins/Missing/Missing.dll", StaticMethodName = "Missing" };
+            Assert.Equal(PluginLoadReturnValues.NotPermittedToRun, loader.LoadPlugin(missing));
+            Assert.Null(loader.LastLoadExceptionString);
+        }
+
+        [Fact]
+        public void ADescriptorsRegisteredCommandRunsThroughTheRouter()
+        {
+            // Each descriptor registers its own command, under its command-line name.
+            List<CommandInfo> registered = BuiltDescriptors().Select(pi => ws.Commands.RegisterCommand(pi)).ToList();
+            try
+            {
+                foreach (PluginInfo pi in BuiltDescriptors())
+                {
+                    CommandInfo ci = ws.Commands.GetCommandInfoByNameOrShortCut(pi.CommandLineLongName);
+                    Assert.Equal(pi.StaticMethodName, ci.MethodName);
+                    Assert.True(File.Exists(Path.Combine(pluginsFolder, "..", ci.Assembly)), ci.Assembly);
+                }
+                // The CMS start panel opens in the main window.
+                Assert.True(ws.Commands.CommandRouter("ShowCMSPanel"));
+                Assert.Contains(ws.MainForm.MdiChildren, f => f.Controls.Cast<Control>().Any(c => c.GetType().Name == "ucButtonApp"));
+            }
+            finally
+            {
+                registered.ForEach(ws.Commands.UnRegisterCommand);
+            }
+        }
+
+        [Fact]
+        public void TheBuiltInPluginCommandsRunThroughTheRouter()
+        {
+            // Translation (009) is compiled into the program and routed in every mode.
+            Assert.True(ws.Commands.CommandRouter("ShowTranslationsForm"));
+            Assert.Contains(ws.MainForm.MdiChildren, f => f.GetType().Name == "frmXlate");
+            Assert.True(ws.Commands.CommandRouter("Find"));
+        }
+
+        [Fact]
+        public void ThePluginManagerListsTheWorkspacesPlugins()
+        {
+            // As a licensed start leaves them: a descriptor's plug-in loaded, a bare DLL's kept as a core.
+            PluginInfo pi = BuiltDescriptors().First(p => p.StaticMethodName == "BatchPlot");
+            ws.LoadedPlugins.Add(pi, new AldaVio.Find.MyPlugin());
+            ws.GetPluginCores().Add(new AldaVio.Find.MyPlugin());
+            using (PluginManager manager = new PluginManager(ws))
+            {
+                FieldInfo loaded = typeof(PluginManager).GetField("loadedPlugins", BindingFlags.NonPublic | BindingFlags.Instance);
+                FieldInfo cores = typeof(PluginManager).GetField("corePlugins", BindingFlags.NonPublic | BindingFlags.Instance);
+                Assert.Same(pi, ((IList<PluginInfo>)loaded.GetValue(manager)).Single());
+                Assert.Equal(typeof(Workspace).Assembly.FullName, ((IList<PluginInfo>)cores.GetValue(manager)).Single().AssemblyNameAndPath);
+            }
+        }
+    }
+}
