@@ -422,6 +422,8 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemLookUpEditBase : RepositoryItemPopupBase
     {
         private object dataSource;
+        private string displayMember = string.Empty;
+        private string valueMember = string.Empty;
 
         public event ProcessNewValueEventHandler ProcessNewValue;
         public event EventHandler DataSourceChanged;
@@ -432,8 +434,18 @@ namespace DevExpress.XtraEditors.Repository
             set { dataSource = value; DataSourceChanged?.Invoke(this, EventArgs.Empty); OnPropertiesChanged(); }
         }
 
-        public string DisplayMember { get; set; } = string.Empty;
-        public string ValueMember { get; set; } = string.Empty;
+        public string DisplayMember
+        {
+            get { return displayMember; }
+            set { displayMember = value ?? string.Empty; OnPropertiesChanged(); }
+        }
+
+        public string ValueMember
+        {
+            get { return valueMember; }
+            set { valueMember = value ?? string.Empty; OnPropertiesChanged(); }
+        }
+
         public int DropDownRows { get; set; } = 7;
         public int PopupWidth { get; set; }
         public bool CaseSensitiveSearch { get; set; }

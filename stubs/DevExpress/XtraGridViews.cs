@@ -845,6 +845,18 @@ namespace DevExpress.XtraGrid.Views.Base
         public event EventHandler StartSorting;
         public event EventHandler EndSorting;
         public event EventHandler RowCountChanged;
+
+        private int shownRowCount;
+
+        /// <summary>Raises RowCountChanged when the number of rows differs from the one last told.</summary>
+        private void OnRowCountChanged()
+        {
+            if (RowCount != shownRowCount)
+            {
+                shownRowCount = RowCount;
+                RowCountChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
         public event EventHandler TopRowChanged;
         public event Data.CustomSummaryEventHandler CustomSummaryCalculate;
         public event GetNotInListValueEventHandler GetNotInListValue;
@@ -1024,7 +1036,7 @@ namespace DevExpress.XtraGrid.Views.Base
         internal override void OnDataBound(int focusedRowHandle)
         {
             RebuildColumns();
-            RowCountChanged?.Invoke(this, EventArgs.Empty);
+            OnRowCountChanged();
             if (IsValidRowHandle(focusedRowHandle))
             {
                 FocusedRowHandle = focusedRowHandle;
@@ -1206,14 +1218,14 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 if (!rebuilding)
                 {
-                    RowCountChanged?.Invoke(this, EventArgs.Empty);
+                    OnRowCountChanged();
                 }
             };
             grid.RowsRemoved += (s, e) =>
             {
                 if (!rebuilding)
                 {
-                    RowCountChanged?.Invoke(this, EventArgs.Empty);
+                    OnRowCountChanged();
                 }
             };
             grid.Sorted += (s, e) => EndSorting?.Invoke(this, EventArgs.Empty);

@@ -58,6 +58,10 @@ namespace VectorDraw.Actions
                 Control c = Document.ActionControl;
                 if (c == null || c.IsDisposed || !c.IsHandleCreated) { Cancel(); break; }
                 Application.DoEvents();
+                // Each turn of the wait is a job loop of the action; a handler may cancel it.
+                bool cancel = false;
+                if (!Finished) Document.RaiseActionJobLoop(this, ref cancel);
+                if (cancel && !Finished) { Cancel(); break; }
                 Thread.Sleep(10);
             }
             Document.RunningActions.Remove(this);
@@ -133,6 +137,7 @@ namespace VectorDraw.Professional.ActionUtilities
                         // The action is drawn once more at the picked point, so what its draw
                         // handlers work out follows the final position.
                         gPoint at = ApplyOrtho(a, p);
+                        if (a.Kind == ActionKind.Point) at = Snap(at);
                         document.CursorWorld = at;
                         bool success = true;
                         document.RaiseActionDraw(a, ref success);
@@ -159,6 +164,22 @@ namespace VectorDraw.Professional.ActionUtilities
                 default:
                     return false;
             }
+        }
+
+        /// <summary>With the running snaps on, the nearest snap point within half the snap box that the
+        /// FilterOsnap handlers keep; otherwise the point itself.</summary>
+        private gPoint Snap(gPoint p)
+        {
+            OsnapMode mode = document.osnapMode;
+            if (mode == OsnapMode.NONE || (mode & OsnapMode.DISABLE) != 0) return p;
+            vdLayout l = document.ActiveLayOut;
+            foreach (OsnapPoint s in l.OsnapPointsNear(p, l.Render.PixelSize * document.GlobalRenderProperties.OsnapSize / 2.0))
+            {
+                FilterOsnapEventArgs e = new FilterOsnapEventArgs(s);
+                document.RaiseFilterOsnap(e);
+                if (!e.Cancel) return new gPoint(s);
+            }
+            return p;
         }
 
         private gPoint ApplyOrtho(BaseAction a, gPoint p)

@@ -202,6 +202,13 @@ namespace VectorDraw.Professional.vdObjects
         /// <summary>Empties the document: a model layout, layer "0", the Standard text style and the basic line types.</summary>
         public void New()
         {
+            Reset();
+            if (AfterNew != null) AfterNew(this, EventArgs.Empty);
+        }
+
+        /// <summary>Empties the document without telling the handlers (the first step of opening a file).</summary>
+        internal void Reset()
+        {
             LayOuts.Clear(); Layers.Clear(); Blocks.Clear(); TextStyles.Clear(); DimStyles.Clear();
             LineTypes.Clear(); Images.Clear(); HatchPatterns.Clear(); Selections.Clear();
             FileProperties.SetPreviewImage(null);
@@ -212,7 +219,6 @@ namespace VectorDraw.Professional.vdObjects
             activeLayout = null;
             EnsureDefaults();
             IsModified = false;
-            if (AfterNew != null) AfterNew(this, EventArgs.Empty);
         }
 
         /// <summary>Adds the entries every drawing has, where they are missing.</summary>
@@ -249,7 +255,7 @@ namespace VectorDraw.Professional.vdObjects
             }
             catch (Exception ex)
             {
-                New();
+                Reset();
                 RaiseError("Open", ex.Message);
                 return false;
             }
@@ -401,6 +407,7 @@ namespace VectorDraw.Professional.vdObjects
         internal void RaiseActionDraw(BaseAction action, ref bool success) { if (OnActionDraw != null) OnActionDraw(this, action, false, ref success); }
         internal void RaiseActionError(string text) { if (ActionError != null) ActionError(this, text); }
         internal void RaiseAfterModify(object obj, string property) { IsModified = true; if (OnAfterModifyObject != null) OnAfterModifyObject(obj, property); }
+        internal void RaiseViewChanged(object obj, string property) { if (OnAfterModifyObject != null) OnAfterModifyObject(obj, property); }
         internal void RaiseAfterAddItem(object obj) { IsModified = true; if (OnAfterAddItem != null) OnAfterAddItem(obj); }
         internal void RaiseDrawAfter(vdRender render) { if (OnDrawAfter != null) OnDrawAfter(this, render); }
         internal void RaiseFigureDrawGrips(vdFigure figure, vdRender render, ref bool cancel)

@@ -493,8 +493,12 @@ namespace VectorDraw.Professional.vdPrimaries
 
         public vdEntities Entities { get { return entities; } set { entities = value ?? new vdEntities(); entities.Owner = Document; entities.ReportsAdditions = true; } }
         public bool IsModel { get { return Document != null && Document.Model == this; } }
-        public gPoint ViewCenter { get; set; } = new gPoint();
-        public double ViewSize { get; set; } = 100.0;
+        private gPoint viewCenter = new gPoint();
+        private double viewSize = 100.0;
+        /// <summary>The view's centre and height; a change is reported as a modification of the layout
+        /// (the drawing itself stays unmodified).</summary>
+        public gPoint ViewCenter { get { return viewCenter; } set { viewCenter = value; if (Document != null) Document.RaiseViewChanged(this, "ViewCenter"); } }
+        public double ViewSize { get { return viewSize; } set { viewSize = value; if (Document != null) Document.RaiseViewChanged(this, "ViewSize"); } }
         public vdPrint Printer { get; } = new vdPrint();
         public vdViewport ActiveViewPort { get; set; }
         public Box Limits { get; set; } = new Box(new gPoint(0, 0), new gPoint(420, 297));
@@ -539,13 +543,19 @@ namespace VectorDraw.Professional.vdPrimaries
         /// <summary>The figures' key points within the pick size (pixels) of the pixel point, nearest first.</summary>
         public OsnapPoints GetOsnapPoints(Point pixel, int pickSize, gPoint viewPoint, object filter, OsnapMode mode, object exclude, bool nested)
         {
-            gPoint world = Render.PixelToWorld(pixel.X, pixel.Y);
-            double tol = Render.PixelSize * pickSize;
+            return OsnapPointsNear(Render.PixelToWorld(pixel.X, pixel.Y), Render.PixelSize * pickSize);
+        }
+        /// <summary>The figures' grip points and the insertion points of the inserts' attributes within
+        /// the distance of the world point, nearest first.</summary>
+        internal OsnapPoints OsnapPointsNear(gPoint world, double tolerance)
+        {
             OsnapPoints r = new OsnapPoints();
             foreach (vdFigure f in entities)
             {
                 if (f.Deleted || !f.Visible) continue;
-                foreach (gPoint g in f.GetGripPoints()) if (g.Distance2D(world) <= tol) r.Add(new OsnapPoint(g, OsnapMode.END));
+                foreach (gPoint g in f.GetGripPoints()) if (g.Distance2D(world) <= tolerance) r.Add(new OsnapPoint(g, OsnapMode.END));
+                vdInsert ins = f as vdInsert;
+                if (ins != null) foreach (vdAttrib a in ins.Attributes) if (a.InsertionPoint.Distance2D(world) <= tolerance) r.Add(new OsnapPoint(a.InsertionPoint, OsnapMode.INS));
             }
             r.Sort((a, b) => a.Distance2D(world).CompareTo(b.Distance2D(world)));
             return r;

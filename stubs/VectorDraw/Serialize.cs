@@ -84,7 +84,7 @@ namespace VectorDraw.Serialize
             x.Load(fileName);
             XmlElement root = x.DocumentElement;
             if (root == null || root.Name != Root) throw new InvalidDataException("Not a drawing file this engine can read: " + fileName);
-            doc.New();
+            doc.Reset();
             doc.Layers.Clear(); doc.TextStyles.Clear(); doc.LineTypes.Clear(); doc.DimStyles.Clear();
             doc.ActiveLayer = null; doc.ActiveTextStyle = null; doc.ActiveLineType = null; doc.ActiveDimStyle = null;
             XmlNode preview = root.SelectSingleNode("Preview");

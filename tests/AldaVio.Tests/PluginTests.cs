@@ -58,6 +58,7 @@ namespace AldaVio.Tests
 
         public void Dispose()
         {
+            registered.ForEach(ws.Commands.UnRegisterCommand);
             Program.mainWorkSpace = null;
             ws.MainForm.Dispose();
         }
@@ -87,26 +88,80 @@ namespace AldaVio.Tests
             Assert.Null(loader.LastLoadExceptionString);
         }
 
+        /// <summary>
+        /// Registers the command of each built descriptor, as the loader does for a licensed start; the
+        /// router finds a plug-in's DLL beside the program that runs, here the tests' copy of it.
+        /// </summary>
+        private void RegisterBuiltDescriptors()
+        {
+            foreach (string file in Directory.GetFiles(pluginsFolder, "*", SearchOption.AllDirectories))
+            {
+                string copy = Path.Combine(CommonPaths.Paths.AppDir(), "Plugins", file.Substring(pluginsFolder.Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(copy));
+                File.Copy(file, copy, true);
+            }
+            registered.AddRange(BuiltDescriptors().Select(pi => ws.Commands.RegisterCommand(pi)));
+        }
+
+        private readonly List<CommandInfo> registered = new List<CommandInfo>();
+
         [Fact]
         public void ADescriptorsRegisteredCommandRunsThroughTheRouter()
         {
+            RegisterBuiltDescriptors();
             // Each descriptor registers its own command, under its command-line name.
-            List<CommandInfo> registered = BuiltDescriptors().Select(pi => ws.Commands.RegisterCommand(pi)).ToList();
+            foreach (PluginInfo pi in BuiltDescriptors())
+            {
+                CommandInfo ci = ws.Commands.GetCommandInfoByNameOrShortCut(pi.CommandLineLongName);
+                Assert.Equal(pi.StaticMethodName, ci.MethodName);
+                Assert.True(File.Exists(Path.Combine(pluginsFolder, "..", ci.Assembly)), ci.Assembly);
+            }
+            // The CMS start panel opens in the main window.
+            Assert.True(ws.Commands.CommandRouter("ShowCMSPanel"));
+            Assert.Contains(ws.MainForm.MdiChildren, f => f.Controls.Cast<Control>().Any(c => c.GetType().Name == "ucButtonApp"));
+        }
+
+        [Fact]
+        public void BatchPlotListsTheLayoutsOfTheProjectsDrawings()
+        {
+            // A project with one drawing, connected as Commands.OpenProject connects it.
+            string folder = Path.Combine(Path.GetTempPath(), "AldaVio.Plugins." + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
             try
             {
-                foreach (PluginInfo pi in BuiltDescriptors())
-                {
-                    CommandInfo ci = ws.Commands.GetCommandInfoByNameOrShortCut(pi.CommandLineLongName);
-                    Assert.Equal(pi.StaticMethodName, ci.MethodName);
-                    Assert.True(File.Exists(Path.Combine(pluginsFolder, "..", ci.Assembly)), ci.Assembly);
-                }
-                // The CMS start panel opens in the main window.
-                Assert.True(ws.Commands.CommandRouter("ShowCMSPanel"));
-                Assert.Contains(ws.MainForm.MdiChildren, f => f.Controls.Cast<Control>().Any(c => c.GetType().Name == "ucButtonApp"));
+                string database = Path.Combine(folder, "Plant1.vdb3");
+                AldaVio.ES.Common.DatabaseSchema.EnsureDatabase(database, AldaVio.ES.Common.DatabaseSchema.Project);
+                esConnectionElement e = new esConnectionElement();
+                e.Name = "ProjectDatabase" + Guid.NewGuid().ToString("N");
+                e.ConnectionString = @"DataProvider=VistaDB; BatchSQL=On; Connection Type=File; File Name=" + database;
+                e.Provider = "EntitySpaces.VistaDB";
+                e.ProviderClass = "DataProvider";
+                e.SqlAccessType = esSqlAccessType.DynamicSQL;
+                e.ProviderMetadataKey = "esDefault";
+                esConfigSettings.ConnectionInfo.Connections.Add(e);
+                ws.CurrentProjectLocation = new AldaVio.ProjectFileFunctions.ProjectLocatorFile();
+                ws.CurrentProjectLocation.ProjectPath = folder;
+                ws.CurrentProjectConnection = e;
+                string drawingPath = Path.Combine(folder, "D1.vdml");
+                Assert.True(new VectorDraw.Professional.vdObjects.vdDocument().SaveAs(drawingPath));
+                AldaVio.ProjectFile.DAL.DrawingsCollection drawings = new AldaVio.ProjectFile.DAL.DrawingsCollection(e);
+                drawings.AddNew().DrawingPath = drawingPath;
+                drawings.Save();
+
+                RegisterBuiltDescriptors();
+                Assert.True(ws.Commands.CommandRouter("BatchPlot"));
+                Form batchPlot = ws.MainForm.MdiChildren.Single(f => f.GetType().FullName == "BatchPlot.MainForm");
+                // Its Find Layouts button (the main window stays hidden here, so neither the window's
+                // Load nor a click runs by itself).
+                batchPlot.GetType().GetMethod("btnFind_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(batchPlot, new object[] { null, EventArgs.Empty });
+                System.Collections.IList items = (System.Collections.IList)batchPlot.GetType().GetField("plotItems", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(batchPlot);
+                Assert.NotEmpty(items);
+                Assert.All(items.Cast<object>(), item => Assert.Equal(drawingPath, item.GetType().GetProperty("DrawingPath").GetValue(item)));
             }
             finally
             {
-                registered.ForEach(ws.Commands.UnRegisterCommand);
+                ws.CurrentProjectLocation = null;
+                Directory.Delete(folder, true);
             }
         }
 

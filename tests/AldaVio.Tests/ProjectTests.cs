@@ -55,7 +55,7 @@ namespace AldaVio.Tests
             Directory.CreateDirectory(common);
             foreach (string script in new[] { StringTable.XZMojP307J9(706832), StringTable.XZMojP307J9(707012) + StringTable.XZMojP307J9(21592), StringTable.XZMojP307J9(707012) + StringTable.XZMojP307J9(21672) })
                 if (!File.Exists(common + script))
-                    File.WriteAllText(common + script, "");
+                    File.WriteAllText(common + script, "SELECT 1;");
             Program.GotMutex = true;
             try { ws = new ProjectWorkspace(); }
             finally { Program.GotMutex = false; }
@@ -119,5 +119,31 @@ namespace AldaVio.Tests
             Assert.Equal(info[0].ProejctInfoGUID, revisions[0].ProjectID);
             frm.Dispose();
         }
-    }
+    
+        [Fact]
+        public void Scratch()
+        {
+            NewProject("Plant1").Dispose();
+            ws.Settings.ProjectSettings.UseV7Locations = true;
+            string errs = "";
+            foreach (var a in new System.Collections.Generic.KeyValuePair<string, Action<Workspace>>[] {
+                new System.Collections.Generic.KeyValuePair<string, Action<Workspace>>("info", Commands.ProjectInfoGrid),
+                new System.Collections.Generic.KeyValuePair<string, Action<Workspace>>("rev", Commands.ProjectRevisions),
+                new System.Collections.Generic.KeyValuePair<string, Action<Workspace>>("loc", Commands.ShowProjectLocationsGrid),
+                new System.Collections.Generic.KeyValuePair<string, Action<Workspace>>("sys", Commands.ShowProjectSystemsGrid),
+                new System.Collections.Generic.KeyValuePair<string, Action<Workspace>>("cab", Commands.ShowProjectCablesGrid),
+                new System.Collections.Generic.KeyValuePair<string, Action<Workspace>>("named", Commands.ShowNamedPathsGrid),
+                new System.Collections.Generic.KeyValuePair<string, Action<Workspace>>("next", Commands.ShowNextNumbersGrid),
+                new System.Collections.Generic.KeyValuePair<string, Action<Workspace>>("todo", Commands.ShowTodoGrid),
+                new System.Collections.Generic.KeyValuePair<string, Action<Workspace>>("perm", Commands.ShowPermissionsGrid),
+                new System.Collections.Generic.KeyValuePair<string, Action<Workspace>>("discgrid", Commands.ShowProjectDiscrepenyGrid),
+                new System.Collections.Generic.KeyValuePair<string, Action<Workspace>>("close", Commands.CloseActiveProject),
+            })
+            {
+                try { a.Value(ws); errs += a.Key + " ok; "; }
+                catch (Exception ex) { errs += a.Key + ": " + ex + "\n"; }
+            }
+            Assert.True(false, errs);
+        }
+}
 }

@@ -56,6 +56,8 @@ namespace AldaVio
 				#endregion
 
 				#region Bind data to grid
+				// As in the naming-scheme branch, the grid makes its columns from the detail type.
+				this.gridView.Columns.Clear();
 				// Setting the source to null first makes the next assignment register as a change
 				// even when the same collection is set again.
 				this.cableNoBindingSource.DataSource = null;

@@ -53,6 +53,9 @@ namespace AldaVio
                     // For the device name, the format text itself is used as the sample value.
                     if (child.Field.ToUpper() == "DEVICENAME")
                         fieldFormats[child.Field] = child.Format;
+                    // A field with no sample in the help table (its keys are hidden strings) adds nothing.
+                    if (!fieldFormats.ContainsKey(child.Field))
+                        continue;
                     sbSentence.Append(fieldFormats[child.Field]);
                     Regex regex = new Regex(child.Format);
                     // A sample that doesn't match gives an empty string, so that field adds
@@ -87,6 +90,8 @@ namespace AldaVio
                         continue;
                     if (child.Field.ToUpper() == "SHEETCABLENAME")
                         fieldFormats[child.Field] = child.Format;
+                    if (!fieldFormats.ContainsKey(child.Field))
+                        continue;
                     sbSentence.Append(fieldFormats[child.Field]);
                     // A row with no pattern still adds its sample value but no matched part.
                     if (string.IsNullOrEmpty(child.Format))

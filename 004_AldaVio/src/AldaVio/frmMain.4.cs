@@ -178,8 +178,9 @@ namespace AldaVio
             // into the button's Tag.
             CommandInfo c = cmdManager.GetCommandInfoByNameOrShortCut(StringTable.StringLookup.XZMojP307J9(418314));
             // Only this command is given arguments here, with the workspace first. Args is set on
-            // the object the manager returned.
-            c.Args = new object[] { workspace, "" };
+            // the object the manager returned, when it knows the name (the name is a hidden string).
+            if (c != null)
+                c.Args = new object[] { workspace, "" };
             commandButton23.Tag = c;
             // The local is reused, but this second command gets no arguments set here.
             c = cmdManager.GetCommandInfoByNameOrShortCut(StringTable.StringLookup.XZMojP307J9(418340));

@@ -282,6 +282,10 @@ namespace CadSettingsExport
             AldaVio.CommonPaths.Paths.GetUserDataDir( );
 
             var iconTable = new DataTable( "ICON" );
+            // The columns GetProjectSetting and SetProjectSetting look settings up by, first since
+            // a new setting's row is filled by position.
+            _ = iconTable.Columns.Add( "SETTINGNAME" );
+            _ = iconTable.Columns.Add( "Value" );
             _ = iconTable.Columns.Add( "ICON_NAME" );
             _ = iconTable.Columns.Add( "FULL_PATH" );
             iconTable.WriteXml( filePath, XmlWriteMode.WriteSchema );

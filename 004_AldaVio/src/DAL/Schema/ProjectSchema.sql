@@ -256,7 +256,20 @@ CREATE TABLE IF NOT EXISTS [CableNoFormatDetail] (
     [Field] NVARCHAR(255),
     [Format] NVARCHAR(255),
     [Order] INTEGER,
-    [SeqOn] NVARCHAR(255)
+    [SeqOn] NVARCHAR(255),
+    [AutogenerateNumber] NVARCHAR(255),
+    [AutogenerateNumberPostFix] NVARCHAR(255),
+    [AutogeneratePostFix] NVARCHAR(255),
+    [AutogeneratePrefix] NVARCHAR(255),
+    [DataType] NVARCHAR(255),
+    [EnvironmentVariable] NVARCHAR(255),
+    [FKDiscipline] UNIQUEIDENTIFIER,
+    [FKSignalType] UNIQUEIDENTIFIER,
+    [NumberActiveDigit] INTEGER,
+    [NumberFormatType] NVARCHAR(255),
+    [NumberStep] INTEGER,
+    [OptionsCount] INTEGER,
+    [OptionsList] NTEXT
 );
 
 CREATE TABLE IF NOT EXISTS [SysNameFormatMaster] (
@@ -275,7 +288,21 @@ CREATE TABLE IF NOT EXISTS [SysNameFormatDetail] (
     [FormatName] NVARCHAR(255),
     [Order] INTEGER,
     [SeqOn] NVARCHAR(255),
-    [FKSysNameFormatDetail] UNIQUEIDENTIFIER
+    [FKSysNameFormatDetail] UNIQUEIDENTIFIER,
+    [AutogenerateNumber] NVARCHAR(255),
+    [AutogeneratePostFix] NVARCHAR(255),
+    [DataType] NVARCHAR(255),
+    [DefaultValue] NVARCHAR(255),
+    [Enabled] BIT,
+    [EnvironmentVariable] NVARCHAR(255),
+    [FKFormatMaster] UNIQUEIDENTIFIER,
+    [FKSignalType] UNIQUEIDENTIFIER,
+    [NumberAccessType] NVARCHAR(255),
+    [NumberActiveDigit] INTEGER,
+    [NumberFormatType] NVARCHAR(255),
+    [NumberStep] INTEGER,
+    [OptionsCount] INTEGER,
+    [OptionsList] NTEXT
 );
 
 CREATE TABLE IF NOT EXISTS [DiscrepancyReport] (
