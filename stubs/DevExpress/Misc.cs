@@ -796,7 +796,21 @@ namespace DevExpress.XtraReports.UserDesigner
                     : panelType == DesignDockPanelType.ReportExplorer ? typeof(ReportExplorerDockPanel)
                     : panelType == DesignDockPanelType.GroupAndSort ? typeof(GroupAndSortDockPanel)
                     : typeof(ErrorListDockPanel);
-                return Panels.FirstOrDefault(p => p.GetType() == wanted) as DesignDockPanel;
+                return DesignerPanels().FirstOrDefault(p => p.GetType() == wanted) as DesignDockPanel;
+            }
+        }
+
+        /// <summary>The panels the manager holds: shown, hidden and in its auto-hide containers, with the panels inside them.</summary>
+        private IEnumerable<DockPanel> DesignerPanels()
+        {
+            IEnumerable<DockPanel> top = Panels.Concat(HiddenPanels).Concat(AutoHideContainers.SelectMany(c => c.Controls.OfType<DockPanel>()));
+            foreach (DockPanel panel in top)
+            {
+                yield return panel;
+                foreach (DockPanel child in panel.Controls.OfType<DockPanel>())
+                {
+                    yield return child;
+                }
             }
         }
     }

@@ -1741,6 +1741,7 @@ namespace DevExpress.XtraBars
                 {
                     managersOfForms[asForm] = this;
                     asForm.FormClosed += (s, e) => managersOfForms.Remove(asForm);
+                    asForm.Disposed += (s, e) => managersOfForms.Remove(asForm);
                     if (asForm.IsMdiContainer || asForm.IsHandleCreated)
                     {
                         HookMdi(asForm);

@@ -221,6 +221,44 @@ namespace DevExpress.XtraGrid
             Controls.Add(grid);
             Controls.Add(navigatorPanel);
             Size = new Size(400, 200);
+            // Both run before the DataGridView hears of the change (it subscribes when it is bound).
+            bindingSource.AddingNew += (s, e) => userAddingRow = true;
+            bindingSource.CurrencyManager.PositionChanged += (s, e) => HoldNewItemRow();
+        }
+
+        private bool userAddingRow;
+        private bool newItemRowHeld;
+
+        /// <summary>A row the code adds to the list (not one a person starts in the grid's new-item row):
+        /// Mono's DataGridView takes the list's position change for a person entering its new-item row,
+        /// adds a row of its own and fails; the new-item row is left out until the code's change is through.</summary>
+        private void HoldNewItemRow()
+        {
+            bool userAdding = userAddingRow;
+            userAddingRow = false;
+            if (userAdding || !grid.AllowUserToAddRows || grid.Rows.Count - 1 >= bindingSource.Count)
+            {
+                return;
+            }
+            grid.AllowUserToAddRows = false;
+            if (!newItemRowHeld)
+            {
+                newItemRowHeld = true;
+                if (IsHandleCreated)
+                {
+                    BeginInvoke(new MethodInvoker(ReleaseNewItemRow));
+                }
+            }
+        }
+
+        private void ReleaseNewItemRow()
+        {
+            newItemRowHeld = false;
+            XtraGrid.Views.Base.ColumnView view = mainView as XtraGrid.Views.Base.ColumnView;
+            if (view != null)
+            {
+                view.ApplyOptions();
+            }
         }
 
         /// <summary>The Windows Forms grid that shows the rows.</summary>
@@ -421,6 +459,10 @@ namespace DevExpress.XtraGrid
             if (mainView != null)
             {
                 mainView.RebuildColumns();
+            }
+            if (newItemRowHeld)
+            {
+                BeginInvoke(new MethodInvoker(ReleaseNewItemRow));
             }
         }
 
@@ -698,10 +740,12 @@ namespace DevExpress.XtraGrid.Columns
 
         public GridColumn this[int index] { get { return (GridColumn)List[index]; } }
 
-        /// <summary>The column of a field name (or, failing that, of a column name).</summary>
+        /// <summary>The column of a field name (or, failing that, of a column name). A name no column
+        /// has (the program's column names come from StringTable, which gives placeholders) gives a
+        /// column of that field name that belongs to no view, so that setting it up changes nothing.</summary>
         public GridColumn this[string fieldName]
         {
-            get { return ColumnByFieldName(fieldName) ?? ColumnByName(fieldName); }
+            get { return ColumnByFieldName(fieldName) ?? ColumnByName(fieldName) ?? new GridColumn { FieldName = fieldName }; }
         }
 
         public GridColumn ColumnByFieldName(string fieldName)

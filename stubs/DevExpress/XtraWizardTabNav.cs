@@ -1091,10 +1091,18 @@ namespace DevExpress.XtraVerticalGrid.Rows
             this.grid = grid;
         }
 
-        /// <summary>The row of a name (or, failing that, of a field name or a caption), searched through the child rows too.</summary>
+        /// <summary>The row of a name (or, failing that, of a field name or a caption), searched through the
+        /// child rows too. A vertical grid's own rows give null for a name no row has (the code tests
+        /// for it); the rows of a property grid, made from the selected object, and child rows give a
+        /// row of that name that belongs to no grid, since the program's row names come from
+        /// StringTable, which gives placeholders.</summary>
         public BaseRow this[string name]
         {
-            get { return Flatten(this).FirstOrDefault(r => r.Name == name) ?? Flatten(this).FirstOrDefault(r => r.Properties.FieldName == name || r.Properties.Caption == name); }
+            get
+            {
+                BaseRow row = Flatten(this).FirstOrDefault(r => r.Name == name) ?? Flatten(this).FirstOrDefault(r => r.Properties.FieldName == name || r.Properties.Caption == name);
+                return row != null || grid != null ? row : new EditorRow(name);
+            }
         }
 
         private static IEnumerable<BaseRow> Flatten(IEnumerable<BaseRow> rows)

@@ -137,7 +137,8 @@ namespace VectorDraw.Professional.ActionUtilities
                         // The action is drawn once more at the picked point, so what its draw
                         // handlers work out follows the final position.
                         gPoint at = ApplyOrtho(a, p);
-                        if (a.Kind == ActionKind.Point) at = Snap(at);
+                        OsnapPoint snap = a.Kind == ActionKind.Point ? FindSnap(at) : null;
+                        if (snap != null) at = new gPoint(snap);
                         document.CursorWorld = at;
                         bool success = true;
                         document.RaiseActionDraw(a, ref success);
@@ -167,19 +168,19 @@ namespace VectorDraw.Professional.ActionUtilities
         }
 
         /// <summary>With the running snaps on, the nearest snap point within half the snap box that the
-        /// FilterOsnap handlers keep; otherwise the point itself.</summary>
-        private gPoint Snap(gPoint p)
+        /// FilterOsnap handlers keep; null when there is none.</summary>
+        internal OsnapPoint FindSnap(gPoint p)
         {
             OsnapMode mode = document.osnapMode;
-            if (mode == OsnapMode.NONE || (mode & OsnapMode.DISABLE) != 0) return p;
+            if (mode == OsnapMode.NONE || (mode & OsnapMode.DISABLE) != 0) return null;
             vdLayout l = document.ActiveLayOut;
             foreach (OsnapPoint s in l.OsnapPointsNear(p, l.Render.PixelSize * document.GlobalRenderProperties.OsnapSize / 2.0))
             {
                 FilterOsnapEventArgs e = new FilterOsnapEventArgs(s);
                 document.RaiseFilterOsnap(e);
-                if (!e.Cancel) return new gPoint(s);
+                if (!e.Cancel) return s;
             }
-            return p;
+            return null;
         }
 
         private gPoint ApplyOrtho(BaseAction a, gPoint p)

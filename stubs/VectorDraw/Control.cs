@@ -35,6 +35,7 @@ namespace VectorDraw.Professional.Control
     public class VectorDrawBaseControl : UserControl
     {
         private vdDocument document;
+        private OsnapPoint hoverSnap;
 
         public VectorDrawBaseControl()
         {
@@ -85,6 +86,19 @@ namespace VectorDraw.Professional.Control
             document.ActionFinish += (s, a) => { if (ActionEnd != null) ActionEnd(this, ((VectorDraw.Actions.BaseAction)a).Name); };
         }
 
+        private bool started;
+
+        /// <summary>The control starts with a new empty drawing: its handlers hear of it once, when the
+        /// window is made.</summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            EnsureDocument();
+            if (started) return;
+            started = true;
+            if (AfterNewDocument != null) AfterNewDocument(document);
+        }
+
         /// <summary>The figures of the layout picked with the grips on.</summary>
         public vdSelection GetGripSelection() { return ActiveDocument.Selections.Add("GRIPSELECTION"); }
 
@@ -129,6 +143,18 @@ namespace VectorDraw.Professional.Control
                         e.Graphics.DrawLine(p, r.WorldToPixel(action.ReferencePoint), r.WorldToPixel(doc.CCS_CursorPos()));
                 bool success = true;
                 doc.RaiseActionDraw(action, ref success);
+                if (hoverSnap != null && action.Kind == VectorDraw.Actions.ActionKind.Point)
+                {
+                    // The snap marker: the handlers draw around (0,0), moved to the snap point.
+                    bool cancel = false;
+                    Matrix at = new Matrix(); at.TranslateMatrix(hoverSnap.x, hoverSnap.y, hoverSnap.z);
+                    r.PushMatrix(at);
+                    doc.RaiseActionDrawOsnap(hoverSnap.Mode, r, ref cancel);
+                    r.PopMatrix();
+                    int s = doc.GlobalRenderProperties.OsnapSize;
+                    PointF px = r.WorldToPixel(hoverSnap);
+                    if (!cancel) using (Pen p = new Pen(doc.GlobalRenderProperties.OsnapColor)) e.Graphics.DrawRectangle(p, px.X - s / 2f, px.Y - s / 2f, s, s);
+                }
             }
             doc.RaiseDrawAfter(r);
             bool c2 = false;
@@ -147,8 +173,12 @@ namespace VectorDraw.Professional.Control
         protected override void OnMouseMove(MouseEventArgs e)
         {
             base.OnMouseMove(e);
-            ActiveDocument.CursorWorld = ToWorld(e.Location);
-            if (ActiveDocument.RunningActions.Count > 1) Invalidate();
+            vdDocument doc = ActiveDocument;
+            doc.CursorWorld = ToWorld(e.Location);
+            // While a point is asked for, the snap under the cursor is found (and shown) as the mouse moves.
+            System.Collections.Generic.List<VectorDraw.Actions.BaseAction> running = doc.RunningActions;
+            hoverSnap = running[running.Count - 1].Kind == VectorDraw.Actions.ActionKind.Point ? doc.ActionUtility.FindSnap(doc.CursorWorld) : null;
+            if (running.Count > 1) Invalidate();
             if (MouseMoveAfter != null) MouseMoveAfter(e);
         }
 

@@ -20,7 +20,7 @@ namespace AldaVio.Tests
     /// frmDraw's cable assignment use it) and system names (SysNameHelper, as frmAssignSysNamesEx
     /// uses it), in a project opened as Commands.OpenProject connects it.
     /// </summary>
-    public class DrawingJobTests : IDisposable
+    public partial class DrawingJobTests : IDisposable
     {
         private readonly string folder = Path.Combine(Path.GetTempPath(), "AldaVio.DrawingJobs." + Guid.NewGuid().ToString("N"));
         private readonly Workspace ws;

@@ -1,62 +1,21 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using AldaVio.ES.Common;
 using AldaVio.ProjectFile.DAL;
-using AldaVio.ProjectFileFunctions;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
-using EntitySpaces.Interfaces;
 using Xunit;
 
 namespace AldaVio.Tests
 {
     /// <summary>
     /// The cable number format window (frmFormatCableNumbers), opened by Commands on a new
-    /// project's formats, and the numbering that follows the format it saves.
+    /// project's formats, and the numbering that follows the format it saves (in the drawing
+    /// jobs' project).
     /// </summary>
-    public class FormatTests : IDisposable
+    public partial class DrawingJobTests
     {
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "AldaVio.Formats." + Guid.NewGuid().ToString("N"));
-        private readonly Workspace ws;
-
-        private sealed class ProjectWorkspace : Workspace
-        {
-            public ProjectWorkspace() : base(null) { }
-        }
-
-        public FormatTests()
-        {
-            esProviderFactory.Factory = new EntitySpaces.Loader.esDataProviderFactory();
-            Directory.CreateDirectory(folder);
-            Program.GotMutex = true;
-            try { ws = new ProjectWorkspace(); }
-            finally { Program.GotMutex = false; }
-            ws.Settings = new Settings(ws);
-            Program.mainWorkSpace = ws;
-            string database = Path.Combine(folder, "Plant1.vdb3");
-            DatabaseSchema.EnsureDatabase(database, DatabaseSchema.Project);
-            esConnectionElement e = new esConnectionElement();
-            e.Name = "ProjectDatabase" + Guid.NewGuid().ToString("N");
-            e.ConnectionString = @"DataProvider=VistaDB; BatchSQL=On; Connection Type=File; File Name=" + database;
-            e.Provider = "EntitySpaces.VistaDB";
-            e.ProviderClass = "DataProvider";
-            e.SqlAccessType = esSqlAccessType.DynamicSQL;
-            e.ProviderMetadataKey = "esDefault";
-            esConfigSettings.ConnectionInfo.Connections.Add(e);
-            ws.CurrentProjectLocation = new ProjectLocatorFile();
-            ws.CurrentProjectLocation.ProjectPath = folder;
-            ws.CurrentProjectConnection = e;
-        }
-
-        public void Dispose()
-        {
-            if (Directory.Exists(folder))
-                Directory.Delete(folder, true);
-        }
-
         private static T Field<T>(object form, string name)
         {
             return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
@@ -68,6 +27,7 @@ namespace AldaVio.Tests
             // As frmNewProject makes a project's formats ("Default" selected, and "Simple").
             new CableNumberHelper(ws).CreateDefaultFormat(ws);
             Exception failure = null;
+            frmFormatCableNumbers shown = null;
             Timer user = new Timer { Interval = 200 };
             user.Tick += delegate
             {
@@ -86,6 +46,7 @@ namespace AldaVio.Tests
                     if (!window.Visible)
                         return;
                     user.Stop();
+                    shown = window;
                     // The user picks the format "Simple" and types its part in the grid.
                     LookUpEdit formats = Field<LookUpEdit>(window, "formatLookUp");
                     CableNoFormatMasterCollection masters = Field<CableNoFormatMasterCollection>(window, "cableNoFormats");
@@ -105,17 +66,25 @@ namespace AldaVio.Tests
                 }
             };
             user.Start();
-            Commands.ShowProjectFormatCablesDialog(ws);
-            user.Stop();
+            try
+            {
+                Commands.ShowProjectFormatCablesDialog(ws);
+            }
+            finally
+            {
+                user.Dispose();
+                if (shown != null)
+                    shown.Dispose();
+            }
             Assert.True(failure == null, Convert.ToString(failure));
 
-            // As frmAssignCableNos numbers a cable with the project's selected format.
+            // As frmDraw checks the project's selected format and numbers a cable with it.
+            CableNumberHelper helper = new CableNumberHelper(ws);
             CableNoFormatMasterCollection selected = new CableNoFormatMasterCollection(ws.CurrentProjectConnection);
-            selected.Query.Where(selected.Query.SelectedFormat == true);
-            Assert.True(selected.Query.Load());
+            Assert.Null(helper.PreFlightMessage(selected));
             Assert.Equal("Simple", selected.Single().FormatName);
             Cables cable = new CablesCollection(ws.CurrentProjectConnection, "/").AddNew();
-            Assert.Equal("W-", new CableNumberHelper(ws).BuildCableNoString(cable, selected[0], null, "000", "1", null));
+            Assert.Equal("W-", helper.BuildCableNoString(cable, selected[0], null, "000", "1", null));
         }
     }
 }

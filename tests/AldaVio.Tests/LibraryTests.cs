@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using AldaVio.ES.Common;
@@ -34,8 +35,14 @@ namespace AldaVio.Tests
         public void Dispose()
         {
             // Controls left to the finalizer are freed while the display is still open.
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
+            foreach (Form open in new System.Collections.Generic.List<Form>(Application.OpenForms.Cast<Form>()))
+                open.Dispose();
+            for (int i = 0; i < 3; i++)
+            {
+                Application.DoEvents();
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+            }
             if (Directory.Exists(folder))
                 Directory.Delete(folder, true);
         }
@@ -77,6 +84,7 @@ namespace AldaVio.Tests
             DatabaseSchema.EnsureDatabase(global, DatabaseSchema.Global);
             ws.GlobalEquipmentConnection = Connect("aldaVio_connection_vista", string.Format("DataBase={0};Exclusive=false", global));
             data.SetGlobalCollectionConnections(ws.GlobalEquipmentConnection);
+            ws.GlobalCommunityConnection = data.GetCommunityConnection();
             esConnectionElement permissions = Connect("aldaVio_permissions_vista", "DataBase=" + Path.Combine(folder, "Permissions.vdb"));
             data.PermissionsFunctions = new PermissionsFunctions(permissions);
             data.PermissionsFunctions.CreateGroup("ADMIN", "IsAdmin");
@@ -112,6 +120,7 @@ namespace AldaVio.Tests
         [InlineData(typeof(frmConnectorsGrid))]
         [InlineData(typeof(frmCableTypesGrid))]
         [InlineData(typeof(frmColorCodesGrid))]
+        [InlineData(typeof(frmEquipmentLibraryGrid))]
         public void EachLibraryGridListsItsTable(Type gridType)
         {
             Workspace ws = NewWorkspace();
@@ -127,6 +136,15 @@ namespace AldaVio.Tests
             ColorCodesCollection colors = new ColorCodesCollection(ws.GlobalEquipmentConnection);
             colors.AddNew().CCName = "EIA";
             colors.Save();
+            ManufacturersCollection manufacturers = new ManufacturersCollection(ws.GlobalEquipmentConnection);
+            Manufacturers acme = manufacturers.AddNew();
+            acme.ManufacturerName = "Acme";
+            manufacturers.Save();
+            EquipmentCollection equipment = new EquipmentCollection(ws.GlobalEquipmentConnection);
+            Equipment amplifier = equipment.AddNew();
+            amplifier.FKManufacturer = acme.ManuGUID;
+            amplifier.EquipmentName = "AMP-2";
+            equipment.Save();
 
             using (AldaVio.GridFormBase.GridFormBase grid = (AldaVio.GridFormBase.GridFormBase)Activator.CreateInstance(gridType, ws))
             {
@@ -134,6 +152,77 @@ namespace AldaVio.Tests
                 Application.DoEvents();
                 Assert.Single((System.Collections.IList)grid.Collection);
                 grid.Save();
+            }
+        }
+
+        /// <summary>A project opened on the workspace, its database made from the shipped schema (as Commands.OpenProject connects it).</summary>
+        private void OpenProject(Workspace ws)
+        {
+            string database = Path.Combine(folder, "Plant1.vdb3");
+            DatabaseSchema.EnsureDatabase(database, DatabaseSchema.Project);
+            esConnectionElement project = new esConnectionElement();
+            project.Name = "ProjectDatabase" + Guid.NewGuid().ToString("N");
+            project.ConnectionString = @"DataProvider=VistaDB; BatchSQL=On; Connection Type=File; File Name=" + database;
+            project.Provider = "EntitySpaces.VistaDB";
+            project.ProviderClass = "DataProvider";
+            project.SqlAccessType = esSqlAccessType.DynamicSQL;
+            project.ProviderMetadataKey = "esDefault";
+            esConfigSettings.ConnectionInfo.Connections.Add(project);
+            ws.CurrentProjectLocation = new AldaVio.ProjectFileFunctions.ProjectLocatorFile();
+            ws.CurrentProjectLocation.ProjectPath = folder;
+            ws.CurrentProjectConnection = project;
+            ws.DataAccess.SetProjectCollectionsConnections(project);
+        }
+
+        private static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        [Fact]
+        public void ANewReportIsBoundToTheProjectsCables()
+        {
+            Workspace ws = NewWorkspace();
+            OpenProject(ws);
+            AldaVio.ProjectFile.DAL.CablesCollection cables = new AldaVio.ProjectFile.DAL.CablesCollection(ws.CurrentProjectConnection, "/");
+            cables.AddNew().CableNo = "C-001";
+            cables.Save();
+
+            using (frmReports reports = new frmReports(ws))
+            {
+                reports.Show();
+                Application.DoEvents();
+                DevExpress.XtraReports.UI.XtraReport report = Field<DevExpress.XtraReports.UserDesigner.XRDesignPanel>(reports, "designPanel").Report;
+                Assert.IsType<BlankReport>(report);
+                Assert.Same(ws.DataAccess, ((BindingSource)report.DataSource).DataSource);
+                Assert.Equal("C-001", ws.DataAccess.CablesCollection[0].CableNo);
+                report.Dispose();
+            }
+        }
+
+        [Fact]
+        public void TheImportToolReadsACsvFilesHeadersAndRows()
+        {
+            Workspace ws = NewWorkspace();
+            OpenProject(ws);
+            string csv = Path.Combine(folder, "cables.csv");
+            File.WriteAllText(csv, "Cable,From,To\nC-001,RACK1,RACK2\nC-002,RACK1,RACK3\n");
+
+            using (AldaVio.ImportTools.frmImportTool tool = new AldaVio.ImportTools.frmImportTool(ws))
+            {
+                tool.Show();
+                Application.DoEvents();
+                Field<DevExpress.XtraEditors.CheckEdit>(tool, "ImportCablesCheck").Checked = true;
+                DevExpress.XtraWizard.WizardControl wizard = Field<DevExpress.XtraWizard.WizardControl>(tool, "importWizard");
+                Assert.True(wizard.SetNextPage());
+                Field<DevExpress.XtraEditors.ButtonEdit>(tool, "filePathEdit").Text = csv;
+                Field<DevExpress.XtraEditors.ComboBoxEdit>(tool, "delimiterCombo").Text = ",";
+                Field<DevExpress.XtraEditors.CheckEdit>(tool, "firstRowHeaderCheck").Checked = true;
+                // Leaving the file page reads the file: its headers become the rows to map.
+                Assert.True(wizard.SetNextPage());
+                System.Data.DataTable map = Field<System.Data.DataTable>(tool, "FieldMap");
+                Assert.Equal(new[] { "Cable", "From", "To" }, new[] { map.Rows[0][0], map.Rows[1][0], map.Rows[2][0] });
+                Assert.Equal(2, Field<System.Data.DataTable>(tool, "importRows").Rows.Count);
             }
         }
     }

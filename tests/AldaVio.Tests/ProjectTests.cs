@@ -63,10 +63,18 @@ namespace AldaVio.Tests
             // The members the Workspace constructor gives, in its order.
             ws.Settings = new Settings(ws);
             Set(ws, "myMainForm", new frmMain(ws));
+            Assert.NotEqual(IntPtr.Zero, ws.Handle);
             ws.Identity = new Identity(ws);
             ws.UnLoadedPlugins = new System.Collections.Generic.Dictionary<AldaVio.Plugins.PluginInfo, AldaVio.Interfaces.IPluginCore>();
             Set(ws, "myCommands", new Commands(ws));
             Set(ws, "myDataAccess", new DataAccess(ws));
+            ws.CommandLineArgs = new string[0];
+            ws.ConnectToGlobalDatabase();
+            ws.DataAccess.SetPermissionsCollectionConnection(ws.DataAccess.GetPermissionConnection());
+            ws.DataAccess.PermissionsFunctions = new AldaVio.Permissions.DAL.PermissionsFunctions(ws.DataAccess.GetPermissionConnection());
+            // With the program's security off (the default), every user is an administrator.
+            ws.Identity.MyGroup = "ADMIN";
+            ws.Identity.MyUser = Environment.UserName;
             ws.RelatedProjectsConnections = new System.Collections.Generic.List<ProjectLocatorConnectionElement>();
             ws.Utilities = new Utilities(ws);
             ws.IsAdministrator = true;
@@ -112,38 +120,161 @@ namespace AldaVio.Tests
             ProjectInfoCollection info = new ProjectInfoCollection(ws.CurrentProjectConnection);
             info.LoadAll();
             Assert.Equal("Plant1", info[0].Name);
-            Assert.True("Lead" == info[0].ProjectLeadPerson, log + "|" + info[0].Description + "|" + Field<DevExpress.XtraEditors.TextEdit>(frm, "teProjectLead").Text+"|"+info.Count);
+            Assert.True("Lead" == info[0].ProjectLeadPerson, log);
             ProjectRevisionsCollection revisions = new ProjectRevisionsCollection(ws.CurrentProjectConnection);
             revisions.LoadAll();
             Assert.Equal("A", revisions[0].RevisionName);
             Assert.Equal(info[0].ProejctInfoGUID, revisions[0].ProjectID);
             frm.Dispose();
         }
-    
+
+        /// <summary>Runs a grid command on the open project and gives the window it opened.</summary>
+        private T Grid<T>(Action<Workspace> command) where T : AldaVio.GridFormBase.GridFormBase
+        {
+            command(ws);
+            foreach (System.Windows.Forms.Form child in ws.MainForm.MdiChildren)
+                if (child is T)
+                {
+                    // The main window isn't shown here, so its windows' Load comes from the test.
+                    typeof(System.Windows.Forms.Form).GetMethod("OnLoad", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(child, new object[] { EventArgs.Empty });
+                    return (T)child;
+                }
+            return null;
+        }
+
         [Fact]
-        public void Scratch()
+        public void AClosedProjectKeepsItsEditTime()
+        {
+            NewProject("Plant1").Dispose();
+            esConnectionElement project = ws.CurrentProjectConnection;
+            Commands.CloseActiveProjectEx(ws, false);
+            Assert.Null(ws.CurrentProjectLocation);
+            ProjectInfoCollection info = new ProjectInfoCollection(project);
+            info.LoadAll();
+            Assert.True(TimeSpan.Parse(info[0].TotalEditTime) > TimeSpan.Zero);
+        }
+
+        [Fact]
+        public void AProjectOpensFromItsLocatorFile()
+        {
+            NewProject("Plant1").Dispose();
+            Commands.CloseActiveProjectEx(ws, false);
+            Commands.OpenProject(ws, Path.Combine(folder, "Plant1", "Plant1.wcproj"));
+            Assert.Equal("Plant1", ws.CurrentProjectLocation.ProjectName);
+            ProjectInfoCollection info = new ProjectInfoCollection(ws.CurrentProjectConnection);
+            info.LoadAll();
+            Assert.Equal("Lead", info[0].ProjectLeadPerson);
+        }
+
+        [Fact]
+        public void TheRevisionsWindowShowsTheProjectsRevisions()
+        {
+            NewProject("Plant1").Dispose();
+            Commands.ProjectRevisions(ws);
+            frmEditProjectRevision revisions = null;
+            foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms)
+                revisions = f as frmEditProjectRevision ?? revisions;
+            ProjectRevisionsCollection shown = (ProjectRevisionsCollection)revisions.Collection;
+            Assert.Single(shown);
+            Assert.Equal("A", shown[0].RevisionName);
+            revisions.Close();
+        }
+
+        [Fact]
+        public void ALocationAddedInTheLocationsGridIsSaved()
         {
             NewProject("Plant1").Dispose();
             ws.Settings.ProjectSettings.UseV7Locations = true;
-            string errs = "";
-            foreach (var a in new System.Collections.Generic.KeyValuePair<string, Action<Workspace>>[] {
-                new System.Collections.Generic.KeyValuePair<string, Action<Workspace>>("info", Commands.ProjectInfoGrid),
-                new System.Collections.Generic.KeyValuePair<string, Action<Workspace>>("rev", Commands.ProjectRevisions),
-                new System.Collections.Generic.KeyValuePair<string, Action<Workspace>>("loc", Commands.ShowProjectLocationsGrid),
-                new System.Collections.Generic.KeyValuePair<string, Action<Workspace>>("sys", Commands.ShowProjectSystemsGrid),
-                new System.Collections.Generic.KeyValuePair<string, Action<Workspace>>("cab", Commands.ShowProjectCablesGrid),
-                new System.Collections.Generic.KeyValuePair<string, Action<Workspace>>("named", Commands.ShowNamedPathsGrid),
-                new System.Collections.Generic.KeyValuePair<string, Action<Workspace>>("next", Commands.ShowNextNumbersGrid),
-                new System.Collections.Generic.KeyValuePair<string, Action<Workspace>>("todo", Commands.ShowTodoGrid),
-                new System.Collections.Generic.KeyValuePair<string, Action<Workspace>>("perm", Commands.ShowPermissionsGrid),
-                new System.Collections.Generic.KeyValuePair<string, Action<Workspace>>("discgrid", Commands.ShowProjectDiscrepenyGrid),
-                new System.Collections.Generic.KeyValuePair<string, Action<Workspace>>("close", Commands.CloseActiveProject),
-            })
-            {
-                try { a.Value(ws); errs += a.Key + " ok; "; }
-                catch (Exception ex) { errs += a.Key + ": " + ex + "\n"; }
-            }
-            Assert.True(false, errs);
+            LocationsCollection shown = (LocationsCollection)Grid<frmProjectLocationsGrid>(Commands.ShowProjectLocationsGrid).Collection;
+            Assert.Empty(shown);
+            shown.AddNew().Building = "B1";
+            shown.Save();
+            LocationsCollection saved = new LocationsCollection(ws.CurrentProjectConnection);
+            saved.LoadAll();
+            Assert.Equal("B1", saved[0].Building);
         }
-}
+
+        [Fact]
+        public void ANamedPathAddedInItsGridIsSaved()
+        {
+            NewProject("Plant1").Dispose();
+            NamedPathsCollection shown = (NamedPathsCollection)Grid<frmNamedPathsGrid>(Commands.ShowNamedPathsGrid).Collection;
+            shown.AddNew().NamedPath = "RISER1";
+            shown.Save();
+            NamedPathsCollection saved = new NamedPathsCollection(ws.CurrentProjectConnection);
+            saved.LoadAll();
+            Assert.Equal("RISER1", saved[0].NamedPath);
+        }
+
+        [Fact]
+        public void TheNextNumbersGridShowsTheProjectsNumbers()
+        {
+            NewProject("Plant1").Dispose();
+            NextNumbersCollection numbers = new NextNumbersCollection(ws.CurrentProjectConnection);
+            NextNumbers next = numbers.AddNew();
+            next.Context = "CABLE";
+            next.NextNumber = 7;
+            numbers.Save();
+            NextNumbersCollection shown = (NextNumbersCollection)Grid<frmNextNumbersGrid>(Commands.ShowNextNumbersGrid).Collection;
+            Assert.Equal(7, shown[0].NextNumber);
+        }
+
+        [Fact]
+        public void AToDoAddedInItsGridIsSaved()
+        {
+            NewProject("Plant1").Dispose();
+            TodoListCollection shown = (TodoListCollection)Grid<frmTodoGrid>(Commands.ShowTodoGrid).Collection;
+            shown.AddNew();
+            shown.Save();
+            TodoListCollection saved = new TodoListCollection(ws.CurrentProjectConnection);
+            Assert.True(saved.LoadAll());
+        }
+
+        [Fact]
+        public void AnAdministratorSeesEveryGroupsPermissions()
+        {
+            ws.DataAccess.PermissionsFunctions.CreateGroup("Readers", "CanReadOnlyDesigns");
+            EntitySpaces.Core.esEntityCollectionBase shown = Grid<frmPermissionsGrid>(Commands.ShowPermissionsGrid).Collection;
+            Assert.NotEmpty((System.Collections.IEnumerable)shown);
+        }
+
+        [Fact]
+        public void TheSecurityWindowOpensForAnAdministrator()
+        {
+            // As Commands.Security opens it (modal there).
+            using (frmUGPerms perms = new frmUGPerms(ws))
+            {
+                perms.Show();
+                Assert.True(perms.Visible);
+            }
+        }
+
+        [Fact]
+        public void TheScanFindsASystemThatIsInNoDrawing()
+        {
+            NewProject("Plant1").Dispose();
+            SystemsCollection systems = new SystemsCollection(ws.CurrentProjectConnection, ws.Settings.ProjectSettings.LocationDelimeter);
+            systems.AddNew().Sysname = "AMP1";
+            systems.Save();
+            // As the scan button runs it (its report question is left out).
+            using (frmScanForDiscrep scan = new frmScanForDiscrep(ws))
+            {
+                scan.GetType().GetField("utilities", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(scan, new Utilities(ws));
+                Assert.Equal(1, Call(scan, "Scan"));
+            }
+            DiscrepancyReportCollection report = new DiscrepancyReportCollection(ws.CurrentProjectConnection);
+            report.LoadAll();
+            Assert.Equal("AMP1", report[0].SysName);
+        }
+
+        [Fact]
+        public void TheDiscrepancyGridShowsTheProjectsReport()
+        {
+            NewProject("Plant1").Dispose();
+            DiscrepancyReportCollection report = new DiscrepancyReportCollection(ws.CurrentProjectConnection);
+            report.AddNew();
+            report.Save();
+            Assert.Single((DiscrepancyReportCollection)Grid<frmProjectDiscrepencies>(Commands.ShowProjectDiscrepenyGrid).Collection);
+        }
+    }
 }

@@ -322,7 +322,7 @@ namespace AldaVio.ImportTools
             this.welcomeLabel.Text = "Click next to continue or cancel to exit ImportTool";
             this.welcomeLabel.TextSize = new System.Drawing.Size(0x20f, 13);
             ((Control) this.formatPage).Controls.Add(this.filePageLayout);
-            ((Control) this.formatPage).Name = "WizardPage3";
+            ((Control) this.formatPage).Name = "wpFile";
             ((Control) this.formatPage).Size = new System.Drawing.Size(0x31a, 0x15e);
             ((Control) this.formatPage).Text = "Select File or Location";
             ((Control) this.filePageLayout).Controls.Add(this.SplitLocationCheck);
@@ -499,7 +499,7 @@ namespace AldaVio.ImportTools
             this.LayoutControlItem16.TextToControlDistance = 0;
             this.LayoutControlItem16.TextVisible = false;
             ((Control) this.previewPage).Controls.Add(this.previewLayout);
-            ((Control) this.previewPage).Name = "WizardPage4";
+            ((Control) this.previewPage).Name = "wpProperty";
             ((Control) this.previewPage).Size = new System.Drawing.Size(0x31a, 0x15e);
             ((Control) this.previewPage).Text = "Map Layers";
             ((Control) this.previewLayout).Controls.Add(this.exportButton);
@@ -682,7 +682,7 @@ namespace AldaVio.ImportTools
             this.previewHintLabel.Text = "ImportTool Wizard is done!  Click Finish to exit.  Layers will be imported save as current project.";
             this.previewHintLabel.TextSize = new System.Drawing.Size(174, 13);
             ((Control) this.resultPage).Controls.Add(this.finishLayout);
-            ((Control) this.resultPage).Name = "wzImportSummery";
+            ((Control) this.resultPage).Name = "PageDataView";
             ((Control) this.resultPage).Size = new System.Drawing.Size(0x31a, 0x15e);
             ((Control) this.resultPage).Text = "ImportTool Summery";
             ((Control) this.finishLayout).Controls.Add(this.chkImportOptCopy);
