@@ -17,7 +17,10 @@ namespace AldaVio.Tests
     {
         private readonly string folder = Path.Combine(Path.GetTempPath(), "AldaVio.Tests." + Guid.NewGuid().ToString("N"));
 
-        /// <summary>The workspace without the start's licence and global database steps (Program.GotMutex skips them).</summary>
+        /// <summary>
+        /// The workspace as the start leaves it behind the licence check: with Program.GotMutex set its
+        /// constructor returns at once, and the test gives it the members the constructor makes.
+        /// </summary>
         private sealed class ProjectWorkspace : Workspace
         {
             public ProjectWorkspace() : base(null) { }
@@ -85,6 +88,7 @@ namespace AldaVio.Tests
         public void Dispose()
         {
             ws.MainForm.Dispose();
+            Program.mainWorkSpace = null;
             if (Directory.Exists(folder))
                 Directory.Delete(folder, true);
         }
