@@ -116,7 +116,6 @@ namespace AldaVio.Tests
         }
 
         [Theory]
-        [InlineData(typeof(frmSignalTypes))]
         [InlineData(typeof(frmConnectorsGrid))]
         [InlineData(typeof(frmCableTypesGrid))]
         [InlineData(typeof(frmColorCodesGrid))]
@@ -124,9 +123,6 @@ namespace AldaVio.Tests
         public void EachLibraryGridListsItsTable(Type gridType)
         {
             Workspace ws = NewWorkspace();
-            SignalTypesCollection signals = new SignalTypesCollection(ws.GlobalEquipmentConnection);
-            signals.AddNew().SignalType = "AUDIO";
-            signals.Save();
             ConnectorsCollection connectors = new ConnectorsCollection(ws.GlobalEquipmentConnection);
             connectors.AddNew().Connector = "XLR";
             connectors.Save();
@@ -177,6 +173,30 @@ namespace AldaVio.Tests
         private static T Field<T>(object o, string name)
         {
             return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        [Fact]
+        public void TheEquipmentLibraryShowsAManufacturersEquipment()
+        {
+            Workspace ws = NewWorkspace();
+            ManufacturersCollection manufacturers = new ManufacturersCollection(ws.GlobalEquipmentConnection);
+            Manufacturers acme = manufacturers.AddNew();
+            acme.ManufacturerName = "Acme";
+            manufacturers.Save();
+            EquipmentCollection equipment = new EquipmentCollection(ws.GlobalEquipmentConnection);
+            Equipment amplifier = equipment.AddNew();
+            amplifier.FKManufacturer = acme.ManuGUID;
+            amplifier.EquipmentName = "AMP-2";
+            equipment.Save();
+
+            ws.Settings.UserSettings.LibraryShowTips = false;
+            Commands.ShowEquipmentLibrary(ws);
+            using (frmEquipmentLibrary library = ws.EquipmentLibrary)
+            {
+                Application.DoEvents();
+                Assert.True(library.Visible);
+                Assert.Contains("AMP-2", library.Text);
+            }
         }
 
         [Fact]

@@ -78,6 +78,9 @@ namespace EntitySpaces.Loader
 
         public DbConnection CreateConnection(string connectionString)
         {
+            // Mono has no OleDb: its connection throws from its constructor and again from its finalizer.
+            if (Type.GetType("Mono.Runtime") != null)
+                throw new NotSupportedException("OleDb is not available under Mono.");
             return new System.Data.OleDb.OleDbConnection(connectionString);
         }
 
