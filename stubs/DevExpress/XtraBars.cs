@@ -2092,6 +2092,11 @@ namespace DevExpress.XtraBars
                         host.Controls.Add(strip);
                     }
                     strip.SuspendLayout();
+                    // The items of the last build go with their hosted controls (left to Mono's finalizer, they outlive the display).
+                    foreach (ToolStripItem old in strip.Items.Cast<ToolStripItem>().ToList())
+                    {
+                        old.Dispose();
+                    }
                     strip.Items.Clear();
                     AddLinks(strip.Items, bar.ItemLinks, wantsMenu);
                     strip.ResumeLayout();

@@ -223,7 +223,7 @@ namespace DevExpress.XtraGrid
             Size = new Size(400, 200);
             // Both run before the DataGridView hears of the change (it subscribes when it is bound).
             bindingSource.AddingNew += (s, e) => userAddingRow = true;
-            bindingSource.CurrencyManager.PositionChanged += (s, e) => HoldNewItemRow();
+            bindingSource.CurrencyManager.PositionChanged += (s, e) => HoldNewItemRow(false);
         }
 
         private bool userAddingRow;
@@ -232,11 +232,11 @@ namespace DevExpress.XtraGrid
         /// <summary>A row the code adds to the list (not one a person starts in the grid's new-item row):
         /// Mono's DataGridView takes the list's position change for a person entering its new-item row,
         /// adds a row of its own and fails; the new-item row is left out until the code's change is through.</summary>
-        private void HoldNewItemRow()
+        private void HoldNewItemRow(bool emptied)
         {
-            bool userAdding = userAddingRow;
-            userAddingRow = false;
-            if (userAdding || !grid.AllowUserToAddRows || grid.Rows.Count - 1 >= bindingSource.Count)
+            bool userAdding = userAddingRow && !emptied;
+            userAddingRow = userAddingRow && emptied;
+            if (userAdding || !grid.AllowUserToAddRows || (!emptied && grid.Rows.Count - 1 >= bindingSource.Count))
             {
                 return;
             }
@@ -337,6 +337,13 @@ namespace DevExpress.XtraGrid
             }
             grid.DataSource = null;
             bindingSource.DataMember = string.Empty;
+            BindingSource outer = dataSource as BindingSource;
+            if (outer != null)
+            {
+                // Heard before this grid's list: a binding source emptied (its DataSource set to null) would have Mono's
+                // DataGridView move to its new-item row at a list position gone.
+                outer.CurrencyManager.MetaDataChanged += (s, e) => { if (outer.Count == 0) HoldNewItemRow(true); };
+            }
             bindingSource.DataSource = dataSource ?? new ArrayList();
             if (!string.IsNullOrEmpty(dataMember))
             {

@@ -116,6 +116,7 @@ namespace AldaVio.Tests
         }
 
         [Theory]
+        [InlineData(typeof(frmSignalTypes))]
         [InlineData(typeof(frmConnectorsGrid))]
         [InlineData(typeof(frmCableTypesGrid))]
         [InlineData(typeof(frmColorCodesGrid))]
@@ -123,6 +124,9 @@ namespace AldaVio.Tests
         public void EachLibraryGridListsItsTable(Type gridType)
         {
             Workspace ws = NewWorkspace();
+            SignalTypesCollection signals = new SignalTypesCollection(ws.GlobalEquipmentConnection);
+            signals.AddNew().SignalType = "AUDIO";
+            signals.Save();
             ConnectorsCollection connectors = new ConnectorsCollection(ws.GlobalEquipmentConnection);
             connectors.AddNew().Connector = "XLR";
             connectors.Save();
@@ -218,6 +222,36 @@ namespace AldaVio.Tests
                 Assert.Equal("C-001", ws.DataAccess.CablesCollection[0].CableNo);
                 report.Dispose();
             }
+        }
+
+        [Fact]
+        public void TheBillOfMaterialsCountsTheProjectsEquipment()
+        {
+            Workspace ws = NewWorkspace();
+            OpenProject(ws);
+            AldaVio.ProjectFile.DAL.SystemsCollection systems = new AldaVio.ProjectFile.DAL.SystemsCollection(ws.CurrentProjectConnection, "/");
+            foreach (string name in new[] { "AMP1", "AMP2", "AMP3" })
+            {
+                AldaVio.ProjectFile.DAL.Systems amplifier = systems.AddNew();
+                amplifier.Sysname = name;
+                amplifier.Manufacturer = "Acme";
+                amplifier.EquipmentName = "AMP-2";
+            }
+            systems.Save();
+
+            using (frmBOM bom = new frmBOM(ws))
+            {
+                bom.Show();
+                Application.DoEvents();
+                Field<DevExpress.XtraEditors.ButtonEdit>(bom, "txtBOMSheet").Text = "Sheet1";
+                Field<DevExpress.XtraEditors.CheckEdit>(bom, "chkSystems").Checked = true;
+                Field<DevExpress.XtraEditors.SimpleButton>(bom, "cmdGenerate").PerformClick();
+            }
+            AldaVio.ProjectFile.DAL.BOMDetailCollection lines = new AldaVio.ProjectFile.DAL.BOMDetailCollection(ws.CurrentProjectConnection);
+            lines.LoadAll();
+            Assert.Single(lines);
+            Assert.Equal("AMP-2", lines[0].Item);
+            Assert.Equal(3, lines[0].Qty);
         }
 
         [Fact]
