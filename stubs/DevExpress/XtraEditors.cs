@@ -2447,7 +2447,8 @@ namespace DevExpress.XtraEditors
 
         public override string Text
         {
-            get { return list.Text; }
+            // With none chosen, the first item is the focused one.
+            get { return list.SelectedIndex < 0 && list.Items.Count > 0 ? list.GetItemText(list.Items[0]) : list.Text; }
             set { list.Text = value; }
         }
 

@@ -257,6 +257,8 @@ namespace DevExpress.XtraWizard
 
         public void AddRange(BaseWizardPage[] pages)
         {
+            // The designer adds the pages as controls first; this list gives their order.
+            RemoveAll(p => Array.IndexOf(pages, p) >= 0);
             foreach (BaseWizardPage page in pages)
             {
                 Add(page);

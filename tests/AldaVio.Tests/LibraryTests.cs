@@ -245,7 +245,13 @@ namespace AldaVio.Tests
                 Application.DoEvents();
                 Field<DevExpress.XtraEditors.ButtonEdit>(bom, "txtBOMSheet").Text = "Sheet1";
                 Field<DevExpress.XtraEditors.CheckEdit>(bom, "chkSystems").Checked = true;
-                Field<DevExpress.XtraEditors.SimpleButton>(bom, "cmdGenerate").PerformClick();
+                using (Timer ok = new Timer { Interval = 200 })
+                {
+                    // The "generated" message box is closed as a person would.
+                    ok.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
+                    ok.Start();
+                    Field<DevExpress.XtraEditors.SimpleButton>(bom, "cmdGenerate").PerformClick();
+                }
             }
             AldaVio.ProjectFile.DAL.BOMDetailCollection lines = new AldaVio.ProjectFile.DAL.BOMDetailCollection(ws.CurrentProjectConnection);
             lines.LoadAll();

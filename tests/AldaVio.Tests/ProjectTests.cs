@@ -132,6 +132,34 @@ namespace AldaVio.Tests
             frm.Dispose();
         }
 
+        [Fact]
+        public void TheNewProjectWizardMakesAndOpensTheProject()
+        {
+            // As the user fills the wizard's fields and presses Next on each page.
+            frmNewProject frm = new frmNewProject(ws);
+            frm.Show();
+            Field<DevExpress.XtraEditors.ButtonEdit>(frm, "teUNCPath").Text = folder;
+            Field<DevExpress.XtraEditors.TextEdit>(frm, "tbProjectName").Text = "Plant2";
+            Field<DevExpress.XtraEditors.TextEdit>(frm, "teDescription").Text = "Plant two";
+            DevExpress.XtraWizard.WizardControl wizard = Field<DevExpress.XtraWizard.WizardControl>(frm, "wzNewProject");
+            // Welcome, database, name and location, three settings pages, summary.
+            for (int i = 0; i < 7; i++)
+                wizard.SetNextPage();
+            Assert.Same(Field<DevExpress.XtraWizard.BaseWizardPage>(frm, "wpCompleted"), wizard.SelectedPage);
+            // The summary's Next starts the wizard's timer, which makes the project.
+            for (int i = 0; i < 100 && ws.CurrentProjectConnection == null; i++)
+            {
+                System.Windows.Forms.Application.DoEvents();
+                Thread.Sleep(50);
+            }
+            string log = Field<System.Windows.Forms.TextBox>(frm, "LogOut").Text;
+            Assert.True(File.Exists(Path.Combine(folder, "Plant2", "Plant2.wcproj")), log);
+            Assert.Equal("Plant2", ws.CurrentProjectLocation.ProjectName);
+            DevExpress.XtraTreeList.Nodes.TreeListNode drawings = Field<DevExpress.XtraTreeList.Nodes.TreeListNode>(ws.MainForm.TheProjectExplorer, "DrawingsNode");
+            Assert.Equal("Plant2", drawings.Nodes[0].GetValue(0));
+            frm.Dispose();
+        }
+
         /// <summary>Runs a grid command on the open project and gives the window it opened.</summary>
         private T Grid<T>(Action<Workspace> command) where T : AldaVio.GridFormBase.GridFormBase
         {

@@ -76,7 +76,8 @@ namespace AldaVio
         {
             try
             {
-                string filePath = @"http://www.pritatecsoln.com/Upload/Register.xml";
+                // The news feed's server is a setting (NewsFeedUrl in the program's .config), this machine unless set.
+                string filePath = System.Configuration.ConfigurationManager.AppSettings["NewsFeedUrl"] ?? @"http://localhost/Upload/Register.xml";
 
                 using (XmlTextReader reader = new XmlTextReader(filePath))
                 {
