@@ -335,7 +335,8 @@ namespace AldaVio
 
             try
             {
-                string versionUrl = @"https://updates.example/installs/versioning.xml";
+                // The update server is a setting (UpdateFeedUrl in the program's .config), this machine unless set.
+                string versionUrl = System.Configuration.ConfigurationManager.AppSettings["UpdateFeedUrl"] ?? @"http://localhost/installs/versioning.xml";
                 using (XmlTextReader reader = new XmlTextReader(versionUrl))
                 {
                     reader.DtdProcessing = DtdProcessing.Ignore;
