@@ -1654,7 +1654,8 @@ namespace AldaVio
             this.Controls.Add(this.DockControlBottom);
             this.Controls.Add(this.DockControlTop);
             this.KeyPreview = true;
-            this.Name = "frmDraw";
+            // The main window tells a drawing page by this name (frmMain.OnMdiPageChanged), a hidden string.
+            this.Name = StringTable.StringLookup.Get(402634);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OnFormClosing);
             this.Load += new System.EventHandler(this.WireDocumentEvents);
             this.Load += new System.EventHandler(this.OnDrawingLoad);
