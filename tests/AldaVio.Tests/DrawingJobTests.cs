@@ -25,19 +25,11 @@ namespace AldaVio.Tests
         private readonly string folder = Path.Combine(Path.GetTempPath(), "AldaVio.DrawingJobs." + Guid.NewGuid().ToString("N"));
         private readonly Workspace ws;
 
-        /// <summary>A workspace with its settings and nothing else (the instance a second start gets).</summary>
-        private sealed class ProjectWorkspace : Workspace
-        {
-            public ProjectWorkspace() : base(null) { }
-        }
-
         public DrawingJobTests()
         {
             esProviderFactory.Factory = new EntitySpaces.Loader.esDataProviderFactory();
             Directory.CreateDirectory(folder);
-            Program.GotMutex = true;
-            try { ws = new ProjectWorkspace(); }
-            finally { Program.GotMutex = false; }
+            ws = TestWorkspace.Bare();
             ws.Settings = new Settings(ws);
             Program.mainWorkSpace = ws;
 

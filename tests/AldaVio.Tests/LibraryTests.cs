@@ -20,12 +20,6 @@ namespace AldaVio.Tests
     {
         private readonly string folder = Path.Combine(Path.GetTempPath(), "AldaVio.LibraryTests." + Guid.NewGuid().ToString("N"));
 
-        /// <summary>The instance a second start gets (Program.GotMutex): nothing assigned yet.</summary>
-        private class StartedWorkspace : Workspace
-        {
-            public StartedWorkspace() : base(new string[0]) { }
-        }
-
         public LibraryTests()
         {
             esProviderFactory.Factory = new EntitySpaces.Loader.esDataProviderFactory();
@@ -63,23 +57,14 @@ namespace AldaVio.Tests
         /// <summary>What the Workspace constructor sets up for the library forms, with security off.</summary>
         private Workspace NewWorkspace()
         {
-            Program.GotMutex = true;
-            Workspace ws;
-            try
-            {
-                ws = new StartedWorkspace();
-            }
-            finally
-            {
-                Program.GotMutex = false;
-            }
+            Workspace ws = TestWorkspace.Bare();
             ws.CommandLineArgs = new string[0];
             ws.Settings = new Settings(ws);
             ws.Identity = new Identity(ws);
             ws.Identity.MyGroup = "ADMIN";
             ws.IsAdministrator = true;
             DataAccess data = new DataAccess(ws);
-            typeof(Workspace).GetField("myDataAccess", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(ws, data);
+            TestWorkspace.Set(ws, "myDataAccess", data);
             string global = Path.Combine(folder, "Global.vdb");
             DatabaseSchema.EnsureDatabase(global, DatabaseSchema.Global);
             ws.GlobalEquipmentConnection = Connect("aldaVio_connection_vista", string.Format("DataBase={0};Exclusive=false", global));

@@ -21,11 +21,6 @@ namespace AldaVio.Tests
     /// </summary>
     public class PluginTests : IDisposable
     {
-        private static void Set(object o, string field, object value)
-        {
-            typeof(Workspace).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(o, value);
-        }
-
         /// <summary>Plugins/ beside the program's own build output (bin/AldaVio/&lt;configuration&gt;).</summary>
         private static readonly string pluginsFolder = Path.GetFullPath(Path.Combine(
             Path.GetDirectoryName(typeof(PluginTests).Assembly.Location), "..", "..", "AldaVio",
@@ -40,19 +35,16 @@ namespace AldaVio.Tests
             esProviderFactory.Factory = new EntitySpaces.Loader.esDataProviderFactory();
             Assert.True(SettingsUtilities.CreatePathsAndFilesIfNotFound());
             Assert.True(SettingsUtilities.CreateSupportPathsFile());
-            // The workspace class itself (a plug-in command takes exactly a Workspace); Program.GotMutex
-            // skips the start's licence and global database steps.
-            Program.GotMutex = true;
-            try { ws = (Workspace)Activator.CreateInstance(typeof(Workspace), BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { null }, null); }
-            finally { Program.GotMutex = false; }
+            // The workspace class itself: a plug-in command takes exactly a Workspace.
+            ws = TestWorkspace.Bare();
             ws.Settings = new Settings(ws);
-            Set(ws, "myMainForm", new frmMain(ws));
+            TestWorkspace.Set(ws, "myMainForm", new frmMain(ws));
             ws.Identity = new Identity(ws);
             ws.UnLoadedPlugins = new Dictionary<PluginInfo, IPluginCore>();
             ws.LoadedPlugins = new Dictionary<PluginInfo, IPluginCore>();
-            Set(ws, "myCommands", new Commands(ws));
-            Set(ws, "myDataAccess", new DataAccess(ws));
-            Set(ws, "mAppMode", AppModes.TRIAL);
+            TestWorkspace.Set(ws, "myCommands", new Commands(ws));
+            TestWorkspace.Set(ws, "myDataAccess", new DataAccess(ws));
+            TestWorkspace.Set(ws, "mAppMode", AppModes.TRIAL);
             Program.mainWorkSpace = ws;
         }
 

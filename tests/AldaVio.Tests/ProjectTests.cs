@@ -17,20 +17,6 @@ namespace AldaVio.Tests
     {
         private readonly string folder = Path.Combine(Path.GetTempPath(), "AldaVio.Tests." + Guid.NewGuid().ToString("N"));
 
-        /// <summary>
-        /// The workspace as the start leaves it behind the licence check: with Program.GotMutex set its
-        /// constructor returns at once, and the test gives it the members the constructor makes.
-        /// </summary>
-        private sealed class ProjectWorkspace : Workspace
-        {
-            public ProjectWorkspace() : base(null) { }
-        }
-
-        private static void Set(object o, string field, object value)
-        {
-            typeof(Workspace).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(o, value);
-        }
-
         private static object Call(object o, string method, params object[] args)
         {
             return o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
@@ -59,18 +45,16 @@ namespace AldaVio.Tests
             foreach (string script in new[] { StringTable.XZMojP307J9(706832), StringTable.XZMojP307J9(707012) + StringTable.XZMojP307J9(21592), StringTable.XZMojP307J9(707012) + StringTable.XZMojP307J9(21672) })
                 if (!File.Exists(common + script))
                     File.WriteAllText(common + script, "SELECT 1;");
-            Program.GotMutex = true;
-            try { ws = new ProjectWorkspace(); }
-            finally { Program.GotMutex = false; }
+            ws = TestWorkspace.Bare();
             Program.mainWorkSpace = ws;
             // The members the Workspace constructor gives, in its order.
             ws.Settings = new Settings(ws);
-            Set(ws, "myMainForm", new frmMain(ws));
+            TestWorkspace.Set(ws, "myMainForm", new frmMain(ws));
             Assert.NotEqual(IntPtr.Zero, ws.Handle);
             ws.Identity = new Identity(ws);
             ws.UnLoadedPlugins = new System.Collections.Generic.Dictionary<AldaVio.Plugins.PluginInfo, AldaVio.Interfaces.IPluginCore>();
-            Set(ws, "myCommands", new Commands(ws));
-            Set(ws, "myDataAccess", new DataAccess(ws));
+            TestWorkspace.Set(ws, "myCommands", new Commands(ws));
+            TestWorkspace.Set(ws, "myDataAccess", new DataAccess(ws));
             ws.CommandLineArgs = new string[0];
             ws.ConnectToGlobalDatabase();
             ws.DataAccess.SetPermissionsCollectionConnection(ws.DataAccess.GetPermissionConnection());
