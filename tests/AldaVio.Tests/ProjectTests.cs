@@ -80,14 +80,6 @@ namespace AldaVio.Tests
         /// <summary>A new project, as the wizard's last page makes it (frmNewProject.CreateProject).</summary>
         private frmNewProject NewProject(string name)
         {
-            // The project's numeric settings are held in its settings file: their defaults are
-            // hidden strings, which don't read as numbers here.
-            ws.CurrentProjectLocation = new ProjectLocatorFile();
-            ws.CurrentProjectLocation.ProjectPath = Path.Combine(folder, name);
-            Directory.CreateDirectory(ws.CurrentProjectLocation.ProjectPath);
-            SettingsUtilities.SetProjectSetting(SettingsPaths.Project, StringTable.XZMojP307J9(708254), "42");
-            SettingsUtilities.SetProjectSetting(SettingsPaths.Project, StringTable.XZMojP307J9(708680), "1");
-            ws.CurrentProjectLocation = null;
             frmNewProject frm = new frmNewProject(ws);
             Field<DevExpress.XtraEditors.ButtonEdit>(frm, "teUNCPath").Text = folder;
             Field<DevExpress.XtraEditors.TextEdit>(frm, "tbProjectName").Text = name;

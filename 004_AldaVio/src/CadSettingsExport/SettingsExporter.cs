@@ -324,6 +324,10 @@ namespace CadSettingsExport
                 return;
             }
 
+            // A new project starts from the project settings shipped beside the program.
+            var shipped = new DataSet( );
+            _ = shipped.ReadXml( Path.Combine( AldaVio.ApplicationPaths.GetAssemblyPath( ), "DefaultSettings", "Project", "projectsettings.config" ) );
+            liquidsTable.Merge( shipped.Tables[0] );
             liquidsTable.WriteXml( filePath, XmlWriteMode.WriteSchema );
         }
 
