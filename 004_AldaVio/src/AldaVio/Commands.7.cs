@@ -532,16 +532,26 @@ namespace AldaVio
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ToggleProjectExplorer(Workspace ws)
         {
+            ws.MainForm.TogglePanel(ws.MainForm.ProjectPanel);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ToggleDrawingProperites(Workspace ws)
         {
+            ws.MainForm.TogglePanel(ws.MainForm.PropertiesPanel);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ToggleDrawCables(Workspace ws)
         {
+            // The draw-cables tool sits in front of the project explorer, in the project panel.
+            if (ws.MainForm.drawCablesControl.Visible)
+                ws.MainForm.drawCablesControl.Visible = false;
+            else
+            {
+                ws.MainForm.ProjectPanel.Show();
+                ws.MainForm.drawCablesControl.BringToFrontCableToolBar();
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

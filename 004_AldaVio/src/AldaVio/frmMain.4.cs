@@ -68,6 +68,16 @@ namespace AldaVio
            }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal void TogglePanel(DevExpress.XtraBars.Docking.DockPanel panel)
+        {
+            // As the panel check items do: a hidden panel is shown, a shown one hidden.
+            if (panel.Visibility == DevExpress.XtraBars.Docking.DockVisibility.Hidden)
+                panel.Show();
+            else
+                panel.Hide();
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal void ApplyPanelMode(PanelMode editor)
         {
             // Every mode starts from a visible command line. Only Cablelayout hides it again, so

@@ -829,7 +829,7 @@ namespace AldaVio
             this.HelpMenu.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnHelpItemClick);
             this.helpButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnHelpTopicClick);
             this.printButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintItemClick);
-            this.showCommandLineItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnToggleCommandLine);
+            this.showCommandLineItem.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.OnToggleCommandLine);
             this.bciStartPage.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnStartPageItemClick);
             this.historyList.GetItemData += new System.EventHandler(this.OnMruListRefresh);
             this.historyList.ListItemClick += new DevExpress.XtraBars.ListItemClickEventHandler(this.OnMruItemClick);
@@ -875,6 +875,7 @@ namespace AldaVio
             // ProjectPanelContainer
             // 
             this.ProjectPanelContainer.Controls.Add(this.projectExplorer);
+            this.ProjectPanelContainer.Controls.Add(this.drawCablesControl);
             this.ProjectPanelContainer.Name = "ProjectPanelContainer";
             // 
             // PropertiesPanel
@@ -908,10 +909,10 @@ namespace AldaVio
             this.bottomPanel.Dock = DevExpress.XtraBars.Docking.DockingStyle.Bottom;
             this.bottomPanel.ID = new System.Guid("00000000-0000-0000-0000-000000000004");
             this.bottomPanel.Name = "bottomPanel";
+            this.bottomPanel.Visibility = DevExpress.XtraBars.Docking.DockVisibility.Hidden;
             // 
             // toolPanelContainer
             // 
-            this.toolPanelContainer.Controls.Add(this.drawCablesControl);
             this.toolPanelContainer.Name = "toolPanelContainer";
             // 
             // findPanel
@@ -962,6 +963,7 @@ namespace AldaVio
             // drawCablesControl
             // 
             this.drawCablesControl.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.drawCablesControl.Visible = false;
             this.drawCablesControl.Name = "drawCablesControl";
             // 
             // findControl

@@ -91,9 +91,9 @@ namespace AldaVio
 		private Bar StatusBar;
 		private PrintBarManager printBarManager;
 		private BarSubItem FileMenu;
-		private DockPanel ProjectPanel;
+		internal DockPanel ProjectPanel;
 		private ControlContainer ProjectPanelContainer;
-		private DockPanel PropertiesPanel;
+		internal DockPanel PropertiesPanel;
 		private ControlContainer PropertiesPanelContainer;
 		private LayoutControl layoutControl;
 		private LayoutControlGroup rootLayoutGroup;

@@ -720,7 +720,6 @@ namespace AldaVio
             this.auxiliaryGroupControl.Controls.Add(this.propertyWindow);
             this.auxiliaryGroupControl.Name = "auxiliaryGroupControl";
             this.propertyWindow.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.relationshipCaptionGroup.Controls.Add(this.applyButton);
             this.applyButton.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.resetButton.Name = "resetButton";
             this.autoNumberCheck.Name = "autoNumberCheck";
@@ -822,6 +821,7 @@ namespace AldaVio
             this.Controls.Add(this.rightDock);
             this.Controls.Add(this.bottomDock);
             this.Controls.Add(this.topDock);
+            this.Controls.Add(this.applyButton);
             this.Name = "ucDrawCables";
             this.Load += new System.EventHandler(this.ResetViewLayout);
             ((System.ComponentModel.ISupportInitialize)(this.ToolbarManager)).EndInit();
