@@ -62,6 +62,12 @@ namespace DevExpress.XtraTab
         public DefaultBoolean ShowCloseButton { get; set; }
     }
 
+    public class XtraTabPageCollection : TabControl.TabPageCollection
+    {
+        public XtraTabPageCollection(XtraTabControl owner) : base(owner) { }
+        public new XtraTabPage Add(string text) { XtraTabPage page = new XtraTabPage(text); Add(page); return page; }
+    }
+
     public class XtraTabControl : TabControl, ISupportInitialize
     {
         public bool IsLoading { get; private set; }
@@ -77,6 +83,10 @@ namespace DevExpress.XtraTab
         }
 
         private XtraTabPage lastPage;
+        private XtraTabPageCollection tabPages;
+
+        /// <summary>The pages; a page added by its text is an XtraTabPage, as every page of the control is.</summary>
+        public new XtraTabPageCollection TabPages { get { return tabPages ?? (tabPages = new XtraTabPageCollection(this)); } }
 
         public event TabPageChangedEventHandler SelectedPageChanged;
         public event TabPageChangingEventHandler SelectedPageChanging;

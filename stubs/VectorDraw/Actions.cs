@@ -868,8 +868,8 @@ namespace VectorDraw.Professional.ActionCollectionObjects
 
         // --- dialogs of the engine: plain stand-ins
         public bool CmdPrintDialog(string mode, object arg) { doc.Prompt("?Info? Printing is not available in this build."); return false; }
-        public bool CmdPointStyleDlg() { return false; }
-        public bool LayerControl() { return false; }
+        public bool CmdPointStyleDlg() { return VectorDraw.Professional.Dialogs.frmPointStyle.Show(doc) == DialogResult.OK; }
+        public bool LayerControl() { return VectorDraw.Professional.Dialogs.frmLayers.Show(doc) == DialogResult.OK; }
         public bool CmdMtextEdit(vdMText text)
         {
             if (text == null) return false;

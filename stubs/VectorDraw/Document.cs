@@ -294,7 +294,8 @@ namespace VectorDraw.Professional.vdObjects
             using (System.Windows.Forms.OpenFileDialog dlg = new System.Windows.Forms.OpenFileDialog())
             {
                 dlg.Filter = filter; dlg.FileName = defaultName ?? "";
-                return dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK ? dlg.FileName : null;
+                // Owned by the program's window, so the dialog shows above it.
+                return dlg.ShowDialog(ActionControl == null ? null : ActionControl.TopLevelControl) == System.Windows.Forms.DialogResult.OK ? dlg.FileName : null;
             }
         }
 
@@ -455,7 +456,8 @@ namespace VectorDraw.Professional.vdObjects
         public Size ImagePreviewSize { get; set; } = new Size(256, 256);
         public bool SaveImagePreview { get; set; }
         public Image PreviewImage { get; private set; }
-        public void SetPreviewImage(Image image) { PreviewImage = image; }
+        /// <summary>Keeps a copy of the image: the caller may dispose its own straight after.</summary>
+        public void SetPreviewImage(Image image) { PreviewImage = image == null ? null : new Bitmap(image); }
     }
 
     public class vdToolTipDispProps

@@ -307,6 +307,53 @@ namespace VectorDraw.Professional.Dialogs
         }
     }
 
+    /// <summary>The layers of the document: pick one, rename it or turn it on and off in its properties,
+    /// add one and make it the active layer.</summary>
+    public class frmLayers : vdTableDialog
+    {
+        private frmLayers(vdDocument doc) : base(doc, "Layers", () => doc.Layers)
+        {
+            AddButton("Set Current", delegate { vdLayer l = list.SelectedItem as vdLayer; if (l != null) { doc.ActiveLayer = l; Text = "Layers - current: " + l.Name; } });
+            AddNewButton(n => doc.Layers.Add(n));
+            list.SelectedItem = doc.ActiveLayer;
+            Text = "Layers - current: " + doc.ActiveLayer;
+        }
+
+        public static DialogResult Show(vdDocument doc)
+        {
+            using (frmLayers f = new frmLayers(doc)) return f.ShowDialog();
+        }
+    }
+
+    /// <summary>The point style of the document: its mode (how points are drawn) and size.</summary>
+    public class frmPointStyle : Form
+    {
+        private frmPointStyle(vdDocument doc)
+        {
+            Text = "Point Style";
+            Size = new Size(300, 170);
+            StartPosition = FormStartPosition.CenterParent;
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            NumericUpDown mode = new NumericUpDown { Location = new Point(120, 12), Maximum = 255, Value = Math.Max(0, Math.Min(255, doc.PointStyleMode)) };
+            NumericUpDown size = new NumericUpDown { Location = new Point(120, 44), DecimalPlaces = 3, Increment = 0.1m, Maximum = 100000, Value = (decimal)Math.Max(0, Math.Min(100000, doc.PointStyleSize)) };
+            Button ok = new Button { Text = "OK", Location = new Point(120, 84), DialogResult = DialogResult.OK };
+            ok.Click += delegate
+            {
+                doc.PointStyleMode = (int)mode.Value;
+                doc.PointStyleSize = (double)size.Value;
+                doc.RaiseAfterModify(doc, "PointStyleMode");
+                doc.Redraw(true);
+            };
+            Controls.AddRange(new System.Windows.Forms.Control[] { new Label { Text = "Style", Location = new Point(12, 14) }, mode, new Label { Text = "Size", Location = new Point(12, 46) }, size, ok });
+            AcceptButton = ok;
+        }
+
+        public static DialogResult Show(vdDocument doc)
+        {
+            using (frmPointStyle f = new frmPointStyle(doc)) return f.ShowDialog();
+        }
+    }
+
     /// <summary>The external references: the document's xref blocks, each read from its drawing file;
     /// attach one, detach it (its inserts go too) or read it again from its file.</summary>
     public class frmXrefManager : vdTableDialog

@@ -45,6 +45,8 @@ namespace VectorDraw.Serialize
                 w.WriteAttributeString("version", "1");
                 if (doc.ActiveLayer != null) w.WriteAttributeString("activeLayer", doc.ActiveLayer.Name);
                 if (doc.ActiveTextStyle != null) w.WriteAttributeString("activeTextStyle", doc.ActiveTextStyle.Name);
+                w.WriteAttributeString("pointStyleMode", doc.PointStyleMode.ToString(Inv));
+                w.WriteAttributeString("pointStyleSize", doc.PointStyleSize.ToString(Inv));
                 if (doc.FileProperties.SaveImagePreview && doc.FileProperties.PreviewImage != null)
                 {
                     // The preview image is kept with the drawing as a PNG.
@@ -108,6 +110,8 @@ namespace VectorDraw.Serialize
             }
             doc.ActiveLayer = doc.Layers.FindName(root.GetAttribute("activeLayer"));
             doc.ActiveTextStyle = doc.TextStyles.FindName(root.GetAttribute("activeTextStyle"));
+            if (root.HasAttribute("pointStyleMode")) doc.PointStyleMode = int.Parse(root.GetAttribute("pointStyleMode"), Inv);
+            if (root.HasAttribute("pointStyleSize")) doc.PointStyleSize = double.Parse(root.GetAttribute("pointStyleSize"), Inv);
             doc.EnsureDefaults();
             foreach (vdBaseObject o in doc.AllObjects()) if (o.Handle.Value == 0) o.Handle = doc.NewHandle();
         }

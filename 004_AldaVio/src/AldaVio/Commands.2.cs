@@ -371,9 +371,9 @@ namespace AldaVio
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void CheckOutDrawing(frmDraw f, Workspace ws)
         {
-            // The owner key is "machine@user", so the same user on another machine counts as a
-            // different owner.
-            string checkedOutBy = string.Format(@"{0}@{1}", Environment.MachineName, Environment.UserName);
+            // The owner key is "machine\user", as check-in and closing the project compare it, so
+            // the same user on another machine counts as a different owner.
+            string checkedOutBy = string.Format(@"{0}\{1}", Environment.MachineName, Environment.UserName);
             // A null CheckedOut is treated as not checked out. Requires f.DrawingsItem to be set,
             // which FindDrawingsItem does on success.
             if (f.DrawingsItem.CheckedOut.GetValueOrDefault() && f.DrawingsItem.CheckedOut.HasValue)

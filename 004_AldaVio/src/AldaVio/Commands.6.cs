@@ -59,22 +59,23 @@ namespace AldaVio
             preview.Dispose();
 
             doc.FileProperties.SaveImagePreview = true;
-            // An unnamed drawing, either with no file name or with the translated unnamed prefix,
-            // is routed to SaveAs with FileName cleared, and the rest of Save is skipped.
+            // An unnamed drawing, either with no file name or with the title a new drawing gets
+            // ("Drawing 1WC*", no file of that name), is routed to SaveAs with FileName cleared,
+            // and the rest of Save is skipped.
             if (string.IsNullOrEmpty(doc.FileName))//if it is unnamed then save as
             {
                 doc.FileName = null;
                 SaveAs(ws);
                 return;
             }
-            if (Path.GetFileName(doc.FileName).StartsWith(xlate.TR("VectorDraw_Unnamed")))//if it is unnamed then save as
+            if (!File.Exists(doc.FileName))//if it is unnamed then save as
             {
                 doc.FileName = null;
                 SaveAs(ws);
                 return;
             }
             DevExpress.XtraBars.Alerter.AlertInfo info = new DevExpress.XtraBars.Alerter.AlertInfo(xlate.TR("Save Status"),
-                    string.Format(xlate.TR("{0} was successfully {1}!"), Path.GetFileName(doc.FileName)), Properties.Resources.info32);
+                    string.Format(xlate.TR("{0} was successfully {1}!"), Path.GetFileName(doc.FileName), xlate.TR("saved")), Properties.Resources.info32);
             // The copy is taken before the file is overwritten, so the previous content on disk is
             // kept under the project's temp folder. The result is null when no project is open or
             // the folder or copy fails; the save goes ahead either way.
@@ -106,7 +107,7 @@ namespace AldaVio
                     info = new DevExpress.XtraBars.Alerter.AlertInfo(xlate.TR("Save Status"),
                     string.Format(xlate.TR("{0} was not saved!"), tempPath), Properties.Resources.error32);
                     childForm.alertControl1.Show(childForm, info);
-                    XtraMessageBox.Show(string.Format(xlate.TR("{0} was not saved! {1}"), tempPath),
+                    XtraMessageBox.Show(string.Format(xlate.TR("{0} was not saved! {1}"), tempPath, cachedValue),
                         xlate.TR("Save Status"));
                 }
             }

@@ -136,7 +136,7 @@ namespace AldaVio
             vdScrollableControl1.BaseControl.MouseMoveAfter += new VectorDraw.Professional.Control.MouseMoveAfterEventHandler(UpdateCoordinateDisplay);
             dynamicDrawHelper.Document = vdScrollableControl1.BaseControl.ActiveDocument;
             vdScrollableControl1.BaseControl.ActiveDocument.BackupOnSave = true;
-            vdScrollableControl1.BaseControl.ActiveDocument.OnGetOpenFileFilterFormat += new VectorDraw.Professional.vdObjects.vdDocument.GetOpenFileFilterFormatEventHandler(SetDefaultCommand);
+            vdScrollableControl1.BaseControl.ActiveDocument.OnGetOpenFileFilterFormat += new VectorDraw.Professional.vdObjects.vdDocument.GetOpenFileFilterFormatEventHandler(PreprocessCommand);
             vdScrollableControl1.BaseControl.ActiveDocument.OnGetSaveFileFilterFormat += new VectorDraw.Professional.vdObjects.vdDocument.GetSaveFileFilterFormatEventHandler(PreprocessCommand);
             vdScrollableControl1.BaseControl.ActiveDocument.OnActionDraw += new VectorDraw.Professional.vdObjects.vdDocument.ActionDrawEventHandler(HandleRefPointDraw);
             vdScrollableControl1.BaseControl.MouseDown += HandleMouseDown;

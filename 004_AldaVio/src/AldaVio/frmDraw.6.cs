@@ -390,10 +390,10 @@ namespace AldaVio
         /// </summary>
         public void CheckinDrawing()
         {
-            // The checkout is cleared only when it is held as "<machine>/<user>" for this machine
+            // The checkout is cleared only when it is held as "<machine>\<user>" for this machine
             // and login. Checkouts held by anyone else are left untouched. The refresh below is
             // emitted either way.
-            if (DrawingsItem != null && DrawingsItem.CheckedOutBy == string.Format("{0}/{1}", Environment.MachineName, Environment.UserName))
+            if (DrawingsItem != null && DrawingsItem.CheckedOutBy == string.Format("{0}\\{1}", Environment.MachineName, Environment.UserName))
             {
                 this.DrawingsItem.CheckedOutBy = string.Empty;
                 this.DrawingsItem.CheckedOut = false;
@@ -413,8 +413,9 @@ namespace AldaVio
             string filterBackwards = null;
             string filterForwards = null;
 
-            filterBackwards += "Vectorworks Drawing File (*.vwx,*.drw)|*.vwx;*.drw|";
-            filterForwards += "Vectorworks Drawing File (*.vwx,*.drw)|*.vwx;*.drw|";
+            // The first filter is the drawing's own format (FilterIndex 1 is "VDML" in ShowSaveFileDialog).
+            filterBackwards += "Drawing File (*.vdml)|*.vdml|";
+            filterForwards += "Drawing File (*.vdml)|*.vdml|";
 
             filterBackwards += "Vectorworks Cabinet|*.blk|";
             filterForwards += "Vectorworks Cabinet (*.blk)|*.blk|";

@@ -454,7 +454,7 @@ namespace AldaVio
                 vdScrollableControl1.BaseControl.ActiveDocument.OnProgress -= new VectorDraw.Professional.Utilities.ProgressEventHandler(OnProgressChanged);
                 vdScrollableControl1.BaseControl.MouseMoveAfter -= new VectorDraw.Professional.Control.MouseMoveAfterEventHandler(UpdateCoordinateDisplay);
                 vdScrollableControl1.BaseControl.ActionLayoutActivated -= new VectorDraw.Professional.Control.ActionLayoutActivatedEventHandler(OnActiveLayoutChanged);
-                vdScrollableControl1.BaseControl.ActiveDocument.OnGetOpenFileFilterFormat -= new VectorDraw.Professional.vdObjects.vdDocument.GetOpenFileFilterFormatEventHandler(SetDefaultCommand);
+                vdScrollableControl1.BaseControl.ActiveDocument.OnGetOpenFileFilterFormat -= new VectorDraw.Professional.vdObjects.vdDocument.GetOpenFileFilterFormatEventHandler(PreprocessCommand);
                 vdScrollableControl1.BaseControl.ActiveDocument.OnGetSaveFileFilterFormat -= new VectorDraw.Professional.vdObjects.vdDocument.GetSaveFileFilterFormatEventHandler(PreprocessCommand);
                 vdScrollableControl1.BaseControl.ActiveDocument.OnActionDraw -= new VectorDraw.Professional.vdObjects.vdDocument.ActionDrawEventHandler(HandleRefPointDraw);
                 ((System.Windows.Forms.Control)vdScrollableControl1.BaseControl).MouseDown -= new System.Windows.Forms.MouseEventHandler(HandleMouseDown);

@@ -54,8 +54,16 @@ namespace AldaVio
         if (!IsDrawingLoaded)
         {
           IsDrawingLoaded = true;
-          StartTime = ConvertSetTime(autoSaveDuration);
-          autoSaveTimer.Start();
+          try
+          {
+            StartTime = ConvertSetTime(autoSaveDuration);
+            autoSaveTimer.Start();
+          }
+          catch (FormatException)
+          {
+            // The same duration text that left autosave off at start leaves it off here.
+            autoSaveStatusItem.Caption = AutoSaveOffText;
+          }
         }
         MenuBars = BottomBars;
         return;
