@@ -300,12 +300,13 @@ namespace VectorDraw.Professional.ActionUtilities
             document.Redraw(false);
             return a.Cancelled ? null : sel;
         }
-        /// <summary>The opposite corner of a rectangle from the first corner, as a Vector.</summary>
+        /// <summary>The rectangle from the first corner to the opposite one, as a Vector: its width in y
+        /// and its height in z, measured from the first corner.</summary>
         public object getUserRect(gPoint firstCorner)
         {
             BaseAction a = Run("GetRect", ActionKind.Rect, firstCorner);
             gPoint p = a.Value as gPoint;
-            return p == null ? null : (object)new Vector(p.x, p.y, p.z);
+            return p == null ? null : (object)new Vector(0, p.x - firstCorner.x, p.y - firstCorner.y);
         }
         public StatusCode getUserRectViewCS(gPoint firstCorner, out Box box)
         {

@@ -68,9 +68,18 @@ namespace VectorDraw.Professional.Control
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public vdDocument ActiveDocument
         {
-            get { EnsureDocument(); return document; }
+            get { CreateDocument(); return document; }
         }
+        /// <summary>The control starts with a new empty drawing: its handlers hear of it once, here or
+        /// when the window is made, whichever comes first (so before a file is opened into it).</summary>
         public void EnsureDocument()
+        {
+            CreateDocument();
+            if (started) return;
+            started = true;
+            if (AfterNewDocument != null) AfterNewDocument(document);
+        }
+        private void CreateDocument()
         {
             if (document != null) return;
             document = new vdDocument();
@@ -88,15 +97,10 @@ namespace VectorDraw.Professional.Control
 
         private bool started;
 
-        /// <summary>The control starts with a new empty drawing: its handlers hear of it once, when the
-        /// window is made.</summary>
         protected override void OnHandleCreated(EventArgs e)
         {
             base.OnHandleCreated(e);
             EnsureDocument();
-            if (started) return;
-            started = true;
-            if (AfterNewDocument != null) AfterNewDocument(document);
         }
 
         /// <summary>The figures of the layout picked with the grips on.</summary>

@@ -545,6 +545,13 @@ namespace VectorDraw.Professional.vdFigures
             get { return new Box(new gPoint(Center.x - Width / 2, Center.y - Height / 2), new gPoint(Center.x + Width / 2, Center.y + Height / 2)); }
         }
         public override void Transformby(Matrix mat) { Center = mat.Transform(Center); }
+        /// <summary>The viewport's frame, drawn and picked (the model view inside it is the renderer's).</summary>
+        public override gPoints GetSegmentsPoints()
+        {
+            Box b = BoundingBox;
+            return new gPoints(new[] { b.LowerLeft, b.LowerRight, b.UpperRight, b.UpperLeft, b.LowerLeft });
+        }
+        public override void Draw(vdRender render) { render.DrawPolyline(this, GetSegmentsPoints(), null); }
         public vdRender Render { get { return Document != null ? Document.ActiveRender : null; } }
     }
 }

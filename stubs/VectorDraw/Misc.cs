@@ -344,8 +344,10 @@ namespace VectorDraw.Professional.Dialogs
                 doc.RaiseAfterModify(doc, "PointStyleMode");
                 doc.Redraw(true);
             };
-            Controls.AddRange(new System.Windows.Forms.Control[] { new Label { Text = "Style", Location = new Point(12, 14) }, mode, new Label { Text = "Size", Location = new Point(12, 46) }, size, ok });
+            Button cancel = new Button { Text = "Cancel", Location = new Point(200, 84), DialogResult = DialogResult.Cancel };
+            Controls.AddRange(new System.Windows.Forms.Control[] { new Label { Text = "Style", Location = new Point(12, 14) }, mode, new Label { Text = "Size", Location = new Point(12, 46) }, size, ok, cancel });
             AcceptButton = ok;
+            CancelButton = cancel;
         }
 
         public static DialogResult Show(vdDocument doc)

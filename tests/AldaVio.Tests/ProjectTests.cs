@@ -5,6 +5,9 @@ using System.Threading;
 using AldaVio.ProjectFile.DAL;
 using AldaVio.ProjectFileFunctions;
 using EntitySpaces.Interfaces;
+using VectorDraw.Geometry;
+using VectorDraw.Professional.vdFigures;
+using VectorDraw.Professional.vdObjects;
 using Xunit;
 
 namespace AldaVio.Tests
@@ -283,6 +286,67 @@ namespace AldaVio.Tests
             report.AddNew();
             report.Save();
             Assert.Single((DiscrepancyReportCollection)Grid<frmProjectDiscrepencies>(Commands.ShowProjectDiscrepenyGrid).Collection);
+        }
+
+        /// <summary>A drawing window on a drawing file of the project's Drawings folder, with two lines, as the active drawing.</summary>
+        private frmDraw ProjectDrawing(string file)
+        {
+            frmDraw drawing = new frmDraw(ws);
+            vdDocument doc = drawing.vdScrollableControl1.BaseControl.ActiveDocument;
+            doc.ActiveLayOut.Entities.AddItem(new vdLine(new gPoint(0, 0), new gPoint(10, 0)));
+            doc.ActiveLayOut.Entities.AddItem(new vdLine(new gPoint(0, 5), new gPoint(10, 5)));
+            Assert.True(doc.SaveAs(file));
+            ws.ActiveDrawing = doc;
+            return drawing;
+        }
+
+        [Fact]
+        public void SaveWritesTheDrawingEachTime()
+        {
+            NewProject("Plant1").Dispose();
+            string file = Path.Combine(ws.CurrentProjectLocation.ProjectPath, "Drawings", "sheet1.vdml");
+            frmDraw drawing = ProjectDrawing(file);
+            Commands.Save(ws);
+            drawing.vdScrollableControl1.BaseControl.ActiveDocument.ActiveLayOut.Entities.AddItem(new vdLine(new gPoint(0, 9), new gPoint(10, 9)));
+            Commands.Save(ws);
+            vdDocument again = new vdDocument();
+            Assert.True(again.Open(file));
+            Assert.Equal(3, again.ActiveLayOut.Entities.Count);
+            drawing.Dispose();
+        }
+
+        [Fact]
+        public void ADrawingCheckedOutOnOpeningIsCheckedInOnClosing()
+        {
+            NewProject("Plant1").Dispose();
+            string folder = Path.Combine(ws.CurrentProjectLocation.ProjectPath, "Drawings");
+            frmDraw drawing = ProjectDrawing(Path.Combine(folder, "sheet1.vdml"));
+            // As OpenDrawingDialog lists the folder's drawings and checks out the one it opens.
+            ProjectFileOperations.ScanforAndAddDrawings(folder, ws);
+            Assert.True(Commands.FindDrawingsItem(ws, Pathing.GetUNCPath(Path.Combine(folder, "sheet1.vdml")).ToLower(), drawing));
+            Commands.CheckOutDrawing(drawing, ws);
+            Assert.True(drawing.DrawingsItem.CheckedOut.Value);
+            drawing.CheckinDrawing();
+            DrawingsCollection drawings = new DrawingsCollection(ws.CurrentProjectConnection);
+            drawings.LoadAll();
+            Assert.False(drawings[0].CheckedOut.Value);
+            drawing.Dispose();
+        }
+
+        [Fact]
+        public void ADrawingMadeFromATemplateHasItsFiguresUnderANewName()
+        {
+            string template = Path.Combine(folder, "Plant.vdml");
+            ProjectDrawing(template).Dispose();
+            // As the new drawing wizard opens the chosen template into a new drawing window.
+            frmDraw drawing = new frmDraw(ws);
+            drawing.MdiParent = ws.MainForm;
+            drawing.vdScrollableControl1.BaseControl.EnsureDocument();
+            Assert.True(drawing.vdScrollableControl1.BaseControl.ActiveDocument.Open(template));
+            drawing.GenerateUniqueTitle();
+            Assert.Equal(2, drawing.vdScrollableControl1.BaseControl.ActiveDocument.ActiveLayOut.Entities.Count);
+            Assert.Equal(drawing.Text, drawing.vdScrollableControl1.BaseControl.ActiveDocument.FileName);
+            drawing.Dispose();
         }
     }
 }
