@@ -86,5 +86,42 @@ namespace AldaVio.Tests
             Cables cable = new CablesCollection(ws.CurrentProjectConnection, "/").AddNew();
             Assert.Equal("W-", helper.BuildCableNoString(cable, selected[0], null, "000", "1", null));
         }
+
+        [Fact]
+        public void TheFormatWindowOfAProjectWithoutFormatsOpensAndTakesClicks()
+        {
+            Exception failure = null;
+            bool shown = false;
+            Timer user = new Timer { Interval = 200 };
+            user.Tick += delegate
+            {
+                frmFormatCableNumbers window = Application.OpenForms.OfType<frmFormatCableNumbers>().FirstOrDefault();
+                if (window == null || !window.Visible)
+                    return;
+                user.Stop();
+                shown = true;
+                try
+                {
+                    // The grid's button rebuilds the mask of the chosen format, here none.
+                    Field<SimpleButton>(window, "clearButton").PerformClick();
+                }
+                catch (Exception ex)
+                {
+                    failure = ex;
+                }
+                window.Close();
+            };
+            user.Start();
+            try
+            {
+                Commands.ShowProjectFormatCablesDialog(ws);
+            }
+            finally
+            {
+                user.Dispose();
+            }
+            Assert.True(shown);
+            Assert.True(failure == null, Convert.ToString(failure));
+        }
     }
 }

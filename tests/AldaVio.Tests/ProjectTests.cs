@@ -250,6 +250,26 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void DrawCableAndThePanelTogglesShowAndHideTheirPanels()
+        {
+            frmMain main = ws.MainForm;
+            Commands.ToggleProjectExplorer(ws);
+            Commands.ToggleDrawingProperites(ws);
+            Assert.Equal(DevExpress.XtraBars.Docking.DockVisibility.Hidden, main.ProjectPanel.Visibility);
+            Assert.Equal(DevExpress.XtraBars.Docking.DockVisibility.Hidden, main.PropertiesPanel.Visibility);
+            // DrawCable's routing mode brings up the project panel, where the draw-cables tool is.
+            Commands.DrawCable(ws);
+            Assert.Equal(DevExpress.XtraBars.Docking.DockVisibility.Visible, main.ProjectPanel.Visibility);
+            Assert.True(main.ProjectPanel.Contains(main.drawCablesControl));
+            Commands.ToggleDrawingProperites(ws);
+            Assert.Equal(DevExpress.XtraBars.Docking.DockVisibility.Visible, main.PropertiesPanel.Visibility);
+            bool commandLineChanged = false;
+            main.CommandLine.VisibleChanged += delegate { commandLineChanged = true; };
+            Commands.ToggleCommandLine(ws);
+            Assert.True(commandLineChanged);
+        }
+
+        [Fact]
         public void TheSecurityWindowOpensForAnAdministrator()
         {
             // As Commands.Security opens it (modal there).

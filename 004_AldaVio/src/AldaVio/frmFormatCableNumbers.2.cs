@@ -148,6 +148,9 @@ namespace AldaVio
     /// </summary>
     private void OnCableFormatSelectedValueChanged()
     {
+      // As the selection handler does, no format chosen leaves nothing to build.
+      if (formatLookUp.EditValue == null)
+        return;
       StringBuilder sbSimple = new StringBuilder();
       StringBuilder sbComplex = new StringBuilder();
 

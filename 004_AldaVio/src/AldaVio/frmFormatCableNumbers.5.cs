@@ -21,6 +21,9 @@ namespace AldaVio
         /// </summary>
         private void BuildPreview()
         {
+            // As the selection handler does, no format chosen leaves nothing to preview.
+            if (formatLookUp.EditValue == null)
+                return;
             StringBuilder sbSentence = new StringBuilder();
             StringBuilder sbFormatRegex = new StringBuilder();
 

@@ -746,6 +746,7 @@ namespace AldaVio
             this.commandButton43.Name = "commandButton43";
             this.commandButton44.Name = "commandButton44";
             this.showCommandLineItem.Name = "showCommandLineItem";
+            this.showCommandLineItem.Checked = true;
             this.bciStartPage.Name = "bciStartPage";
             this.commandLineButton.Name = "commandLineButton";
             this.commandButton45.Name = "commandButton45";
