@@ -814,16 +814,24 @@ namespace DevExpress.XtraTabbedMdi
                 pages.Add(page);
                 child.WindowState = FormWindowState.Maximized;
                 child.TextChanged += (s, a) => UpdateTabs();
-                child.FormClosed += (s, a) =>
+                // A child closed, or disposed without closing, leaves the tabs.
+                EventHandler removed = (s, a) =>
                 {
-                    pages.Remove(page);
+                    if (!pages.Remove(page)) return;
                     UpdateTabs();
                     PageRemoved?.Invoke(this, new MdiTabPageEventArgs(page));
                     if (pages.Count == 0)
                     {
                         SelectedPageChanged?.Invoke(this, EventArgs.Empty);
                     }
+                    else if (mdiParent != null && mdiParent.IsHandleCreated && !mdiParent.IsDisposed)
+                    {
+                        // Once the child has gone, the page left in front is the selected one.
+                        mdiParent.BeginInvoke((Action)(() => { UpdateTabs(); SelectedPageChanged?.Invoke(this, EventArgs.Empty); }));
+                    }
                 };
+                child.FormClosed += (s, a) => removed(s, a);
+                child.Disposed += removed;
                 PageAdded?.Invoke(this, new MdiTabPageEventArgs(page));
             }
             UpdateTabs();
