@@ -320,10 +320,10 @@ namespace AldaVio.Tests
         {
             NewProject("Plant1").Dispose();
             string folder = Path.Combine(ws.CurrentProjectLocation.ProjectPath, "Drawings");
-            frmDraw drawing = ProjectDrawing(Path.Combine(folder, "sheet1.vdml"));
+            frmDraw drawing = ProjectDrawing(Path.Combine(folder, "Sheet1.vdml"));
             // As OpenDrawingDialog lists the folder's drawings and checks out the one it opens.
             ProjectFileOperations.ScanforAndAddDrawings(folder, ws);
-            Assert.True(Commands.FindDrawingsItem(ws, Pathing.GetUNCPath(Path.Combine(folder, "sheet1.vdml")).ToLower(), drawing));
+            Assert.True(Commands.FindDrawingsItem(ws, Path.Combine(folder, "Sheet1.vdml"), drawing));
             Commands.CheckOutDrawing(drawing, ws);
             Assert.True(drawing.DrawingsItem.CheckedOut.Value);
             drawing.CheckinDrawing();
