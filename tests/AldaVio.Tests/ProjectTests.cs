@@ -323,6 +323,7 @@ namespace AldaVio.Tests
             frmDraw drawing = ProjectDrawing(Path.Combine(folder, "Sheet1.vdml"));
             // As OpenDrawingDialog lists the folder's drawings and checks out the one it opens.
             ProjectFileOperations.ScanforAndAddDrawings(folder, ws);
+            ProjectFileOperations.RemoveMissingDrawings(ws);
             Assert.True(Commands.FindDrawingsItem(ws, Path.Combine(folder, "Sheet1.vdml"), drawing));
             Commands.CheckOutDrawing(drawing, ws);
             Assert.True(drawing.DrawingsItem.CheckedOut.Value);

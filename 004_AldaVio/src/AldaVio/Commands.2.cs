@@ -409,9 +409,9 @@ namespace AldaVio
             {
                 drwCol.es.Connection.Name = ws.CurrentProjectConnection.Name;
                 DrawingsQuery drwColQ = new DrawingsQuery();
-                // Matches on the stored path string, which the drawings scan keeps as the lower-cased
-                // UNC path. When several rows match, the first one is used.
-                drwColQ.Where(drwColQ.DrawingPath == Pathing.GetUNCPath(fname).ToLower());
+                // Matches on the exact stored path string. When several rows match, the first one
+                // is used.
+                drwColQ.Where(drwColQ.DrawingPath == fname);
                 if (drwCol.Load(drwColQ))
                 {
                     f.DrawingsItem = drwCol[0];

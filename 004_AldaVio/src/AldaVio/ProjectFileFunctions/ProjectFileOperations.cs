@@ -179,8 +179,9 @@ namespace AldaVio.ProjectFileFunctions
                || foundFile.ToString().ToLower().EndsWith(".vml"))
             {
                string uncPath = Pathing.GetUNCPath(foundFile.FullName);
-               // Paths are stored lowercased so the lookups above and below can compare them
-               // regardless of case. An empty or null result is kept as it is.
+               // Paths are compared lowercased so the lookups above and below match regardless of
+               // case; a new row keeps the file's own path, which a case-sensitive file system
+               // needs to find it again. An empty or null result is kept as it is.
                if (!string.IsNullOrEmpty(uncPath)) uncPath = uncPath.ToLower();
 
                bool useFilter = false;
@@ -216,7 +217,7 @@ namespace AldaVio.ProjectFileFunctions
                {
                   Drawings newDrawing = new Drawings();
                   newDrawing.DrawingName = foundFile.Name;
-                  newDrawing.DrawingPath = uncPath;
+                  newDrawing.DrawingPath = Pathing.GetUNCPath(foundFile.FullName);
                   newDrawing.CheckedOut = false;
 
                   ProjectInfoCollection pic = new ProjectInfoCollection(ws.CurrentProjectConnection);
