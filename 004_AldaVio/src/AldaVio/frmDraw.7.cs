@@ -53,7 +53,7 @@ namespace AldaVio
             {
                 if (Directory.Exists(application.CurrentProjectLocation.ProjectPath))
                 {
-                    sInitialDirectory = Path.Combine(application.CurrentProjectLocation.ProjectPath, "Drawings\\");
+                    sInitialDirectory = Path.Combine(application.CurrentProjectLocation.ProjectPath, "Drawings" + Path.DirectorySeparatorChar);
                 }
                 else
                 {
@@ -135,7 +135,7 @@ namespace AldaVio
             {
                 //Quick Access in CustomPlaces for SaveFileDialog
                 //http://msdn.microsoft.com/en-us/library/system.windows.forms.filedialog.customplaces.aspx
-                dlgSave.CustomPlaces.Add(Path.Combine(application.CurrentProjectLocation.ProjectPath, "Drawings\\"));
+                dlgSave.CustomPlaces.Add(Path.Combine(application.CurrentProjectLocation.ProjectPath, "Drawings" + Path.DirectorySeparatorChar));
             }
 
             //
