@@ -355,6 +355,7 @@ namespace DevExpress.XtraReports.UI
                 writer.WriteStartElement("XtraReport");
                 writer.WriteAttributeString("Name", Name ?? string.Empty);
                 writer.WriteAttributeString("DisplayName", DisplayName ?? string.Empty);
+                writer.WriteAttributeString("DataMember", DataMember ?? string.Empty);
                 foreach (Band band in Bands)
                 {
                     writer.WriteStartElement("Band");
@@ -386,6 +387,7 @@ namespace DevExpress.XtraReports.UI
             }
             Name = root.GetAttribute("Name");
             DisplayName = root.GetAttribute("DisplayName");
+            DataMember = root.GetAttribute("DataMember");
             foreach (XmlElement element in root.SelectNodes("Band"))
             {
                 Band band = Bands.FirstOrDefault(b => b.Name == element.GetAttribute("Name"));
@@ -422,9 +424,34 @@ namespace DevExpress.XtraReports.Design
         public UI.XtraReport Report { get; private set; }
         public object Workspace { get; private set; }
 
+        /// <summary>
+        /// A plain stand-in wizard: one page that asks which of the report's data (the members of
+        /// the object its binding source shows) the report lists, and sets it as the data member.
+        /// </summary>
         public DialogResult Run()
         {
-            return DialogResult.OK;
+            BindingSource binding = Report.DataSource as BindingSource;
+            object data = binding != null ? binding.DataSource : Report.DataSource;
+            using (Form form = new Form())
+            using (ListBox list = new ListBox())
+            using (Button ok = new Button())
+            {
+                form.Text = "Report Wizard";
+                form.ClientSize = new Size(320, 360);
+                list.SetBounds(10, 10, 300, 300);
+                list.Items.AddRange(data == null ? new object[0] : data.GetType().GetProperties().Where(p => typeof(IEnumerable).IsAssignableFrom(p.PropertyType) && p.PropertyType != typeof(string)).Select(p => p.Name).OrderBy(n => n).ToArray<object>());
+                ok.Text = "Finish";
+                ok.SetBounds(230, 320, 80, 28);
+                ok.DialogResult = DialogResult.OK;
+                form.AcceptButton = ok;
+                form.Controls.AddRange(new Control[] { list, ok });
+                DialogResult result = form.ShowDialog();
+                if (result == DialogResult.OK && list.SelectedItem != null)
+                {
+                    Report.DataMember = list.SelectedItem.ToString();
+                }
+                return result;
+            }
         }
     }
 }
@@ -443,6 +470,7 @@ namespace DevExpress.XtraReports.Localization
 
 namespace DevExpress.XtraReports.UserDesigner
 {
+    using System.ComponentModel.Design;
     using DevExpress.XtraBars;
     using DevExpress.XtraBars.Docking;
     using DevExpress.XtraReports.UI;
@@ -562,6 +590,10 @@ namespace DevExpress.XtraReports.UserDesigner
 
         public void OpenReport(XtraReport newReport)
         {
+            if (newReport.Site == null)
+            {
+                new ReportDesignerHost(newReport);
+            }
             report = newReport;
             SetState(ReportState.Opened);
             ShowReport();
@@ -710,8 +742,65 @@ namespace DevExpress.XtraReports.UserDesigner
                 view.Text = string.Empty;
                 return;
             }
-            view.Text = string.Join(Environment.NewLine, report.Bands.Select(b => b.Name + " (" + b.Height + ")").ToArray());
+            view.Text = "DataMember: " + report.DataMember + Environment.NewLine + string.Join(Environment.NewLine, report.Bands.Select(b => b.Name + " (" + b.Height + ")").ToArray());
         }
+    }
+
+    /// <summary>The design host that sites a report opened in the designer panel: one plain designer, no verbs.</summary>
+    public class ReportDesignerHost : Container, IDesignerHost
+    {
+        private readonly ServiceContainer services = new ServiceContainer();
+        private readonly ComponentDesigner designer = new ComponentDesigner();
+
+        public ReportDesignerHost(XtraReport report)
+        {
+            Add(report);
+            designer.Initialize(report);
+        }
+
+        public bool Loading { get { return false; } }
+        public bool InTransaction { get { return false; } }
+        public IContainer Container { get { return this; } }
+        public IComponent RootComponent { get { return designer.Component; } }
+        public string RootComponentClassName { get { return RootComponent.GetType().FullName; } }
+        public string TransactionDescription { get { return null; } }
+
+        public event EventHandler Activated;
+        public event EventHandler Deactivated;
+        public event EventHandler LoadComplete;
+        public event DesignerTransactionCloseEventHandler TransactionClosed;
+        public event DesignerTransactionCloseEventHandler TransactionClosing;
+        public event EventHandler TransactionOpened;
+        public event EventHandler TransactionOpening;
+
+        public void Activate() { Activated?.Invoke(this, EventArgs.Empty); }
+        public IComponent CreateComponent(Type componentClass) { return CreateComponent(componentClass, null); }
+        public IComponent CreateComponent(Type componentClass, string name)
+        {
+            IComponent component = (IComponent)Activator.CreateInstance(componentClass);
+            Add(component, name);
+            return component;
+        }
+        public DesignerTransaction CreateTransaction() { return null; }
+        public DesignerTransaction CreateTransaction(string description) { return null; }
+        public void DestroyComponent(IComponent component) { Remove(component); component.Dispose(); }
+        public IDesigner GetDesigner(IComponent component) { return component == designer.Component ? designer : null; }
+        public Type GetType(string typeName) { return Type.GetType(typeName); }
+
+        public void AddService(Type serviceType, object serviceInstance) { services.AddService(serviceType, serviceInstance); }
+        public void AddService(Type serviceType, object serviceInstance, bool promote) { services.AddService(serviceType, serviceInstance, promote); }
+        public void AddService(Type serviceType, ServiceCreatorCallback callback) { services.AddService(serviceType, callback); }
+        public void AddService(Type serviceType, ServiceCreatorCallback callback, bool promote) { services.AddService(serviceType, callback, promote); }
+        public void RemoveService(Type serviceType) { services.RemoveService(serviceType); }
+        public void RemoveService(Type serviceType, bool promote) { services.RemoveService(serviceType, promote); }
+
+        /// <summary>The host itself for IDesignerHost; the services added to it otherwise.</summary>
+        protected override object GetService(Type service)
+        {
+            return service == typeof(IDesignerHost) || service == typeof(IContainer) ? this : services.GetService(service) ?? base.GetService(service);
+        }
+
+        object IServiceProvider.GetService(Type service) { return GetService(service); }
     }
 
     public class CommandBarItem : BarButtonItem

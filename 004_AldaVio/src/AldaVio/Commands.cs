@@ -591,6 +591,19 @@ namespace AldaVio
             f.MdiParent = ws.MainForm;
             f.Show();
         }
+        public static void ShowReports(Workspace ws)
+        {
+            // The start page's Open Report names no file: the report file is chosen here.
+            if (!IsActiveProject(ws, true)) { return; }
+            using (OpenFileDialog dialog = new OpenFileDialog())
+            {
+                dialog.Filter = "Reports (*" + AppStrings.ReportLayoutExtension + ")|*" + AppStrings.ReportLayoutExtension;
+                if (dialog.ShowDialog(ws.MainForm) == DialogResult.OK)
+                {
+                    ShowReports(ws, dialog.FileName);
+                }
+            }
+        }
         public static void NewReportWizard( Workspace ws )
         {
             if (!IsActiveProject(ws, true)) { return; }

@@ -62,6 +62,10 @@ namespace AldaVio
 		            }
                    else if(args[ 0 ].ToLower().EndsWith(AppStrings.ReportLayoutExtension))
 		            {
+                        // A report reads the project's data, and at start none is open yet: the last
+                        // project is opened first.
+                        if (!Commands.IsActiveProject(workspace, false) && File.Exists(workspace.Settings.UserSettings.LastProjectPath))
+                            Commands.OpenProject(workspace, workspace.Settings.UserSettings.LastProjectPath);
                         Commands.ShowReports(workspace, args[0]);
                         IsStartupPending = true;
 		            }

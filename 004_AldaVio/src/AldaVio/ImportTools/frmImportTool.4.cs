@@ -78,7 +78,7 @@ namespace AldaVio.ImportTools
             }
 
             cableMasters.es.Connection.Name = workspace.CurrentProjectConnection.Name;
-            cableMasters.Query.Where(sysMasters.Query.SelectedFormat == true);
+            cableMasters.Query.Where(cableMasters.Query.SelectedFormat == true);
 
             if (cableMasters.Query.Load())
             {

@@ -64,7 +64,7 @@ namespace AldaVio.ImportTools
 
             //CABLE NO REGEX
             cnfMC.es.Connection.Name = workspace.CurrentProjectConnection.Name;
-            cnfMC.Query.Where(snfMC.Query.SelectedFormat == true);
+            cnfMC.Query.Where(cnfMC.Query.SelectedFormat == true);
             if (cnfMC.Query.Load())
             {
                 var cableNoDetailCollection = cnfMC[0].CableNoFormatDetailCollectionByFKCableFormatMaster;

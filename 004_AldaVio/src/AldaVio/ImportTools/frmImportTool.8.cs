@@ -7,6 +7,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using AldaVio.ProjectFile.DAL;
+using EntitySpaces.Interfaces;
 
 namespace AldaVio.ImportTools
 {
@@ -16,47 +17,13 @@ namespace AldaVio.ImportTools
         {
             Cables cables = new Cables();
 
-            RepositoryItemComboBox1.Items.Add("SK");
-            RepositoryItemComboBox1.Items.Add("SK-size-1");
-            RepositoryItemComboBox1.Items.Add("SK-size-2");
-            RepositoryItemComboBox1.Items.Add("Size_1");
-            RepositoryItemComboBox1.Items.Add("Size_2");
-            RepositoryItemComboBox1.Items.Add("Size2");
-            RepositoryItemComboBox1.Items.Add("12/24/36 VP");
-            RepositoryItemComboBox1.Items.Add("FL");
-            RepositoryItemComboBox1.Items.Add("FU");
-            RepositoryItemComboBox1.Items.Add("GD");
-            RepositoryItemComboBox1.Items.Add("GT");
-            RepositoryItemComboBox1.Items.Add("HD");
-            RepositoryItemComboBox1.Items.Add("MS");
-            RepositoryItemComboBox1.Items.Add("MT");
-            RepositoryItemComboBox1.Items.Add("Size");
-            RepositoryItemComboBox1.Items.Add("Size_1 (2)");
-            RepositoryItemComboBox1.Items.Add("Size_1 (3)");
-            RepositoryItemComboBox1.Items.Add("Size_10");
-            RepositoryItemComboBox1.Items.Add("Size_2 (2)");
-            RepositoryItemComboBox1.Items.Add("Size_2 (3)");
-            RepositoryItemComboBox1.Items.Add("Size_3");
-            RepositoryItemComboBox1.Items.Add("Size_3 (2)");
-            RepositoryItemComboBox1.Items.Add("Size_3 (3)");
-            RepositoryItemComboBox1.Items.Add("Size_4");
-            RepositoryItemComboBox1.Items.Add("Size_4 (2)");
-            RepositoryItemComboBox1.Items.Add("Size_4 (3)");
-            RepositoryItemComboBox1.Items.Add("Size_5");
-            RepositoryItemComboBox1.Items.Add("Size_5 (2)");
-            RepositoryItemComboBox1.Items.Add("Size_6");
-            RepositoryItemComboBox1.Items.Add("Size_6 (2)");
-            RepositoryItemComboBox1.Items.Add("Size_6 (3)");
-            RepositoryItemComboBox1.Items.Add("Size_7");
-            RepositoryItemComboBox1.Items.Add("Size_7 (2)");
-            RepositoryItemComboBox1.Items.Add("Size_7 (3)");
-            RepositoryItemComboBox1.Items.Add("Size_8");
-            RepositoryItemComboBox1.Items.Add("Size_8 (2)");
-            RepositoryItemComboBox1.Items.Add("Size_8 (3)");
-            RepositoryItemComboBox1.Items.Add("Size_9");
-            RepositoryItemComboBox1.Items.Add("Size_9 (3)");
-            RepositoryItemComboBox1.Items.Add("SIZE_P1");
-            RepositoryItemComboBox1.Items.Add("SIZE_P1 (2)");
+            // The cable import offers the cable's own columns, and the names it reads to build
+            // the systems at each end.
+            foreach (esColumnMetadata column in cables.es.Meta.Columns)
+            {
+                RepositoryItemComboBox1.Items.Add(column.PropertyName);
+            }
+            RepositoryItemComboBox1.Items.AddRange(new object[] { "From_Location", "From_SysName", "From_Alias", "To_Location", "To_SysName", "To_Alias" });
             // Sorting is switched on after all items are added, so the list is shown
             // alphabetically whatever the order above.
             RepositoryItemComboBox1.Sorted = true;
@@ -139,11 +106,9 @@ namespace AldaVio.ImportTools
             // Shown alphabetically, like the first list.
             excelColumnEditor.Sorted = true;
 
-            delimiterCombo.Properties.Items.Add("19200");
-            delimiterCombo.Properties.Items.Add("580x210x420");
-            delimiterCombo.Properties.Items.Add("600x210x400");
-            delimiterCombo.Properties.Items.Add("600x210x420");
-            delimiterCombo.Properties.Items.Add("PA");
+            delimiterCombo.Properties.Items.Add(",");
+            delimiterCombo.Properties.Items.Add(";");
+            delimiterCombo.Properties.Items.Add("Tab");
             // Starts the combo on its first item so it never opens without a value.
             delimiterCombo.SelectedIndex = 0;
         }

@@ -34,7 +34,7 @@ CREATE TABLE IF NOT EXISTS [Cables] (
     [IsHorizontal] BIT DEFAULT 0,
     [IsJumper] BIT DEFAULT 0,
     [IsSDReversed] BIT DEFAULT 0,
-    [Length] DECIMAL(18,4),
+    [Length] INTEGER,
     [NamedPath] NVARCHAR(255),
     [ProjectRevision] NVARCHAR(255),
     [ReplacedBY] NVARCHAR(255),

@@ -139,7 +139,7 @@ namespace AldaVio.ProjectFile.DAL
             AddColumn(ColumnNames.IsHorizontal, typeof(bool));
             AddColumn(ColumnNames.IsJumper, typeof(bool));
             AddColumn(ColumnNames.IsSDReversed, typeof(bool));
-            AddColumn(ColumnNames.Length, typeof(decimal));
+            AddColumn(ColumnNames.Length, typeof(int));
             AddColumn(ColumnNames.NamedPath, typeof(string));
             AddColumn(ColumnNames.ProjectRevision, typeof(string));
             AddColumn(ColumnNames.ReplacedBY, typeof(string));
@@ -413,9 +413,9 @@ namespace AldaVio.ProjectFile.DAL
             set { SetColumn(CablesMetadata.ColumnNames.IsSDReversed, value); }
         }
 
-        public virtual decimal? Length
+        public virtual int? Length
         {
-            get { return GetNullable<decimal>(CablesMetadata.ColumnNames.Length); }
+            get { return GetNullable<int>(CablesMetadata.ColumnNames.Length); }
             set { SetColumn(CablesMetadata.ColumnNames.Length, value); }
         }
 
@@ -986,7 +986,7 @@ namespace AldaVio.ProjectFile.DAL
 
         public esQueryItem Length
         {
-            get { return new esQueryItem(this, CablesMetadata.ColumnNames.Length, typeof(decimal)); }
+            get { return new esQueryItem(this, CablesMetadata.ColumnNames.Length, typeof(int)); }
         }
 
         public esQueryItem NamedPath
