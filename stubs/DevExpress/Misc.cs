@@ -856,7 +856,24 @@ namespace DevExpress.XtraReports.UserDesigner
 
     public class XRDesignBarManager : BarManager
     {
-        public XRDesignPanel XRDesignPanel { get; set; }
+        private XRDesignPanel panel;
+
+        /// <summary>The panel the bars' commands go to: saving is offered while it holds a report.</summary>
+        public XRDesignPanel XRDesignPanel
+        {
+            get { return panel; }
+            set
+            {
+                panel = value;
+                panel.ReportStateChanged += (s, e) =>
+                {
+                    foreach (CommandBarItem item in Items.OfType<CommandBarItem>().Where(i => i.Command == ReportCommand.SaveFile))
+                    {
+                        item.Enabled = panel.Report != null;
+                    }
+                };
+            }
+        }
         public object ImageStream { get; set; }
         public XtraEditors.Repository.RepositoryItem FontNameBox { get; set; }
         public BarEditItem FontNameEdit { get; set; }

@@ -34,13 +34,15 @@ namespace AldaVio
 
         /// <summary>
         /// The per-user settings folder of a version, e.g. %APPDATA%\TalsaRen\, the folder the
-        /// workspace's Settings keeps the user settings and the recent-files list in.
+        /// workspace's Settings keeps the user settings and the recent-files list in. It is made
+        /// when missing, since callers write their files straight into it.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetUserAppSettingsFolderPath(AldaVioVersionNumber version)
         {
-            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), version.ToString())
-                + Path.DirectorySeparatorChar;
+            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), version.ToString());
+            Directory.CreateDirectory(folder);
+            return folder + Path.DirectorySeparatorChar;
         }
     }
 }
