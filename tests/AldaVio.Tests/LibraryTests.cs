@@ -210,7 +210,40 @@ namespace AldaVio.Tests
         }
 
         [Fact]
-        public void TheBillOfMaterialsCountsTheProjectsEquipment()
+        public void AReportMadeWithTheWizardIsSavedAndOpenedAgain()
+        {
+            Workspace ws = NewWorkspace();
+            OpenProject(ws);
+            string file = Path.Combine(folder, "Cables.repx");
+            using (frmReports reports = new frmReports(ws))
+            {
+                reports.Show();
+                Application.DoEvents();
+                using (Timer finish = new Timer { Interval = 200 })
+                {
+                    // The wizard's page is answered as a person would: the project's cables.
+                    finish.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f =>
+                    {
+                        f.Controls.OfType<ListBox>().Single().SelectedItem = "CablesCollection";
+                        f.DialogResult = DialogResult.OK;
+                    });
+                    finish.Start();
+                    reports.NewWithWizard();
+                }
+                DevExpress.XtraReports.UserDesigner.XRDesignPanel panel = Field<DevExpress.XtraReports.UserDesigner.XRDesignPanel>(reports, "designPanel");
+                panel.FileName = file;
+                panel.ExecCommand(DevExpress.XtraReports.UserDesigner.ReportCommand.SaveFile);
+            }
+            using (frmReports reports = new frmReports(ws, file))
+            {
+                reports.Show();
+                Application.DoEvents();
+                Assert.Equal("CablesCollection", Field<DevExpress.XtraReports.UserDesigner.XRDesignPanel>(reports, "designPanel").Report.DataMember);
+            }
+        }
+
+        [Fact]
+        public void TheBillOfMaterialsCountsTheProjectsEquipmentAndTotalsEachCableTypesLengths()
         {
             Workspace ws = NewWorkspace();
             OpenProject(ws);
@@ -223,6 +256,16 @@ namespace AldaVio.Tests
                 amplifier.EquipmentName = "AMP-2";
             }
             systems.Save();
+            AldaVio.ProjectFile.DAL.CablesCollection cables = new AldaVio.ProjectFile.DAL.CablesCollection(ws.CurrentProjectConnection, "/");
+            foreach (var run in new[] { Tuple.Create("9317", 12), Tuple.Create("9317", 30), Tuple.Create("1505A", 7) })
+            {
+                AldaVio.ProjectFile.DAL.Cables cable = cables.AddNew();
+                cable.CableType = run.Item1;
+                cable.Length = run.Item2;
+            }
+            cables.Save();
+            // A length with a fraction is refused, as the import tool finds when it sets one.
+            Assert.ThrowsAny<Exception>(() => cables[0].SetColumn("Length", "6.5"));
 
             using (frmBOM bom = new frmBOM(ws))
             {
@@ -230,6 +273,8 @@ namespace AldaVio.Tests
                 Application.DoEvents();
                 Field<DevExpress.XtraEditors.ButtonEdit>(bom, "txtBOMSheet").Text = "Sheet1";
                 Field<DevExpress.XtraEditors.CheckEdit>(bom, "chkSystems").Checked = true;
+                Field<DevExpress.XtraEditors.CheckEdit>(bom, "chkCables").Checked = true;
+                Field<DevExpress.XtraEditors.CheckEdit>(bom, "chkConnectors").Checked = false;
                 using (Timer ok = new Timer { Interval = 200 })
                 {
                     // The "generated" message box is closed as a person would.
@@ -240,35 +285,54 @@ namespace AldaVio.Tests
             }
             AldaVio.ProjectFile.DAL.BOMDetailCollection lines = new AldaVio.ProjectFile.DAL.BOMDetailCollection(ws.CurrentProjectConnection);
             lines.LoadAll();
-            Assert.Single(lines);
-            Assert.Equal("AMP-2", lines[0].Item);
-            Assert.Equal(3, lines[0].Qty);
+            Assert.Equal(new[] { "1505A 7", "9317 42", "AMP-2 3" }, lines.Cast<AldaVio.ProjectFile.DAL.BOMDetail>().Select(l => l.Item + " " + l.Qty).OrderBy(l => l).ToArray());
         }
 
         [Fact]
-        public void TheImportToolReadsACsvFilesHeadersAndRows()
+        public void TheCableImportBuildsCablesAndTheirSystemsAndSkipsARowWithoutANumber()
         {
             Workspace ws = NewWorkspace();
             OpenProject(ws);
+            TestWorkspace.Set(ws, "myMainForm", new frmMain(ws));
+            // A new project's formats, as frmNewProject makes them.
+            new SysNameHelper(ws).CreateDefaultFormat(ws);
+            new CableNumberHelper(ws).CreateDefaultFormat(ws);
             string csv = Path.Combine(folder, "cables.csv");
-            File.WriteAllText(csv, "Cable,From,To\nC-001,RACK1,RACK2\nC-002,RACK1,RACK3\n");
+            File.WriteAllText(csv, "CableNo;From_SysName;To_SysName;Length\nW1;RK1;TV1;12\n;RK2;TV2;5\nW2;RK1;SP1;6.5\n");
 
             using (AldaVio.ImportTools.frmImportTool tool = new AldaVio.ImportTools.frmImportTool(ws))
             {
                 tool.Show();
                 Application.DoEvents();
-                Field<DevExpress.XtraEditors.CheckEdit>(tool, "ImportCablesCheck").Checked = true;
+                Field<DevExpress.XtraEditors.CheckEdit>(tool, "ImportSystemsCheck").Checked = true;
                 DevExpress.XtraWizard.WizardControl wizard = Field<DevExpress.XtraWizard.WizardControl>(tool, "importWizard");
                 Assert.True(wizard.SetNextPage());
                 Field<DevExpress.XtraEditors.ButtonEdit>(tool, "filePathEdit").Text = csv;
-                Field<DevExpress.XtraEditors.ComboBoxEdit>(tool, "delimiterCombo").Text = ",";
-                Field<DevExpress.XtraEditors.CheckEdit>(tool, "firstRowHeaderCheck").Checked = true;
+                Field<DevExpress.XtraEditors.ComboBoxEdit>(tool, "delimiterCombo").Text = ";";
                 // Leaving the file page reads the file: its headers become the rows to map.
                 Assert.True(wizard.SetNextPage());
                 System.Data.DataTable map = Field<System.Data.DataTable>(tool, "FieldMap");
-                Assert.Equal(new[] { "Cable", "From", "To" }, new[] { map.Rows[0][0], map.Rows[1][0], map.Rows[2][0] });
-                Assert.Equal(2, Field<System.Data.DataTable>(tool, "importRows").Rows.Count);
+                Assert.Equal(new object[] { "CableNo", "From_SysName", "To_SysName", "Length" }, map.Rows.Cast<System.Data.DataRow>().Select(r => r[0]).ToArray());
+                Assert.Equal(3, Field<System.Data.DataTable>(tool, "importRows").Rows.Count);
+                // The headers named as the cable import offers them map to themselves.
+                Field<DevExpress.XtraEditors.SimpleButton>(tool, "clearButton").PerformClick();
+                Assert.True(wizard.SetNextPage());
+                Assert.True(wizard.SetNextPage());
+                for (int i = 0; i < 20 && Field<DevExpress.XtraEditors.ListBoxControl>(tool, "LogList").ItemCount == 0; i++)
+                {
+                    System.Threading.Thread.Sleep(100);
+                    Application.DoEvents();
+                }
+                DevExpress.XtraEditors.ListBoxControl log = Field<DevExpress.XtraEditors.ListBoxControl>(tool, "LogList");
+                Assert.Contains("Field CableNo is empty. It has been assigned to Cable No: 1. Import finished with some errors.", log.Items.Cast<object>().Select(o => o.ToString()));
+                Assert.Contains("Import of the field Length failed.", log.Items.Cast<object>().Select(o => o.ToString()));
             }
+            AldaVio.ProjectFile.DAL.CablesCollection cables = new AldaVio.ProjectFile.DAL.CablesCollection(ws.CurrentProjectConnection, "/");
+            cables.LoadAll();
+            Assert.Equal(new[] { "W1 12", "W2 " }, cables.Cast<AldaVio.ProjectFile.DAL.Cables>().Select(c => c.CableNo + " " + c.Length).OrderBy(c => c).ToArray());
+            AldaVio.ProjectFile.DAL.SystemsCollection systems = new AldaVio.ProjectFile.DAL.SystemsCollection(ws.CurrentProjectConnection, "/");
+            systems.LoadAll();
+            Assert.Equal(new[] { "RK1", "SP1", "TV1" }, systems.Cast<AldaVio.ProjectFile.DAL.Systems>().Select(x => x.Sysname).OrderBy(x => x).ToArray());
         }
     }
 }
