@@ -18,7 +18,8 @@ using VectorDraw.Render;
 
 namespace VectorDraw.Actions
 {
-    public enum StatusCode { Success = 0, Cancel = 1, Error = 2, Normal = 3 }
+    /// <summary>A request's outcome: a value given reads as Success, which is also Normal.</summary>
+    public enum StatusCode { Success = 0, Cancel = 1, Error = 2, Normal = Success }
 
     /// <summary>What a running action waits for.</summary>
     public enum ActionKind { Idle, Point, Entity, Selection, Distance, Text, Rect }
@@ -146,7 +147,7 @@ namespace VectorDraw.Professional.ActionUtilities
                         return true;
                     }
                 case ActionKind.Distance:
-                    a.Finish(a.ReferencePoint != null ? a.ReferencePoint.Distance2D(p) : 0.0);
+                    a.Finish(a.ReferencePoint != null ? a.ReferencePoint.Distance2D(ApplyOrtho(a, p)) : 0.0);
                     return true;
                 case ActionKind.Entity:
                     {
@@ -183,10 +184,23 @@ namespace VectorDraw.Professional.ActionUtilities
             return null;
         }
 
+        /// <summary>The spacing of the snap grid (and of the grid shown), in drawing units.</summary>
+        internal const double SnapSpacing = 10.0;
+        /// <summary>The step of the polar tracking angles, in degrees.</summary>
+        internal const double PolarStep = 15.0;
+
+        /// <summary>A picked point with the drawing's modes on: snap to the snap grid, then from the
+        /// reference point polar tracking (the nearest step of the polar angle) or ortho.</summary>
         private gPoint ApplyOrtho(BaseAction a, gPoint p)
         {
-            if (!document.OrthoMode || a.ReferencePoint == null) return p;
+            if (document.SnapMode) p = new gPoint(Math.Round(p.x / SnapSpacing) * SnapSpacing, Math.Round(p.y / SnapSpacing) * SnapSpacing, p.z);
             gPoint r = a.ReferencePoint;
+            if (r != null && document.PolarTrack && !document.OrthoMode)
+            {
+                double step = Globals.DegreesToRadians(PolarStep);
+                return r.Polar(Math.Round(Globals.GetAngle(r, p) / step) * step, r.Distance2D(p));
+            }
+            if (!document.OrthoMode || r == null) return p;
             return Math.Abs(p.x - r.x) >= Math.Abs(p.y - r.y) ? new gPoint(p.x, r.y, p.z) : new gPoint(r.x, p.y, p.z);
         }
 
@@ -811,10 +825,10 @@ namespace VectorDraw.Professional.ActionCollectionObjects
             return true;
         }
 
-        /// <summary>SELECT ALL fills the document's "SELECT" set with every figure; otherwise the user picks.</summary>
+        /// <summary>SELECT ALL fills the document's "SELECTION1" set with every figure; otherwise the user picks.</summary>
         public bool CmdSelect(string mode)
         {
-            vdSelection sel = doc.Selections.Add("SELECT");
+            vdSelection sel = doc.Selections.Add("SELECTION1");
             if (!string.IsNullOrEmpty(mode) && mode.ToUpperInvariant().Contains("ALL")) { sel.Select(RenderSelect.SelectingMode.All, null); return true; }
             sel.RemoveAll();
             return doc.ActionUtility.getUserSelection(sel) != null;

@@ -118,6 +118,18 @@ namespace VectorDraw.Professional.Control
             vdRender r = doc.ActiveRender;
             r.Attach(e.Graphics, ClientSize.Width, ClientSize.Height);
             e.Graphics.Clear(doc.Palette.Background);
+            if (doc.GridMode && VectorDraw.Professional.ActionUtilities.vdActionUtility.SnapSpacing >= 5 * r.PixelSize)
+            {
+                // The grid: a dot at each node of the snap spacing, while the nodes are 5 pixels apart or more.
+                double g = VectorDraw.Professional.ActionUtilities.vdActionUtility.SnapSpacing;
+                gPoint a = r.PixelToWorld(0, ClientSize.Height), b = r.PixelToWorld(ClientSize.Width, 0);
+                for (double x = Math.Ceiling(Math.Min(a.x, b.x) / g) * g; x <= Math.Max(a.x, b.x); x += g)
+                    for (double y = Math.Ceiling(Math.Min(a.y, b.y) / g) * g; y <= Math.Max(a.y, b.y); y += g)
+                    {
+                        PointF px = r.WorldToPixel(new gPoint(x, y, 0));
+                        e.Graphics.FillRectangle(Brushes.Gray, px.X, px.Y, 1, 1);
+                    }
+            }
             r.DrawEntities(doc.ActiveLayOut.Entities);
             vdSelection grips = doc.Selections.FindName("GRIPSELECTION");
             if (grips != null && grips.Count > 0)

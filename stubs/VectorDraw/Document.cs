@@ -397,7 +397,8 @@ namespace VectorDraw.Professional.vdObjects
         /// <summary>Hands typed text to the running user request, as the command line does.</summary>
         /// <summary>Hands typed text to the waiting user request; false when none waits.</summary>
         public bool SendCommandActionString(string text) { return ActionUtility.Deliver(text); }
-        public bool PostCommandActionString(System.Windows.Forms.Control control, string text) { return SendCommandActionString(text); }
+        /// <summary>Posts typed text through the control's message queue: the request waiting when it is handled gets it.</summary>
+        public bool PostCommandActionString(System.Windows.Forms.Control control, string text) { control.BeginInvoke(new Action(() => SendCommandActionString(text))); return true; }
         public void ActionAdd(BaseAction action) { runningActions.Add(action); }
 
         internal void RaiseError(string member, string message) { if (GenericError != null) GenericError(this, member, message); }

@@ -88,11 +88,13 @@ namespace VectorDraw.Professional.vdFigures
             return dist <= tolerance ? best : -1;
         }
         public int SegmentIndexFromPoint(gPoint p) { return SegmentIndexFromPoint(p, double.MaxValue); }
-        /// <summary>Rounds the corner at the vertex with an arc of the radius (the vertex becomes two with a bulge).</summary>
+        /// <summary>Rounds the corner at the vertex with an arc of the radius (the vertex becomes two with a bulge).
+        /// A closed polyline's first and last vertices are corners too.</summary>
         public bool FilletRadiusAtIndex(double radius, int index)
         {
-            if (index <= 0 || index >= vertexList.Count - 1 || radius <= 0) return false;
-            gPoint a = vertexList[index - 1], b = vertexList[index], c = vertexList[index + 1];
+            int n = vertexList.Count;
+            if (n < 3 || (!IsClosed && (index <= 0 || index >= n - 1)) || radius <= 0) return false;
+            gPoint a = vertexList[(index + n - 1) % n], b = vertexList[index], c = vertexList[(index + 1) % n];
             double a1 = Globals.GetAngle(b, a), a2 = Globals.GetAngle(b, c);
             double half = Math.Abs(Math.Atan2(Math.Sin(a2 - a1), Math.Cos(a2 - a1))) / 2.0;
             // A reversal or a straight run has no corner to round.
@@ -108,10 +110,27 @@ namespace VectorDraw.Professional.vdFigures
             vertexList.Insert(index, p1);
             return true;
         }
+        /// <summary>Rounds every corner with the radius; radius 0 makes each arc between two straight
+        /// segments a sharp corner again, where the two meet.</summary>
         public bool FilletRadius(double radius)
         {
             bool any = false;
-            for (int i = vertexList.Count - 2; i >= 1; i--) any |= FilletRadiusAtIndex(radius, i);
+            if (radius == 0)
+            {
+                for (int i = vertexList.Count - 1; i >= 0; i--)
+                {
+                    int n = vertexList.Count;
+                    if (i >= n || vertexList[i].Bulge == 0 || (!IsClosed && (i == 0 || i + 2 >= n))) continue;
+                    Vertex a = vertexList[(i + n - 1) % n], b = vertexList[(i + 1) % n], c = vertexList[(i + 2) % n];
+                    gPoint corner = new gPoint();
+                    if (a.Bulge != 0 || b.Bulge != 0 || !Globals.IntersectionLL2D(a, vertexList[i], b, c, corner)) continue;
+                    vertexList[i] = new Vertex(corner);
+                    vertexList.RemoveAt((i + 1) % n);
+                    any = true;
+                }
+                return any;
+            }
+            for (int i = vertexList.Count - (IsClosed ? 1 : 2); i >= (IsClosed ? 0 : 1); i--) any |= FilletRadiusAtIndex(radius, i);
             return any;
         }
         /// <summary>Puts the point in after the vertex at the index, inside the segment that starts there.</summary>

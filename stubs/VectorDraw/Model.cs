@@ -564,9 +564,12 @@ namespace VectorDraw.Professional.vdPrimaries
         public void RenderToGraphics(Graphics g, Box extents, int width, int height)
         {
             vdRender r = new vdRender(this);
+            // The picture is fitted to its own box: the layout's view is left as it was.
+            gPoint center = ViewCenter; double size = ViewSize;
             r.Attach(g, width, height);
             if (extents != null && !extents.IsEmpty) r.FitTo(extents); else r.FitTo(entities.GetBoundingBox(true, false));
             r.DrawEntities(entities);
+            ViewCenter = center; ViewSize = size;
         }
         public void RefreshGraphicsControl(System.Windows.Forms.Control c) { if (c != null) c.Invalidate(); }
 

@@ -251,6 +251,21 @@ namespace AldaVio.Tests
             Assert.True(erased.Deleted);
             Assert.False(kept.Deleted);
             Assert.False(drawing.FreezePropertyGridUpdate);
+
+            // SelectAll, then ClearSelection (as Commands.ClearSelection hands it to the window):
+            // nothing is left selected, so Erase asks for figures, and a window not shown gives none.
+            Commands.SelectAll(ws);
+            drawing.ClearSelection();
+            Commands.Erase(ws);
+            Assert.False(kept.Deleted);
+        }
+
+        [Fact]
+        public void TheDrawingWindowReadsTheModifierKeysWithoutUser32()
+        {
+            // As HandlePolylineVertexEdit asks on a click in a polyline: no key is held.
+            Assert.Equal(0, frmDraw.GetAsyncKeyState(System.Windows.Forms.Keys.ControlKey));
+            Assert.Equal(0, frmDraw.GetAsyncKeyState(System.Windows.Forms.Keys.ShiftKey));
         }
     }
 }

@@ -488,7 +488,7 @@ namespace AldaVio
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static vdSelection GetLayoutSelection(bool create, vdDocument doc)
+        internal static vdSelection GetLayoutSelection(bool create, vdDocument doc)
         {
             // Each layout and viewport pair gets its own set. For example, a layout handle value
             // of 12 with viewport 34 gives "SELECTION_1234", and 12 with no active viewport gives

@@ -56,8 +56,7 @@ namespace AldaVio
         /// <summary>
         /// A negative result means the key is down at the time of the call.
         /// </summary>
-        [DllImport("User32.dll", EntryPoint = "GetAsyncKeyState")]
-        static extern short GetAsyncKeyState(Keys i);
+        static short GetAsyncKeyState(Keys i) { return frmDraw.GetAsyncKeyState(i); }
 
         #endregion
 

@@ -87,6 +87,13 @@ namespace AldaVio
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void ClearSelection()
 		{
+			// The commands act on the layout's selection set (SelectAll fills it): it is emptied too.
+			VectorDraw.Professional.vdCollections.vdSelection layoutSelection = Commands.GetLayoutSelection(true, vdScrollableControl1.BaseControl.ActiveDocument);
+			foreach (vdFigure item in layoutSelection)
+			{
+				item.ShowGrips = false;
+			}
+			layoutSelection.RemoveAll();
 			// Exits early so document properties are not reloaded when no grip selection exists.
 			if (GetGripSelection(Create: false) == null)
 			{

@@ -326,13 +326,15 @@ namespace AldaVio
         private bool SpaceBarFlag;
 
         /// <summary>
-        /// Reads the physical key state at the time of the call, not the state recorded in the
-        /// message queue. A negative result (high bit set) means the key is down now. A plain Keys
-        /// value equals its virtual-key code, while a value combined with modifier flags such as
-        /// Keys.Shift is not a valid virtual key.
+        /// Reads the key state at the time of the call, the managed way (user32 is not there under
+        /// Mono). A negative result (high bit set) means the key is down now. Only Shift, Ctrl and
+        /// Alt (ShiftKey, ControlKey, Menu) are read; any other key reads as up.
         /// </summary>
-        [DllImport("User32.dll")]
-        private static extern short GetAsyncKeyState(Keys vKey);
+        internal static short GetAsyncKeyState(Keys vKey)
+        {
+            Keys modifier = vKey == Keys.ShiftKey ? Keys.Shift : vKey == Keys.ControlKey ? Keys.Control : vKey == Keys.Menu ? Keys.Alt : Keys.None;
+            return (short)(modifier != Keys.None && (System.Windows.Forms.Control.ModifierKeys & modifier) == modifier ? -32768 : 0);
+        }
         /// <summary>
         /// Synchronous: returns only after the target window procedure has handled the message.
         /// hWnd and lParam are nint so they follow the process pointer size.
