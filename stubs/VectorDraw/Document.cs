@@ -147,7 +147,9 @@ namespace VectorDraw.Professional.vdObjects
         public bool MirrorText { get; set; }
         public bool OrthoMode { get; set; }
         public bool SnapMode { get; set; }
-        public bool GridMode { get; set; }
+        private bool gridMode;
+        /// <summary>Shows the grid; the view is drawn again at once.</summary>
+        public bool GridMode { get { return gridMode; } set { gridMode = value; Redraw(false); } }
         public bool PolarTrack { get; set; }
         public bool GripSnap { get; set; }
         public OsnapMode osnapMode { get; set; }
