@@ -224,6 +224,7 @@ namespace DevExpress.XtraGrid
             // Both run before the DataGridView hears of the change (it subscribes when it is bound).
             bindingSource.AddingNew += (s, e) => userAddingRow = true;
             bindingSource.CurrencyManager.PositionChanged += (s, e) => HoldNewItemRow(false);
+            grid.AddNewRow = () => (mainView as ColumnView)?.AddNewRow();
         }
 
         private bool userAddingRow;
@@ -539,6 +540,21 @@ namespace DevExpress.XtraGrid
             public GridDataView()
             {
                 DoubleBuffered = true;
+            }
+
+            /// <summary>Adds the new row when a person enters the new-item row.</summary>
+            internal Action AddNewRow;
+
+            /// <summary>A person entering the new-item row adds the row through the view (once), and the cell entered
+            /// is the new row's: Mono's own adding moves to the row it adds before it shows it, adds another and fails.</summary>
+            protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+            {
+                if (rowIndex < 0 || rowIndex != NewRowIndex || !(throughMouseClick || ContainsFocus) || AddNewRow == null)
+                {
+                    return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+                }
+                AddNewRow();
+                return rowIndex != NewRowIndex && base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
             }
         }
     }

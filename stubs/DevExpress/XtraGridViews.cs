@@ -2064,7 +2064,12 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 return;
             }
+            // Mono's DataGridView takes a list growing under its new-item row for a person entering that row,
+            // adds a second row and fails; the new-item row is left out while the row is added.
+            bool newItemRow = Grid.AllowUserToAddRows;
+            Grid.AllowUserToAddRows = false;
             Binding.AddNew();
+            Grid.AllowUserToAddRows = newItemRow;
             int handle = Binding.Count - 1;
             FocusedRowHandle = handle;
             dirtyRow = handle;
@@ -2090,6 +2095,8 @@ namespace DevExpress.XtraGrid.Views.Base
             HideEditor();
             if (Binding != null)
             {
+                // Mono's DataGridView, left on the row, keeps the new row in the list and its cell on a row gone.
+                Grid.CurrentCell = null;
                 Binding.CancelEdit();
             }
         }
