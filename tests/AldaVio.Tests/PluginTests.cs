@@ -68,7 +68,7 @@ namespace AldaVio.Tests
             Assert.Empty(ws.LoadedPlugins);
             Assert.Empty(ws.UnLoadedPlugins);
             Assert.Empty(ws.GetPluginCores());
-            Assert.Equal(7, BuiltDescriptors().Count());
+            Assert.Equal(8, BuiltDescriptors().Count());
             foreach (PluginInfo pi in BuiltDescriptors())
             {
                 Assert.Equal(PluginLoadReturnValues.NotPermittedToRun, loader.LoadPlugin(pi));

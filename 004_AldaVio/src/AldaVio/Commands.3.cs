@@ -260,6 +260,21 @@ namespace AldaVio
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ShowCircuitsGrid(Workspace ws)
         {
+            if (!IsActiveProject(ws, true)) return;
+
+            // Same single-window rule as the cable types grid.
+            foreach (Form item in ws.MainForm.MdiChildren)
+            {
+                if (item is frmCircuitsGrid)
+                {
+                    item.Focus();
+                    return;
+                }
+            }
+
+            frmCircuitsGrid frmCircuits = new frmCircuitsGrid(ws);
+            frmCircuits.MdiParent = ws.MainForm;
+            frmCircuits.Show();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -78,6 +78,14 @@ namespace AldaVio
             this.Close();
         }
 
+        /// <summary>
+        /// The grid shows this dialog without waiting on it, so Cancel closes it itself.
+        /// </summary>
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
         private void InitializeComponent()
         {
             this.lblName = new LabelControl();
@@ -115,6 +123,7 @@ namespace AldaVio
             this.btnOK.Text = "OK";
             this.btnOK.Click += new EventHandler(this.btnOK_Click);
             this.btnCancel.DialogResult = DialogResult.Cancel;
+            this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
             this.btnCancel.Location = new Point(275, 150);
             this.btnCancel.Size = new Size(75, 23);
             this.btnCancel.Text = "Cancel";

@@ -71,6 +71,14 @@ namespace AldaVio.MIBETO.CMS
             frm.Show();
         }
 
+        /// <summary>
+        /// The program's circuits grid, which the panel's modify, remove and preview buttons open.
+        /// </summary>
+        public static void ShowCircuitsGridCMS(Workspace ws)
+        {
+            Commands.ShowCircuitsGrid(ws);
+        }
+
         public static void AddBackboneSegment(Workspace ws)
         {
             if (!Commands.IsActiveProject(ws, true))

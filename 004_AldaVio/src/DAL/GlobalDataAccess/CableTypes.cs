@@ -27,6 +27,15 @@ namespace AldaVio.GlobalDataAccess
             public const string CableVendor1 = "CableVendor1";
             public const string CableVendor2 = "CableVendor2";
             public const string ManufacturerID = "ManufacturerID";
+            public const string CablePartNumber = "CablePartNumber";
+            public const string CableColor = "CableColor";
+            public const string CableCapacity = "CableCapacity";
+            public const string CableBendRadius = "CableBendRadius";
+            public const string CableWeight = "CableWeight";
+            public const string CableOD = "CableOD";
+            public const string User1 = "User1";
+            public const string User2 = "User2";
+            public const string User3 = "User3";
         }
 
         private static readonly CableTypesMetadata meta = new CableTypesMetadata();
@@ -48,6 +57,15 @@ namespace AldaVio.GlobalDataAccess
             AddColumn(ColumnNames.CableVendor1, typeof(string));
             AddColumn(ColumnNames.CableVendor2, typeof(string));
             AddColumn(ColumnNames.ManufacturerID, typeof(string));
+            AddColumn(ColumnNames.CablePartNumber, typeof(string));
+            AddColumn(ColumnNames.CableColor, typeof(string));
+            AddColumn(ColumnNames.CableCapacity, typeof(string));
+            AddColumn(ColumnNames.CableBendRadius, typeof(decimal));
+            AddColumn(ColumnNames.CableWeight, typeof(decimal));
+            AddColumn(ColumnNames.CableOD, typeof(decimal));
+            AddColumn(ColumnNames.User1, typeof(string));
+            AddColumn(ColumnNames.User2, typeof(string));
+            AddColumn(ColumnNames.User3, typeof(string));
         }
 
         public static IMetadata Meta()
@@ -161,6 +179,60 @@ namespace AldaVio.GlobalDataAccess
         {
             get { return GetString(CableTypesMetadata.ColumnNames.ManufacturerID); }
             set { SetColumn(CableTypesMetadata.ColumnNames.ManufacturerID, value); }
+        }
+
+        public virtual string CablePartNumber
+        {
+            get { return GetString(CableTypesMetadata.ColumnNames.CablePartNumber); }
+            set { SetColumn(CableTypesMetadata.ColumnNames.CablePartNumber, value); }
+        }
+
+        public virtual string CableColor
+        {
+            get { return GetString(CableTypesMetadata.ColumnNames.CableColor); }
+            set { SetColumn(CableTypesMetadata.ColumnNames.CableColor, value); }
+        }
+
+        public virtual string CableCapacity
+        {
+            get { return GetString(CableTypesMetadata.ColumnNames.CableCapacity); }
+            set { SetColumn(CableTypesMetadata.ColumnNames.CableCapacity, value); }
+        }
+
+        public virtual decimal? CableBendRadius
+        {
+            get { return GetNullable<decimal>(CableTypesMetadata.ColumnNames.CableBendRadius); }
+            set { SetColumn(CableTypesMetadata.ColumnNames.CableBendRadius, value); }
+        }
+
+        public virtual decimal? CableWeight
+        {
+            get { return GetNullable<decimal>(CableTypesMetadata.ColumnNames.CableWeight); }
+            set { SetColumn(CableTypesMetadata.ColumnNames.CableWeight, value); }
+        }
+
+        public virtual decimal? CableOD
+        {
+            get { return GetNullable<decimal>(CableTypesMetadata.ColumnNames.CableOD); }
+            set { SetColumn(CableTypesMetadata.ColumnNames.CableOD, value); }
+        }
+
+        public virtual string User1
+        {
+            get { return GetString(CableTypesMetadata.ColumnNames.User1); }
+            set { SetColumn(CableTypesMetadata.ColumnNames.User1, value); }
+        }
+
+        public virtual string User2
+        {
+            get { return GetString(CableTypesMetadata.ColumnNames.User2); }
+            set { SetColumn(CableTypesMetadata.ColumnNames.User2, value); }
+        }
+
+        public virtual string User3
+        {
+            get { return GetString(CableTypesMetadata.ColumnNames.User3); }
+            set { SetColumn(CableTypesMetadata.ColumnNames.User3, value); }
         }
 
         public CablePairsCollection CablePairsCollectionByFKCableType

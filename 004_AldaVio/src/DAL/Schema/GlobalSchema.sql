@@ -116,7 +116,16 @@ CREATE TABLE IF NOT EXISTS [CableTypes] (
     [CableTypeID] INTEGER,
     [CableVendor1] NVARCHAR(255),
     [CableVendor2] NVARCHAR(255),
-    [ManufacturerID] NVARCHAR(255)
+    [ManufacturerID] NVARCHAR(255),
+    [CablePartNumber] NVARCHAR(255),
+    [CableColor] NVARCHAR(255),
+    [CableCapacity] NVARCHAR(255),
+    [CableBendRadius] DECIMAL(18,4),
+    [CableWeight] DECIMAL(18,4),
+    [CableOD] DECIMAL(18,4),
+    [User1] NVARCHAR(255),
+    [User2] NVARCHAR(255),
+    [User3] NVARCHAR(255)
 );
 
 CREATE TABLE IF NOT EXISTS [CablePairs] (
