@@ -814,6 +814,9 @@ namespace DevExpress.XtraTabbedMdi
                 pages.Add(page);
                 child.WindowState = FormWindowState.Maximized;
                 child.TextChanged += (s, a) => UpdateTabs();
+                // A command that finds its window open focuses it (the single-window rule); under Mono
+                // focusing an MDI child does not bring it to the front.
+                child.GotFocus += (s, a) => { if (mdiParent.ActiveMdiChild != child) child.Activate(); };
                 child.FormClosed += (s, a) =>
                 {
                     pages.Remove(page);

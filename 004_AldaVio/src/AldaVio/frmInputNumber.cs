@@ -57,7 +57,15 @@ namespace AldaVio
         /// </summary>
         public int SelectedValue
         {
-            get { return (int)numValue.Value; }
+            get
+            {
+                // Mono's NumericUpDown keeps a typed number in its text until it loses the focus,
+                // and OK or Enter leaves it there.
+                decimal typed;
+                if (decimal.TryParse(numValue.Text, out typed))
+                    numValue.Value = Math.Max(numValue.Minimum, Math.Min(numValue.Maximum, typed));
+                return (int)numValue.Value;
+            }
         }
     }
 }
