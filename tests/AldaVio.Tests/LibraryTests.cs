@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -137,6 +138,62 @@ namespace AldaVio.Tests
                 Application.DoEvents();
                 Assert.Single((System.Collections.IList)grid.Collection);
                 grid.Save();
+            }
+        }
+
+        [Fact]
+        public void ALibraryGridAddsACancelsAndSavesNewRows()
+        {
+            Workspace ws = NewWorkspace();
+            using (frmConnectorsGrid grid = new frmConnectorsGrid(ws))
+            {
+                grid.Show();
+                Application.DoEvents();
+                // The navigator's + on an empty grid, twice, and the second row cancelled.
+                grid.mainGridView.AddNewRow();
+                ((Connectors)grid.mainGridView.GetFocusedRow()).Connector = "XLR";
+                grid.mainGridView.AddNewRow();
+                Assert.Equal(2, grid.Collection.Count);
+                grid.mainGridView.CancelUpdateCurrentRow();
+                Assert.Single((System.Collections.IList)grid.Collection);
+                grid.Save();
+            }
+            ConnectorsCollection connectors = new ConnectorsCollection(ws.GlobalEquipmentConnection);
+            connectors.LoadAll();
+            Assert.Equal("XLR", connectors.Single().Connector);
+        }
+
+        [Fact]
+        public void ANewCableTypesBoxesAreBoundToColumnsItSaves()
+        {
+            Workspace ws = NewWorkspace();
+            using (frmNewCableType form = new frmNewCableType(ws))
+            {
+                BindingSource cableType = Field<BindingSource>(form, "cableTypesBindingSource");
+                foreach (Control box in Field<Control>(form, "layoutControl1").Controls)
+                    foreach (Binding binding in box.DataBindings)
+                        if (binding.DataSource == cableType)
+                            Assert.True(TypeDescriptor.GetProperties(typeof(CableTypes))[binding.BindingMemberInfo.BindingField] != null, binding.BindingMemberInfo.BindingField);
+            }
+            CableTypesCollection cables = new CableTypesCollection(ws.GlobalEquipmentConnection);
+            CableTypes cat6 = cables.AddNew();
+            cat6.CablePartNumber = "PN-100";
+            cat6.CableColor = "Blue";
+            cat6.CableCapacity = "140.0 amp";
+            cables.Save();
+            cables = new CableTypesCollection(ws.GlobalEquipmentConnection);
+            cables.LoadAll();
+            Assert.Equal(new[] { "PN-100", "Blue", "140.0 amp" }, new[] { cables[0].CablePartNumber, cables[0].CableColor, cables[0].CableCapacity });
+        }
+
+        [Fact]
+        public void ATypedConductorCountIsTheNumberEntered()
+        {
+            // As the color codes grid asks it: the number typed, then OK, with no other field left.
+            using (frmInputNumber count = new frmInputNumber("Conductor count", "Enter number of conductors to add", 0))
+            {
+                Field<NumericUpDown>(count, "numValue").Text = "4";
+                Assert.Equal(4, count.SelectedValue);
             }
         }
 

@@ -116,24 +116,11 @@ namespace AldaVio.Tests
         [Fact]
         public void BatchPlotListsTheLayoutsOfTheProjectsDrawings()
         {
-            // A project with one drawing, connected as Commands.OpenProject connects it.
-            string folder = Path.Combine(Path.GetTempPath(), "AldaVio.Plugins." + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
+            // A project with one drawing.
+            string folder = OpenProject();
             try
             {
-                string database = Path.Combine(folder, "Plant1.vdb3");
-                AldaVio.ES.Common.DatabaseSchema.EnsureDatabase(database, AldaVio.ES.Common.DatabaseSchema.Project);
-                esConnectionElement e = new esConnectionElement();
-                e.Name = "ProjectDatabase" + Guid.NewGuid().ToString("N");
-                e.ConnectionString = @"DataProvider=VistaDB; BatchSQL=On; Connection Type=File; File Name=" + database;
-                e.Provider = "EntitySpaces.VistaDB";
-                e.ProviderClass = "DataProvider";
-                e.SqlAccessType = esSqlAccessType.DynamicSQL;
-                e.ProviderMetadataKey = "esDefault";
-                esConfigSettings.ConnectionInfo.Connections.Add(e);
-                ws.CurrentProjectLocation = new AldaVio.ProjectFileFunctions.ProjectLocatorFile();
-                ws.CurrentProjectLocation.ProjectPath = folder;
-                ws.CurrentProjectConnection = e;
+                esConnectionElement e = ws.CurrentProjectConnection;
                 string drawingPath = Path.Combine(folder, "D1.vdml");
                 Assert.True(new VectorDraw.Professional.vdObjects.vdDocument().SaveAs(drawingPath));
                 AldaVio.ProjectFile.DAL.DrawingsCollection drawings = new AldaVio.ProjectFile.DAL.DrawingsCollection(e);
@@ -149,6 +136,67 @@ namespace AldaVio.Tests
                 System.Collections.IList items = (System.Collections.IList)batchPlot.GetType().GetField("plotItems", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(batchPlot);
                 Assert.NotEmpty(items);
                 Assert.All(items.Cast<object>(), item => Assert.Equal(drawingPath, item.GetType().GetProperty("DrawingPath").GetValue(item)));
+            }
+            finally
+            {
+                ws.CurrentProjectLocation = null;
+                Directory.Delete(folder, true);
+            }
+        }
+
+        /// <summary>A new project's folder, its database connected as Commands.OpenProject connects it.</summary>
+        private string OpenProject()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "AldaVio.Plugins." + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            string database = Path.Combine(folder, "Plant1.vdb3");
+            AldaVio.ES.Common.DatabaseSchema.EnsureDatabase(database, AldaVio.ES.Common.DatabaseSchema.Project);
+            esConnectionElement e = new esConnectionElement();
+            e.Name = "ProjectDatabase" + Guid.NewGuid().ToString("N");
+            e.ConnectionString = @"DataProvider=VistaDB; BatchSQL=On; Connection Type=File; File Name=" + database;
+            e.Provider = "EntitySpaces.VistaDB";
+            e.ProviderClass = "DataProvider";
+            e.SqlAccessType = esSqlAccessType.DynamicSQL;
+            e.ProviderMetadataKey = "esDefault";
+            esConfigSettings.ConnectionInfo.Connections.Add(e);
+            ws.CurrentProjectLocation = new AldaVio.ProjectFileFunctions.ProjectLocatorFile();
+            ws.CurrentProjectLocation.ProjectPath = folder;
+            ws.CurrentProjectConnection = e;
+            return folder;
+        }
+
+        [Fact]
+        public void TheCMSCircuitButtonsOpenTheProjectsCircuitsGrid()
+        {
+            string folder = OpenProject();
+            try
+            {
+                AldaVio.ProjectFile.DAL.CircuitsCollection circuits = new AldaVio.ProjectFile.DAL.CircuitsCollection(ws.CurrentProjectConnection);
+                circuits.AddNew().CktNO = "C-001";
+                circuits.AddNew().CktNO = "C-002";
+                circuits.Save();
+                // The grid applies the user's group's permissions (local permissions, "ADMIN").
+                esConnectionElement permissions = new esConnectionElement();
+                permissions.Name = "aldaVio_permissions_vista" + Guid.NewGuid().ToString("N");
+                permissions.ConnectionString = "DataBase=" + Path.Combine(folder, "Permissions.vdb");
+                permissions.Provider = "EntitySpaces.Provider.VistaDB";
+                permissions.ProviderClass = "DataProvider";
+                permissions.ProviderMetadataKey = "esDefault";
+                esConfigSettings.ConnectionInfo.Connections.Add(permissions);
+                ws.DataAccess.PermissionsFunctions = new AldaVio.Permissions.DAL.PermissionsFunctions(permissions);
+                ws.DataAccess.PermissionsFunctions.CreateGroup("ADMIN", "IsAdmin");
+                ws.Identity.MyGroup = "ADMIN";
+                ws.CommandLineArgs = new string[0];
+
+                // The tag of the panel's modify, remove and preview buttons, routed as the panel routes it.
+                RegisterBuiltDescriptors();
+                Assert.True(ws.Commands.CommandRouter("ShowCircuitsGridCMS"));
+                frmCircuitsGrid grid = ws.MainForm.MdiChildren.OfType<frmCircuitsGrid>().Single();
+                grid.GetType().GetMethod("frmCircuitsGrid_Load", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { null, EventArgs.Empty });
+                Assert.Equal(new[] { "C-001", "C-002" }, ((AldaVio.ProjectFile.DAL.CircuitsCollection)grid.Collection).Select(c => c.CktNO).OrderBy(n => n));
+                // The typed command finds the one grid open.
+                Commands.ShowCircuitsGrid(ws);
+                Assert.Single(ws.MainForm.MdiChildren.OfType<frmCircuitsGrid>());
             }
             finally
             {
