@@ -365,7 +365,7 @@ namespace AldaVio.Find
         }
 
         /// <summary>
-        /// Delegates to FindAndShow. Each call opens a new, separate search panel.
+        /// Delegates to FindAndShow, which shows the main window's own search panel.
         /// </summary>
         public static void Find(Workspace ws)
         {
@@ -374,9 +374,7 @@ namespace AldaVio.Find
 
         public static void FindAndShow(Workspace ws)
         {
-            AldaVio.Find.ucFind f = new AldaVio.Find.ucFind();
-            f.workSpace = ws;
-            f.Show();
+            ws.MainForm.findPanel.Show();
         }
 
         /// <summary>

@@ -164,6 +164,7 @@ namespace AldaVio.Tests
             Assert.True(ws.Commands.CommandRouter("ShowTranslationsForm"));
             Assert.Contains(ws.MainForm.MdiChildren, f => f.GetType().Name == "frmXlate");
             Assert.True(ws.Commands.CommandRouter("Find"));
+            Assert.Equal(DevExpress.XtraBars.Docking.DockVisibility.Visible, ws.MainForm.findPanel.Visibility);
         }
 
         [Fact]

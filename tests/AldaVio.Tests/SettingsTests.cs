@@ -45,6 +45,18 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void TheSetupWizardsSupportPathIsInTheSupportPathTable()
+        {
+            // The setup wizard's Finish (frmAppSetupWiz.SaveSettings) sets this path in the table
+            // the program writes.
+            Assert.True(SettingsUtilities.CreatePathsAndFilesIfNotFound());
+            CadSettingsExport.SettingsExporter.funcCreateSupportPathFile();
+            string folder = AldaVio.CommonPaths.Paths.GetSupportPath(ProgramAppName.CommonPathAutoContributeEmailOutBox);
+            Assert.True(Directory.Exists(folder));
+            AldaVio.CommonPaths.Paths.SetSupportPath(ProgramAppName.CommonPathAutoContributeEmailOutBox, folder);
+        }
+
+        [Fact]
         public void EditedRenderSettingsReachTheDrawingAndTheSettingsFile()
         {
             // frmDraw applies the saved settings to a drawing (MatchPropertiesToDoc), or saves a

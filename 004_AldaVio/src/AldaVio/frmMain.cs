@@ -255,7 +255,7 @@ namespace AldaVio
 		private BarButtonItem selectAllButton;
 		private BarButtonItem invertSelectionButton;
 		private BarButtonItem commandButton49;
-		private DockPanel findPanel;
+		internal DockPanel findPanel;
 		private ControlContainer findPanelContainer;
 		private ucFind findControl;
 		public DefaultLookAndFeel defaultLookAndFeel1;

@@ -356,7 +356,7 @@ namespace CadSettingsExport
 
         /// <summary>
         /// Writes the support path table that Paths.GetSupportPath reads (column 1 the path, column
-        /// 2 the default, column 4 the ID), one row for each ID the program looks up, each a folder
+        /// 2 the default, column 4 the ID), one row for each ID the program looks up or sets, each a folder
         /// under the app data folder (the databases' IDs the folder itself), and makes the folders.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -381,6 +381,7 @@ namespace CadSettingsExport
                 { "AldaVio_Cable_Galvavik_System_Shapes_Pack", "AldaVio_Cable_Galvavik_System_Shapes_Pack" },
                 { "SAMP_COMP_PATH", "SampleComponents" }, { @"..\SampleComponents", "SampleComponents" }, { @"..\Macros", "Macros" },
                 { @"..\Inches", "Inches" }, { @"..\Metric", "Metric" }, { @"..\SysDwgs", "SysDwgs" },
+                { AldaVio.CommandActions.IM_CMD_TITLE_INSERT_STYLE, "Insert Styles" }, { AldaVio.ProgramAppName.CommonPathAutoContributeEmailOutBox, "Support" },
                 { AldaVio.StringTable.Get( 446158 ), "Support" }, { AldaVio.StringTable.Get( 446708 ), "Support" }
             };
             for (int i = 0; i < folders.GetLength( 0 ); i++ )
