@@ -2021,7 +2021,11 @@ namespace DevExpress.XtraBars
                         }
                     }
                 }
-                child.SetDockControlsVisible(false);
+                // A child none of whose bars was merged (and so hidden) keeps them on its own window.
+                if (child.Bars.Any(b => !b.Visible))
+                {
+                    child.SetDockControlsVisible(false);
+                }
             }
         }
 

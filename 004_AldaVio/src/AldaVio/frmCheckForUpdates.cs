@@ -194,7 +194,9 @@ namespace AldaVio
                 try
                 {
                     client.DownloadFileAsync(uri, fileToDownload);
-                    this.Hide();
+                    // The window is shown modally: a result ends it and gives its owner back, which hiding
+                    // it does not under Mono.
+                    this.DialogResult = DialogResult.Cancel;
                 }
                 catch (Exception ex)
                 {
@@ -290,7 +292,7 @@ namespace AldaVio
         private void btnReml_Click(object sender, EventArgs e)
         {
             // Hide and remind later
-            this.Hide();
+            this.DialogResult = DialogResult.Cancel;
         }
 
         private void EnableUpdate(bool a)
