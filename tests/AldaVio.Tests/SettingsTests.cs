@@ -11,7 +11,7 @@ using Xunit;
 
 namespace AldaVio.Tests
 {
-    /// <summary>The render settings: colours kept as text (XMLSerializerHelper), and every setting carried between drawing and settings file.</summary>
+    /// <summary>The render settings: colours kept as text (XMLSerializerHelper), and every setting carried between drawing and settings file; the program's version and support paths.</summary>
     public class SettingsTests
     {
         [Fact]
@@ -42,6 +42,14 @@ namespace AldaVio.Tests
             if (type == typeof(Font)) return new Font(FontFamily.GenericSansSerif, 13f);
             if (type == typeof(Point)) return new Point(3, 4);
             return Enum.GetValues(type).Cast<object>().First(v => !v.Equals(value));
+        }
+
+        [Fact]
+        public void TheProgramsVersionIsTheNumberTheUpdateCheckCompares()
+        {
+            // frmCheckForUpdates reads Application.ProductVersion, the program's informational version, as a Version.
+            string version = typeof(Workspace).Assembly.GetCustomAttribute<AssemblyInformationalVersionAttribute>().InformationalVersion;
+            Assert.Equal(version, new Version(version).ToString());
         }
 
         [Fact]
