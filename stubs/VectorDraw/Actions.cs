@@ -300,12 +300,13 @@ namespace VectorDraw.Professional.ActionUtilities
             document.Redraw(false);
             return a.Cancelled ? null : sel;
         }
-        /// <summary>The opposite corner of a rectangle from the first corner, as a Vector.</summary>
+        /// <summary>The rectangle from the first corner to the opposite one, as a Vector: its width in y
+        /// and its height in z, measured from the first corner.</summary>
         public object getUserRect(gPoint firstCorner)
         {
             BaseAction a = Run("GetRect", ActionKind.Rect, firstCorner);
             gPoint p = a.Value as gPoint;
-            return p == null ? null : (object)new Vector(p.x, p.y, p.z);
+            return p == null ? null : (object)new Vector(0, p.x - firstCorner.x, p.y - firstCorner.y);
         }
         public StatusCode getUserRectViewCS(gPoint firstCorner, out Box box)
         {
@@ -868,8 +869,8 @@ namespace VectorDraw.Professional.ActionCollectionObjects
 
         // --- dialogs of the engine: plain stand-ins
         public bool CmdPrintDialog(string mode, object arg) { doc.Prompt("?Info? Printing is not available in this build."); return false; }
-        public bool CmdPointStyleDlg() { return false; }
-        public bool LayerControl() { return false; }
+        public bool CmdPointStyleDlg() { return VectorDraw.Professional.Dialogs.frmPointStyle.Show(doc) == DialogResult.OK; }
+        public bool LayerControl() { return VectorDraw.Professional.Dialogs.frmLayers.Show(doc) == DialogResult.OK; }
         public bool CmdMtextEdit(vdMText text)
         {
             if (text == null) return false;
