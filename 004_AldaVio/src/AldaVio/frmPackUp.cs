@@ -64,8 +64,8 @@ namespace AldaVio
         }
 
         /// <summary>
-        /// Writes every file under folder into a new zip file (deflated, names relative to the
-        /// folder) and returns the number of files.
+        /// Writes every folder and file under folder into a new zip file (deflated, names relative
+        /// to the folder) and returns the number of entries.
         /// </summary>
         private static int ZipFolder(string folder, string zipFile)
         {
@@ -76,11 +76,15 @@ namespace AldaVio
             using (FileStream zip = File.Create(zipFile))
             {
                 BinaryWriter writer = new BinaryWriter(zip);
-                foreach (string file in Directory.GetFiles(folder, "*", SearchOption.AllDirectories))
+                foreach (string file in Directory.GetFileSystemEntries(folder, "*", SearchOption.AllDirectories))
                 {
-                    byte[] name = Encoding.UTF8.GetBytes(file.Substring(root.Length).Replace(Path.DirectorySeparatorChar, '/'));
-                    byte[] data;
+                    // A folder is an entry of its own, its name ending in "/", so that an empty one
+                    // (the Drawings folder the open reads) comes back on unpacking.
+                    bool isFolder = Directory.Exists(file);
+                    byte[] name = Encoding.UTF8.GetBytes(file.Substring(root.Length).Replace(Path.DirectorySeparatorChar, '/') + (isFolder ? "/" : ""));
+                    byte[] data = new byte[0];
                     // The open project's database is read while the program holds it open.
+                    if (!isFolder)
                     using (FileStream input = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                     {
                         data = new byte[input.Length];

@@ -154,12 +154,14 @@ namespace AldaVio
             return path;
         }
 
-        // Copies every file under from to the same place under to, except the old locator file
-        // and its backup.
+        // Copies every folder (the empty Drawings folder the open reads too) and every file under
+        // from to the same place under to, except the old locator file and its backup.
         private static void CopyFolder(string from, string to, string locator)
         {
             string root = from.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(to);
+            foreach (string folder in Directory.GetDirectories(from, "*", SearchOption.AllDirectories))
+                Directory.CreateDirectory(Path.Combine(to, folder.Substring(root.Length)));
             foreach (string file in Directory.GetFiles(from, "*", SearchOption.AllDirectories))
             {
                 if (string.Equals(file, locator, StringComparison.OrdinalIgnoreCase) || string.Equals(file, locator + ".old", StringComparison.OrdinalIgnoreCase))

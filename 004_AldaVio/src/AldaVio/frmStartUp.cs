@@ -337,7 +337,7 @@ namespace AldaVio
         void browseNavBarClicked(object sender, NavBarLinkEventArgs e)
         {
             OpenFileDialog d = new OpenFileDialog();
-            d.Filter = "Project Files(*.cwp)| *.cwp";
+            d.Filter = "Project Files(*.wcproj)| *.wcproj";
             d.Multiselect = false;
             // On cancel, the current project stays open. Only after a file is chosen is it closed.
             if (d.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)

@@ -176,7 +176,7 @@ namespace AldaVio
 
         private static string FindProjectFile(string folder)
         {
-            string[] files = Directory.GetFiles(folder, "*.cwp", SearchOption.AllDirectories);
+            string[] files = Directory.GetFiles(folder, "*.wcproj", SearchOption.AllDirectories);
             return files.Length > 0 ? files[0] : null;
         }
 
