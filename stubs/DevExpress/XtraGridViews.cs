@@ -2064,7 +2064,11 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 return;
             }
+            // The grid's own new-item row is left out while the row is added: Mono's DataGridView takes
+            // the list's move to the new row for a person entering its new-item row and adds one more.
+            Grid.AllowUserToAddRows = false;
             Binding.AddNew();
+            ApplyOptions();
             int handle = Binding.Count - 1;
             FocusedRowHandle = handle;
             dirtyRow = handle;
