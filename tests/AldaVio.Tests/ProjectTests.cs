@@ -157,6 +157,7 @@ namespace AldaVio.Tests
             esConnectionElement project = ws.CurrentProjectConnection;
             Commands.CloseActiveProjectEx(ws, false);
             Assert.Null(ws.CurrentProjectLocation);
+            Assert.Null(ws.CurrentProjectConnection);
             ProjectInfoCollection info = new ProjectInfoCollection(project);
             info.LoadAll();
             Assert.True(TimeSpan.Parse(info[0].TotalEditTime) > TimeSpan.Zero);
@@ -172,6 +173,19 @@ namespace AldaVio.Tests
             ProjectInfoCollection info = new ProjectInfoCollection(ws.CurrentProjectConnection);
             info.LoadAll();
             Assert.Equal("Lead", info[0].ProjectLeadPerson);
+        }
+
+        [Fact]
+        public void APackedUpProjectUnpacksAndOpens()
+        {
+            NewProject("Plant1").Dispose();
+            string zip = Path.Combine(folder, "Plant1.zip"), unpacked = Path.Combine(folder, "Unpacked");
+            typeof(frmPackUp).GetMethod("ZipFolder", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { ws.CurrentProjectLocation.ProjectPath, zip });
+            Commands.CloseActiveProjectEx(ws, false);
+            FolderZipper.ZipUtilities.UnZipFiles(zip, unpacked, null, false, null);
+            // As the unpack window finds the project file it opens.
+            Commands.OpenProject(ws, (string)typeof(frmUnPack).GetMethod("FindProjectFile", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { unpacked }));
+            Assert.Equal(unpacked, ws.CurrentProjectLocation.ProjectPath);
         }
 
         [Fact]

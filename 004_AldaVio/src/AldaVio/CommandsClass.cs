@@ -544,6 +544,8 @@ namespace AldaVio
            
             ws.MainForm.CloseCurrentProject(showWarnings);
             ws.CurrentProjectLocation = null;
+            // Its connection goes too: the start page, Find and the settings tell an open project by it.
+            ws.CurrentProjectConnection = null;
         }
         #endregion
 

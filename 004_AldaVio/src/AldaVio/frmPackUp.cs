@@ -65,7 +65,7 @@ namespace AldaVio
 
         /// <summary>
         /// Writes every folder and file under folder into a new zip file (deflated, names relative
-        /// to the folder) and returns the number of entries.
+        /// to the folder) and returns the number of files.
         /// </summary>
         private static int ZipFolder(string folder, string zipFile)
         {
@@ -127,7 +127,7 @@ namespace AldaVio
                 writer.Write((ushort)0);
                 writer.Flush();
             }
-            return count;
+            return count - Directory.GetDirectories(folder, "*", SearchOption.AllDirectories).Length;
         }
 
         /// <summary>
