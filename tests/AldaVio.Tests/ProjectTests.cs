@@ -179,6 +179,18 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void SaveProjectAsWritesACopyThatOpens()
+        {
+            NewProject("Plant1").Dispose();
+            using (frmSaveProjectAsWizard frm = new frmSaveProjectAsWizard(ws))
+            {
+                Field<DevExpress.XtraEditors.TextEdit>(frm, "txtName").Text = "Plant2";
+                Call(frm, "btnOK_Click", frm, EventArgs.Empty);
+            }
+            Assert.Equal(Path.Combine(folder, "Plant2"), ws.CurrentProjectLocation.ProjectPath);
+        }
+
+        [Fact]
         public void APackedUpProjectUnpacksAndOpens()
         {
             NewProject("Plant1").Dispose();
