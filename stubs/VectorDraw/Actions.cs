@@ -826,13 +826,21 @@ namespace VectorDraw.Professional.ActionCollectionObjects
             return true;
         }
 
-        /// <summary>SELECT ALL fills the document's "SELECTION1" set with every figure; otherwise the user picks.</summary>
+        /// <summary>SELECT ALL fills the document's "SELECTION1" set with every figure; otherwise the user picks.
+        /// The cable and system-name commands read the same set back as "SELECTALL".</summary>
         public bool CmdSelect(string mode)
         {
             vdSelection sel = doc.Selections.Add("SELECTION1");
-            if (!string.IsNullOrEmpty(mode) && mode.ToUpperInvariant().Contains("ALL")) { sel.Select(RenderSelect.SelectingMode.All, null); return true; }
-            sel.RemoveAll();
-            return doc.ActionUtility.getUserSelection(sel) != null;
+            if (!string.IsNullOrEmpty(mode) && mode.ToUpperInvariant().Contains("ALL")) sel.Select(RenderSelect.SelectingMode.All, null);
+            else
+            {
+                sel.RemoveAll();
+                if (doc.ActionUtility.getUserSelection(sel) == null) return false;
+            }
+            vdSelection picks = doc.Selections.Add("SELECTALL");
+            picks.RemoveAll();
+            foreach (vdFigure f in sel) picks.Add(f);
+            return true;
         }
 
         /// <summary>Undo: the stand-in keeps no undo data, so there is nothing to take back.</summary>
