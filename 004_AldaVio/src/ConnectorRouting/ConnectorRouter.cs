@@ -28,8 +28,7 @@ namespace ConnectorRouting
         public static double VerticalClearance = 1.0;
         private ConnectorRouter.RouterOptions options;
 
-        [DllImport("User32.dll")]
-        private static extern short GetAsyncKeyState(Keys key);
+        private static short GetAsyncKeyState(Keys key) { return AldaVio.frmDraw.GetAsyncKeyState(key); }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void RouteBetween(gPoint startPoint, gPoint endPoint, ref Vertexes Vtx, vdDocument vDoc)
