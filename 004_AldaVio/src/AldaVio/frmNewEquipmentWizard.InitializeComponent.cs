@@ -1,6 +1,7 @@
 // The designer part of frmNewEquipmentWizard, which no file held: it creates the wizard with its
-// two pages and the editors that the other pieces declare and use (manufacturer, name, type and
-// the checked text fields on the first page, the block path on the last) and wires the handlers
+// two pages and the editors that the other pieces declare and use (manufacturer, name,
+// abbreviation, type, category and description on the first page, the block path on the last),
+// each at its place with its caption, and wires the handlers
 // that those pieces hold. The page change, Finish and Cancel handlers are wired by OnFormLoad.
 namespace AldaVio
 {
@@ -84,7 +85,9 @@ namespace AldaVio
             // 
             // manufacturerLookUp
             // 
+            this.manufacturerLookUp.Location = new System.Drawing.Point(120, 12);
             this.manufacturerLookUp.Name = "manufacturerLookUp";
+            this.manufacturerLookUp.Size = new System.Drawing.Size(360, 20);
             this.manufacturerLookUp.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Plus)});
@@ -103,7 +106,9 @@ namespace AldaVio
             // nameEdit
             // 
             this.nameEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.equipmentBindingSource, "EquipmentName", true));
+            this.nameEdit.Location = new System.Drawing.Point(120, 40);
             this.nameEdit.Name = "nameEdit";
+            this.nameEdit.Size = new System.Drawing.Size(360, 20);
             this.nameEdit.StyleController = this.layoutControl;
             this.nameEdit.TabIndex = 1;
             this.nameEdit.Validating += new System.ComponentModel.CancelEventHandler(this.OnNameEditValidating);
@@ -114,7 +119,10 @@ namespace AldaVio
             // 
             // requiredTextBox2
             // 
+            this.requiredTextBox2.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.equipmentBindingSource, "Abbreviation", true));
+            this.requiredTextBox2.Location = new System.Drawing.Point(120, 68);
             this.requiredTextBox2.Name = "requiredTextBox2";
+            this.requiredTextBox2.Size = new System.Drawing.Size(360, 20);
             this.requiredTextBox2.StyleController = this.layoutControl;
             this.requiredTextBox2.TabIndex = 2;
             this.requiredTextBox2.Validating += new System.ComponentModel.CancelEventHandler(this.OnSecondTextEditValidating);
@@ -122,7 +130,9 @@ namespace AldaVio
             // typeLookUp
             // 
             this.typeLookUp.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.equipmentBindingSource, "EquipmentType", true));
+            this.typeLookUp.Location = new System.Drawing.Point(120, 96);
             this.typeLookUp.Name = "typeLookUp";
+            this.typeLookUp.Size = new System.Drawing.Size(360, 20);
             this.typeLookUp.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.typeLookUp.Properties.DataSource = this.equipmentListBindingSource;
@@ -138,14 +148,20 @@ namespace AldaVio
             // 
             // requiredTextBox3
             // 
+            this.requiredTextBox3.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.equipmentBindingSource, "Category", true));
+            this.requiredTextBox3.Location = new System.Drawing.Point(120, 124);
             this.requiredTextBox3.Name = "requiredTextBox3";
+            this.requiredTextBox3.Size = new System.Drawing.Size(360, 20);
             this.requiredTextBox3.StyleController = this.layoutControl;
             this.requiredTextBox3.TabIndex = 4;
             this.requiredTextBox3.Validating += new System.ComponentModel.CancelEventHandler(this.OnThirdTextEditValidating);
             // 
             // fourthTextEdit
             // 
+            this.fourthTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.equipmentBindingSource, "EquipmentDescription", true));
+            this.fourthTextEdit.Location = new System.Drawing.Point(120, 152);
             this.fourthTextEdit.Name = "fourthTextEdit";
+            this.fourthTextEdit.Size = new System.Drawing.Size(360, 20);
             this.fourthTextEdit.StyleController = this.layoutControl;
             this.fourthTextEdit.TabIndex = 5;
             this.fourthTextEdit.Validating += new System.ComponentModel.CancelEventHandler(this.OnFourthTextEditValidating);
@@ -170,6 +186,7 @@ namespace AldaVio
             this.layoutItem46.Control = this.manufacturerLookUp;
             this.layoutItem46.Location = new System.Drawing.Point(0, 0);
             this.layoutItem46.Name = "layoutItem46";
+            this.layoutItem46.Text = "Manufacturer:";
             this.layoutItem46.Size = new System.Drawing.Size(480, 24);
             // 
             // layoutItem04
@@ -177,6 +194,7 @@ namespace AldaVio
             this.layoutItem04.Control = this.nameEdit;
             this.layoutItem04.Location = new System.Drawing.Point(0, 24);
             this.layoutItem04.Name = "layoutItem04";
+            this.layoutItem04.Text = "Equipment name:";
             this.layoutItem04.Size = new System.Drawing.Size(480, 24);
             // 
             // layoutItem05
@@ -184,6 +202,7 @@ namespace AldaVio
             this.layoutItem05.Control = this.requiredTextBox2;
             this.layoutItem05.Location = new System.Drawing.Point(0, 48);
             this.layoutItem05.Name = "layoutItem05";
+            this.layoutItem05.Text = "Abbreviation:";
             this.layoutItem05.Size = new System.Drawing.Size(480, 24);
             // 
             // layoutItem06
@@ -191,6 +210,7 @@ namespace AldaVio
             this.layoutItem06.Control = this.typeLookUp;
             this.layoutItem06.Location = new System.Drawing.Point(0, 72);
             this.layoutItem06.Name = "layoutItem06";
+            this.layoutItem06.Text = "Equipment type:";
             this.layoutItem06.Size = new System.Drawing.Size(480, 24);
             // 
             // layoutItem07
@@ -198,6 +218,7 @@ namespace AldaVio
             this.layoutItem07.Control = this.requiredTextBox3;
             this.layoutItem07.Location = new System.Drawing.Point(0, 96);
             this.layoutItem07.Name = "layoutItem07";
+            this.layoutItem07.Text = "Category:";
             this.layoutItem07.Size = new System.Drawing.Size(480, 24);
             // 
             // layoutItem10
@@ -205,6 +226,7 @@ namespace AldaVio
             this.layoutItem10.Control = this.fourthTextEdit;
             this.layoutItem10.Location = new System.Drawing.Point(0, 120);
             this.layoutItem10.Name = "layoutItem10";
+            this.layoutItem10.Text = "Description:";
             this.layoutItem10.Size = new System.Drawing.Size(480, 150);
             // 
             // completionPage
@@ -226,7 +248,9 @@ namespace AldaVio
             // browseButtonEdit
             // 
             this.browseButtonEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.equipmentBindingSource, "BlockRef", true));
+            this.browseButtonEdit.Location = new System.Drawing.Point(120, 12);
             this.browseButtonEdit.Name = "browseButtonEdit";
+            this.browseButtonEdit.Size = new System.Drawing.Size(360, 20);
             this.browseButtonEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
             this.browseButtonEdit.StyleController = this.secondLayoutControl;
@@ -249,6 +273,7 @@ namespace AldaVio
             this.layoutItem70.Control = this.browseButtonEdit;
             this.layoutItem70.Location = new System.Drawing.Point(0, 0);
             this.layoutItem70.Name = "layoutItem70";
+            this.layoutItem70.Text = "Block:";
             this.layoutItem70.Size = new System.Drawing.Size(480, 270);
             // 
             // dxErrorProvider1
