@@ -122,6 +122,18 @@ namespace VectorDraw.Professional.Control
             vdRender r = doc.ActiveRender;
             r.Attach(e.Graphics, ClientSize.Width, ClientSize.Height);
             e.Graphics.Clear(doc.Palette.Background);
+            if (doc.GridMode && VectorDraw.Professional.ActionUtilities.vdActionUtility.SnapSpacing >= 5 * r.PixelSize)
+            {
+                // The grid: a dot at each node of the snap spacing, while the nodes are 5 pixels apart or more.
+                double g = VectorDraw.Professional.ActionUtilities.vdActionUtility.SnapSpacing;
+                gPoint a = r.PixelToWorld(0, ClientSize.Height), b = r.PixelToWorld(ClientSize.Width, 0);
+                for (double x = Math.Ceiling(Math.Min(a.x, b.x) / g) * g; x <= Math.Max(a.x, b.x); x += g)
+                    for (double y = Math.Ceiling(Math.Min(a.y, b.y) / g) * g; y <= Math.Max(a.y, b.y); y += g)
+                    {
+                        PointF px = r.WorldToPixel(new gPoint(x, y, 0));
+                        e.Graphics.FillRectangle(Brushes.Gray, px.X, px.Y, 1, 1);
+                    }
+            }
             r.DrawEntities(doc.ActiveLayOut.Entities);
             vdSelection grips = doc.Selections.FindName("GRIPSELECTION");
             if (grips != null && grips.Count > 0)
@@ -182,8 +194,9 @@ namespace VectorDraw.Professional.Control
             // While a point is asked for, the snap under the cursor is found (and shown) as the mouse moves.
             System.Collections.Generic.List<VectorDraw.Actions.BaseAction> running = doc.RunningActions;
             hoverSnap = running[running.Count - 1].Kind == VectorDraw.Actions.ActionKind.Point ? doc.ActionUtility.FindSnap(doc.CursorWorld) : null;
-            // A request waiting for a point holds the point under the cursor as its value until it is picked.
-            if (running[running.Count - 1].WaitingPoint) running[running.Count - 1].Value = doc.CCS_CursorPos();
+            // A request waiting for a point holds the point under the cursor as its value until it is picked
+            // (a move after the pick leaves the picked point, snapped as the modes say).
+            if (running[running.Count - 1].WaitingPoint && !running[running.Count - 1].Finished) running[running.Count - 1].Value = doc.CCS_CursorPos();
             if (running.Count > 1) Invalidate();
             if (MouseMoveAfter != null) MouseMoveAfter(e);
         }

@@ -160,6 +160,7 @@ namespace AldaVio.Tests
             esConnectionElement project = ws.CurrentProjectConnection;
             Commands.CloseActiveProjectEx(ws, false);
             Assert.Null(ws.CurrentProjectLocation);
+            Assert.Null(ws.CurrentProjectConnection);
             ProjectInfoCollection info = new ProjectInfoCollection(project);
             info.LoadAll();
             Assert.True(TimeSpan.Parse(info[0].TotalEditTime) > TimeSpan.Zero);
@@ -175,6 +176,31 @@ namespace AldaVio.Tests
             ProjectInfoCollection info = new ProjectInfoCollection(ws.CurrentProjectConnection);
             info.LoadAll();
             Assert.Equal("Lead", info[0].ProjectLeadPerson);
+        }
+
+        [Fact]
+        public void SaveProjectAsWritesACopyThatOpens()
+        {
+            NewProject("Plant1").Dispose();
+            using (frmSaveProjectAsWizard frm = new frmSaveProjectAsWizard(ws))
+            {
+                Field<DevExpress.XtraEditors.TextEdit>(frm, "txtName").Text = "Plant2";
+                Call(frm, "btnOK_Click", frm, EventArgs.Empty);
+            }
+            Assert.Equal(Path.Combine(folder, "Plant2"), ws.CurrentProjectLocation.ProjectPath);
+        }
+
+        [Fact]
+        public void APackedUpProjectUnpacksAndOpens()
+        {
+            NewProject("Plant1").Dispose();
+            string zip = Path.Combine(folder, "Plant1.zip"), unpacked = Path.Combine(folder, "Unpacked");
+            typeof(frmPackUp).GetMethod("ZipFolder", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { ws.CurrentProjectLocation.ProjectPath, zip });
+            Commands.CloseActiveProjectEx(ws, false);
+            FolderZipper.ZipUtilities.UnZipFiles(zip, unpacked, null, false, null);
+            // As the unpack window finds the project file it opens.
+            Commands.OpenProject(ws, (string)typeof(frmUnPack).GetMethod("FindProjectFile", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { unpacked }));
+            Assert.Equal(unpacked, ws.CurrentProjectLocation.ProjectPath);
         }
 
         [Fact]
