@@ -246,6 +246,43 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void TheNewEquipmentWizardSavesWhatItsBoxesHold()
+        {
+            Workspace ws = NewWorkspace();
+            ManufacturersCollection manufacturers = new ManufacturersCollection(ws.GlobalEquipmentConnection);
+            Manufacturers acme = manufacturers.AddNew();
+            acme.ManufacturerName = "Acme";
+            manufacturers.Save();
+
+            Commands.ShowEquipmentWizard(ws);
+            frmNewEquipmentWizard wizard = Application.OpenForms.OfType<frmNewEquipmentWizard>().Single();
+            Application.DoEvents();
+            DevExpress.XtraWizard.WizardControl pages = Field<DevExpress.XtraWizard.WizardControl>(wizard, "wizardControl");
+            Button next = Field<Button>(pages, "nextButton");
+            Field<Control>(wizard, "manufacturerLookUp").Select();
+            Field<DevExpress.XtraEditors.LookUpEdit>(wizard, "manufacturerLookUp").EditValue = acme.ManuGUID;
+            foreach (string[] box in new[] { new[] { "nameEdit", "AMP-2" }, new[] { "requiredTextBox2", "AMP" }, new[] { "requiredTextBox3", "Audio" } })
+            {
+                Field<Control>(wizard, box[0]).Select();
+                Field<Control>(wizard, box[0]).Text = box[1];
+            }
+            // The description is required: Next stays on the first page.
+            next.PerformClick();
+            Assert.Same(Field<object>(wizard, "welcomePage"), pages.SelectedPage);
+            Field<Control>(wizard, "fourthTextEdit").Select();
+            Field<Control>(wizard, "fourthTextEdit").Text = "Power amplifier";
+            next.Select();
+            next.PerformClick();
+            next.PerformClick();
+
+            EquipmentCollection equipment = new EquipmentCollection(ws.GlobalEquipmentConnection);
+            equipment.LoadAll();
+            Equipment amplifier = equipment.Single();
+            Assert.Equal(new[] { "AMP-2", "AMP", "Audio", "Power amplifier", "Acme" },
+                new[] { amplifier.EquipmentName, amplifier.Abbreviation, amplifier.Category, amplifier.EquipmentDescription, amplifier.UpToManufacturersByFKManufacturer.ManufacturerName });
+        }
+
+        [Fact]
         public void ANewReportIsBoundToTheProjectsCables()
         {
             Workspace ws = NewWorkspace();
