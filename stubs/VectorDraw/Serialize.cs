@@ -1,6 +1,7 @@
 // Stand-in for VectorDraw (VectorDraw.Serialize): the stand-in's own drawing file format - plain XML
 // holding the tables, blocks, layouts and figures with their extended data - and the engine's string
-// dictionaries (which hand back the key: the engine's own texts are not available).
+// dictionaries (which hand back the key: the engine's own texts are not available, save the few
+// values the program reads from them).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -25,9 +26,21 @@ namespace VectorDraw.Serialize
         public string this[string key] { get { return key; } }
     }
 
+    /// <summary>
+    /// The values the program reads from here: the decimal mark its numbers are written with, and
+    /// the default descriptor places of a block (sysname, manufacturer, equipment name, alias and
+    /// location at the places the program takes for an empty setting, the others unplaced, then the
+    /// text offsets in hundredths). Any other key is its own text.
+    /// </summary>
     public static class LocalizedSerializationDictionary
     {
-        public static string GetString(string key) { return key; }
+        private static readonly Dictionary<string, string> values = new Dictionary<string, string>
+        {
+            { "usNumDecimalMark", "." },
+            { "msgDefaultDescriptorLocations", "Sysname:13|Manufacturer:11|EquipmentName:12|Alias:16|Location:17|Description:-1|User1:-1|User2:-1|User3:-1|User4:-1|hpos:25|vpos:30" },
+        };
+
+        public static string GetString(string key) { string value; return values.TryGetValue(key, out value) ? value : key; }
     }
 
     /// <summary>Reads and writes documents in the stand-in's XML format.</summary>

@@ -246,6 +246,16 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void TheDefaultBlockSettingsReadBackWithTheirDescriptorPlaces()
+        {
+            // As a project's default block settings are saved and read again for each block.
+            DisplayPropertyInfo saved = new DisplayPropertyInfo(new DisplayPropertyInfo(PresetModes.Default).ToString());
+            CreateBlock block = new CreateBlock(TestWorkspace.Bare());
+            block.InitDescriptorPositions(saved);
+            Assert.Equal(new object[] { 13, 11, 12, 0.25, 0.3 }, new object[] { block.liSysname, block.liManufacturer, block.liEquipmentName, block.DescriptorHOffset, block.DescriptorVSpacing });
+        }
+
+        [Fact]
         public void TheNewEquipmentWizardSavesWhatItsBoxesHold()
         {
             Workspace ws = NewWorkspace();
