@@ -1,5 +1,5 @@
 // Stand-in for DevExpress (DevExpress.XtraLayout and .Utils, .Localization): LayoutControl keeps the
-// controls where the designer placed them, shows each item's caption beside its control, hides the items
+// controls where the designer placed them (one given no place sits in its item's bounds), shows each item's caption beside its control, hides the items
 // that are hidden, and shows one page of a tabbed group at a time under clickable tab headers.
 using System;
 using System.Collections;
@@ -745,6 +745,12 @@ namespace DevExpress.XtraLayout
             {
                 if (item.Control != null && item.Control.Parent == this)
                 {
+                    if (item.Control.Location == Point.Empty)
+                    {
+                        // A control the designer gave no place of its own sits in its item's bounds, after the item's caption.
+                        int text = item.TextVisible && item.Text.Length > 0 && item.TextLocation <= Locations.Left ? TextRenderer.MeasureText(item.Text, CaptionFont(item)).Width + item.TextToControlDistance : 0;
+                        item.Control.Bounds = new Rectangle(item.AbsoluteLocation.X + text, item.AbsoluteLocation.Y, item.Width - text, item.Height);
+                    }
                     item.Control.Visible = item.Visible && item.ContentVisible && !hiddenItems.Contains(item);
                     LayoutGroup group = item.Parent;
                     bool enabled = true;
