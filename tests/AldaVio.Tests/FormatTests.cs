@@ -22,6 +22,14 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void ANewProjectsDefaultCableNumberFormatPassesTheCheckBeforeNumbering()
+        {
+            // As frmNewProject makes a project's formats, and frmDraw checks them before numbering.
+            new CableNumberHelper(ws).CreateDefaultFormat(ws);
+            Assert.Null(new CableNumberHelper(ws).PreFlightMessage(new CableNoFormatMasterCollection(ws.CurrentProjectConnection)));
+        }
+
+        [Fact]
         public void TheFormatWindowSavesTheFormatThatCableNumbersFollow()
         {
             // As frmNewProject makes a project's formats ("Default" selected, and "Simple").

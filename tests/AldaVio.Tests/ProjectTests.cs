@@ -381,6 +381,31 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void ADrawingDoubleClickedInTheProjectExplorerOpens()
+        {
+            NewProject("Plant1").Dispose();
+            string file = Path.Combine(ws.CurrentProjectLocation.ProjectPath, "Drawings", "Sheet1.vdml");
+            ProjectDrawing(file).Dispose();
+            // As the project explorer lists the project's drawings.
+            ws.MainForm.TheProjectExplorer.RefreshNodes(false);
+            DevExpress.XtraTreeList.Nodes.TreeListNode drawings = Field<DevExpress.XtraTreeList.Nodes.TreeListNode>(ws.MainForm.TheProjectExplorer, "DrawingsNode");
+            CommandInfo node = null;
+            System.Collections.Generic.Stack<DevExpress.XtraTreeList.Nodes.TreeListNode> nodes = new System.Collections.Generic.Stack<DevExpress.XtraTreeList.Nodes.TreeListNode>();
+            nodes.Push(drawings);
+            while (node == null && nodes.Count > 0)
+            {
+                DevExpress.XtraTreeList.Nodes.TreeListNode n = nodes.Pop();
+                if (n.Tag is CommandInfo && ((CommandInfo)n.Tag).ExtraInfo is Drawings)
+                    node = (CommandInfo)n.Tag;
+                foreach (DevExpress.XtraTreeList.Nodes.TreeListNode child in n.Nodes)
+                    nodes.Push(child);
+            }
+            // tlvProjects_MouseDown routes the node's command with its arguments, and the command
+            // loader calls the command method of that name whose parameters are the arguments' types.
+            Assert.NotNull(typeof(Commands).GetMethod(node.MethodName, Array.ConvertAll(node.Args, a => a.GetType())));
+        }
+
+        [Fact]
         public void ADrawingMadeFromATemplateHasItsFiguresUnderANewName()
         {
             string template = Path.Combine(folder, "Plant.vdml");

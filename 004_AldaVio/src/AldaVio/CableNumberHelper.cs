@@ -86,7 +86,7 @@ namespace AldaVio
 
             //Add Manual Entry
             detail = master.CableNoFormatDetailCollectionByFKCableFormatMaster.AddNew();
-            detail.Field = "Manual Entry";
+            detail.Field = "ManualEntry";
             detail.Format = @"\w{1}";
             detail.Order = 3;
             detail.CableFormat = master.FormatName;

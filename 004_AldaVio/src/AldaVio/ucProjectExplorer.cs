@@ -192,10 +192,10 @@ namespace AldaVio
             }
             if (dwg != null)
             {
-                // Argument order for OpenDrawingFromPath is workspace, drawing path, checked-out
+                // Argument order for OpenDrawing is workspace, drawing path, checked-out
                 // flag.
                 object[] args = new object[] { workspace, dwg.DrawingPath, dwg.CheckedOut.Value };
-                workspace.Commands.CommandRouter("OpenDrawingFromPath", args);
+                workspace.Commands.CommandRouter("OpenDrawing", args);
                 return;
             }
 
@@ -477,9 +477,9 @@ namespace AldaVio
                       
                         // Other handlers rely on this shape. Args[1] is the drawing path and
                         // Args[2] the checked-out flag. ExtraInfo is the Drawings row. MethodName
-                        // "OpenDrawingFromPath" is what allows inline rename.
+                        // "OpenDrawing" is what allows inline rename.
                         CommandInfo ci = new CommandInfo();
-                        ci.MethodName = "OpenDrawingFromPath";
+                        ci.MethodName = "OpenDrawing";
                         ci.CommandLongName = Translation.xlate.TR("Open Drawing");
                         ci.Args = new object[] { workspace, d.DrawingPath, d.CheckedOut.Value };
                         ci.ExtraInfo = d;
@@ -1465,7 +1465,7 @@ namespace AldaVio
             {
                 CommandInfo ci = (CommandInfo)nd.Tag;
                 {
-                    if (ci.MethodName == "OpenDrawingFromPath")
+                    if (ci.MethodName == "OpenDrawing")
                     {
                         tlvProjects.OptionsBehavior.Editable = true;
                         tlvProjects.ShowEditor();
