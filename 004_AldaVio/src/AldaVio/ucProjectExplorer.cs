@@ -537,7 +537,7 @@ namespace AldaVio
                     Drawings d = dc[0];
                     nd = tlvProjects.AppendNode(new object[] { d.DrawingName, "", "", d.DrawingShort, d.CurrentRevision, d.DrawingPath }, ParentNode.Id, 35, 35, -1);
                     CommandInfo ci = new CommandInfo();
-                    ci.MethodName = "OpenDrawing";
+                    ci.MethodName = "OpenDrawingCommon";
                     ci.Args = new object[] { workspace, d.DrawingPath, true };
                     ci.ExtraInfo = d;
                     nd.Tag = ci;
