@@ -233,6 +233,9 @@ namespace AldaVio.Tests
             Equipment amplifier = equipment.AddNew();
             amplifier.FKManufacturer = acme.ManuGUID;
             amplifier.EquipmentName = "AMP-2";
+            Equipment mixer = equipment.AddNew();
+            mixer.FKManufacturer = acme.ManuGUID;
+            mixer.EquipmentName = "MIX-2";
             equipment.Save();
 
             ws.Settings.UserSettings.LibraryShowTips = false;
@@ -242,6 +245,14 @@ namespace AldaVio.Tests
                 Application.DoEvents();
                 Assert.True(library.Visible);
                 Assert.Contains("AMP-2", library.Text);
+                // The equipment list sits in its layout item, below the search boxes, not over them.
+                Assert.True(Field<Control>(library, "mainTabs").Top >= 100);
+                // Reloaded with fewer rows than the list's position, as the library finds a saved item.
+                Field<BindingSource>(library, "equipmentBindingSource").Position = 1;
+                EquipmentQuery amplifierOnly = new EquipmentQuery();
+                amplifierOnly.Where(amplifierOnly.EquipmentName == "AMP-2");
+                Field<EquipmentCollection>(library, "equipmentCollection").Load(amplifierOnly);
+                Assert.Equal(0, Field<BindingSource>(library, "equipmentBindingSource").Position);
             }
         }
 
