@@ -104,7 +104,7 @@ namespace VectorDraw.Professional.Control
         }
 
         /// <summary>The figures of the layout picked with the grips on.</summary>
-        public vdSelection GetGripSelection() { return ActiveDocument.Selections.Add("GRIPSELECTION"); }
+        public vdSelection GetGripSelection() { return ActiveDocument.Selections.Add(ActiveDocument.GripSelectionName); }
 
         public void Redraw() { Invalidate(); }
 
@@ -135,7 +135,7 @@ namespace VectorDraw.Professional.Control
                     }
             }
             r.DrawEntities(doc.ActiveLayOut.Entities);
-            vdSelection grips = doc.Selections.FindName("GRIPSELECTION");
+            vdSelection grips = doc.Selections.FindName(doc.GripSelectionName);
             if (grips != null && grips.Count > 0)
             {
                 // Each figure's grips: its handlers (the figure as source) may draw them their own way.

@@ -184,10 +184,13 @@ namespace VectorDraw.Professional.vdObjects
         /// <summary>The world point under a pixel of the view.</summary>
         public gPoint CursorPos(Point pixel) { return ActiveRender.PixelToWorld(pixel.X, pixel.Y); }
 
+        /// <summary>The name the engine keeps the grip selection under: its layout's and active viewport's handles.</summary>
+        public string GripSelectionName { get { return "#INTERNAL_SELECTION#" + ActiveLayOut.Handle.ToStringValue() + (ActiveLayOut.ActiveViewPort != null ? ActiveLayOut.ActiveViewPort.Handle.ToStringValue() : ""); } }
+
         /// <summary>The grip-selected figure with a grip within the pick size of the point; index is the grip's.</summary>
         public vdFigure GetGripFromPoint(gPoint point, ref int index)
         {
-            vdSelection grips = Selections.FindName("GRIPSELECTION");
+            vdSelection grips = Selections.FindName(GripSelectionName);
             if (grips == null) return null;
             double tol = ActiveRender.PixelSize * GlobalRenderProperties.GripSize;
             foreach (vdFigure f in grips)

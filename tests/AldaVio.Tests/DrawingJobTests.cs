@@ -261,6 +261,17 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void TheDrawingWindowReadsTheFiguresPickedWithGrips()
+        {
+            // As EditBlockInPlace reads the insert a person picked with the grips on.
+            frmDraw drawing = new frmDraw(ws);
+            vdLine picked = new vdLine(new gPoint(0, 0), new gPoint(10, 0));
+            drawing.vdScrollableControl1.BaseControl.ActiveDocument.ActiveLayOut.Entities.AddItem(picked);
+            drawing.vdScrollableControl1.BaseControl.GetGripSelection().AddItem(picked, false, vdSelection.AddItemCheck.Nochecking);
+            Assert.Same(picked, drawing.GetGripSelection(false)[0]);
+        }
+
+        [Fact]
         public void TheDrawingWindowReadsTheModifierKeysWithoutUser32()
         {
             // As HandlePolylineVertexEdit asks on a click in a polyline: no key is held.
