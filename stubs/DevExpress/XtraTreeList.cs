@@ -886,6 +886,8 @@ namespace DevExpress.XtraTreeList
         internal void RebuildView()
         {
             Rebuilding = true;
+            // Mono's TreeView collapses the nodes taken out of it: those that were open open again.
+            List<TreeListNode> expanded = nodesById.Values.Where(n => n.Expanded).ToList();
             view.BeginUpdate();
             try
             {
@@ -894,6 +896,7 @@ namespace DevExpress.XtraTreeList
             finally
             {
                 view.EndUpdate();
+                expanded.ForEach(n => n.Expanded = true);
                 Rebuilding = false;
             }
         }

@@ -114,7 +114,10 @@ namespace AldaVio.Tests
         [Fact]
         public void TheNewProjectWizardMakesAndOpensTheProject()
         {
-            // As the user fills the wizard's fields and presses Next on each page.
+            // As the user fills the wizard's fields and presses Next on each page, the project explorer on the screen.
+            System.Windows.Forms.Form screen = new System.Windows.Forms.Form();
+            screen.Controls.Add(ws.MainForm.TheProjectExplorer);
+            screen.Show();
             frmNewProject frm = new frmNewProject(ws);
             frm.Show();
             Field<DevExpress.XtraEditors.ButtonEdit>(frm, "teUNCPath").Text = folder;
@@ -136,7 +139,10 @@ namespace AldaVio.Tests
             Assert.Equal("Plant2", ws.CurrentProjectLocation.ProjectName);
             DevExpress.XtraTreeList.Nodes.TreeListNode drawings = Field<DevExpress.XtraTreeList.Nodes.TreeListNode>(ws.MainForm.TheProjectExplorer, "DrawingsNode");
             Assert.Equal("Plant2", drawings.Nodes[0].GetValue(0));
+            // The explorer shows it: the tree's root stays open.
+            Assert.True(drawings.ParentNode.Expanded);
             frm.Dispose();
+            screen.Dispose();
         }
 
         /// <summary>Runs a grid command on the open project and gives the window it opened.</summary>
