@@ -545,13 +545,19 @@ namespace DevExpress.XtraGrid
             /// <summary>Adds the new row when a person enters the new-item row.</summary>
             internal Action AddNewRow;
 
-            /// <summary>A person entering the new-item row adds the row through the view (once), and the cell entered
-            /// is the new row's: Mono's own adding moves to the row it adds before it shows it, adds another and fails.</summary>
+            /// <summary>A person clicking into the new-item row adds the row through the view (once), and the cell entered
+            /// is the new row's: Mono's own adding moves to the row it adds before it shows it, adds another and fails.
+            /// A key (Enter, Tab, an arrow) leaving the last row ends its edit and stays there: a row it added would be saved empty.</summary>
             protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
             {
                 if (rowIndex < 0 || rowIndex != NewRowIndex || !(throughMouseClick || ContainsFocus) || AddNewRow == null)
                 {
                     return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+                }
+                if (!throughMouseClick)
+                {
+                    EndEdit();
+                    return false;
                 }
                 AddNewRow();
                 return rowIndex != NewRowIndex && base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);

@@ -1266,6 +1266,13 @@ namespace DevExpress.XtraGrid.Views.Base
                 return;
             }
             int focused = FocusedRowHandle;
+            // An in-place editor left for another cell (Mono tells it no Leave, and Tab moves the grid's cell) posts and closes.
+            if (activeEditor != null && (editorRow != focused || editorColumn != FocusedColumn))
+            {
+                PostEditor();
+                CloseEditor();
+                Grid.Focus();
+            }
             if (focused != lastFocusedRow)
             {
                 int previous = lastFocusedRow;
@@ -1293,7 +1300,8 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             GridColumn column = ColumnAt(e.ColumnIndex);
             RepositoryItem item = GetRowCellRepositoryItem(e.RowIndex, column, true);
-            if (item != null && !(item is RepositoryItemCheckEdit) && !(item is RepositoryItemPictureEdit) && e.RowIndex < RowCount)
+            // A number is typed into the cell's own text box, which takes the key that began the edit.
+            if (item != null && !(item is RepositoryItemCheckEdit) && !(item is RepositoryItemPictureEdit) && !(item is RepositoryItemSpinEdit) && e.RowIndex < RowCount)
             {
                 e.Cancel = true;
                 ShowInplaceEditor(e.RowIndex, column, item);
@@ -1472,6 +1480,13 @@ namespace DevExpress.XtraGrid.Views.Base
                 return;
             }
             dirtyRow = e.RowIndex;
+            // A number typed into a spin column keeps within its editor's limits, as the spin editor keeps it.
+            RepositoryItemSpinEdit spin = column.ColumnEdit as RepositoryItemSpinEdit;
+            decimal typed;
+            if (spin != null && (spin.MinValue != 0m || spin.MaxValue != 0m) && decimal.TryParse(Convert.ToString(GetRowCellValue(e.RowIndex, column)), out typed) && (typed < spin.MinValue || typed > Math.Max(spin.MinValue, spin.MaxValue)))
+            {
+                SetRowCellValue(e.RowIndex, column, Math.Min(Math.Max(typed, spin.MinValue), Math.Max(spin.MinValue, spin.MaxValue)));
+            }
             if (column.UnboundType != UnboundColumnType.Bound || string.IsNullOrEmpty(Grid.Columns[e.ColumnIndex].DataPropertyName))
             {
                 object value = Grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
