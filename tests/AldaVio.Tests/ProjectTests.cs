@@ -250,6 +250,21 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void ASlackFactorTypedPastItsLimitIsKeptToIt()
+        {
+            NewProject("Plant1").Dispose();
+            frmNamedPathsGrid frm = Grid<frmNamedPathsGrid>(Commands.ShowNamedPathsGrid);
+            NamedPathsCollection shown = (NamedPathsCollection)frm.Collection;
+            shown.AddNew().NamedPath = "RISER1";
+            // As a person types 1.5 into the row's slack factor cell: the grid's spin editor stops at 1.
+            System.Windows.Forms.DataGridView rows = (System.Windows.Forms.DataGridView)frm.grid.Controls[0];
+            foreach (System.Windows.Forms.DataGridViewColumn column in rows.Columns)
+                if (column.DataPropertyName == "SlopFactor")
+                    rows.Rows[0].Cells[column.Index].Value = 1.5;
+            Assert.Equal(1.0, shown[0].SlopFactor);
+        }
+
+        [Fact]
         public void TheNextNumbersGridShowsTheProjectsNumbers()
         {
             NewProject("Plant1").Dispose();
