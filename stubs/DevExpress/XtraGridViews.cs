@@ -2120,6 +2120,16 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (Binding != null && IsValidRowHandle(rowHandle))
             {
+                // Mono's grid moves its cell from a last row removed onto the new-item row, and no click takes it off
+                // again: the row before (or none) is focused first.
+                if (rowHandle == RowCount - 1 && rowHandle > 0)
+                {
+                    FocusedRowHandle = rowHandle - 1;
+                }
+                else if (rowHandle == RowCount - 1 && Grid != null)
+                {
+                    Grid.CurrentCell = null;
+                }
                 Binding.RemoveAt(rowHandle);
             }
         }
