@@ -297,6 +297,26 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void DrawCableAndThePanelTogglesShowAndHideTheirPanels()
+        {
+            frmMain main = ws.MainForm;
+            Commands.ToggleProjectExplorer(ws);
+            Commands.ToggleDrawingProperites(ws);
+            Assert.Equal(DevExpress.XtraBars.Docking.DockVisibility.Hidden, main.ProjectPanel.Visibility);
+            Assert.Equal(DevExpress.XtraBars.Docking.DockVisibility.Hidden, main.PropertiesPanel.Visibility);
+            // DrawCable's routing mode brings up the project panel, where the draw-cables tool is.
+            Commands.DrawCable(ws);
+            Assert.Equal(DevExpress.XtraBars.Docking.DockVisibility.Visible, main.ProjectPanel.Visibility);
+            Assert.True(main.ProjectPanel.Contains(main.drawCablesControl));
+            Commands.ToggleDrawingProperites(ws);
+            Assert.Equal(DevExpress.XtraBars.Docking.DockVisibility.Visible, main.PropertiesPanel.Visibility);
+            bool commandLineChanged = false;
+            main.CommandLine.VisibleChanged += delegate { commandLineChanged = true; };
+            Commands.ToggleCommandLine(ws);
+            Assert.True(commandLineChanged);
+        }
+
+        [Fact]
         public void TheSecurityWindowOpensForAnAdministrator()
         {
             // As Commands.Security opens it (modal there).
@@ -379,6 +399,31 @@ namespace AldaVio.Tests
             drawings.LoadAll();
             Assert.False(drawings[0].CheckedOut.Value);
             drawing.Dispose();
+        }
+
+        [Fact]
+        public void ADrawingDoubleClickedInTheProjectExplorerOpens()
+        {
+            NewProject("Plant1").Dispose();
+            string file = Path.Combine(ws.CurrentProjectLocation.ProjectPath, "Drawings", "Sheet1.vdml");
+            ProjectDrawing(file).Dispose();
+            // As the project explorer lists the project's drawings.
+            ws.MainForm.TheProjectExplorer.RefreshNodes(false);
+            DevExpress.XtraTreeList.Nodes.TreeListNode drawings = Field<DevExpress.XtraTreeList.Nodes.TreeListNode>(ws.MainForm.TheProjectExplorer, "DrawingsNode");
+            CommandInfo node = null;
+            System.Collections.Generic.Stack<DevExpress.XtraTreeList.Nodes.TreeListNode> nodes = new System.Collections.Generic.Stack<DevExpress.XtraTreeList.Nodes.TreeListNode>();
+            nodes.Push(drawings);
+            while (node == null && nodes.Count > 0)
+            {
+                DevExpress.XtraTreeList.Nodes.TreeListNode n = nodes.Pop();
+                if (n.Tag is CommandInfo && ((CommandInfo)n.Tag).ExtraInfo is Drawings)
+                    node = (CommandInfo)n.Tag;
+                foreach (DevExpress.XtraTreeList.Nodes.TreeListNode child in n.Nodes)
+                    nodes.Push(child);
+            }
+            // tlvProjects_MouseDown routes the node's command with its arguments, and the command
+            // loader calls the command method of that name whose parameters are the arguments' types.
+            Assert.NotNull(typeof(Commands).GetMethod(node.MethodName, Array.ConvertAll(node.Args, a => a.GetType())));
         }
 
         [Fact]

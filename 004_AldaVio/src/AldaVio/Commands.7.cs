@@ -488,7 +488,7 @@ namespace AldaVio
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static vdSelection GetLayoutSelection(bool create, vdDocument doc)
+        internal static vdSelection GetLayoutSelection(bool create, vdDocument doc)
         {
             // Each layout and viewport pair gets its own set. For example, a layout handle value
             // of 12 with viewport 34 gives "SELECTION_1234", and 12 with no active viewport gives
@@ -532,16 +532,26 @@ namespace AldaVio
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ToggleProjectExplorer(Workspace ws)
         {
+            ws.MainForm.TogglePanel(ws.MainForm.ProjectPanel);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ToggleDrawingProperites(Workspace ws)
         {
+            ws.MainForm.TogglePanel(ws.MainForm.PropertiesPanel);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ToggleDrawCables(Workspace ws)
         {
+            // The draw-cables tool sits in front of the project explorer, in the project panel.
+            if (ws.MainForm.drawCablesControl.Visible)
+                ws.MainForm.drawCablesControl.Visible = false;
+            else
+            {
+                ws.MainForm.ProjectPanel.Show();
+                ws.MainForm.drawCablesControl.BringToFrontCableToolBar();
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
