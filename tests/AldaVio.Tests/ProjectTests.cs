@@ -114,7 +114,10 @@ namespace AldaVio.Tests
         [Fact]
         public void TheNewProjectWizardMakesAndOpensTheProject()
         {
-            // As the user fills the wizard's fields and presses Next on each page.
+            // As the user fills the wizard's fields and presses Next on each page, the project explorer on the screen.
+            System.Windows.Forms.Form screen = new System.Windows.Forms.Form();
+            screen.Controls.Add(ws.MainForm.TheProjectExplorer);
+            screen.Show();
             frmNewProject frm = new frmNewProject(ws);
             frm.Show();
             Field<DevExpress.XtraEditors.ButtonEdit>(frm, "teUNCPath").Text = folder;
@@ -136,7 +139,10 @@ namespace AldaVio.Tests
             Assert.Equal("Plant2", ws.CurrentProjectLocation.ProjectName);
             DevExpress.XtraTreeList.Nodes.TreeListNode drawings = Field<DevExpress.XtraTreeList.Nodes.TreeListNode>(ws.MainForm.TheProjectExplorer, "DrawingsNode");
             Assert.Equal("Plant2", drawings.Nodes[0].GetValue(0));
+            // The explorer shows it: the tree's root stays open.
+            Assert.True(drawings.ParentNode.Expanded);
             frm.Dispose();
+            screen.Dispose();
         }
 
         /// <summary>Runs a grid command on the open project and gives the window it opened.</summary>
@@ -241,6 +247,21 @@ namespace AldaVio.Tests
             NamedPathsCollection saved = new NamedPathsCollection(ws.CurrentProjectConnection);
             saved.LoadAll();
             Assert.Equal("RISER1", saved[0].NamedPath);
+        }
+
+        [Fact]
+        public void ASlackFactorTypedPastItsLimitIsKeptToIt()
+        {
+            NewProject("Plant1").Dispose();
+            frmNamedPathsGrid frm = Grid<frmNamedPathsGrid>(Commands.ShowNamedPathsGrid);
+            NamedPathsCollection shown = (NamedPathsCollection)frm.Collection;
+            shown.AddNew().NamedPath = "RISER1";
+            // As a person types 1.5 into the row's slack factor cell: the grid's spin editor stops at 1.
+            System.Windows.Forms.DataGridView rows = (System.Windows.Forms.DataGridView)frm.grid.Controls[0];
+            foreach (System.Windows.Forms.DataGridViewColumn column in rows.Columns)
+                if (column.DataPropertyName == "SlopFactor")
+                    rows.Rows[0].Cells[column.Index].Value = 1.5;
+            Assert.Equal(1.0, shown[0].SlopFactor);
         }
 
         [Fact]
