@@ -187,6 +187,20 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void AConnectionPointsBoxesAreBoundToTheProjectSettingsTheyKeep()
+        {
+            using (frmAddConnectionPoint form = new frmAddConnectionPoint(NewWorkspace()))
+            {
+                // The tag name, signal type and connector type boxes (Gap and Triangle Base have no setting).
+                foreach (string box in new[] { "txtPortName", "cbSignalType", "cbConnName" })
+                {
+                    string member = Field<Control>(form, box).DataBindings[0].BindingMemberInfo.BindingField;
+                    Assert.True(TypeDescriptor.GetProperties(typeof(ProjectSettings))[member] != null, member);
+                }
+            }
+        }
+
+        [Fact]
         public void ATypedConductorCountIsTheNumberEntered()
         {
             // As the color codes grid asks it: the number typed, then OK, with no other field left.
@@ -264,6 +278,15 @@ namespace AldaVio.Tests
             CreateBlock block = new CreateBlock(TestWorkspace.Bare());
             block.InitDescriptorPositions(saved);
             Assert.Equal(new object[] { 13, 11, 12, 0.25, 0.3 }, new object[] { block.liSysname, block.liManufacturer, block.liEquipmentName, block.DescriptorHOffset, block.DescriptorVSpacing });
+        }
+
+        [Fact]
+        public void TheLibrarysBuiltInBlockSettingsLeaveTheirUnplacedDescriptorsOut()
+        {
+            // The equipment library inserts with this preset, whose descriptors hold no place.
+            CreateBlock block = new CreateBlock(TestWorkspace.Bare());
+            block.InitDescriptorPositions(new DisplayPropertyInfo(PresetModes.DefaultValues));
+            Assert.Equal(new object[] { -1, -1, 0.25, 0.3 }, new object[] { block.liSysname, block.liUser4, block.DescriptorHOffset, block.DescriptorVSpacing });
         }
 
         [Fact]

@@ -152,6 +152,16 @@ namespace AldaVio
 		#region "Compose DescriptorPositions"
 
 		/// <summary>
+		/// The index after the last ':' in a field; a value that is not a whole number, such as
+		/// the built-in preset's "dom", is -1, as the descriptor locations dialog reads it.
+		/// </summary>
+		private static int DescriptorIndex(string column)
+		{
+			int index;
+			return int.TryParse(column.Substring(column.LastIndexOf(':') + 1), out index) ? index : -1;
+		}
+
+		/// <summary>
 		/// This function sets the column of the descriptors for components
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl (System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -181,26 +191,25 @@ namespace AldaVio
 			
 			string temp = pi.DescriptorLocations;
 			// Fields are '|'-separated and the number after the last ':' in each is used. Fewer
-			// than 12 fields throws IndexOutOfRangeException, and a non-integer index throws
-			// FormatException.
+			// than 12 fields throws IndexOutOfRangeException.
 			string[] columns = temp.Split(Convert.ToChar("|"));
 			
-			liSysname = Convert.ToInt32(columns[0].Substring(columns[0].LastIndexOf(Convert.ToChar(":")) + 1));
-			liManufacturer = Convert.ToInt32(columns[1].Substring(columns[1].LastIndexOf(Convert.ToChar(":")) + 1));
-			liEquipmentName = Convert.ToInt32(columns[2].Substring(columns[2].LastIndexOf(Convert.ToChar(":")) + 1));
-			liAlias = Convert.ToInt32(columns[3].Substring(columns[3].LastIndexOf(Convert.ToChar(":")) + 1));
-			liLocation = Convert.ToInt32(columns[4].Substring(columns[4].LastIndexOf(Convert.ToChar(":")) + 1));
-			liDescription = Convert.ToInt32(columns[5].Substring(columns[5].LastIndexOf(Convert.ToChar(":")) + 1));
-			liUser1 = Convert.ToInt32(columns[6].Substring(columns[6].LastIndexOf(Convert.ToChar(":")) + 1));
-			liUser2 = Convert.ToInt32(columns[7].Substring(columns[7].LastIndexOf(Convert.ToChar(":")) + 1));
-			liUser3 = Convert.ToInt32(columns[8].Substring(columns[8].LastIndexOf(Convert.ToChar(":")) + 1));
-			liUser4 = Convert.ToInt32(columns[9].Substring(columns[9].LastIndexOf(Convert.ToChar(":")) + 1));
+			liSysname = DescriptorIndex(columns[0]);
+			liManufacturer = DescriptorIndex(columns[1]);
+			liEquipmentName = DescriptorIndex(columns[2]);
+			liAlias = DescriptorIndex(columns[3]);
+			liLocation = DescriptorIndex(columns[4]);
+			liDescription = DescriptorIndex(columns[5]);
+			liUser1 = DescriptorIndex(columns[6]);
+			liUser2 = DescriptorIndex(columns[7]);
+			liUser3 = DescriptorIndex(columns[8]);
+			liUser4 = DescriptorIndex(columns[9]);
 			// With 14 fields, IP and subnet sit at 10 and 11 and the offsets move to 12 and 13.
 			// Any other count reads the offsets from 10 and 11.
 			if (columns.Length == 14)
 			{
-				IPIndex = Convert.ToInt32(columns[10].Substring(columns[10].LastIndexOf(Convert.ToChar(":")) + 1));
-				liSubnet = Convert.ToInt32(columns[11].Substring(columns[11].LastIndexOf(Convert.ToChar(":")) + 1));
+				IPIndex = DescriptorIndex(columns[10]);
+				liSubnet = DescriptorIndex(columns[11]);
 				
 				double hOffset;
 				if (double.TryParse(columns[12].Substring(columns[12].LastIndexOf(Convert.ToChar(":")) + 1), out hOffset))

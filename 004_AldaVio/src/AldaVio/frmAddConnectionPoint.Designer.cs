@@ -179,7 +179,7 @@ namespace AldaVio
             // 
             // spinGeomSizeY
             // 
-            this.spinGeomSizeY.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.projectSettingsBindingSource, "acpGeomSizeY", true));
+            this.spinGeomSizeY.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.projectSettingsBindingSource, "acpGeomHeight", true));
             this.spinGeomSizeY.EditValue = new decimal(new int[] {
             0,
             0,
@@ -207,7 +207,7 @@ namespace AldaVio
             // 
             // spinGeomSizeX
             // 
-            this.spinGeomSizeX.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.projectSettingsBindingSource, "acpGeomSizeX", true));
+            this.spinGeomSizeX.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.projectSettingsBindingSource, "acpGeomWidth", true));
             this.spinGeomSizeX.EditValue = new decimal(new int[] {
             0,
             0,
@@ -296,7 +296,7 @@ namespace AldaVio
             // 
             // ceShowConnName
             // 
-            this.ceShowConnName.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.projectSettingsBindingSource, "acpShowConnName", true));
+            this.ceShowConnName.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.projectSettingsBindingSource, "acpShowConnectorLabel", true));
             this.ceShowConnName.EditValue = true;
             this.ceShowConnName.Location = new System.Drawing.Point(173, 144);
             this.ceShowConnName.Name = "ceShowConnName";
@@ -317,7 +317,7 @@ namespace AldaVio
             // 
             // ceShowPortName
             // 
-            this.ceShowPortName.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.projectSettingsBindingSource, "acpShowPortName", true));
+            this.ceShowPortName.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.projectSettingsBindingSource, "acpShowPortLabel", true));
             this.ceShowPortName.EditValue = true;
             this.ceShowPortName.Location = new System.Drawing.Point(12, 144);
             this.ceShowPortName.Name = "ceShowPortName";
@@ -358,7 +358,7 @@ namespace AldaVio
             // 
             // cbConnName
             // 
-            this.cbConnName.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.projectSettingsBindingSource, "acpConnName", true));
+            this.cbConnName.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.projectSettingsBindingSource, "acpDefaultConnectorType", true));
             this.cbConnName.Location = new System.Drawing.Point(150, 60);
             this.cbConnName.Name = "cbConnName";
             this.cbConnName.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
@@ -381,7 +381,7 @@ namespace AldaVio
             // 
             // cbSignalType
             // 
-            this.cbSignalType.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.projectSettingsBindingSource, "acpSignalType", true));
+            this.cbSignalType.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.projectSettingsBindingSource, "acpDefaultSignaltype", true));
             this.cbSignalType.Location = new System.Drawing.Point(150, 36);
             this.cbSignalType.Name = "cbSignalType";
             this.cbSignalType.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
@@ -405,7 +405,7 @@ namespace AldaVio
             // 
             // txtPortName
             // 
-            this.txtPortName.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.projectSettingsBindingSource, "acpPortName", true));
+            this.txtPortName.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.projectSettingsBindingSource, "acpLastSavedPortName", true));
             this.txtPortName.Location = new System.Drawing.Point(150, 12);
             this.txtPortName.Name = "txtPortName";
             this.txtPortName.Properties.NullValuePrompt = "N/A if label not displayed";
