@@ -128,19 +128,19 @@ namespace AldaVio
                     break;
 
 
-                if (Regex.IsMatch(newBlockName.Substring((newBlockName.Length) - 5), @"^\d+$"))
+                if (Regex.IsMatch(newBlockName.Substring((newBlockName.Length) - 4), @"^\d+$"))
                 {
                     sSuffix = newBlockName.Substring((newBlockName.Length) - 4).ToString();
                 }
-                else if (Regex.IsMatch(newBlockName.Substring((newBlockName.Length) - 4), @"^\d+$"))
+                else if (Regex.IsMatch(newBlockName.Substring((newBlockName.Length) - 3), @"^\d+$"))
                 {
                     sSuffix = newBlockName.Substring((newBlockName.Length) - 3).ToString();
                 }
-                else if (Regex.IsMatch(newBlockName.Substring((newBlockName.Length) - 3), @"^\d+$"))
+                else if (Regex.IsMatch(newBlockName.Substring((newBlockName.Length) - 2), @"^\d+$"))
                 {
                     sSuffix = newBlockName.Substring((newBlockName.Length) - 2).ToString();
                 }
-                else if (Regex.IsMatch(newBlockName.Substring((newBlockName.Length) - 2), @"^\d+$"))
+                else if (Regex.IsMatch(newBlockName.Substring((newBlockName.Length) - 1), @"^\d+$"))
                 {
                     sSuffix = newBlockName.Substring((newBlockName.Length) - 1).ToString();
                 }
