@@ -1409,6 +1409,11 @@ namespace DevExpress.XtraEditors
             base.OnPropertiesAttached();
             Properties.DataSourceChanged += (s, e) =>
             {
+                // A binding source handed in as the data source may get its list later.
+                if (Properties.DataSource is IBindingList)
+                {
+                    ((IBindingList)Properties.DataSource).ListChanged += (o, a) => { if (IsHandleCreated && a.ListChangedType == ListChangedType.Reset) FillRows(); };
+                }
                 if (IsHandleCreated)
                 {
                     FillRows();
