@@ -674,6 +674,7 @@ namespace VectorDraw.Professional.vdCollections
                     break;
                 case RenderSelect.SelectingMode.Last:
                 case RenderSelect.SelectingMode.LastAdded:
+                case RenderSelect.SelectingMode.LastToPrev:
                     if (layout.Entities.Count > 0) Add(layout.Entities[layout.Entities.Count - 1]);
                     break;
                 case RenderSelect.SelectingMode.Fence:

@@ -267,6 +267,38 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void AnEquipmentBlockPlacedInADrawingCarriesItsEquipment()
+        {
+            // As the library's insert button places a functional block, which the system-name and
+            // cable jobs then read back from the insert's extended data.
+            Workspace ws = NewWorkspace();
+            ManufacturersCollection manufacturers = new ManufacturersCollection(ws.GlobalEquipmentConnection);
+            Manufacturers acme = manufacturers.AddNew();
+            acme.ManufacturerName = "Acme";
+            manufacturers.Save();
+            EquipmentCollection equipment = new EquipmentCollection(ws.GlobalEquipmentConnection);
+            Equipment amplifier = equipment.AddNew();
+            amplifier.EquipmentGUID = Guid.NewGuid();
+            amplifier.EquipmentName = "AMP-2";
+            amplifier.FKManufacturer = acme.ManuGUID;
+            equipment.Save();
+
+            VectorDraw.Professional.vdObjects.vdDocument doc = new VectorDraw.Professional.vdObjects.vdDocument();
+            doc.New();
+            doc.ActionControl = new Control();
+            CreateBlock block = new CreateBlock(ws);
+            block.Document = doc;
+            block.LibEditMode = true;
+            DisplayPropertyInfo pi = new DisplayPropertyInfo(PresetModes.Default);
+            pi.CreationMode = CreationModes.FunctionalBlock;
+            AldaVio.ProjectFile.DAL.Systems system = new AldaVio.ProjectFile.DAL.Systems();
+            system.Sysname = "AMP-1";
+            VectorDraw.Professional.vdFigures.vdInsert insert = block.CreateBlockInDrawing(false, new VectorDraw.Geometry.gPoint(10, 10), null, true, pi, system, amplifier,
+                new System.Collections.Generic.List<Inputs>(), new System.Collections.Generic.List<Outputs>());
+            Assert.Equal(amplifier.EquipmentGUID.ToString(), XDataFunctions.GetWCDB_REF_1(insert));
+        }
+
+        [Fact]
         public void TheNewEquipmentWizardSavesWhatItsBoxesHold()
         {
             Workspace ws = NewWorkspace();
