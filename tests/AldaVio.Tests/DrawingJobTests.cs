@@ -171,6 +171,9 @@ namespace AldaVio.Tests
             rack.Sysname = first;
             systems.Save();
             Assert.Equal("RM32", helper.BuildSysNameString(rack, master));
+            // frmAssignSysNamesEx.InitEdit takes a name the project lacks as a new system.
+            Assert.Single(systems.QueryBySysNameLocation("RM31", "RM101"));
+            Assert.Null(systems.QueryBySysNameLocation("RM32", "RM101"));
             Systems ground = systems.AddNew();
             ground.Location = "RM101";
             ground.Elevation = "0";

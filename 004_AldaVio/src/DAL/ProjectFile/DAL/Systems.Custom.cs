@@ -122,7 +122,8 @@ namespace AldaVio.ProjectFile.DAL
             return null;
         }
 
-        /// <summary>The systems of this name at this location (plain or qualified), read from the database.</summary>
+        /// <summary>The systems of this name at this location (plain or qualified), read from the database;
+        /// null when there is none, which frmAssignSysNamesEx.InitEdit takes as a new system.</summary>
         public SystemsCollection QueryBySysNameLocation(string sysName, string location)
         {
             SystemsCollection all = NewLike();
@@ -132,7 +133,7 @@ namespace AldaVio.ProjectFile.DAL
             foreach (Systems system in all)
                 if (system.IsAt(sysName, location))
                     found.AttachEntity(system);
-            return found;
+            return found.Count == 0 ? null : found;
         }
 
         private SystemsCollection NewLike()
