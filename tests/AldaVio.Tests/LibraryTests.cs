@@ -319,6 +319,11 @@ namespace AldaVio.Tests
             VectorDraw.Professional.vdFigures.vdInsert insert = block.CreateBlockInDrawing(false, new VectorDraw.Geometry.gPoint(10, 10), null, true, pi, system, amplifier,
                 new System.Collections.Generic.List<Inputs>(), new System.Collections.Generic.List<Outputs>());
             Assert.Equal(amplifier.EquipmentGUID.ToString(), XDataFunctions.GetWCDB_REF_1(insert));
+            // A second one in the same drawing takes the next block name.
+            Assert.NotNull(doc.Blocks.FindName("Acme_AMP-2_0"));
+            block.CreateBlockInDrawing(false, new VectorDraw.Geometry.gPoint(30, 10), null, true, pi, system, amplifier,
+                new System.Collections.Generic.List<Inputs>(), new System.Collections.Generic.List<Outputs>());
+            Assert.NotNull(doc.Blocks.FindName("Acme_AMP-2_1"));
         }
 
         [Fact]
