@@ -34,19 +34,7 @@ namespace AldaVio.Tests
             Program.mainWorkSpace = ws;
 
             // As frmNewProject copies the template and Commands.OpenProject connects the file.
-            string database = Path.Combine(folder, "Plant1.vdb3");
-            DatabaseSchema.EnsureDatabase(database, DatabaseSchema.Project);
-            esConnectionElement e = new esConnectionElement();
-            e.Name = "ProjectDatabase" + Guid.NewGuid().ToString("N");
-            e.ConnectionString = @"DataProvider=VistaDB; BatchSQL=On; Connection Type=File; File Name=" + database;
-            e.Provider = "EntitySpaces.VistaDB";
-            e.ProviderClass = "DataProvider";
-            e.SqlAccessType = esSqlAccessType.DynamicSQL;
-            e.ProviderMetadataKey = "esDefault";
-            esConfigSettings.ConnectionInfo.Connections.Add(e);
-            ws.CurrentProjectLocation = new ProjectLocatorFile();
-            ws.CurrentProjectLocation.ProjectPath = folder;
-            ws.CurrentProjectConnection = e;
+            TestWorkspace.OpenProject(ws, folder);
         }
 
         public void Dispose()

@@ -214,20 +214,7 @@ namespace AldaVio.Tests
         /// <summary>A project opened on the workspace, its database made from the shipped schema (as Commands.OpenProject connects it).</summary>
         private void OpenProject(Workspace ws)
         {
-            string database = Path.Combine(folder, "Plant1.vdb3");
-            DatabaseSchema.EnsureDatabase(database, DatabaseSchema.Project);
-            esConnectionElement project = new esConnectionElement();
-            project.Name = "ProjectDatabase" + Guid.NewGuid().ToString("N");
-            project.ConnectionString = @"DataProvider=VistaDB; BatchSQL=On; Connection Type=File; File Name=" + database;
-            project.Provider = "EntitySpaces.VistaDB";
-            project.ProviderClass = "DataProvider";
-            project.SqlAccessType = esSqlAccessType.DynamicSQL;
-            project.ProviderMetadataKey = "esDefault";
-            esConfigSettings.ConnectionInfo.Connections.Add(project);
-            ws.CurrentProjectLocation = new AldaVio.ProjectFileFunctions.ProjectLocatorFile();
-            ws.CurrentProjectLocation.ProjectPath = folder;
-            ws.CurrentProjectConnection = project;
-            ws.DataAccess.SetProjectCollectionsConnections(project);
+            ws.DataAccess.SetProjectCollectionsConnections(TestWorkspace.OpenProject(ws, folder));
         }
 
         private static T Field<T>(object o, string name)

@@ -149,19 +149,7 @@ namespace AldaVio.Tests
         {
             string folder = Path.Combine(Path.GetTempPath(), "AldaVio.Plugins." + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
-            string database = Path.Combine(folder, "Plant1.vdb3");
-            AldaVio.ES.Common.DatabaseSchema.EnsureDatabase(database, AldaVio.ES.Common.DatabaseSchema.Project);
-            esConnectionElement e = new esConnectionElement();
-            e.Name = "ProjectDatabase" + Guid.NewGuid().ToString("N");
-            e.ConnectionString = @"DataProvider=VistaDB; BatchSQL=On; Connection Type=File; File Name=" + database;
-            e.Provider = "EntitySpaces.VistaDB";
-            e.ProviderClass = "DataProvider";
-            e.SqlAccessType = esSqlAccessType.DynamicSQL;
-            e.ProviderMetadataKey = "esDefault";
-            esConfigSettings.ConnectionInfo.Connections.Add(e);
-            ws.CurrentProjectLocation = new AldaVio.ProjectFileFunctions.ProjectLocatorFile();
-            ws.CurrentProjectLocation.ProjectPath = folder;
-            ws.CurrentProjectConnection = e;
+            TestWorkspace.OpenProject(ws, folder);
             return folder;
         }
 

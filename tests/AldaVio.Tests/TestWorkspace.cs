@@ -1,5 +1,8 @@
 using System;
+using System.IO;
 using System.Reflection;
+using AldaVio.ES.Common;
+using EntitySpaces.Interfaces;
 
 namespace AldaVio.Tests
 {
@@ -21,6 +24,28 @@ namespace AldaVio.Tests
             {
                 Program.GotMutex = false;
             }
+        }
+
+        /// <summary>
+        /// A project in the folder opened on the workspace: its database made from the shipped schema
+        /// and connected as Commands.OpenProject connects the file.
+        /// </summary>
+        internal static esConnectionElement OpenProject(Workspace ws, string folder)
+        {
+            string database = Path.Combine(folder, "Plant1.vdb3");
+            DatabaseSchema.EnsureDatabase(database, DatabaseSchema.Project);
+            esConnectionElement e = new esConnectionElement();
+            e.Name = "ProjectDatabase" + Guid.NewGuid().ToString("N");
+            e.ConnectionString = @"DataProvider=VistaDB; BatchSQL=On; Connection Type=File; File Name=" + database;
+            e.Provider = "EntitySpaces.VistaDB";
+            e.ProviderClass = "DataProvider";
+            e.SqlAccessType = esSqlAccessType.DynamicSQL;
+            e.ProviderMetadataKey = "esDefault";
+            esConfigSettings.ConnectionInfo.Connections.Add(e);
+            ws.CurrentProjectLocation = new AldaVio.ProjectFileFunctions.ProjectLocatorFile();
+            ws.CurrentProjectLocation.ProjectPath = folder;
+            ws.CurrentProjectConnection = e;
+            return e;
         }
 
         /// <summary>Sets one of the Workspace's own fields, as its constructor does.</summary>
