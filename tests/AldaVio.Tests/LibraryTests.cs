@@ -55,6 +55,16 @@ namespace AldaVio.Tests
             return e;
         }
 
+        /// <summary>A manufacturer saved in the global library.</summary>
+        private static Manufacturers SavedManufacturer(Workspace ws, string name)
+        {
+            ManufacturersCollection manufacturers = new ManufacturersCollection(ws.GlobalEquipmentConnection);
+            Manufacturers manufacturer = manufacturers.AddNew();
+            manufacturer.ManufacturerName = name;
+            manufacturers.Save();
+            return manufacturer;
+        }
+
         /// <summary>What the Workspace constructor sets up for the library forms, with security off.</summary>
         private Workspace NewWorkspace()
         {
@@ -122,10 +132,7 @@ namespace AldaVio.Tests
             ColorCodesCollection colors = new ColorCodesCollection(ws.GlobalEquipmentConnection);
             colors.AddNew().CCName = "EIA";
             colors.Save();
-            ManufacturersCollection manufacturers = new ManufacturersCollection(ws.GlobalEquipmentConnection);
-            Manufacturers acme = manufacturers.AddNew();
-            acme.ManufacturerName = "Acme";
-            manufacturers.Save();
+            Manufacturers acme = SavedManufacturer(ws, "Acme");
             EquipmentCollection equipment = new EquipmentCollection(ws.GlobalEquipmentConnection);
             Equipment amplifier = equipment.AddNew();
             amplifier.FKManufacturer = acme.ManuGUID;
@@ -226,10 +233,7 @@ namespace AldaVio.Tests
         public void TheEquipmentLibraryShowsAManufacturersEquipment()
         {
             Workspace ws = NewWorkspace();
-            ManufacturersCollection manufacturers = new ManufacturersCollection(ws.GlobalEquipmentConnection);
-            Manufacturers acme = manufacturers.AddNew();
-            acme.ManufacturerName = "Acme";
-            manufacturers.Save();
+            Manufacturers acme = SavedManufacturer(ws, "Acme");
             EquipmentCollection equipment = new EquipmentCollection(ws.GlobalEquipmentConnection);
             Equipment amplifier = equipment.AddNew();
             amplifier.FKManufacturer = acme.ManuGUID;
@@ -282,10 +286,7 @@ namespace AldaVio.Tests
             // As the library's insert button places a functional block, which the system-name and
             // cable jobs then read back from the insert's extended data.
             Workspace ws = NewWorkspace();
-            ManufacturersCollection manufacturers = new ManufacturersCollection(ws.GlobalEquipmentConnection);
-            Manufacturers acme = manufacturers.AddNew();
-            acme.ManufacturerName = "Acme";
-            manufacturers.Save();
+            Manufacturers acme = SavedManufacturer(ws, "Acme");
             EquipmentCollection equipment = new EquipmentCollection(ws.GlobalEquipmentConnection);
             Equipment amplifier = equipment.AddNew();
             amplifier.EquipmentGUID = Guid.NewGuid();
@@ -317,10 +318,7 @@ namespace AldaVio.Tests
         public void TheNewEquipmentWizardSavesWhatItsBoxesHold()
         {
             Workspace ws = NewWorkspace();
-            ManufacturersCollection manufacturers = new ManufacturersCollection(ws.GlobalEquipmentConnection);
-            Manufacturers acme = manufacturers.AddNew();
-            acme.ManufacturerName = "Acme";
-            manufacturers.Save();
+            Manufacturers acme = SavedManufacturer(ws, "Acme");
 
             Commands.ShowEquipmentWizard(ws);
             frmNewEquipmentWizard wizard = Application.OpenForms.OfType<frmNewEquipmentWizard>().Single();
