@@ -54,16 +54,7 @@ namespace AldaVio
         if (!IsDrawingLoaded)
         {
           IsDrawingLoaded = true;
-          try
-          {
-            StartTime = ConvertSetTime(autoSaveDuration);
-            autoSaveTimer.Start();
-          }
-          catch (FormatException)
-          {
-            // The same duration text that left autosave off at start leaves it off here.
-            autoSaveStatusItem.Caption = AutoSaveOffText;
-          }
+          StartAutoSaveTimer();
         }
         MenuBars = BottomBars;
         return;
@@ -206,6 +197,23 @@ namespace AldaVio
     {
       // Minutes are not wrapped into hours: 330 gives "05:30", and 3723 gives "62:03".
       return (tickCount / 60).ToString("00") + ":" + (tickCount % 60).ToString("00");
+    }
+
+    /// <summary>
+    /// Starts the autosave timer for the set duration. A duration text that reads as no time (its
+    /// format is a hidden string) leaves autosave off, at start and on the first drawing page alike.
+    /// </summary>
+    private void StartAutoSaveTimer()
+    {
+      try
+      {
+        StartTime = ConvertSetTime(autoSaveDuration);
+        autoSaveTimer.Start();
+      }
+      catch (FormatException)
+      {
+        autoSaveStatusItem.Caption = AutoSaveOffText;
+      }
     }
 
     /// <summary>

@@ -468,17 +468,7 @@ namespace AldaVio
 			else
 			{
 			autoSaveDuration = String.Format(StringTable.StringLookup.GetString(401198), autoSaveDuration);
-				try
-				{
-					StartTime = ConvertSetTime(autoSaveDuration);
-					autoSaveTimer.Start();
-				}
-				catch (FormatException)
-				{
-					// A duration text that reads as no time (its format is a hidden string) leaves
-					// autosave off, and the start goes on.
-					autoSaveStatusItem.Caption = AutoSaveOffText;
-				}
+				StartAutoSaveTimer();
 			}
 
 			RegisterStockCommandInfosWithMenuItems();
