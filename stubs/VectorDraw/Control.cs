@@ -193,10 +193,11 @@ namespace VectorDraw.Professional.Control
             doc.CursorWorld = ToWorld(e.Location);
             // While a point is asked for, the snap under the cursor is found (and shown) as the mouse moves.
             System.Collections.Generic.List<VectorDraw.Actions.BaseAction> running = doc.RunningActions;
-            hoverSnap = running[running.Count - 1].Kind == VectorDraw.Actions.ActionKind.Point ? doc.ActionUtility.FindSnap(doc.CursorWorld) : null;
+            VectorDraw.Actions.BaseAction current = running[running.Count - 1];
+            hoverSnap = current.Kind == VectorDraw.Actions.ActionKind.Point ? doc.ActionUtility.FindSnap(doc.CursorWorld) : null;
             // A request waiting for a point holds the point under the cursor as its value until it is picked
             // (a move after the pick leaves the picked point, snapped as the modes say).
-            if (running[running.Count - 1].WaitingPoint && !running[running.Count - 1].Finished) running[running.Count - 1].Value = doc.CCS_CursorPos();
+            if (current.WaitingPoint && !current.Finished) current.Value = doc.CCS_CursorPos();
             if (running.Count > 1) Invalidate();
             if (MouseMoveAfter != null) MouseMoveAfter(e);
         }
