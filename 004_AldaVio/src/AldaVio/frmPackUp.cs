@@ -73,6 +73,7 @@ namespace AldaVio
             MemoryStream central = new MemoryStream();
             BinaryWriter centralWriter = new BinaryWriter(central);
             int count = 0;
+            int folders = 0;
             using (FileStream zip = File.Create(zipFile))
             {
                 BinaryWriter writer = new BinaryWriter(zip);
@@ -81,6 +82,7 @@ namespace AldaVio
                     // A folder is an entry of its own, its name ending in "/", so that an empty one
                     // (the Drawings folder the open reads) comes back on unpacking.
                     bool isFolder = Directory.Exists(file);
+                    if (isFolder) folders++;
                     byte[] name = Encoding.UTF8.GetBytes(file.Substring(root.Length).Replace(Path.DirectorySeparatorChar, '/') + (isFolder ? "/" : ""));
                     byte[] data = new byte[0];
                     // The open project's database is read while the program holds it open.
@@ -127,7 +129,7 @@ namespace AldaVio
                 writer.Write((ushort)0);
                 writer.Flush();
             }
-            return count - Directory.GetDirectories(folder, "*", SearchOption.AllDirectories).Length;
+            return count - folders;
         }
 
         /// <summary>

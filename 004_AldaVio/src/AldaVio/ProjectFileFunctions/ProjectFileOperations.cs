@@ -178,7 +178,8 @@ namespace AldaVio.ProjectFileFunctions
                || foundFile.ToString().ToLower().EndsWith(".wcml") 
                || foundFile.ToString().ToLower().EndsWith(".vml"))
             {
-               string uncPath = Pathing.GetUNCPath(foundFile.FullName);
+               string filePath = Pathing.GetUNCPath(foundFile.FullName);
+               string uncPath = filePath;
                // Paths are compared lowercased so the lookups above and below match regardless of
                // case; a new row keeps the file's own path, which a case-sensitive file system
                // needs to find it again. An empty or null result is kept as it is.
@@ -217,7 +218,7 @@ namespace AldaVio.ProjectFileFunctions
                {
                   Drawings newDrawing = new Drawings();
                   newDrawing.DrawingName = foundFile.Name;
-                  newDrawing.DrawingPath = Pathing.GetUNCPath(foundFile.FullName);
+                  newDrawing.DrawingPath = filePath;
                   newDrawing.CheckedOut = false;
 
                   ProjectInfoCollection pic = new ProjectInfoCollection(ws.CurrentProjectConnection);
