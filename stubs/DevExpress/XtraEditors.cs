@@ -128,6 +128,15 @@ namespace DevExpress.XtraEditors
             appearance.ApplyTo(this);
             base.OnHandleCreated(e);
         }
+
+        // A modal window that is hidden ends its ShowDialog, as on Windows; Mono's would keep its
+        // owner disabled.
+        protected override void SetVisibleCore(bool value)
+        {
+            if (!value && Modal && DialogResult == DialogResult.None)
+                DialogResult = DialogResult.Cancel;
+            base.SetVisibleCore(value);
+        }
     }
 
     public class XtraUserControl : UserControl
@@ -1305,9 +1314,17 @@ namespace DevExpress.XtraEditors
             }
         }
 
+        private object raisedItem;
+
         protected override void OnEditValueChanged()
         {
             base.OnEditValueChanged();
+            // The index events come when the selected item changes: a value that is no item, after
+            // one that was none either, leaves the index at -1.
+            object item = SelectedItemCore();
+            if (item == null && raisedItem == null)
+                return;
+            raisedItem = item;
             Properties.RaiseSelectedIndexChanged(this);
             SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
             SelectedValueChanged?.Invoke(this, EventArgs.Empty);

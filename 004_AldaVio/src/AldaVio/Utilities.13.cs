@@ -55,7 +55,7 @@ namespace AldaVio
             sys.DBRef = XDataFunctions.GetWCDB_REF_1(ins);
 
             // The app ID is compared without regard to case. Any other value takes the branch that
-            // reads the WC_-prefixed tags.
+            // reads the tags CreateBlock.AddSysNameAttributes gives an equipment block.
             if (sys.AppID.ToUpper() == "GENERIC")
             {
                 // Sysname and Handle are set before the type checks, so an entity type not listed
@@ -137,20 +137,20 @@ namespace AldaVio
             }
             else
             {
-                sys.Alias = this.SafeGetAttributeValueFromTagString(ins, "WC_ALIAS");
-                sys.Manufacturer = this.SafeGetAttributeValueFromTagString(ins, "WC_MANFL");
+                sys.Alias = this.SafeGetAttributeValueFromTagString(ins, "Alias");
+                sys.Manufacturer = this.SafeGetAttributeValueFromTagString(ins, "Model");
                 // A missing attribute comes back as the tag name, not as null or empty. This test
                 // therefore only catches an empty value or "None".
                 if (string.IsNullOrEmpty(sys.Manufacturer) || sys.Manufacturer == "None")
                 {
                     sys.Manufacturer = this.SafeGetAttributeValueFromTagString(ins, "WC_MANFL");
                 }
-                sys.Location = this.SafeGetAttributeValueFromTagString(ins, "WC_LOCATION");
+                sys.Location = this.SafeGetAttributeValueFromTagString(ins, "Directory");
                 // This value is replaced below whenever the location contains the delimiter.
                 sys.OldLocation = this.SafeGetAttributeValueFromTagString(ins, "LOCATION");
                 sys.OldSysName = this.SafeGetAttributeValueFromTagString(ins, "SYSNAME");
-                sys.EquipmentName = this.SafeGetAttributeValueFromTagString(ins, "WC_EQPID");
-                sys.Sysname = this.SafeGetAttributeValueFromTagString(ins, "WC_SYSNAME");
+                sys.EquipmentName = this.SafeGetAttributeValueFromTagString(ins, "EquipName");
+                sys.Sysname = this.SafeGetAttributeValueFromTagString(ins, "SysName");
                 sys.Handle = ins.Handle.ToStringValue();
 
                 if ((sys.Location != null))

@@ -57,7 +57,7 @@ namespace AldaVio
                     
                     // Unlike the vdInsert overload, the name is written here even when it is
                     // empty.
-                    SafeSetAttributeValue(insert, "ALDAVIO", SystemToUpdate.Sysname);
+                    SafeSetAttributeValue(insert, "SysName", SystemToUpdate.Sysname);
 
                     if (!string.IsNullOrEmpty(SystemToUpdate.Manufacturer))
                     {
@@ -158,7 +158,7 @@ namespace AldaVio
                
                 if (!string.IsNullOrEmpty(SystemToUpdate.Sysname))
                 {
-                    SafeSetAttributeValue(ins, "ALDAVIO", SystemToUpdate.Sysname);
+                    SafeSetAttributeValue(ins, "SysName", SystemToUpdate.Sysname);
                 }
                 if (!string.IsNullOrEmpty(SystemToUpdate.Manufacturer))
                 {
