@@ -314,6 +314,71 @@ namespace AldaVio.Tests
             Assert.NotNull(doc.Blocks.FindName("Acme_AMP-2_1"));
         }
 
+        /// <summary>Two library blocks placed in a drawing of a project, as the library's insert button places them.</summary>
+        private VectorDraw.Professional.vdFigures.vdInsert[] TwoEquipmentBlocks(Workspace ws, VectorDraw.Professional.vdObjects.vdDocument doc)
+        {
+            TestWorkspace.OpenProject(ws, folder);
+            EquipmentCollection equipment = new EquipmentCollection(ws.GlobalEquipmentConnection);
+            Equipment amplifier = equipment.AddNew();
+            amplifier.EquipmentGUID = Guid.NewGuid();
+            amplifier.EquipmentName = "AMP-2";
+            amplifier.FKManufacturer = SavedManufacturer(ws, "Acme").ManuGUID;
+            equipment.Save();
+            doc.New();
+            doc.ActionControl = new Control();
+            CreateBlock block = new CreateBlock(ws);
+            block.Document = doc;
+            block.LibEditMode = true;
+            DisplayPropertyInfo pi = new DisplayPropertyInfo(PresetModes.Default);
+            pi.CreationMode = CreationModes.FunctionalBlock;
+            var placed = new VectorDraw.Professional.vdFigures.vdInsert[2];
+            string[] names = { "ZZ-404", "AMP-1" };
+            for (int i = 0; i < 2; i++)
+            {
+                AldaVio.ProjectFile.DAL.Systems system = new AldaVio.ProjectFile.DAL.Systems();
+                system.Sysname = names[i];
+                system.Location = "RM1";
+                system.Elevation = "2";
+                placed[i] = block.CreateBlockInDrawing(false, new VectorDraw.Geometry.gPoint(10 + 20 * i, 10), null, true, pi, system, amplifier,
+                    new System.Collections.Generic.List<Inputs>(), new System.Collections.Generic.List<Outputs>());
+            }
+            return placed;
+        }
+
+        [Fact]
+        public void AnEquipmentBlocksSystemAndEquipmentAreReadFromItsTags()
+        {
+            // As AssignSysName and EditBlockInPlace read a placed block, find its library equipment
+            // and write the assigned name back.
+            Workspace ws = NewWorkspace();
+            VectorDraw.Professional.vdObjects.vdDocument doc = new VectorDraw.Professional.vdObjects.vdDocument();
+            VectorDraw.Professional.vdFigures.vdInsert insert = TwoEquipmentBlocks(ws, doc)[1];
+            Utilities utilities = new Utilities(ws);
+            AldaVio.ProjectFile.DAL.Systems system = utilities.GetSystemFromInsert(insert, doc);
+            Assert.Equal(new[] { "AMP-1", "Acme", "AMP-2", "RM1", "2" }, new[] { system.Sysname, system.Manufacturer, system.EquipmentName, system.Location, system.Elevation });
+            Assert.Equal("AMP-2", utilities.GetEquipmentFromSystem(system).EquipmentName);
+            system.Sysname = "AMP-7";
+            utilities.UpdateSystemInDrawing(insert, system);
+            Assert.Equal("AMP-7", utilities.GetSystemFromInsert(insert, doc).Sysname);
+        }
+
+        [Fact]
+        public void TheSystemNameCheckListsABlockWhoseNameTheProjectLacks()
+        {
+            // As DrawingSysNameErrorCheck's Check reads the drawing's blocks against the project.
+            Workspace ws = NewWorkspace();
+            VectorDraw.Professional.vdObjects.vdDocument doc = new VectorDraw.Professional.vdObjects.vdDocument();
+            TwoEquipmentBlocks(ws, doc);
+            AldaVio.ProjectFile.DAL.SystemsCollection systems = new AldaVio.ProjectFile.DAL.SystemsCollection(ws.CurrentProjectConnection, ".");
+            AldaVio.ProjectFile.DAL.Systems amp = systems.AddNew();
+            amp.Sysname = "AMP-1";
+            amp.Available = false;
+            systems.Save();
+            AldaVio.ProjectFile.DAL.SystemsCollection checkedSystems = new Utilities(ws).GetSystemsErrorsFromDrawing(doc);
+            Assert.Equal(2, checkedSystems.Count);
+            Assert.StartsWith("ZZ-404- System Name Does Not Match", checkedSystems.Single(s => string.IsNullOrEmpty(s.DBRef)).Sysname);
+        }
+
         [Fact]
         public void TheNewEquipmentWizardSavesWhatItsBoxesHold()
         {

@@ -400,7 +400,7 @@ namespace AldaVio
 
 
             //Modal Retrive...
-            oSel = RetreiveFilteredSelectSetFromAllLayers(new string[] { "SYSTEM_NAME_SEL" }, VD, false, false, null);
+            oSel = RetreiveFilteredSelectSetFromAllLayers(new string[] { "INSERT" }, VD, false, false, null);
             for (int i = 0; i <= (oSel.Count - 1); i++)
             {
                 // The total is reported as Count - 1 and the index as i, so with 10 inserts the
@@ -447,7 +447,7 @@ namespace AldaVio
             SystemsCollection myCol = new SystemsCollection(workspace.CurrentProjectConnection, workspace.Settings.ProjectSettings.LocationDelimeter);
 
             //Modal Retrive...
-            oSel = RetreiveFilteredSelectSetFromAllLayers(new string[] { "OLD_SYSCOUNT_SEL" }, VD, false, false, null);
+            oSel = RetreiveFilteredSelectSetFromAllLayers(new string[] { "INSERT" }, VD, false, false, null);
             for (int i = 0; i <= (oSel.Count - 1); i++)
             {
                 // Here cancellation is checked before progress is reported, so a cancelled step
@@ -472,6 +472,8 @@ namespace AldaVio
 
                                 #region "SYSNAME SpecialCase..."
 
+                                // A fresh lookup for each name, so the names before it add no conditions.
+                                myCol = new SystemsCollection(workspace.CurrentProjectConnection, workspace.Settings.ProjectSettings.LocationDelimeter);
                                 myCol.Query.Where(myCol.Query.Sysname.Equal(oSys.Sysname));
                                 // Load returns false when no row matches, which marks the name as
                                 // missing from the database.
