@@ -152,9 +152,10 @@ namespace VectorDraw.Professional.vdObjects
                 string cls = fig.GetType().Name.ToUpperInvariant();
                 string bare = cls.StartsWith("VD") ? cls.Substring(2) : cls;
                 bool ok = false;
-                foreach (string t in Types)
+                // An item may list several types, "Text,MText": any of them matches.
+                foreach (string t in string.Join(",", Types).Split(','))
                 {
-                    string u = (t ?? "").ToUpperInvariant();
+                    string u = t.Trim().ToUpperInvariant();
                     if (u.StartsWith("VDOBJ_")) u = "VD" + u.Substring(6).TrimEnd('0', '1', '2', '3', '4', '5', '6', '7', '8', '9');
                     if (u == cls || u == bare || u == "LW" + bare) { ok = true; break; }
                 }

@@ -53,8 +53,9 @@ namespace AldaVio
             if (String.IsNullOrEmpty(s))  return null;
 
             // Only the last character of the close-set string is read as a number; "...3" gives 3
-            // and takes the SC-attribute path, below 3 the block name decides.
-            if (Convert.ToInt16(XDataFunctions.GetWCCloseSet(SrcInsert).Substring((int)XDataFunctions.GetWCCloseSet(SrcInsert).Length - 1)) >= 3)
+            // and takes the SC-attribute path, below 3 or no digit (the program's own blocks,
+            // "TALSAREN") the block name decides.
+            if (Char.IsDigit(s, s.Length - 1) && Convert.ToInt16(XDataFunctions.GetWCCloseSet(SrcInsert).Substring((int)XDataFunctions.GetWCCloseSet(SrcInsert).Length - 1)) >= 3)
             {
                 SrcCPAttrib = GetSrc(SrcPoint, SrcInsert, VD);
                 if (SrcCPAttrib == null)
@@ -160,7 +161,7 @@ namespace AldaVio
 
             string s = XDataFunctions.GetWCCloseSet(DestInsert);
             if (String.IsNullOrEmpty(s)) return null;
-            if (Convert.ToInt16(XDataFunctions.GetWCCloseSet(DestInsert).Substring((int)XDataFunctions.GetWCCloseSet(DestInsert).Length - 1)) >= 3)
+            if (Char.IsDigit(s, s.Length - 1) && Convert.ToInt16(XDataFunctions.GetWCCloseSet(DestInsert).Substring((int)XDataFunctions.GetWCCloseSet(DestInsert).Length - 1)) >= 3)
             {
                 DestCPAttrib = GetSrc(DestPoint, DestInsert, VD);
                 if (DestCPAttrib == null)

@@ -67,8 +67,9 @@ namespace AldaVio
 
         public string AppVersion
         {
-            // Always empty.
-            get { return string.Empty; }
+            // The version the program's own blocks carry (CreateBlock's AldaVio_Version attribute),
+            // written last in every figure's extended data, where it is read back as the close set.
+            get { return AldaVioVersionNumber.TalsaRen.ToString(); }
         }
 
         public AppModes AppMode

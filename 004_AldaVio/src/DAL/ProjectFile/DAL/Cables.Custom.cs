@@ -1,7 +1,7 @@
 // The program's own additions to the generated Cables classes: the location delimiter that
 // joins a location and its elevation, the qualified locations and system/location pairs built
 // with it, and the values a grid edit started from (SetOlds), which the change to the drawings
-// is worked out against, and finding the loaded cables of a number.
+// is worked out against, and finding the cables of a number.
 using System;
 using EntitySpaces.Core;
 using EntitySpaces.Interfaces;
@@ -98,15 +98,15 @@ namespace AldaVio.ProjectFile.DAL
                 cable.SetOlds();
         }
 
-        /// <summary>The loaded cables of this number, in a new collection.</summary>
+        /// <summary>The project's cables of this number, in a new collection (the number dialog
+        /// asks a fresh collection for a number in use).</summary>
         public CablesCollection FindByCableNumber(string cableNo)
         {
             CablesCollection found = new CablesCollection();
             found.es.Connection.Name = this.es.Connection.Name;
             found.LocationDelimeter = locationDelimeter;
-            foreach (Cables cable in this)
-                if (string.Equals(cable.CableNo, cableNo, StringComparison.OrdinalIgnoreCase))
-                    found.AttachEntity(cable);
+            found.Query.Where(found.Query.CableNo == cableNo);
+            found.Query.Load();
             return found;
         }
 
