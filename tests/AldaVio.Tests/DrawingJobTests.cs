@@ -137,6 +137,8 @@ namespace AldaVio.Tests
             other.SRCSys = "AMP"; other.SRCPin = "1"; other.DestSys = "SPK"; other.DestPin = "2";
             Assert.Equal(AldaVio.Enums.CableErrors.SourceExists, helper.GetCableErrors(ref other, out errors, ws.CurrentProjectConnection.Name));
             Assert.Equal("AMP-1001", errors.Single().CableNo);
+            // frmAssignCableNos looks a number in use up in a fresh collection.
+            Assert.Equal("SPK", new CablesCollection(ws.CurrentProjectConnection).FindByCableNumber("AMP-1001").Single().DestSys);
         }
 
         [Fact]
@@ -260,6 +262,27 @@ namespace AldaVio.Tests
             drawing.vdScrollableControl1.BaseControl.ActiveDocument.ActiveLayOut.Entities.AddItem(picked);
             drawing.vdScrollableControl1.BaseControl.GetGripSelection().AddItem(picked, false, vdSelection.AddItemCheck.Nochecking);
             Assert.Same(picked, drawing.GetGripSelection(false)[0]);
+        }
+
+        [Fact]
+        public void ACableEndOnTheProgramsOwnBlockFindsItsSystem()
+        {
+            // As AssignCableNumbers asks for the ends of a cable drawn to an equipment block that
+            // CreateBlock placed and tagged with the program's version in the close set.
+            frmDraw drawing = new frmDraw(ws);
+            vdDocument doc = drawing.vdScrollableControl1.BaseControl.ActiveDocument;
+            VectorDraw.Professional.vdPrimaries.vdBlock block = doc.Blocks.Add("Acme_AMP-2_0");
+            block.Entities.AddItem(new vdLine(new gPoint(0, 0), new gPoint(5, 2.5)));
+            vdInsert amplifier = new vdInsert(doc);
+            amplifier.Block = block;
+            doc.ActiveLayOut.Entities.AddItem(amplifier);
+            XDataFunctions.SetWCXD(amplifier, "ALDAVIO, INC!", Guid.NewGuid().ToString(), "", "", "", "", "", "", ws.AppVersion);
+
+            PortDescriptionInfo source = GetSrcDest.GetSRC(new gPoint(2, 1), doc, drawing.utilities);
+            Assert.Equal("ALDAVIO, INC!", source.SystemRecord.EntityType);
+            Assert.NotNull(GetSrcDest.GetDest(new gPoint(2, 1), doc, drawing.utilities));
+            // No block under the point: no end.
+            Assert.Null(GetSrcDest.GetSRC(new gPoint(20, 1), doc, drawing.utilities));
         }
 
         [Fact]
