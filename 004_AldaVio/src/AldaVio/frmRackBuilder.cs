@@ -7,6 +7,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using VectorDraw.Geometry;
@@ -46,10 +47,18 @@ namespace AldaVio
             if (lstLocations.ItemCount > 0) return;
             LocationsCollection locations = new LocationsCollection(ws.CurrentProjectConnection);
             locations.LoadAll();
+            // The racks are the project's locations and the locations its systems stand in, once each.
+            List<string> racks = new List<string>();
             foreach (Locations location in locations)
+                racks.Add(location.QualifiedLocation);
+            SystemsCollection systems = new SystemsCollection(ws.CurrentProjectConnection);
+            systems.LoadAll();
+            foreach (Systems system in systems)
+                racks.Add(system.Location);
+            foreach (string rack in racks.Distinct(StringComparer.OrdinalIgnoreCase))
             {
-                if (!string.IsNullOrEmpty(location.QualifiedLocation))
-                    lstLocations.Items.Add(location.QualifiedLocation);
+                if (!string.IsNullOrEmpty(rack))
+                    lstLocations.Items.Add(rack);
             }
         }
 

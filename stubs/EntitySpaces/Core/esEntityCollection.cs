@@ -183,8 +183,8 @@ namespace EntitySpaces.Core
 
         protected void AttachEntityCore(esEntity entity)
         {
-            if (entity.collection != null && entity.collection != this)
-                entity.collection.DetachEntityCore(entity);
+            // The entity stays in the collection it came from too (the auto block attaches the
+            // checked systems of the list it walks).
             entity.collection = this;
             if (entity.RowState == esDataRowState.Deleted)
             {

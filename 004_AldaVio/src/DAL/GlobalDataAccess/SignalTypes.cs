@@ -159,6 +159,11 @@ namespace AldaVio.GlobalDataAccess
     [Serializable]
     public partial class SignalTypes : esSignalTypes
     {
+        /// <summary>The type, as lists show a signal type (the auto block's signal types list).</summary>
+        public override string ToString()
+        {
+            return Type;
+        }
     }
 
     [Serializable]

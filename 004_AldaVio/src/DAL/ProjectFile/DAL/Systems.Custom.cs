@@ -36,6 +36,12 @@ namespace AldaVio.ProjectFile.DAL
             locationDelimiter = delimiter;
         }
 
+        /// <summary>The name and location pair, as lists show a system (the auto block's systems list).</summary>
+        public override string ToString()
+        {
+            return Sysname + "|" + QualifiedLocation;
+        }
+
         public void SetOlds()
         {
             OldSysName = Sysname;
