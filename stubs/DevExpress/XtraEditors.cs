@@ -721,6 +721,8 @@ namespace DevExpress.XtraEditors
             inner.MouseWheel += (s, e) => { OnMouseWheel(e); Properties.RaiseMouseWheel(this, e); };
             inner.Enter += (s, e) => Properties.RaiseEnter(this, e);
             inner.Leave += (s, e) => Properties.RaiseLeave(this, e);
+            // Leaving the inner control validates the editor, which writes its data bindings back.
+            inner.Validated += (s, e) => DoValidate();
         }
 
         protected override void OnEnabledChanged(EventArgs e)

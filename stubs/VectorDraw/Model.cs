@@ -234,6 +234,8 @@ namespace VectorDraw.Professional.vdObjects
             else if (t == ColorType.Black) { type = ColorType.ctBYCOLOR; color = Color.Black; }
         }
 
+        // Not written with the colour: a saved colour read back would add the palette's 256 colours to a new one's.
+        [System.Xml.Serialization.XmlIgnore]
         public vdPalette Palette { get; set; }
         public ColorType ColorFlag { get { return type; } set { type = value; } }
         public bool ByLayer { get { return type == ColorType.ByLayer; } set { if (value) { type = ColorType.ByLayer; index = -1; } else if (type == ColorType.ByLayer) type = ColorType.ctBYCOLOR; } }

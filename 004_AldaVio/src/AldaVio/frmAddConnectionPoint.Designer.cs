@@ -394,7 +394,7 @@ namespace AldaVio
             this.cbSignalType.Properties.DisplayMember = "Type";
             this.cbSignalType.Properties.NullValuePrompt = "Find or Add Signal Type";
             this.cbSignalType.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
-            this.cbSignalType.Properties.ValueMember = "SignalTypeId";
+            this.cbSignalType.Properties.ValueMember = "Type";
             this.cbSignalType.Size = new System.Drawing.Size(332, 20);
             this.cbSignalType.StyleController = this.layoutControl1;
             this.cbSignalType.TabIndex = 7;

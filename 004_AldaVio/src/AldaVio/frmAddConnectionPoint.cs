@@ -123,7 +123,7 @@ namespace AldaVio
         private void btnOk_Click(object sender, EventArgs e)
         {
             PortName = txtPortName.Text;
-            // This is the display text (the Type column), not the SignalTypeId value member.
+            // The display text, the Type column that the value member holds too.
             SignalType = cbSignalType.Text;
             ConnectorName = cbConnName.Text;
             IsInput = ceIsInput.Checked;

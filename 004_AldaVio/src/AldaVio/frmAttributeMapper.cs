@@ -15,7 +15,7 @@ namespace AldaVio
     {
         // The tags that CreateBlock.AddSysNameAttributes fills from the system, its equipment and
         // its manufacturer.
-        private static readonly string[] ManagedTags = { "", "SYSNAME", "MANUFACTURER", "EQUIPMENT_NAME", "LOCATION", "ALIAS", "DESCRIPTION", "USER1", "USER2", "USER3", "USER4", "IP", "SUBNET" };
+        private static readonly string[] ManagedTags = { "", "SysName", "Directory", "Model", "EquipName", "Alias", "Description", "IP_Address", "Subnet_Mask" };
 
         private BindingList<AttributeMapItem> list;
         private DataGridView grid;
