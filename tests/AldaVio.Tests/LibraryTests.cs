@@ -312,6 +312,77 @@ namespace AldaVio.Tests
             block.CreateBlockInDrawing(false, new VectorDraw.Geometry.gPoint(30, 10), null, true, pi, system, amplifier,
                 new System.Collections.Generic.List<Inputs>(), new System.Collections.Generic.List<Outputs>());
             Assert.NotNull(doc.Blocks.FindName("Acme_AMP-2_1"));
+            // Making a block the program's own maps its attributes to the tags such a block carries.
+            using (frmAttributeMapper mapper = new frmAttributeMapper(ws))
+            {
+                DataGridViewComboBoxColumn mapsTo = (DataGridViewComboBoxColumn)Field<DataGridView>(mapper, "grid").Columns[2];
+                foreach (string tag in mapsTo.Items.Cast<string>().Where(t => t.Length > 0))
+                    Assert.True(insert.Attributes.FindTagName(tag) != null, tag);
+            }
+        }
+
+        /// <summary>Systems saved in the project, each a name and its location.</summary>
+        private static void SavedSystems(Workspace ws, params string[] nameLocationPairs)
+        {
+            AldaVio.ProjectFile.DAL.SystemsCollection systems = new AldaVio.ProjectFile.DAL.SystemsCollection(ws.CurrentProjectConnection, "-");
+            for (int i = 0; i < nameLocationPairs.Length; i += 2)
+            {
+                AldaVio.ProjectFile.DAL.Systems system = systems.AddNew();
+                system.Sysname = nameLocationPairs[i];
+                system.Location = nameLocationPairs[i + 1];
+            }
+            systems.Save();
+        }
+
+        [Fact]
+        public void TheAutoBlockListsTheProjectsSystemsByNameAndLocation()
+        {
+            Workspace ws = NewWorkspace();
+            OpenProject(ws);
+            SavedSystems(ws, "SW1", "ROOMB", "AMP1", "ROOMA");
+            using (frmAutoBlock form = new frmAutoBlock(ws))
+            {
+                form.Show();
+                Application.DoEvents();
+                CheckedListBox systems = Field<CheckedListBox>(form, "listBox_systems");
+                Assert.Equal(new[] { "AMP1|ROOMA", "SW1|ROOMB" }, systems.Items.Cast<object>().Select(systems.GetItemText).ToArray());
+            }
+        }
+
+        [Fact]
+        public void TheRackBuilderOffersARackForEachLocationItsSystemsStandIn()
+        {
+            Workspace ws = NewWorkspace();
+            OpenProject(ws);
+            SavedSystems(ws, "AMP1", "ROOMA", "SW1", "ROOMB", "AMP2", "ROOMA");
+            using (frmRackBuilder form = new frmRackBuilder(ws))
+            {
+                form.Show();
+                Application.DoEvents();
+                DevExpress.XtraEditors.CheckedListBoxControl racks = Field<DevExpress.XtraEditors.CheckedListBoxControl>(form, "lstLocations");
+                Assert.Equal(new[] { "ROOMA", "ROOMB" }, racks.Items.Cast<DevExpress.XtraEditors.Controls.CheckedListBoxItem>().Select(i => i.Value).ToArray());
+            }
+        }
+
+        [Fact]
+        public void AConnectionPointsChosenSignalTypeIsKeptInTheProjectSettings()
+        {
+            Workspace ws = NewWorkspace();
+            SignalTypesCollection types = new SignalTypesCollection(ws.GlobalEquipmentConnection);
+            types.AddNew().Type = "Video";
+            types.Save();
+            using (frmAddConnectionPoint form = new frmAddConnectionPoint(ws))
+            {
+                form.Show();
+                Application.DoEvents();
+                DevExpress.XtraEditors.LookUpEdit signalType = Field<DevExpress.XtraEditors.LookUpEdit>(form, "cbSignalType");
+                signalType.Controls.OfType<ComboBox>().Single().SelectedIndex = 0;
+                // Leaving the box writes it back to the setting it was read from.
+                signalType.DoValidate();
+                Field<DevExpress.XtraEditors.SimpleButton>(form, "btnOk").PerformClick();
+                Assert.Equal("Video", form.SignalType);
+                Assert.Equal("Video", ws.Settings.ProjectSettings.acpDefaultSignaltype);
+            }
         }
 
         [Fact]

@@ -65,6 +65,26 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void AProjectSettingsFileReadBackAndSavedAgainKeepsItsSize()
+        {
+            // Each open reads the file and each save writes it (its colours among the keys).
+            string file = Path.Combine(Path.GetTempPath(), "AldaVio.ProjSettings." + Guid.NewGuid().ToString("N") + ".config");
+            try
+            {
+                new ProjectSettings(null).WriteKeysToConfig(file);
+                long first = new FileInfo(file).Length;
+                ProjectSettings read = new ProjectSettings(null);
+                read.ReadKeysFromConfig(file);
+                read.WriteKeysToConfig(file);
+                Assert.Equal(first, new FileInfo(file).Length);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void EditedRenderSettingsReachTheDrawingAndTheSettingsFile()
         {
             // frmDraw applies the saved settings to a drawing (MatchPropertiesToDoc), or saves a

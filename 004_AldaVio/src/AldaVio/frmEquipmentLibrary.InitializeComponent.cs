@@ -958,7 +958,9 @@ namespace AldaVio
             // 
             // drawingControl
             // 
-            this.drawingControl.Name = "drawingControl";
+            // The name CreateBlock knows the library's preview by: it draws the symbol there at the
+            // origin, with no point to pick and no system-name dialog.
+            this.drawingControl.Name = "visLoadExpansionRackForm";
             // 
             // previewControl
             // 
