@@ -217,6 +217,8 @@ namespace AldaVio.Tests
             DrawCableInfo back = new DrawCableInfo(XDataFunctions.GetWCDB_REF_4(read));
             Assert.Equal("AUDIO", back.SignalType);
             Assert.Equal(info.DestYPointIndex, back.DestYPointIndex);
+            // CableProperties (frmDraw.EditCableProperties) redraws the cable from it, between the same ends.
+            Assert.Equal(vertices, new DrawCableFunctions(ws).DrawCableEx(DrawWireFunctions.NOT_ASSIGNED, back, null, null, again).VertexList.Count);
             Assert.NotNull(again.Layers.FindName("DefPoint_SB"));
             // The cable lies on its signal's layer, in the signal's colour.
             Assert.Equal("AUDIO", read.Layer.Name);

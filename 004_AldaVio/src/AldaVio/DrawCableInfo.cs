@@ -61,7 +61,7 @@ namespace AldaVio
                 if (pi == null || !pi.CanWrite || pi.IsDefined(typeof(XmlIgnoreAttribute), true))
                     continue;
                 string value = Unescape(pair.Substring(at + 1));
-                pi.SetValue(this, TypeDescriptor.GetConverter(pi.PropertyType).ConvertFromInvariantString(value), null);
+                pi.SetValue(this, pi.PropertyType == typeof(gPoint) ? gPoint.FromString(value) : TypeDescriptor.GetConverter(pi.PropertyType).ConvertFromInvariantString(value), null);
             }
         }
 
@@ -172,12 +172,10 @@ namespace AldaVio
         public double ARYoffset { get { return Get<double>(); } set { Set(value); } }
 
         /// <summary>
-        /// The points picked while the cable is drawn; they belong to that one drawing action
-        /// and are not kept with the cable.
+        /// The cable's end points, kept with the cable so that its properties, tidy and move
+        /// redraw it between them.
         /// </summary>
-        [XmlIgnore]
         public gPoint StartPoint { get { return Get<gPoint>(); } set { Set(value); } }
-        [XmlIgnore]
         public gPoint EndPoint { get { return Get<gPoint>(); } set { Set(value); } }
 
         /// <summary>
