@@ -1492,7 +1492,13 @@ namespace DevExpress.XtraGrid.Views.Base
                 object value = Grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
                 CustomUnboundColumnData?.Invoke(this, new CustomColumnDataEventArgs(column, GetDataSourceRowIndex(e.RowIndex), value, false, GetRow(e.RowIndex)));
             }
-            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, column, GetRowCellValue(e.RowIndex, column)));
+            CellValueChangedEventArgs changed = new CellValueChangedEventArgs(e.RowIndex, column, GetRowCellValue(e.RowIndex, column));
+            // A person's edit is told once it is committed: a handler that resets the rows while the grid still
+            // commits it would have it committed again, without end.
+            if (Grid.IsCurrentCellInEditMode && Grid.IsHandleCreated)
+                Grid.BeginInvoke(new Action(() => CellValueChanged?.Invoke(this, changed)));
+            else
+                CellValueChanged?.Invoke(this, changed);
         }
 
         private void OnRowValidating(object sender, DataGridViewCellCancelEventArgs e)
