@@ -94,7 +94,9 @@ namespace VectorDraw.Professional.vdFigures
         {
             int n = vertexList.Count;
             if (n < 3 || (!IsClosed && (index <= 0 || index >= n - 1)) || radius <= 0) return false;
-            gPoint a = vertexList[(index + n - 1) % n], b = vertexList[index], c = vertexList[(index + 1) % n];
+            Vertex a = vertexList[(index + n - 1) % n], b = vertexList[index], c = vertexList[(index + 1) % n];
+            // Only a corner between two straight segments is rounded: an arc on either side (a fillet made before) has none.
+            if (a.Bulge != 0 || b.Bulge != 0) return false;
             double a1 = Globals.GetAngle(b, a), a2 = Globals.GetAngle(b, c);
             double half = Math.Abs(Math.Atan2(Math.Sin(a2 - a1), Math.Cos(a2 - a1))) / 2.0;
             // A reversal or a straight run has no corner to round.

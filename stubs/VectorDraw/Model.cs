@@ -156,6 +156,8 @@ namespace VectorDraw.Professional.vdObjects
                 {
                     string u = (t ?? "").ToUpperInvariant();
                     if (u.StartsWith("VDOBJ_")) u = "VD" + u.Substring(6).TrimEnd('0', '1', '2', '3', '4', '5', '6', '7', '8', '9');
+                    // The engine's wires: the program reads them as its cables, which are polylines.
+                    if (u == "VDWIRE") u = "VDPOLYLINE";
                     if (u == cls || u == bare || u == "LW" + bare) { ok = true; break; }
                 }
                 if (!ok) return false;

@@ -254,6 +254,34 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void CableJumpsFilletsAndTidyChangeThePickedCable()
+        {
+            // Two crossing cables in the active drawing window (its document set as a new drawing sets it); the first is picked.
+            frmDraw drawing = new frmDraw(ws);
+            vdDocument doc = drawing.vdScrollableControl1.BaseControl.ActiveDocument;
+            ws.ActiveDrawing = doc;
+            typeof(frmDraw).GetField("j9vQImel5R", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(drawing, doc);
+            vdPolyline cable = new vdPolyline(doc, new Vertexes(new gPoints { new gPoint(0, 0), new gPoint(10, 0), new gPoint(10, 4), new gPoint(20, 4) }));
+            doc.ActiveLayOut.Entities.AddItem(cable);
+            doc.ActiveLayOut.Entities.AddItem(new vdPolyline(doc, new Vertexes(new gPoints { new gPoint(5, -5), new gPoint(5, 5), new gPoint(25, 5) })));
+            doc.Selections.Add("SELECTION_" + doc.ActiveLayOut.Handle.ToStringValue()).AddItem(cable, false, vdSelection.AddItemCheck.Nochecking);
+
+            // A jump (a half circle) where the other cable crosses, and away again.
+            Commands.AddCableJumps(ws);
+            Assert.Equal(new[] { 4.875, 5.125 }, cable.VertexList.Where(v => v.y == 0 && v.x > 0 && v.x < 10).Select(v => v.x));
+            Assert.Equal(-1, cable.VertexList[1].Bulge);
+            Commands.RemoveCableJumps(ws);
+            Assert.False(cable.HasBulges());
+            // Each of the two corners is rounded once.
+            Commands.FilletCable(ws);
+            Assert.Equal(2, cable.VertexList.Count(v => v.Bulge != 0));
+            // A crooked cable is squared again.
+            cable.VertexList = new Vertexes(new gPoints { new gPoint(0, 0), new gPoint(10, 1), new gPoint(12, 4), new gPoint(20, 4) });
+            Commands.TidyCable(ws);
+            Assert.Equal("0,0 10,0 10,4 20,4", string.Join(" ", cable.VertexList.Select(v => v.x + "," + v.y)));
+        }
+
+        [Fact]
         public void TheDrawingWindowReadsTheFiguresPickedWithGrips()
         {
             // As EditBlockInPlace reads the insert a person picked with the grips on.
