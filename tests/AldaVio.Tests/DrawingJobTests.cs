@@ -279,6 +279,18 @@ namespace AldaVio.Tests
             cable.VertexList = new Vertexes(new gPoints { new gPoint(0, 0), new gPoint(10, 1), new gPoint(12, 4), new gPoint(20, 4) });
             Commands.TidyCable(ws);
             Assert.Equal("0,0 10,0 10,4 20,4", string.Join(" ", cable.VertexList.Select(v => v.x + "," + v.y)));
+            // A drawn cable (its route holds its Y points twice) gets its route back as it was drawn.
+            DrawCableInfo info = new DrawCableInfo();
+            info.StartPoint = new gPoint(0, 1);
+            info.EndPoint = new gPoint(20, 3);
+            vdPolyline drawn = new DrawCableFunctions(ws).DrawCableEx("", info, null, null, doc);
+            doc.ActiveLayOut.Entities.AddItem(drawn);
+            string route = string.Join(" ", drawn.VertexList.Select(v => v.x + "," + v.y));
+            doc.Selections.FindName("SELECTION_" + doc.ActiveLayOut.Handle.ToStringValue())[0] = drawn;
+            Commands.AddCableJumps(ws);
+            Assert.NotEqual(route, string.Join(" ", drawn.VertexList.Select(v => v.x + "," + v.y)));
+            Commands.RemoveCableJumps(ws);
+            Assert.Equal(route, string.Join(" ", drawn.VertexList.Select(v => v.x + "," + v.y)));
         }
 
         [Fact]

@@ -44,6 +44,10 @@ namespace AldaVio
             }
 
             DrawCableFunctions cableFunctions = new DrawCableFunctions(this.application);
+            // The jumps' vertices are gone already, so the destination Y point has moved down by as
+            // many, and the inline points are looked for before it.
+            int jumps = vertexes.Count - pline.VertexList.Count;
+            cableInfo.DestYPointIndex -= jumps;
             cableFunctions.RemoveInlinePoints(pline, cableInfo);
 
             // This is the total number of vertices removed by both the jump removal and the inline
@@ -55,7 +59,7 @@ namespace AldaVio
                 return;
             }
 
-            cableInfo.DestYPointIndex -= count;
+            cableInfo.DestYPointIndex -= count - jumps;
             XDataFunctions.SetWCDB_REF_4(pline, cableInfo.ToString());
 
             // Properties whose name matches hold two fields separated by '|', and the second field
