@@ -60,7 +60,12 @@ namespace AldaVio.Tests
                     CableNoFormatMasterCollection masters = Field<CableNoFormatMasterCollection>(window, "cableNoFormats");
                     formats.EditValue = masters.Single(m => m.FormatName == "Simple").FormatGUID.Value;
                     GridView grid = Field<GridView>(window, "gridView");
-                    grid.SetRowCellValue(0, "Field", "ReadOnly");
+                    // The part's name is typed into its cell, as a person edits it.
+                    DataGridView cells = Field<DevExpress.XtraGrid.GridControl>(window, "detailGrid").Controls.OfType<DataGridView>().Single();
+                    cells.CurrentCell = cells.Rows[0].Cells[cells.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "Field").Index];
+                    cells.BeginEdit(true);
+                    cells.EditingControl.Text = "ReadOnly";
+                    cells.EndEdit();
                     grid.SetRowCellValue(0, "Format", "W-");
                     user.Start();
                     window.BeginInvoke(new MethodInvoker(Field<SimpleButton>(window, "acceptButton").PerformClick));
