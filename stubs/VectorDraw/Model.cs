@@ -237,6 +237,8 @@ namespace VectorDraw.Professional.vdObjects
             else if (t == ColorType.Black) { type = ColorType.ctBYCOLOR; color = Color.Black; }
         }
 
+        // The document's palette, not the colour's own data: a colour kept as XML leaves it out.
+        [System.Xml.Serialization.XmlIgnore]
         public vdPalette Palette { get; set; }
         public ColorType ColorFlag { get { return type; } set { type = value; } }
         public bool ByLayer { get { return type == ColorType.ByLayer; } set { if (value) { type = ColorType.ByLayer; index = -1; } else if (type == ColorType.ByLayer) type = ColorType.ctBYCOLOR; } }

@@ -25,6 +25,20 @@ namespace AldaVio.Tests
             Assert.Equal(Color.Empty, XMLSerializerHelper.StringToColor("ARGB:0:0:0:0"));
         }
 
+        [Fact]
+        public void AProjectsSettingsKeepTheirSizeFromSaveToSave()
+        {
+            // As Settings.SaveProjectSettings writes them and the next opening of the project reads them.
+            string file = Path.GetTempFileName();
+            ProjectSettings settings = new ProjectSettings(null);
+            settings.WriteKeysToConfig(file);
+            long size = new FileInfo(file).Length;
+            settings.ReadKeysFromConfig(file);
+            settings.WriteKeysToConfig(file);
+            Assert.Equal(size, new FileInfo(file).Length);
+            File.Delete(file);
+        }
+
         /// <summary>The settings the user edits (the Xml-named ones only carry them into the file).</summary>
         private static IEnumerable<PropertyInfo> Settings()
         {
