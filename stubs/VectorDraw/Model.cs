@@ -152,10 +152,13 @@ namespace VectorDraw.Professional.vdObjects
                 string cls = fig.GetType().Name.ToUpperInvariant();
                 string bare = cls.StartsWith("VD") ? cls.Substring(2) : cls;
                 bool ok = false;
-                foreach (string t in Types)
+                // An item may list several types, "Text,MText": any of them matches.
+                foreach (string t in string.Join(",", Types).Split(','))
                 {
-                    string u = (t ?? "").ToUpperInvariant();
+                    string u = t.Trim().ToUpperInvariant();
                     if (u.StartsWith("VDOBJ_")) u = "VD" + u.Substring(6).TrimEnd('0', '1', '2', '3', '4', '5', '6', '7', '8', '9');
+                    // The engine's wires: the program reads them as its cables, which are polylines.
+                    if (u == "VDWIRE") u = "VDPOLYLINE";
                     if (u == cls || u == bare || u == "LW" + bare) { ok = true; break; }
                 }
                 if (!ok) return false;
@@ -234,6 +237,8 @@ namespace VectorDraw.Professional.vdObjects
             else if (t == ColorType.Black) { type = ColorType.ctBYCOLOR; color = Color.Black; }
         }
 
+        // Not written with the colour: a saved colour read back would add the palette's 256 colours to a new one's.
+        [System.Xml.Serialization.XmlIgnore]
         public vdPalette Palette { get; set; }
         public ColorType ColorFlag { get { return type; } set { type = value; } }
         public bool ByLayer { get { return type == ColorType.ByLayer; } set { if (value) { type = ColorType.ByLayer; index = -1; } else if (type == ColorType.ByLayer) type = ColorType.ctBYCOLOR; } }
