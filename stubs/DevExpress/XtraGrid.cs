@@ -344,8 +344,6 @@ namespace DevExpress.XtraGrid
                 // Heard before this grid's list: a binding source emptied (its DataSource set to null) would have Mono's
                 // DataGridView move to its new-item row at a list position gone.
                 outer.CurrencyManager.MetaDataChanged += (s, e) => { if (outer.Count == 0) HoldNewItemRow(true); };
-                // A list of another kind brings its own fields: the columns are bound to them again.
-                outer.CurrencyManager.MetaDataChanged += (s, e) => { if (mainView != null) mainView.RebuildColumns(); };
                 // And a list reloaded with fewer rows than this grid's position: the grid's list is read again (its position goes to a row still
                 // there) before Mono's DataGridView moves to the old one.
                 outer.CurrencyManager.CurrentChanged += (s, e) => { if (bindingSource.Position >= bindingSource.Count) bindingSource.CurrencyManager.Refresh(); };

@@ -52,6 +52,8 @@ namespace AldaVio
                 return;
             }
             this.bindingSource1.DataSource = systems;
+            // Bound again, so the grid's columns take the fields of the systems it now lists.
+            this.gridControl1.DataSource = this.bindingSource1;
         }
 
         private void show_progress(object sender, ProgressEventArgs p)
