@@ -909,7 +909,9 @@ namespace DevExpress.XtraEditors.Controls
         public ButtonPredefines Kind { get; set; }
         public string Caption { get; set; }
         public int Width { get; set; }
-        public bool Enabled { get; set; }
+        // An editor shows a button enabled or disabled after it is built, as its collection tells it.
+        public bool Enabled { get { return enabled; } set { enabled = value; Collection?.OnButtonChanged(this); } }
+        private bool enabled;
         public bool Visible { get; set; }
         public bool IsLeft { get; set; }
         public bool IsDefaultButton { get; set; }
@@ -1031,6 +1033,11 @@ namespace DevExpress.XtraEditors.Controls
         protected override void OnRemoveComplete(int index, object value)
         {
             CollectionChanged?.Invoke(this, new CollectionChangeEventArgs(CollectionChangeAction.Remove, value));
+        }
+
+        internal void OnButtonChanged(EditorButton button)
+        {
+            CollectionChanged?.Invoke(this, new CollectionChangeEventArgs(CollectionChangeAction.Refresh, button));
         }
 
         protected override void OnClearComplete()
