@@ -968,17 +968,9 @@ namespace AldaVio
                 // counts the spliced route. SrcYPointIndex was fixed before routing, and the route
                 // goes in after it, so it still points at the same vertex.
                 cbi.DestYPointIndex = ent.VertexList.FindVertexPoint(pntInsTie2);
-                // The full DrawCableInfo string is stored as XData under DREF0 for one-to-one
-                // cables without bubbles, and under SREF0 otherwise.
-                if ((cbi.CableRelationship == DrawCableInfo.CableRelationships.OneToOne) &&
-                    (cbi.ShowBubbles == false))
-                {
-                    XDataFunctions.SetWCXD(ent, "DREF0", null, null, null, cbi.ToString(), null, null, null, AldaVioVersionNumber.AldaVio6.ToString());
-                }
-                else
-                {
-                    XDataFunctions.SetWCXD(ent, "SREF0", null, null, null, cbi.ToString(), null, null, null, AldaVioVersionNumber.AldaVio6.ToString());
-                }
+                // The full DrawCableInfo string is stored in the cable's XData, typed as a cable
+                // like the stubs above, whatever its relationship and bubbles.
+                XDataFunctions.SetWCXD(ent, XDataFunctions.XAppNames.XWCDATA_4, null, null, null, cbi.ToString(), null, null, null, AldaVioVersionNumber.AldaVio6.ToString());
             }
 
             // Applied last so the finished polyline gets the signal's base layer. SignalizeItem

@@ -19,7 +19,7 @@ namespace AldaVio
     {
         /// <summary>
         /// Builds an unsaved cable list from the polylines on the Model layout. A WCELECTRICCABLE
-        /// gives one cable per ElConnect property, and a WCCABLEBUBBLEPOLY gives one cable. Numbers
+        /// gives one cable per ElConnect property, and a WCCABLEBUBBLEPOLY or a drawn cable gives one cable. Numbers
         /// the database expects on this sheet but not drawn are appended, unless the run was
         /// cancelled.
         /// </summary>
@@ -137,7 +137,7 @@ namespace AldaVio
                         }
                     }
                 }
-                else if (VectorDrawEntityType.ToUpper() == "WCCABLEBUBBLEPOLY")
+                else if (VectorDrawEntityType.ToUpper() == "WCCABLEBUBBLEPOLY" || VectorDrawEntityType == XDataFunctions.XAppNames.XWCDATA_4)
                 {
                     cableXDRef = XDataFunctions.GetWCDB_REF_1(vSel[i]);
 

@@ -72,7 +72,7 @@ namespace AldaVio
                 if (fig is vdPolyline)
                 {
                     str = XDataFunctions.GetWCEntity_Type(fig);
-                    if (!string.IsNullOrEmpty(str) && str.Contains("Cable"))
+                    if (!string.IsNullOrEmpty(str) && str.ToLower().Contains("cable"))
                     {
                         CableGUID = XDataFunctions.GetWCDB_REF_1(fig);
 
