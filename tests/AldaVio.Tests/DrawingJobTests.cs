@@ -69,6 +69,22 @@ namespace AldaVio.Tests
             return master;
         }
 
+        /// <summary>The global library, connected as DataAccess.GetGlobalConnection does.</summary>
+        private esConnectionElement ConnectLibrary()
+        {
+            esConnectionElement library = new esConnectionElement();
+            library.Name = "aldaVio_connection_vista" + Guid.NewGuid().ToString("N");
+            library.ConnectionString = string.Format("DataBase={0};Exclusive=false", Path.Combine(folder, "Global.vdb"));
+            library.Provider = "EntitySpaces.Provider.VistaDB";
+            library.ProviderClass = "DataProvider";
+            library.SqlAccessType = esSqlAccessType.DynamicSql;
+            library.ProviderMetadataKey = "esDefault";
+            esConfigSettings.ConnectionInfo.Connections.Add(library);
+            DatabaseSchema.EnsureDatabase(Path.Combine(folder, "Global.vdb"), DatabaseSchema.Global);
+            ws.GlobalEquipmentConnection = library;
+            return library;
+        }
+
         private Cables SaveCable(string no, string srcSys, string srcPin, string destSys, string destPin)
         {
             CablesCollection cables = new CablesCollection(ws.CurrentProjectConnection, "/");
@@ -179,18 +195,8 @@ namespace AldaVio.Tests
             doc.New();
             ValidateDwg.EnsureAldaVioDefaults(doc, null);
             ws.ActiveDrawing = doc;
-            // The signal type comes from the global library, connected as DataAccess.GetGlobalConnection does.
-            esConnectionElement library = new esConnectionElement();
-            library.Name = "aldaVio_connection_vista" + Guid.NewGuid().ToString("N");
-            library.ConnectionString = string.Format("DataBase={0};Exclusive=false", Path.Combine(folder, "Global.vdb"));
-            library.Provider = "EntitySpaces.Provider.VistaDB";
-            library.ProviderClass = "DataProvider";
-            library.SqlAccessType = esSqlAccessType.DynamicSql;
-            library.ProviderMetadataKey = "esDefault";
-            esConfigSettings.ConnectionInfo.Connections.Add(library);
-            DatabaseSchema.EnsureDatabase(Path.Combine(folder, "Global.vdb"), DatabaseSchema.Global);
-            ws.GlobalEquipmentConnection = library;
-            SignalTypesCollection signals = new SignalTypesCollection(library);
+            // The signal type comes from the global library.
+            SignalTypesCollection signals = new SignalTypesCollection(ConnectLibrary());
             SignalTypes audio = signals.AddNew();
             audio.Type = "AUDIO";
             audio.Color = "(255, 128, 0)";
@@ -325,6 +331,42 @@ namespace AldaVio.Tests
             Assert.NotNull(GetSrcDest.GetDest(new gPoint(2, 1), doc, drawing.utilities));
             // No block under the point: no end.
             Assert.Null(GetSrcDest.GetSRC(new gPoint(20, 1), doc, drawing.utilities));
+        }
+
+        [Fact]
+        public void ADrawnNumberedCableIsFoundOnTheDrawingAndDeAssigned()
+        {
+            // A cable drawn as DrawCable draws it, numbered as frmAssignCableNos links it to its row.
+            frmDraw drawing = new frmDraw(ws);
+            vdDocument doc = drawing.vdScrollableControl1.BaseControl.ActiveDocument;
+            ws.ActiveDrawing = doc;
+            ConnectLibrary();
+            DrawCableInfo info = new DrawCableInfo();
+            info.StartPoint = new gPoint(0, 1);
+            info.EndPoint = new gPoint(20, 1);
+            vdPolyline cable = new DrawCableFunctions(ws).DrawCableEx("AMP-1001", info, null, null, doc);
+            doc.ActiveLayOut.Entities.AddItem(cable);
+            Cables row = SaveCable("AMP-1001", "AMP", "1", "SPK", "1");
+            XDataFunctions.SetWCDB_REF_1(cable, row.CableGUID.ToString());
+
+            // The drawing's cable extraction (ScanDrawingsForCables, DrawingCableErrorCheck) reads it with its row.
+            Assert.Equal(row.CableGUID, new Utilities(ws).GetCablesFromDrawing(doc).Cast<Cables>().Single(c => c.Handle == cable.Handle.ToStringValue()).CableGUID);
+
+            // DeAssignCableNumbers on it, its question answered Yes: the row is free again and the figure unlinked.
+            TestWorkspace.Set(ws, "myMainForm", new frmMain(ws));
+            TestWorkspace.Set(ws, "myCommands", new Commands(ws));
+            drawing.DrawingsItem = new Drawings();
+            typeof(frmDraw).GetField("j9vQImel5R", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(drawing, doc);
+            vdSelection picked = new vdSelection();
+            picked.AddItem(cable, false, vdSelection.AddItemCheck.Nochecking);
+            using (System.Windows.Forms.Timer yes = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                yes.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToList().ForEach(f => f.DialogResult = System.Windows.Forms.DialogResult.Yes);
+                yes.Start();
+                Assert.True(drawing.DeAssignCable(picked));
+            }
+            Assert.True(new CablesCollection(ws.CurrentProjectConnection).FindByCableNumber("AMP-1001").Single().Available.Value);
+            Assert.Equal("", XDataFunctions.GetWCDB_REF_1(cable));
         }
 
         [Fact]
