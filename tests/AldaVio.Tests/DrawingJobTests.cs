@@ -348,9 +348,14 @@ namespace AldaVio.Tests
             doc.ActiveLayOut.Entities.AddItem(cable);
             Cables row = SaveCable("AMP-1001", "AMP", "1", "SPK", "1");
             XDataFunctions.SetWCDB_REF_1(cable, row.CableGUID.ToString());
+            doc.FileName = Path.Combine(folder, "Sheet1.vdml");
+            row.Sheet = "Sheet1.vdml";
+            row.Available = false;
+            row.GetCollection().Save();
 
-            // The drawing's cable extraction (ScanDrawingsForCables, DrawingCableErrorCheck) reads it with its row.
-            Assert.Equal(row.CableGUID, new Utilities(ws).GetCablesFromDrawing(doc).Cast<Cables>().Single(c => c.Handle == cable.Handle.ToStringValue()).CableGUID);
+            // The drawing's cable extraction (ScanDrawingsForCables, DrawingCableErrorCheck) reads it with its row,
+            // and finds its number on the drawing, so it lists no number missing from the sheet.
+            Assert.Equal(row.CableGUID, new Utilities(ws).GetCablesFromDrawing(doc).Cast<Cables>().Single().CableGUID);
 
             // DeAssignCableNumbers on it, its question answered Yes: the row is free again and the figure unlinked.
             TestWorkspace.Set(ws, "myMainForm", new frmMain(ws));

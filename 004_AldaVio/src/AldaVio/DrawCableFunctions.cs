@@ -1569,7 +1569,8 @@ namespace AldaVio
 
             //Process incase there are no Vector 1 or Vector 2 properties in this polyline
             //This occurs with Auto and Center Y Points and OEJ's
-            if (pline.XProperties.Count == 9)
+            // Such a cable holds DrawCableEx's POS1 and REFPT beside its 9 WC entries.
+            if (pline.XProperties.Count == 11)
             {
                 vert = pline.VertexList[0];
                 vert2 = pline.VertexList[pline.VertexList.Count - 1];
