@@ -112,6 +112,20 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void ANewProjectsSystemNameTakesItsNumberFromTheProjectsSettings()
+        {
+            NewProject("Plant3").Dispose();
+            // As frmAssignSysNamesEx's make-a-new-name button builds a name from the selected format.
+            SysNameFormatMasterCollection masters = new SysNameFormatMasterCollection(ws.CurrentProjectConnection);
+            masters.Query.Where(masters.Query.SelectedFormat == true);
+            Assert.True(masters.Query.Load());
+            Systems rack = new SystemsCollection(ws.CurrentProjectConnection, "/").AddNew();
+            rack.Location = "RM1";
+            rack.Elevation = "2";
+            Assert.Equal("RM21", new AldaVio.SysNameHelper(ws).BuildSysNameString(rack, masters[0]));
+        }
+
+        [Fact]
         public void TheNewProjectWizardMakesAndOpensTheProject()
         {
             // As the user fills the wizard's fields and presses Next on each page, the project explorer on the screen.
