@@ -250,12 +250,13 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
     {
         private readonly EditorButtonCollection buttons = new EditorButtonCollection();
+        private TextEditStyles textEditStyle;
 
         public event ButtonPressedEventHandler ButtonClick;
         public event ButtonPressedEventHandler ButtonPressed;
 
         public EditorButtonCollection Buttons { get { return buttons; } }
-        public TextEditStyles TextEditStyle { get; set; }
+        public TextEditStyles TextEditStyle { get { return textEditStyle; } set { textEditStyle = value; OnPropertiesChanged(); } }
         public BorderStyles ButtonsStyle { get; set; }
 
         public override void Assign(RepositoryItem item)
