@@ -759,6 +759,9 @@ namespace DevExpress.XtraEditors.Repository
     {
         public event OpenLinkEventHandler OpenLink;
 
+        /// <summary>A link is clicked, not typed into, unless its settings make its text Standard.</summary>
+        public RepositoryItemHyperLinkEdit() { TextEditStyle = TextEditStyles.DisableTextEditor; }
+
         public string Caption { get; set; }
         public Color LinkColor { get; set; }
         public bool SingleClick { get; set; }

@@ -1300,8 +1300,9 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             GridColumn column = ColumnAt(e.ColumnIndex);
             RepositoryItem item = GetRowCellRepositoryItem(e.RowIndex, column, true);
-            // A number is typed into the cell's own text box, which takes the key that began the edit.
-            if (item != null && !(item is RepositoryItemCheckEdit) && !(item is RepositoryItemPictureEdit) && !(item is RepositoryItemSpinEdit) && e.RowIndex < RowCount)
+            // A number, or a link whose text may be typed, is typed into the cell's own text box, which takes the key that began the edit.
+            if (item != null && !(item is RepositoryItemCheckEdit) && !(item is RepositoryItemPictureEdit) && !(item is RepositoryItemSpinEdit)
+                && !(item is RepositoryItemHyperLinkEdit && ((RepositoryItemHyperLinkEdit)item).TextEditStyle == TextEditStyles.Standard) && e.RowIndex < RowCount)
             {
                 e.Cancel = true;
                 ShowInplaceEditor(e.RowIndex, column, item);

@@ -226,9 +226,10 @@ namespace VectorDraw.Professional.vdObjects
             IsModified = false;
         }
 
-        /// <summary>Adds the entries every drawing has, where they are missing.</summary>
+        /// <summary>Adds the entries every drawing has, where they are missing, and the selection set the commands pick into.</summary>
         public void EnsureDefaults()
         {
+            Selections.Add("SELECTION1");
             LineTypes.Add("BYLAYER"); LineTypes.Add("BYBLOCK"); LineTypes.Add("CONTINUOUS");
             if (ActiveLineType == null) ActiveLineType = LineTypes.FindName("BYLAYER");
             vdLayer zero = Layers.Add("0");

@@ -700,7 +700,8 @@ namespace VectorDraw.Professional.vdCollections
                     }
                     break;
                 case RenderSelect.SelectingMode.BySingleEntity:
-                    if (points == null || points.Count == 0) return;
+                    // With no point, the single figure is the one added last.
+                    if (points == null || points.Count == 0) goto case RenderSelect.SelectingMode.Last;
                     vdFigure pick = layout.FigureAt(points[0], layout.Render.PixelSize * Document.GlobalRenderProperties.PickSize);
                     if (pick != null) Add(pick);
                     break;

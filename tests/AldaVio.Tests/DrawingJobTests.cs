@@ -256,6 +256,33 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void RefreshBlockInsertsRebuildsEachInsertOfTheStationBlockWithItsAttributes()
+        {
+            frmDraw drawing = new frmDraw(ws);
+            vdDocument doc = drawing.vdScrollableControl1.BaseControl.ActiveDocument;
+            ws.ActiveDrawing = doc;
+            VectorDraw.Professional.vdPrimaries.vdBlock station = doc.Blocks.Add("IO_STATION");
+            station.Entities.AddItem(new vdAttribDef { TagString = "NAME" });
+            foreach (string name in new[] { "IO1", "IO2" })
+            {
+                doc.CommandAction.CmdInsert("IO_STATION", new gPoint(name == "IO1" ? 0 : 50, 0), 1.0, 1.0, 0.0);
+                ((vdInsert)doc.ActiveLayOut.Entities.Last()).Attributes.FindTagName("NAME").TextString = name;
+            }
+            List<vdInsert> old = doc.ActiveLayOut.Entities.OfType<vdInsert>().ToList();
+
+            // The count it tells at the end is closed as soon as it shows.
+            System.Windows.Forms.Timer close = new System.Windows.Forms.Timer { Interval = 100 };
+            close.Tick += (s, e) => { foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToList()) f.Close(); };
+            close.Start();
+            Commands.RefreshBlockInserts(ws);
+            close.Stop();
+
+            List<vdInsert> rebuilt = doc.ActiveLayOut.Entities.OfType<vdInsert>().ToList();
+            Assert.Empty(rebuilt.Intersect(old));
+            Assert.Equal(new[] { "IO1", "IO2" }, rebuilt.Select(i => i.Attributes.FindTagName("NAME").TextString));
+        }
+
+        [Fact]
         public void CableJumpsFilletsAndTidyChangeThePickedCable()
         {
             // Two crossing cables in the active drawing window (its document set as a new drawing sets it); the first is picked.
