@@ -103,7 +103,12 @@ namespace AldaVio.Tests
                 Application.DoEvents();
                 ManufacturersCollection shown = (ManufacturersCollection)grid.Collection;
                 Assert.Single(shown);
-                shown[0].ManfacturerWebSite = "acme.example";
+                // The web site is typed into its cell, as a person edits it.
+                DataGridView cells = grid.grid.Controls.OfType<DataGridView>().Single();
+                cells.CurrentCell = cells.Rows[0].Cells[cells.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "ManfacturerWebSite").Index];
+                cells.BeginEdit(true);
+                cells.EditingControl.Text = "acme.example";
+                cells.EndEdit();
                 grid.Save();
             }
             manufacturers = new ManufacturersCollection(ws.GlobalEquipmentConnection);
