@@ -291,31 +291,12 @@ namespace AldaVio.Tests
             // As the library's insert button places a functional block, which the system-name and
             // cable jobs then read back from the insert's extended data.
             Workspace ws = NewWorkspace();
-            Manufacturers acme = SavedManufacturer(ws, "Acme");
-            EquipmentCollection equipment = new EquipmentCollection(ws.GlobalEquipmentConnection);
-            Equipment amplifier = equipment.AddNew();
-            amplifier.EquipmentGUID = Guid.NewGuid();
-            amplifier.EquipmentName = "AMP-2";
-            amplifier.FKManufacturer = acme.ManuGUID;
-            equipment.Save();
-
             VectorDraw.Professional.vdObjects.vdDocument doc = new VectorDraw.Professional.vdObjects.vdDocument();
-            doc.New();
-            doc.ActionControl = new Control();
-            CreateBlock block = new CreateBlock(ws);
-            block.Document = doc;
-            block.LibEditMode = true;
-            DisplayPropertyInfo pi = new DisplayPropertyInfo(PresetModes.Default);
-            pi.CreationMode = CreationModes.FunctionalBlock;
-            AldaVio.ProjectFile.DAL.Systems system = new AldaVio.ProjectFile.DAL.Systems();
-            system.Sysname = "AMP-1";
-            VectorDraw.Professional.vdFigures.vdInsert insert = block.CreateBlockInDrawing(false, new VectorDraw.Geometry.gPoint(10, 10), null, true, pi, system, amplifier,
-                new System.Collections.Generic.List<Inputs>(), new System.Collections.Generic.List<Outputs>());
+            VectorDraw.Professional.vdFigures.vdInsert insert = TwoEquipmentBlocks(ws, doc)[0];
+            Equipment amplifier = new Utilities(ws).GetEquipmentFromSystem(new Utilities(ws).GetSystemFromInsert(insert, doc));
             Assert.Equal(amplifier.EquipmentGUID.ToString(), XDataFunctions.GetWCDB_REF_1(insert));
             // A second one in the same drawing takes the next block name.
             Assert.NotNull(doc.Blocks.FindName("Acme_AMP-2_0"));
-            block.CreateBlockInDrawing(false, new VectorDraw.Geometry.gPoint(30, 10), null, true, pi, system, amplifier,
-                new System.Collections.Generic.List<Inputs>(), new System.Collections.Generic.List<Outputs>());
             Assert.NotNull(doc.Blocks.FindName("Acme_AMP-2_1"));
             // Making a block the program's own maps its attributes to the tags such a block carries.
             using (frmAttributeMapper mapper = new frmAttributeMapper(ws))
