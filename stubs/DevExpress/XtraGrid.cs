@@ -224,6 +224,9 @@ namespace DevExpress.XtraGrid
             // Both run before the DataGridView hears of the change (it subscribes when it is bound).
             bindingSource.AddingNew += (s, e) => userAddingRow = true;
             bindingSource.CurrencyManager.PositionChanged += (s, e) => HoldNewItemRow(false);
+            // The row the grid focuses is its binding source's current item, which the code reads as the row chosen
+            // (once the grid's own move is through: the code may rebind the grid when its current item changes).
+            bindingSource.PositionChanged += (s, e) => { if (IsHandleCreated) BeginInvoke(new MethodInvoker(FollowFocusedRow)); else FollowFocusedRow(); };
             grid.AddNewRow = () => (mainView as ColumnView)?.AddNewRow();
         }
 
@@ -249,6 +252,15 @@ namespace DevExpress.XtraGrid
                 {
                     BeginInvoke(new MethodInvoker(ReleaseNewItemRow));
                 }
+            }
+        }
+
+        private void FollowFocusedRow()
+        {
+            BindingSource outer = dataSource as BindingSource;
+            if (outer != null && bindingSource.Position >= 0 && bindingSource.Position < outer.Count)
+            {
+                outer.Position = bindingSource.Position;
             }
         }
 
@@ -343,7 +355,8 @@ namespace DevExpress.XtraGrid
             {
                 // Heard before this grid's list: a binding source emptied (its DataSource set to null) would have Mono's
                 // DataGridView move to its new-item row at a list position gone.
-                outer.CurrencyManager.MetaDataChanged += (s, e) => { if (outer.Count == 0) HoldNewItemRow(true); };
+                // A list taken after an empty one starts at its first row: Mono's list manager would stay at no row and fail on its Current.
+                outer.CurrencyManager.MetaDataChanged += (s, e) => { if (outer.Count == 0) HoldNewItemRow(true); else if (outer.Position < 0) outer.Position = 0; };
                 // And a list reloaded with fewer rows than this grid's position: the grid's list is read again (its position goes to a row still
                 // there) before Mono's DataGridView moves to the old one.
                 outer.CurrencyManager.CurrentChanged += (s, e) => { if (bindingSource.Position >= bindingSource.Count) bindingSource.CurrencyManager.Refresh(); };

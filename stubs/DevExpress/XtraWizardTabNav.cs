@@ -1371,10 +1371,27 @@ namespace DevExpress.XtraVerticalGrid
             set
             {
                 dataSource = value;
+                BindingSource binding = value as BindingSource;
+                if (binding != null)
+                {
+                    // The record shown is the binding source's current one, wherever it moves.
+                    binding.PositionChanged -= OnBindingPositionChanged;
+                    binding.PositionChanged += OnBindingPositionChanged;
+                    FocusedRecord = binding.Position;
+                }
                 if (rows.Count == 0 && value != null)
                 {
                     RetrieveFields();
                 }
+                RebuildRows();
+            }
+        }
+
+        private void OnBindingPositionChanged(object sender, EventArgs e)
+        {
+            if (sender == dataSource)
+            {
+                FocusedRecord = ((BindingSource)sender).Position;
                 RebuildRows();
             }
         }
