@@ -257,6 +257,14 @@ namespace AldaVio.Tests
                 Assert.Contains("AMP-2", library.Text);
                 // The equipment list sits in its layout item, below the search boxes, not over them.
                 Assert.True(Field<Control>(library, "mainTabs").Top >= 100);
+                // The row focused in the list is the item shown and edited; a search shows the first item it finds.
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(library, "equipmentGridView").FocusedRowHandle = 1;
+                Application.DoEvents();
+                Assert.Contains("MIX-2", library.Text);
+                Assert.Equal(1, Field<DevExpress.XtraVerticalGrid.VGridControl>(library, "equipmentDetailGrid").FocusedRecord);
+                Field<Control>(library, "nameTextEdit").Text = "AMP";
+                Field<DevExpress.XtraEditors.SimpleButton>(library, "acceptButton").PerformClick();
+                Assert.Contains("AMP-2", library.Text);
                 // Reloaded with fewer rows than the list's position, as the library finds a saved item.
                 Field<BindingSource>(library, "equipmentBindingSource").Position = 1;
                 EquipmentQuery amplifierOnly = new EquipmentQuery();
