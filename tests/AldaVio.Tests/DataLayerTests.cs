@@ -36,15 +36,7 @@ namespace AldaVio.Tests
             DatabaseSchema.EnsureDatabase(template, DatabaseSchema.Project);
             string database = Path.Combine(folder, "Plant1.vdb3");
             File.Copy(template, database, true);
-            esConnectionElement e = new esConnectionElement();
-            e.Name = "ProjectDatabase" + Guid.NewGuid().ToString("N");
-            e.ConnectionString = @"DataProvider=VistaDB; BatchSQL=On; Connection Type=File; File Name=" + database;
-            e.Provider = "EntitySpaces.VistaDB";
-            e.ProviderClass = "DataProvider";
-            e.SqlAccessType = esSqlAccessType.DynamicSQL;
-            e.ProviderMetadataKey = "esDefault";
-            esConfigSettings.ConnectionInfo.Connections.Add(e);
-            return e;
+            return TestWorkspace.ProjectConnection(database);
         }
 
         [Fact]

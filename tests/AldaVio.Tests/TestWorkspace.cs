@@ -34,6 +34,16 @@ namespace AldaVio.Tests
         {
             string database = Path.Combine(folder, "Plant1.vdb3");
             DatabaseSchema.EnsureDatabase(database, DatabaseSchema.Project);
+            esConnectionElement e = ProjectConnection(database);
+            ws.CurrentProjectLocation = new AldaVio.ProjectFileFunctions.ProjectLocatorFile();
+            ws.CurrentProjectLocation.ProjectPath = folder;
+            ws.CurrentProjectConnection = e;
+            return e;
+        }
+
+        /// <summary>A project database's connection, made as Commands.OpenProject makes it for the file.</summary>
+        internal static esConnectionElement ProjectConnection(string database)
+        {
             esConnectionElement e = new esConnectionElement();
             e.Name = "ProjectDatabase" + Guid.NewGuid().ToString("N");
             e.ConnectionString = @"DataProvider=VistaDB; BatchSQL=On; Connection Type=File; File Name=" + database;
@@ -42,9 +52,6 @@ namespace AldaVio.Tests
             e.SqlAccessType = esSqlAccessType.DynamicSQL;
             e.ProviderMetadataKey = "esDefault";
             esConfigSettings.ConnectionInfo.Connections.Add(e);
-            ws.CurrentProjectLocation = new AldaVio.ProjectFileFunctions.ProjectLocatorFile();
-            ws.CurrentProjectLocation.ProjectPath = folder;
-            ws.CurrentProjectConnection = e;
             return e;
         }
 
