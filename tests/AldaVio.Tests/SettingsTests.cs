@@ -53,6 +53,14 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void AFirstStartReadsTheCommandMapItSeeds()
+        {
+            // The start seeds the user's settings from DefaultSettings (RWMain), then its commands read the map there.
+            Assert.True(SettingsUtilities.CreatePathsAndFilesIfNotFound());
+            Assert.Contains(new Commands(TestWorkspace.Bare()).CommandInfos, c => c.CommandLongName == "Cmd_NEWPROJ");
+        }
+
+        [Fact]
         public void TheSetupWizardsSupportPathIsInTheSupportPathTable()
         {
             // The setup wizard's Finish (frmAppSetupWiz.SaveSettings) sets this path in the table

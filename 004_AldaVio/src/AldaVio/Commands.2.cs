@@ -44,7 +44,7 @@ namespace AldaVio
             // CommandInfos no longer sees the new contents.
             commandInfoList = new List<CommandInfo>();
 
-            string plugPath = String.Format(@"{0}\CommandMap.csv",ApplicationPaths.GetUserAppSettingsFolderPath(AldaVioVersionNumber.TalsaRen));
+            string plugPath = String.Format(@"{0}\CommandMap.csv",Paths.GetUserDataDir());
 
             using (StreamReader sr = new StreamReader(plugPath))
             {
