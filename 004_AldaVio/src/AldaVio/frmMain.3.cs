@@ -154,7 +154,7 @@ namespace AldaVio
       // open.
       Commands.CloseActiveProject(workspace);
       System.Windows.Forms.OpenFileDialog ofd = new System.Windows.Forms.OpenFileDialog();
-      ofd.Filter = "AldaVio project file (*.hpe)|*.hpe|All Files (*.*)|*.*";
+      ofd.Filter = "AldaVio project file (*.wcproj)|*.wcproj|All Files (*.*)|*.*";
       ofd.Multiselect = false;
       ofd.InitialDirectory = AldaVio.CommonPaths.Paths.GetSupportPath("Projects");
       if (ofd.ShowDialog() == DialogResult.Cancel)
