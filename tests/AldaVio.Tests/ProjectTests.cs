@@ -241,10 +241,19 @@ namespace AldaVio.Tests
         public void ALocationAddedInTheLocationsGridIsSaved()
         {
             NewProject("Plant1").Dispose();
+            // Opening reads the project's settings (ProjectUpgrader.LoadProjectSettings).
+            Commands.CloseActiveProjectEx(ws, false);
+            Commands.OpenProject(ws, Path.Combine(folder, "Plant1", "Plant1.wcproj"));
             ws.Settings.ProjectSettings.UseV7Locations = true;
             LocationsCollection shown = (LocationsCollection)Grid<frmProjectLocationsGrid>(Commands.ShowProjectLocationsGrid).Collection;
             Assert.Empty(shown);
-            shown.AddNew().Building = "B1";
+            Locations added = shown.AddNew();
+            added.Building = "B1";
+            added.Floor = "F2";
+            added.Room = "R3";
+            added.Rack = "K4";
+            // Joined by the delimiter a new project's settings give (projectsettings.config).
+            Assert.Equal("B1-F2-R3-K4", added.QualifiedLocation);
             shown.Save();
             LocationsCollection saved = new LocationsCollection(ws.CurrentProjectConnection);
             saved.LoadAll();
