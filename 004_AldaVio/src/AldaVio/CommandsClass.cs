@@ -110,7 +110,7 @@ namespace AldaVio
         {
             PluginIntegration.PluginIntegration pi = new PluginIntegration.PluginIntegration(ws);
             Type pitype = pi.GetType();
-            MethodInfo mi = pitype.GetMethod("ExplodePlugins", new Type[0]);
+            MethodInfo mi = pitype.GetMethod("UnloadPlugins", new Type[0]);
 
             try
             {
