@@ -238,6 +238,7 @@ namespace DevExpress.XtraLayout
     public class LayoutControlItem : BaseLayoutItem
     {
         private Control control;
+        private bool contentVisible = true;
 
         public Control Control
         {
@@ -245,7 +246,11 @@ namespace DevExpress.XtraLayout
             set { control = value; OnVisibilityChanged(); }
         }
 
-        public bool ContentVisible { get; set; } = true;
+        public bool ContentVisible
+        {
+            get { return contentVisible; }
+            set { contentVisible = value; OnVisibilityChanged(); }
+        }
         public ContentAlignment ControlAlignment { get; set; }
         public bool FillControlToClientArea { get; set; } = true;
         public bool TrimClientAreaToControl { get; set; } = true;
