@@ -42,6 +42,7 @@ namespace AldaVio.Tests
             ws.Identity = new Identity(ws);
             ws.UnLoadedPlugins = new Dictionary<PluginInfo, IPluginCore>();
             ws.LoadedPlugins = new Dictionary<PluginInfo, IPluginCore>();
+            ws.DynamicallyLoadedAssemblies = new System.Collections.Hashtable();
             TestWorkspace.Set(ws, "myCommands", new Commands(ws));
             TestWorkspace.Set(ws, "myDataAccess", new DataAccess(ws));
             TestWorkspace.Set(ws, "mAppMode", AppModes.TRIAL);
@@ -201,6 +202,18 @@ namespace AldaVio.Tests
             Assert.Contains(ws.MainForm.MdiChildren, f => f.GetType().Name == "frmXlate");
             Assert.True(ws.Commands.CommandRouter("Find"));
             Assert.Equal(DevExpress.XtraBars.Docking.DockVisibility.Visible, ws.MainForm.findPanel.Visibility);
+        }
+
+        [Fact]
+        public void ARescanUnloadsTheLoadedPluginsBeforeItReloads()
+        {
+            // As a start that loaded a descriptor's plug-in leaves it: its command registered, the plug-in loaded.
+            PluginInfo pi = BuiltDescriptors().First(p => p.StaticMethodName == "BatchPlot");
+            ws.Commands.RegisterCommand(pi);
+            ws.LoadedPlugins.Add(pi, new AldaVio.Find.MyPlugin());
+            Commands.ReScanAndReloadAllPlugins(ws);
+            // Unloaded, and in trial mode none is loaded again.
+            Assert.Null(ws.Commands.GetCommandInfoByNameOrShortCut(pi.StaticMethodName));
         }
 
         [Fact]
