@@ -64,13 +64,13 @@ namespace AldaVio
             // and the rest of Save is skipped.
             if (string.IsNullOrEmpty(doc.FileName))//if it is unnamed then save as
             {
-                doc.FileName = null;
+                doc.FileName = "";
                 SaveAs(ws);
                 return;
             }
             if (!File.Exists(doc.FileName))//if it is unnamed then save as
             {
-                doc.FileName = null;
+                doc.FileName = "";
                 SaveAs(ws);
                 return;
             }
