@@ -189,7 +189,7 @@ namespace AldaVio
                                 frm.Dispose();
                                 return false;
                             case System.Windows.Forms.DialogResult.Yes:
-                                string DestFolder = ws.CurrentProjectLocation.ProjectPath + "\\" + DefaultSubFolders.Drawings;
+                                string DestFolder = Path.Combine(ws.CurrentProjectLocation.ProjectPath, DefaultSubFolders.Drawings);
                                 string NewFileName = Path.Combine(DestFolder, System.IO.Path.GetFileName(Filename));
                                 try
                                 {
@@ -551,9 +551,9 @@ namespace AldaVio
         public static void CreateViewport(Workspace ws)
         {
             if (!IsActiveDrawing(ws, true)) return;
-            // The layout name is lowercased and compared with the translated model-layout name.
+            // The layout name and the translated model-layout name are compared lowercased.
             // Viewports are refused on the model layout.
-            if (ws.ActiveDrawing.ActiveLayOut.Name.ToLower() == xlate.TR(Resources.CMD_STR_MODEL_LAYOUT))
+            if (ws.ActiveDrawing.ActiveLayOut.Name.ToLower() == xlate.TR(Resources.CMD_STR_MODEL_LAYOUT).ToLower())
             {
                 MessageBox.Show(xlate.TR(Resources.MODEL_LAYUOT_WONT_SUPPORT_VPORTS));
                 return;
@@ -599,7 +599,7 @@ namespace AldaVio
         public static void ActivateViewport(Workspace ws)
         {
             if (!IsActiveDrawing(ws, true)) return;
-            if (ws.ActiveDrawing.ActiveLayOut.Name.ToLower() == xlate.TR(Resources.CMD_STR_MODEL_LAYOUT))
+            if (ws.ActiveDrawing.ActiveLayOut.Name.ToLower() == xlate.TR(Resources.CMD_STR_MODEL_LAYOUT).ToLower())
             {
                 MessageBox.Show(xlate.TR(Resources.MODEL_LAYOUT_WONT_SUPPORT_VPORTS_ACTIVATE));
                 return;
@@ -618,6 +618,8 @@ namespace AldaVio
                 ws.ActiveDrawing.Prompt("");
                 return;
             }
+            ws.ActiveDrawing.Prompt("");
+            ws.ActiveDrawing.ActiveLayOut.ActiveViewPort = vport;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
