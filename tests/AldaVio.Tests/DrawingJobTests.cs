@@ -402,6 +402,35 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void ActivateViewportMakesThePickedViewportTheLayoutsActiveOne()
+        {
+            // Two viewports on a paper layout of the active drawing window; the click lands on the
+            // first one's lower edge.
+            frmDraw drawing = new frmDraw(ws);
+            vdDocument doc = drawing.vdScrollableControl1.BaseControl.ActiveDocument;
+            ws.ActiveDrawing = doc;
+            doc.ActiveLayOut = doc.LayOuts.Add("Sheet1");
+            vdViewport picked = null;
+            foreach (gPoint center in new[] { new gPoint(60, 50), new gPoint(180, 40) })
+            {
+                vdViewport vport = new vdViewport();
+                vport.SetUnRegisterDocument(doc);
+                vport.setDocumentDefaults();
+                vport.Center = center;
+                vport.Width = 60;
+                vport.Height = 60;
+                doc.ActiveLayOut.Entities.AddItem(vport);
+                picked = picked ?? vport;
+            }
+            Assert.NotEqual(IntPtr.Zero, doc.ActionControl.Handle);
+            doc.OnActionJobLoop += delegate(object sender, object action, ref bool cancel) { doc.ActionUtility.DeliverPoint(new gPoint(60, 20)); };
+
+            Commands.ActivateViewport(ws);
+
+            Assert.Same(picked, doc.ActiveLayOut.ActiveViewPort);
+        }
+
+        [Fact]
         public void TheDrawingWindowReadsTheModifierKeysWithoutUser32()
         {
             // As HandlePolylineVertexEdit asks on a click in a polyline: no key is held.
