@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using AldaVio.ES.Common;
 using AldaVio.Interfaces;
 using AldaVio.Plugins;
 using AldaVio.PluginIntegration;
@@ -153,6 +154,36 @@ namespace AldaVio.Tests
             return folder;
         }
 
+        /// <summary>The user's group's permissions, which the grids apply (local permissions, "ADMIN").</summary>
+        private void UseLocalPermissions(string folder)
+        {
+            esConnectionElement permissions = new esConnectionElement();
+            permissions.Name = "aldaVio_permissions_vista" + Guid.NewGuid().ToString("N");
+            permissions.ConnectionString = "DataBase=" + Path.Combine(folder, "Permissions.vdb");
+            permissions.Provider = "EntitySpaces.Provider.VistaDB";
+            permissions.ProviderClass = "DataProvider";
+            permissions.ProviderMetadataKey = "esDefault";
+            esConfigSettings.ConnectionInfo.Connections.Add(permissions);
+            ws.DataAccess.PermissionsFunctions = new AldaVio.Permissions.DAL.PermissionsFunctions(permissions);
+            ws.DataAccess.PermissionsFunctions.CreateGroup("ADMIN", "IsAdmin");
+            ws.Identity.MyGroup = "ADMIN";
+            ws.CommandLineArgs = new string[0];
+        }
+
+        /// <summary>The global library in the project's folder, connected as DataAccess.GetGlobalConnection does.</summary>
+        private void ConnectLibrary(string folder)
+        {
+            esConnectionElement library = new esConnectionElement();
+            library.Name = "aldaVio_connection_vista" + Guid.NewGuid().ToString("N");
+            library.ConnectionString = string.Format("DataBase={0};Exclusive=false", Path.Combine(folder, "Global.vdb"));
+            library.Provider = "EntitySpaces.Provider.VistaDB";
+            library.ProviderClass = "DataProvider";
+            library.ProviderMetadataKey = "esDefault";
+            esConfigSettings.ConnectionInfo.Connections.Add(library);
+            DatabaseSchema.EnsureDatabase(Path.Combine(folder, "Global.vdb"), DatabaseSchema.Global);
+            ws.GlobalEquipmentConnection = library;
+        }
+
         [Fact]
         public void TheCMSCircuitButtonsOpenTheProjectsCircuitsGrid()
         {
@@ -163,18 +194,7 @@ namespace AldaVio.Tests
                 circuits.AddNew().CktNO = "C-001";
                 circuits.AddNew().CktNO = "C-002";
                 circuits.Save();
-                // The grid applies the user's group's permissions (local permissions, "ADMIN").
-                esConnectionElement permissions = new esConnectionElement();
-                permissions.Name = "aldaVio_permissions_vista" + Guid.NewGuid().ToString("N");
-                permissions.ConnectionString = "DataBase=" + Path.Combine(folder, "Permissions.vdb");
-                permissions.Provider = "EntitySpaces.Provider.VistaDB";
-                permissions.ProviderClass = "DataProvider";
-                permissions.ProviderMetadataKey = "esDefault";
-                esConfigSettings.ConnectionInfo.Connections.Add(permissions);
-                ws.DataAccess.PermissionsFunctions = new AldaVio.Permissions.DAL.PermissionsFunctions(permissions);
-                ws.DataAccess.PermissionsFunctions.CreateGroup("ADMIN", "IsAdmin");
-                ws.Identity.MyGroup = "ADMIN";
-                ws.CommandLineArgs = new string[0];
+                UseLocalPermissions(folder);
 
                 // The tag of the panel's modify, remove and preview buttons, routed as the panel routes it.
                 RegisterBuiltDescriptors();
@@ -185,6 +205,42 @@ namespace AldaVio.Tests
                 // The typed command finds the one grid open.
                 Commands.ShowCircuitsGrid(ws);
                 Assert.Single(ws.MainForm.MdiChildren.OfType<frmCircuitsGrid>());
+            }
+            finally
+            {
+                ws.CurrentProjectLocation = null;
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void TheBackbonesGridShowsItsBackbonesValues()
+        {
+            string folder = OpenProject();
+            try
+            {
+                AldaVio.ProjectFile.DAL.CablesCollection cables = new AldaVio.ProjectFile.DAL.CablesCollection(ws.CurrentProjectConnection);
+                foreach (string no in new[] { "BB-00001.001", "BB-00002.001" })
+                {
+                    AldaVio.ProjectFile.DAL.Cables c = cables.AddNew();
+                    c.CableGUID = Guid.NewGuid();
+                    c.CableNo = no;
+                    c.CableNoPrefix = no.Substring(0, 8);
+                    c.CoreNumber = 1;
+                    c.IsBackbone = true;
+                }
+                cables.Save();
+                UseLocalPermissions(folder);
+                ConnectLibrary(folder);
+
+                RegisterBuiltDescriptors();
+                Assert.True(ws.Commands.CommandRouter("ShowBackbonesGrid"));
+                Form grid = ws.MainForm.MdiChildren.Single(f => f.GetType().Name == "frmBackBoneGrid");
+                grid.GetType().GetMethod("frmBackBoneGrid_Load", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { null, EventArgs.Empty });
+                DevExpress.XtraGrid.GridControl control = (DevExpress.XtraGrid.GridControl)grid.GetType().GetField("gridBackBones", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid);
+                // The cells the person sees: the DataGridView the stand-in's grid shows its rows in.
+                DataGridView view = control.Controls.OfType<DataGridView>().Single();
+                Assert.Equal(new[] { "BB-00001.001", "BB-00002.001" }, view.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["colCableNo"].FormattedValue)));
             }
             finally
             {
