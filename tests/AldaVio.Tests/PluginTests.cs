@@ -213,6 +213,128 @@ namespace AldaVio.Tests
             }
         }
 
+        /// <summary>
+        /// The library's panel (two outputs and two inputs of the signal type "VIDEO"), a two-pair cable
+        /// type, and the project's systems SYS-1 and SYS-2 of that panel on floors 1 and 2 of building B1.
+        /// </summary>
+        private AldaVio.ProjectFile.DAL.SystemsCollection TwoPanelsInOneBuilding()
+        {
+            AldaVio.GlobalDataAccess.ManufacturersCollection makers = new AldaVio.GlobalDataAccess.ManufacturersCollection(ws.GlobalEquipmentConnection);
+            AldaVio.GlobalDataAccess.Manufacturers maker = makers.AddNew();
+            maker.ManuGUID = Guid.NewGuid();
+            maker.ManufacturerName = "Acme";
+            makers.Save();
+            AldaVio.GlobalDataAccess.EquipmentCollection panels = new AldaVio.GlobalDataAccess.EquipmentCollection(ws.GlobalEquipmentConnection);
+            AldaVio.GlobalDataAccess.Equipment panel = panels.AddNew();
+            panel.EquipmentGUID = Guid.NewGuid();
+            panel.EquipmentName = "Panel";
+            panel.FKManufacturer = maker.ManuGUID;
+            panels.Save();
+            AldaVio.GlobalDataAccess.OutputsCollection outputs = new AldaVio.GlobalDataAccess.OutputsCollection(ws.GlobalEquipmentConnection);
+            AldaVio.GlobalDataAccess.InputsCollection inputs = new AldaVio.GlobalDataAccess.InputsCollection(ws.GlobalEquipmentConnection);
+            AldaVio.GlobalDataAccess.CableTypesCollection cableTypes = new AldaVio.GlobalDataAccess.CableTypesCollection(ws.GlobalEquipmentConnection);
+            AldaVio.GlobalDataAccess.CableTypes twoPair = cableTypes.AddNew();
+            twoPair.CableTypeGUID = Guid.NewGuid();
+            twoPair.CableType = "2PR";
+            AldaVio.GlobalDataAccess.CablePairsCollection pairs = new AldaVio.GlobalDataAccess.CablePairsCollection(ws.GlobalEquipmentConnection);
+            for (int i = 1; i <= 2; i++)
+            {
+                AldaVio.GlobalDataAccess.Outputs output = outputs.AddNew();
+                output.OutputGUID = Guid.NewGuid();
+                output.FkEquipment = panel.EquipmentGUID;
+                output.Name = "OUT" + i;
+                output.Type = "VIDEO";
+                AldaVio.GlobalDataAccess.Inputs input = inputs.AddNew();
+                input.InputGUID = Guid.NewGuid();
+                input.FKEquip = panel.EquipmentGUID;
+                input.Name = "IN" + i;
+                input.Type = "VIDEO";
+                AldaVio.GlobalDataAccess.CablePairs pair = pairs.AddNew();
+                pair.PairGUID = Guid.NewGuid();
+                pair.FKCableType = twoPair.CableTypeGUID;
+                pair.PairNumber = i;
+                pair.PairColorCode = i.ToString();
+            }
+            outputs.Save();
+            inputs.Save();
+            cableTypes.Save();
+            pairs.Save();
+            AldaVio.GlobalDataAccess.SignalTypesCollection types = new AldaVio.GlobalDataAccess.SignalTypesCollection(ws.GlobalEquipmentConnection);
+            AldaVio.GlobalDataAccess.SignalTypes video = types.AddNew();
+            video.SigGUID = Guid.NewGuid();
+            video.Type = "VIDEO";
+            video.Color = "(0, 0, 255)";
+            types.Save();
+            AldaVio.ProjectFile.DAL.LocationsCollection locations = new AldaVio.ProjectFile.DAL.LocationsCollection(ws.CurrentProjectConnection);
+            AldaVio.ProjectFile.DAL.SystemsCollection systems = new AldaVio.ProjectFile.DAL.SystemsCollection(ws.CurrentProjectConnection);
+            foreach (string floor in new[] { "1", "2" })
+            {
+                AldaVio.ProjectFile.DAL.Locations location = locations.AddNew();
+                location.LocationGuid = Guid.NewGuid();
+                location.Campus = "C1";
+                location.Building = "B1";
+                location.Floor = floor;
+                AldaVio.ProjectFile.DAL.Systems sys = systems.AddNew();
+                sys.SysNameGUID = Guid.NewGuid();
+                sys.Sysname = "SYS-" + floor;
+                sys.Location = "C1.B1." + floor;
+                sys.Manufacturer = "Acme";
+                sys.EquipmentName = "Panel";
+            }
+            locations.Save();
+            systems.Save();
+            return systems;
+        }
+
+        [Fact]
+        public void AddBackboneSegmentWiresABackboneFromThePortsPicked()
+        {
+            string folder = OpenProject();
+            try
+            {
+                UseLocalPermissions(folder);
+                ConnectLibrary(folder);
+                AldaVio.ProjectFile.DAL.SystemsCollection systems = TwoPanelsInOneBuilding();
+                AldaVio.ProjectFile.DAL.LockCablesCollection lockTable = new AldaVio.ProjectFile.DAL.LockCablesCollection();
+                lockTable.es.Connection.Name = ws.CurrentProjectConnection.Name;
+                lockTable.AddNew().LockID = 1;
+                // The screen the command shows as a dialog, from the plug-in's own DLL.
+                Type screen = Assembly.LoadFrom(Path.Combine(pluginsFolder, "AldaVio.CMS", "AldaVio.CMS.dll")).GetType("AldaVio.CMS.MIBETO.Core.frmNewBackBone");
+                using (Form form = (Form)Activator.CreateInstance(screen, ws, lockTable))
+                {
+                    Func<string, object> field = name => screen.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    Func<string, object> run = name => screen.GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, name.EndsWith("_Load") ? new object[] { null, EventArgs.Empty } : null);
+                    run("frmNewBackBone_Load");
+                    // OK with nothing chosen: the screen's own message.
+                    Assert.Equal("Select from Outputs list", ((string)run("PreflightErrorChecks")).Trim());
+
+                    field("lueFromSys").GetType().GetProperty("EditValue").SetValue(field("lueFromSys"), systems[0].SysNameGUID);
+                    field("lueToSys").GetType().GetProperty("EditValue").SetValue(field("lueToSys"), systems[1].SysNameGUID);
+                    // The second port of each list picked: the start boxes name it.
+                    ((DevExpress.XtraGrid.Views.Grid.GridView)field("gvOuts")).FocusedRowHandle = 1;
+                    ((DevExpress.XtraGrid.Views.Grid.GridView)field("gvIns")).FocusedRowHandle = 1;
+                    Assert.Equal("OUT2", ((Control)field("beFromStart")).Text);
+                    Assert.Equal("IN2", ((Control)field("beToStart")).Text);
+                    AldaVio.GlobalDataAccess.CableTypesCollection cableTypes = new AldaVio.GlobalDataAccess.CableTypesCollection(ws.GlobalEquipmentConnection);
+                    cableTypes.LoadAll();
+                    field("cboCT").GetType().GetProperty("EditValue").SetValue(field("cboCT"), cableTypes[0].CableTypeGUID);
+                    Assert.True((bool)run("DoIt"));
+                }
+
+                // Its first core from the picked ports, the second spare.
+                AldaVio.ProjectFile.DAL.CablesCollection cables = new AldaVio.ProjectFile.DAL.CablesCollection(ws.CurrentProjectConnection);
+                cables.LoadAll();
+                Assert.Equal(new[] { "SYS-1 OUT2 SYS-2 IN2 VIDEO", "Available Available Available Available Available" },
+                    cables.OrderBy(c => c.CoreNumber).Select(c => string.Join(" ", c.SRCSys, c.SRCPin, c.DestSys, c.DestPin, c.SignalType)));
+                Assert.All(cables, c => Assert.True(c.IsBackbone));
+            }
+            finally
+            {
+                ws.CurrentProjectLocation = null;
+                Directory.Delete(folder, true);
+            }
+        }
+
         [Fact]
         public void TheBackbonesGridShowsItsBackbonesValues()
         {

@@ -31,14 +31,14 @@ namespace AldaVio.CMS.MIBETO.Core
             SystemsCollection systemsCol = new SystemsCollection(workSpace.CurrentProjectConnection);
             systemsCol.LoadAll();
 
-            Systems sys = systemsCol.FindByPrimaryKey((Guid)lueFromSys.EditValue);
+            Systems sys = systemsCol.FindByPrimaryKey(lueFromSys.EditValue);
             if (sys == null)
             {
                 Info.AppendLine("Select from Outputs list");
                 return EndPreflight(Info);
             }
 
-            Systems toSys = systemsCol.FindByPrimaryKey((Guid)lueToSys.EditValue);
+            Systems toSys = systemsCol.FindByPrimaryKey(lueToSys.EditValue);
             if (toSys == null)
             {
                 Info.AppendLine("Select from Inputs list");

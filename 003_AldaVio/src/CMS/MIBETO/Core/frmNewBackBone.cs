@@ -344,7 +344,7 @@ namespace AldaVio.CMS.MIBETO.Core
                 return;
             }
 			// assign the source
-			beFromStart.EditValue = o;
+			beFromStart.EditValue = o.Name;
         }
 
         private void inputsCollectionBindingSource_CurrentChanged(object sender, EventArgs e)
@@ -359,7 +359,7 @@ namespace AldaVio.CMS.MIBETO.Core
                 return;
             }
 			// assign the source
-			beToStart.EditValue = ic;
+			beToStart.EditValue = ic.Name;
         }
 
         private void cboFromLoc_SelectedIndexChanged(object sender, EventArgs e)
