@@ -372,6 +372,55 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void TheBackbonesGridsPreviewDrawsARiserWithASignalType()
+        {
+            string folder = OpenProject();
+            try
+            {
+                UseLocalPermissions(folder);
+                ConnectLibrary(folder);
+                TwoPanelsInOneBuilding();
+                AldaVio.ProjectFile.DAL.CablesCollection cables = new AldaVio.ProjectFile.DAL.CablesCollection(ws.CurrentProjectConnection);
+                AldaVio.ProjectFile.DAL.Cables core = cables.AddNew();
+                core.CableGUID = Guid.NewGuid();
+                core.CableNoPrefix = "B01001";
+                core.CableNo = "B01001.001";
+                core.CoreNumber = 1;
+                core.IsBackbone = true;
+                core.SignalType = "VIDEO";
+                core.SRCSys = "SYS-1";
+                core.SRCLoc = "C1.B1.1";
+                core.SRCPin = "OUT1";
+                core.DestSys = "SYS-2";
+                core.DestLoc = "C1.B1.2";
+                core.DestPin = "IN1";
+                cables.Save();
+
+                RegisterBuiltDescriptors();
+                Assert.True(ws.Commands.CommandRouter("ShowBackbonesGrid"));
+                Form grid = ws.MainForm.MdiChildren.Single(f => f.GetType().Name == "frmBackBoneGrid");
+                Func<string, object> field = name => grid.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid);
+                grid.GetType().GetMethod("frmBackBoneGrid_Load", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { null, EventArgs.Empty });
+                // The riser page's building, its one signal type checked; no report of unresolved routes.
+                ((Control)field("cboCampus")).Text = "C1";
+                ((Control)field("cboBuilding")).Text = "B1";
+                field("ceShowUnresolvedRoutes").GetType().GetProperty("Checked").SetValue(field("ceShowUnresolvedRoutes"), false);
+                grid.GetType().GetMethod("GeneratePreview", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, null);
+
+                VectorDraw.Professional.vdObjects.vdDocument preview = ((VectorDraw.Professional.Control.VectorDrawBaseControl)field("wcScrollableControl1").GetType().GetField("BaseControl").GetValue(field("wcScrollableControl1"))).ActiveDocument;
+                Assert.Equal(2, preview.Model.Entities.OfType<VectorDraw.Professional.vdFigures.vdInsert>().Count());
+                // The pins' attributes on a layer of their own, and layer "0" active again with its own name.
+                Assert.NotNull(preview.Layers.FindName("VD_ATTRIBUTES"));
+                Assert.Equal("0", preview.ActiveLayer.Name);
+            }
+            finally
+            {
+                ws.CurrentProjectLocation = null;
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
         public void TheBuiltInPluginCommandsRunThroughTheRouter()
         {
             // Translation (009) is compiled into the program and routed in every mode.

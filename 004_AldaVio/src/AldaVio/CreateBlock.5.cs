@@ -242,6 +242,11 @@ namespace AldaVio
 
 
                 vdLayer bLayer = Document.Layers.FindName("VD_ATTRIBUTES");
+                if (bLayer == null)
+                {
+                    Document.Layers.Add("VD_ATTRIBUTES");
+                    bLayer = Document.Layers.FindName("VD_ATTRIBUTES");
+                }
                 Document.ActiveLayer = bLayer;
                 if (pi.CreationMode == CreationModes.Device)
                 {
@@ -305,7 +310,7 @@ namespace AldaVio
                     newArc = null;
                 }
 
-                Document.ActiveLayer.Name = "0";
+                Document.ActiveLayer = Document.Layers.FindName("0");
 
                 newLine = null;
                 newAttrib = null;
