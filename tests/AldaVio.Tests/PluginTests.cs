@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using AldaVio.ES.Common;
 using AldaVio.Interfaces;
 using AldaVio.Plugins;
 using AldaVio.PluginIntegration;
@@ -154,6 +155,36 @@ namespace AldaVio.Tests
             return folder;
         }
 
+        /// <summary>The user's group's permissions, which the grids apply (local permissions, "ADMIN").</summary>
+        private void UseLocalPermissions(string folder)
+        {
+            esConnectionElement permissions = new esConnectionElement();
+            permissions.Name = "aldaVio_permissions_vista" + Guid.NewGuid().ToString("N");
+            permissions.ConnectionString = "DataBase=" + Path.Combine(folder, "Permissions.vdb");
+            permissions.Provider = "EntitySpaces.Provider.VistaDB";
+            permissions.ProviderClass = "DataProvider";
+            permissions.ProviderMetadataKey = "esDefault";
+            esConfigSettings.ConnectionInfo.Connections.Add(permissions);
+            ws.DataAccess.PermissionsFunctions = new AldaVio.Permissions.DAL.PermissionsFunctions(permissions);
+            ws.DataAccess.PermissionsFunctions.CreateGroup("ADMIN", "IsAdmin");
+            ws.Identity.MyGroup = "ADMIN";
+            ws.CommandLineArgs = new string[0];
+        }
+
+        /// <summary>The global library in the project's folder, connected as DataAccess.GetGlobalConnection does.</summary>
+        private void ConnectLibrary(string folder)
+        {
+            esConnectionElement library = new esConnectionElement();
+            library.Name = "aldaVio_connection_vista" + Guid.NewGuid().ToString("N");
+            library.ConnectionString = string.Format("DataBase={0};Exclusive=false", Path.Combine(folder, "Global.vdb"));
+            library.Provider = "EntitySpaces.Provider.VistaDB";
+            library.ProviderClass = "DataProvider";
+            library.ProviderMetadataKey = "esDefault";
+            esConfigSettings.ConnectionInfo.Connections.Add(library);
+            DatabaseSchema.EnsureDatabase(Path.Combine(folder, "Global.vdb"), DatabaseSchema.Global);
+            ws.GlobalEquipmentConnection = library;
+        }
+
         [Fact]
         public void TheCMSCircuitButtonsOpenTheProjectsCircuitsGrid()
         {
@@ -164,18 +195,7 @@ namespace AldaVio.Tests
                 circuits.AddNew().CktNO = "C-001";
                 circuits.AddNew().CktNO = "C-002";
                 circuits.Save();
-                // The grid applies the user's group's permissions (local permissions, "ADMIN").
-                esConnectionElement permissions = new esConnectionElement();
-                permissions.Name = "aldaVio_permissions_vista" + Guid.NewGuid().ToString("N");
-                permissions.ConnectionString = "DataBase=" + Path.Combine(folder, "Permissions.vdb");
-                permissions.Provider = "EntitySpaces.Provider.VistaDB";
-                permissions.ProviderClass = "DataProvider";
-                permissions.ProviderMetadataKey = "esDefault";
-                esConfigSettings.ConnectionInfo.Connections.Add(permissions);
-                ws.DataAccess.PermissionsFunctions = new AldaVio.Permissions.DAL.PermissionsFunctions(permissions);
-                ws.DataAccess.PermissionsFunctions.CreateGroup("ADMIN", "IsAdmin");
-                ws.Identity.MyGroup = "ADMIN";
-                ws.CommandLineArgs = new string[0];
+                UseLocalPermissions(folder);
 
                 // The tag of the panel's modify, remove and preview buttons, routed as the panel routes it.
                 RegisterBuiltDescriptors();
@@ -186,6 +206,213 @@ namespace AldaVio.Tests
                 // The typed command finds the one grid open.
                 Commands.ShowCircuitsGrid(ws);
                 Assert.Single(ws.MainForm.MdiChildren.OfType<frmCircuitsGrid>());
+            }
+            finally
+            {
+                ws.CurrentProjectLocation = null;
+                Directory.Delete(folder, true);
+            }
+        }
+
+        /// <summary>
+        /// The library's panel (two outputs and two inputs of the signal type "VIDEO"), a two-pair cable
+        /// type, and the project's systems SYS-1 and SYS-2 of that panel on floors 1 and 2 of building B1.
+        /// </summary>
+        private AldaVio.ProjectFile.DAL.SystemsCollection TwoPanelsInOneBuilding()
+        {
+            AldaVio.GlobalDataAccess.ManufacturersCollection makers = new AldaVio.GlobalDataAccess.ManufacturersCollection(ws.GlobalEquipmentConnection);
+            AldaVio.GlobalDataAccess.Manufacturers maker = makers.AddNew();
+            maker.ManuGUID = Guid.NewGuid();
+            maker.ManufacturerName = "Acme";
+            makers.Save();
+            AldaVio.GlobalDataAccess.EquipmentCollection panels = new AldaVio.GlobalDataAccess.EquipmentCollection(ws.GlobalEquipmentConnection);
+            AldaVio.GlobalDataAccess.Equipment panel = panels.AddNew();
+            panel.EquipmentGUID = Guid.NewGuid();
+            panel.EquipmentName = "Panel";
+            panel.FKManufacturer = maker.ManuGUID;
+            panels.Save();
+            AldaVio.GlobalDataAccess.OutputsCollection outputs = new AldaVio.GlobalDataAccess.OutputsCollection(ws.GlobalEquipmentConnection);
+            AldaVio.GlobalDataAccess.InputsCollection inputs = new AldaVio.GlobalDataAccess.InputsCollection(ws.GlobalEquipmentConnection);
+            AldaVio.GlobalDataAccess.CableTypesCollection cableTypes = new AldaVio.GlobalDataAccess.CableTypesCollection(ws.GlobalEquipmentConnection);
+            AldaVio.GlobalDataAccess.CableTypes twoPair = cableTypes.AddNew();
+            twoPair.CableTypeGUID = Guid.NewGuid();
+            twoPair.CableType = "2PR";
+            AldaVio.GlobalDataAccess.CablePairsCollection pairs = new AldaVio.GlobalDataAccess.CablePairsCollection(ws.GlobalEquipmentConnection);
+            for (int i = 1; i <= 2; i++)
+            {
+                AldaVio.GlobalDataAccess.Outputs output = outputs.AddNew();
+                output.OutputGUID = Guid.NewGuid();
+                output.FkEquipment = panel.EquipmentGUID;
+                output.Name = "OUT" + i;
+                output.Type = "VIDEO";
+                AldaVio.GlobalDataAccess.Inputs input = inputs.AddNew();
+                input.InputGUID = Guid.NewGuid();
+                input.FKEquip = panel.EquipmentGUID;
+                input.Name = "IN" + i;
+                input.Type = "VIDEO";
+                AldaVio.GlobalDataAccess.CablePairs pair = pairs.AddNew();
+                pair.PairGUID = Guid.NewGuid();
+                pair.FKCableType = twoPair.CableTypeGUID;
+                pair.PairNumber = i;
+                pair.PairColorCode = i.ToString();
+            }
+            outputs.Save();
+            inputs.Save();
+            cableTypes.Save();
+            pairs.Save();
+            AldaVio.GlobalDataAccess.SignalTypesCollection types = new AldaVio.GlobalDataAccess.SignalTypesCollection(ws.GlobalEquipmentConnection);
+            AldaVio.GlobalDataAccess.SignalTypes video = types.AddNew();
+            video.SigGUID = Guid.NewGuid();
+            video.Type = "VIDEO";
+            video.Color = "(0, 0, 255)";
+            types.Save();
+            AldaVio.ProjectFile.DAL.LocationsCollection locations = new AldaVio.ProjectFile.DAL.LocationsCollection(ws.CurrentProjectConnection);
+            AldaVio.ProjectFile.DAL.SystemsCollection systems = new AldaVio.ProjectFile.DAL.SystemsCollection(ws.CurrentProjectConnection);
+            foreach (string floor in new[] { "1", "2" })
+            {
+                AldaVio.ProjectFile.DAL.Locations location = locations.AddNew();
+                location.LocationGuid = Guid.NewGuid();
+                location.Campus = "C1";
+                location.Building = "B1";
+                location.Floor = floor;
+                AldaVio.ProjectFile.DAL.Systems sys = systems.AddNew();
+                sys.SysNameGUID = Guid.NewGuid();
+                sys.Sysname = "SYS-" + floor;
+                sys.Location = "C1.B1." + floor;
+                sys.Manufacturer = "Acme";
+                sys.EquipmentName = "Panel";
+            }
+            locations.Save();
+            systems.Save();
+            return systems;
+        }
+
+        [Fact]
+        public void AddBackboneSegmentWiresABackboneFromThePortsPicked()
+        {
+            string folder = OpenProject();
+            try
+            {
+                UseLocalPermissions(folder);
+                ConnectLibrary(folder);
+                AldaVio.ProjectFile.DAL.SystemsCollection systems = TwoPanelsInOneBuilding();
+                AldaVio.ProjectFile.DAL.LockCablesCollection lockTable = new AldaVio.ProjectFile.DAL.LockCablesCollection();
+                lockTable.es.Connection.Name = ws.CurrentProjectConnection.Name;
+                lockTable.AddNew().LockID = 1;
+                // The screen the command shows as a dialog, from the plug-in's own DLL.
+                Type screen = Assembly.LoadFrom(Path.Combine(pluginsFolder, "AldaVio.CMS", "AldaVio.CMS.dll")).GetType("AldaVio.CMS.MIBETO.Core.frmNewBackBone");
+                using (Form form = (Form)Activator.CreateInstance(screen, ws, lockTable))
+                {
+                    Func<string, object> field = name => screen.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    Func<string, object> run = name => screen.GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, name.EndsWith("_Load") ? new object[] { null, EventArgs.Empty } : null);
+                    run("frmNewBackBone_Load");
+                    // OK with nothing chosen: the screen's own message.
+                    Assert.Equal("Select from Outputs list", ((string)run("PreflightErrorChecks")).Trim());
+
+                    field("lueFromSys").GetType().GetProperty("EditValue").SetValue(field("lueFromSys"), systems[0].SysNameGUID);
+                    field("lueToSys").GetType().GetProperty("EditValue").SetValue(field("lueToSys"), systems[1].SysNameGUID);
+                    // The second port of each list picked: the start boxes name it.
+                    ((DevExpress.XtraGrid.Views.Grid.GridView)field("gvOuts")).FocusedRowHandle = 1;
+                    ((DevExpress.XtraGrid.Views.Grid.GridView)field("gvIns")).FocusedRowHandle = 1;
+                    Assert.Equal("OUT2", ((Control)field("beFromStart")).Text);
+                    Assert.Equal("IN2", ((Control)field("beToStart")).Text);
+                    AldaVio.GlobalDataAccess.CableTypesCollection cableTypes = new AldaVio.GlobalDataAccess.CableTypesCollection(ws.GlobalEquipmentConnection);
+                    cableTypes.LoadAll();
+                    field("cboCT").GetType().GetProperty("EditValue").SetValue(field("cboCT"), cableTypes[0].CableTypeGUID);
+                    Assert.True((bool)run("DoIt"));
+                }
+
+                // Its first core from the picked ports, the second spare.
+                AldaVio.ProjectFile.DAL.CablesCollection cables = new AldaVio.ProjectFile.DAL.CablesCollection(ws.CurrentProjectConnection);
+                cables.LoadAll();
+                Assert.Equal(new[] { "SYS-1 OUT2 SYS-2 IN2 VIDEO", "Available Available Available Available Available" },
+                    cables.OrderBy(c => c.CoreNumber).Select(c => string.Join(" ", c.SRCSys, c.SRCPin, c.DestSys, c.DestPin, c.SignalType)));
+                Assert.All(cables, c => Assert.True(c.IsBackbone));
+            }
+            finally
+            {
+                ws.CurrentProjectLocation = null;
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void TheBackbonesGridShowsItsBackbonesValues()
+        {
+            string folder = OpenProject();
+            try
+            {
+                AldaVio.ProjectFile.DAL.CablesCollection cables = new AldaVio.ProjectFile.DAL.CablesCollection(ws.CurrentProjectConnection);
+                foreach (string no in new[] { "BB-00001.001", "BB-00002.001" })
+                {
+                    AldaVio.ProjectFile.DAL.Cables c = cables.AddNew();
+                    c.CableGUID = Guid.NewGuid();
+                    c.CableNo = no;
+                    c.CableNoPrefix = no.Substring(0, 8);
+                    c.CoreNumber = 1;
+                    c.IsBackbone = true;
+                }
+                cables.Save();
+                UseLocalPermissions(folder);
+                ConnectLibrary(folder);
+
+                RegisterBuiltDescriptors();
+                Assert.True(ws.Commands.CommandRouter("ShowBackbonesGrid"));
+                Form grid = ws.MainForm.MdiChildren.Single(f => f.GetType().Name == "frmBackBoneGrid");
+                grid.GetType().GetMethod("frmBackBoneGrid_Load", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { null, EventArgs.Empty });
+                DevExpress.XtraGrid.GridControl control = (DevExpress.XtraGrid.GridControl)grid.GetType().GetField("gridBackBones", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid);
+                // The cells the person sees: the DataGridView the stand-in's grid shows its rows in.
+                DataGridView view = control.Controls.OfType<DataGridView>().Single();
+                Assert.Equal(new[] { "BB-00001.001", "BB-00002.001" }, view.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["colCableNo"].FormattedValue)));
+            }
+            finally
+            {
+                ws.CurrentProjectLocation = null;
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void TheBackbonesGridsPreviewDrawsARiserWithASignalType()
+        {
+            string folder = OpenProject();
+            try
+            {
+                UseLocalPermissions(folder);
+                ConnectLibrary(folder);
+                TwoPanelsInOneBuilding();
+                AldaVio.ProjectFile.DAL.CablesCollection cables = new AldaVio.ProjectFile.DAL.CablesCollection(ws.CurrentProjectConnection);
+                AldaVio.ProjectFile.DAL.Cables core = cables.AddNew();
+                core.CableGUID = Guid.NewGuid();
+                core.CableNoPrefix = "B01001";
+                core.CableNo = "B01001.001";
+                core.CoreNumber = 1;
+                core.IsBackbone = true;
+                core.SignalType = "VIDEO";
+                core.SRCSys = "SYS-1";
+                core.SRCLoc = "C1.B1.1";
+                core.SRCPin = "OUT1";
+                core.DestSys = "SYS-2";
+                core.DestLoc = "C1.B1.2";
+                core.DestPin = "IN1";
+                cables.Save();
+
+                RegisterBuiltDescriptors();
+                Assert.True(ws.Commands.CommandRouter("ShowBackbonesGrid"));
+                Form grid = ws.MainForm.MdiChildren.Single(f => f.GetType().Name == "frmBackBoneGrid");
+                Func<string, object> field = name => grid.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid);
+                grid.GetType().GetMethod("frmBackBoneGrid_Load", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { null, EventArgs.Empty });
+                // The riser page's building, its one signal type checked; no report of unresolved routes.
+                ((Control)field("cboCampus")).Text = "C1";
+                ((Control)field("cboBuilding")).Text = "B1";
+                field("ceShowUnresolvedRoutes").GetType().GetProperty("Checked").SetValue(field("ceShowUnresolvedRoutes"), false);
+                grid.GetType().GetMethod("GeneratePreview", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, null);
+
+                VectorDraw.Professional.vdObjects.vdDocument preview = ((VectorDraw.Professional.Control.VectorDrawBaseControl)field("wcScrollableControl1").GetType().GetField("BaseControl").GetValue(field("wcScrollableControl1"))).ActiveDocument;
+                Assert.Equal(2, preview.Model.Entities.OfType<VectorDraw.Professional.vdFigures.vdInsert>().Count());
+                // The pins' attributes on a layer of their own, and layer "0" active again with its own name.
+                Assert.NotNull(preview.Layers.FindName("VD_ATTRIBUTES"));
+                Assert.Equal("0", preview.ActiveLayer.Name);
             }
             finally
             {
