@@ -460,7 +460,12 @@ namespace AldaVio
 
             doc.Prompt(null);
 
+            // The picks are in the set CmdSelect fills; the rerun reads the layout's selection.
+            foreach (vdFigure fig in doc.Selections.FindName("SELECTION1"))
+                Selection.AddItem(fig, false, vdSelection.AddItemCheck.Nochecking);
+
             RArray(ws);
+            Selection.RemoveAll();
 
             return;
         }
