@@ -1754,7 +1754,6 @@ namespace DevExpress.XtraEditors
                     OnTextChanged(e);
                 }
             };
-            spin.Leave += (s, e) => spin.Validate();
             base.EditValue = 0m;
         }
 
@@ -1771,9 +1770,19 @@ namespace DevExpress.XtraEditors
             set { EditValue = value; }
         }
 
+        /// <summary>Reading it first commits the number typed into the box: Mono's NumericUpDown takes a
+        /// typed text only as a user edit, and a first keystroke after it sets its own text is not one.</summary>
         public override object EditValue
         {
-            get { return base.EditValue; }
+            get
+            {
+                decimal typed;
+                if (decimal.TryParse(spin.Text, out typed) && typed != spin.Value)
+                {
+                    spin.Value = Math.Min(spin.Maximum, Math.Max(spin.Minimum, typed));
+                }
+                return base.EditValue;
+            }
             set { base.EditValue = value == null || value == DBNull.Value || value is decimal ? value : (object)ToDecimal(value); }
         }
 
