@@ -826,17 +826,13 @@ namespace VectorDraw.Professional.ActionCollectionObjects
             return true;
         }
 
-        /// <summary>SELECT ALL fills the document's "SELECTION1" set with every figure; otherwise the user picks.
-        /// The cable and system-name commands read the same set back as "SELECTALL".</summary>
+        /// <summary>The user picks into the document's "SELECTION1" set (typing ALL takes every figure); the mode
+        /// text is not read. The cable and system-name commands read the same set back as "SELECTALL".</summary>
         public bool CmdSelect(string mode)
         {
             vdSelection sel = doc.Selections.Add("SELECTION1");
-            if (!string.IsNullOrEmpty(mode) && mode.ToUpperInvariant().Contains("ALL")) sel.Select(RenderSelect.SelectingMode.All, null);
-            else
-            {
-                sel.RemoveAll();
-                if (doc.ActionUtility.getUserSelection(sel) == null) return false;
-            }
+            sel.RemoveAll();
+            if (doc.ActionUtility.getUserSelection(sel) == null) return false;
             vdSelection picks = doc.Selections.Add("SELECTALL");
             picks.RemoveAll();
             foreach (vdFigure f in sel) picks.Add(f);
