@@ -764,7 +764,7 @@ namespace VectorDraw.Professional.ActionCollectionObjects
         public bool CmdArrayPolar(object selection) { return CmdArrayPolar(selection, null, null); }
         public bool CmdArrayPolar() { return CmdArrayPolar(null, null, null); }
 
-        /// <summary>Area and perimeter of a picked closed figure (polyline, circle, rectangle).</summary>
+        /// <summary>Area and perimeter of a picked closed figure (polyline with its arcs, circle, rectangle).</summary>
         public bool CmdArea(object figure, object unused, out double area, out double perimeter)
         {
             area = 0; perimeter = 0;
@@ -777,6 +777,17 @@ namespace VectorDraw.Professional.ActionCollectionObjects
             perimeter = pts.Length();
             double s = 0;
             for (int i = 0; i < pts.Count; i++) { gPoint a = pts[i], b = pts[(i + 1) % pts.Count]; s += a.x * b.y - b.x * a.y; }
+            // A polyline's bulge stands for the arc from its vertex to the next: the arc's length takes the
+            // chord's place, and the circular segment between them counts in the area, signed as the arc turns.
+            vdPolyline pl = fig as vdPolyline;
+            for (int i = 0; pl != null && i < pts.Count - 1; i++)
+            {
+                double bulge = pl.VertexList[i].Bulge, chord = pts[i].Distance2D(pts[i + 1]);
+                if (bulge == 0 || chord == 0) continue;
+                double sweep = 4.0 * Math.Atan(bulge), radius = chord / 2.0 / Math.Abs(Math.Sin(sweep / 2.0));
+                perimeter += radius * Math.Abs(sweep) - chord;
+                s += radius * radius * (sweep - Math.Sin(sweep));
+            }
             area = Math.Abs(s) / 2.0;
             return true;
         }

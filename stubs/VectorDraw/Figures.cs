@@ -137,16 +137,31 @@ namespace VectorDraw.Professional.vdFigures
         }
         /// <summary>Puts the point in after the vertex at the index, inside the segment that starts there.</summary>
         public void InsertVertex(int index, gPoint p) { vertexList.InsertAt(index + 1, p); }
-        /// <summary>The polyline's segments as lines.</summary>
+        /// <summary>The polyline's segments as lines, and as arcs where a vertex has a bulge: the tangent of a
+        /// quarter of the arc's sweep from that vertex to the next, counter-clockwise when positive.</summary>
         public override vdEntities Explode()
         {
             vdEntities r = new vdEntities();
             gPoints pts = GetSegmentsPoints();
             for (int i = 1; i < pts.Count; i++)
             {
-                vdLine line = new vdLine(Document, pts[i - 1].Clone(), pts[i].Clone());
-                line.Layer = Layer; line.PenColor = PenColor.Clone();
-                r.Add(line);
+                vdCurve part;
+                gPoint a = pts[i - 1], b = pts[i];
+                double bulge = vertexList[i - 1].Bulge, chord = a.Distance2D(b);
+                if (bulge == 0 || chord == 0) part = new vdLine(Document, a.Clone(), b.Clone());
+                else
+                {
+                    // The centre lies off the chord's middle, to its left by half the chord over the tangent of half the sweep.
+                    double sweep = 4.0 * Math.Atan(bulge), h = chord / 2.0 / Math.Tan(sweep / 2.0);
+                    vdArc arc = new vdArc(Document);
+                    arc.Center = new gPoint((a.x + b.x) / 2.0 - (b.y - a.y) / chord * h, (a.y + b.y) / 2.0 + (b.x - a.x) / chord * h, a.z);
+                    arc.Radius = chord / 2.0 / Math.Abs(Math.Sin(sweep / 2.0));
+                    arc.StartAngle = Globals.GetAngle(arc.Center, bulge > 0 ? a : b);
+                    arc.EndAngle = Globals.GetAngle(arc.Center, bulge > 0 ? b : a);
+                    part = arc;
+                }
+                part.Layer = Layer; part.PenColor = PenColor.Clone();
+                r.Add(part);
             }
             return r;
         }
