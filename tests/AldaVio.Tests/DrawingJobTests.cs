@@ -328,6 +328,110 @@ namespace AldaVio.Tests
             Assert.Equal(route, string.Join(" ", drawn.VertexList.Select(v => v.x + "," + v.y)));
         }
 
+        /// <summary>Answers the drawing's requests in turn, a point as a click and a text as typed, and cancels
+        /// the one after; returns the texts the commands post (their GetString requests' values).</summary>
+        private static List<string> Answer(vdDocument doc, params object[] answers)
+        {
+            Queue<object> queue = new Queue<object>(answers);
+            List<string> posted = new List<string>();
+            doc.OnActionJobLoop += (object sender, object action, ref bool cancel) =>
+            {
+                if (((VectorDraw.Actions.BaseAction)action).Name == "GetString") return;
+                if (queue.Count == 0) cancel = true;
+                else if (queue.Peek() is gPoint) doc.ActionUtility.DeliverPoint((gPoint)queue.Dequeue());
+                else doc.SendCommandActionString((string)queue.Dequeue());
+            };
+            doc.ActionFinish += (sender, action) =>
+            {
+                if (((VectorDraw.Actions.BaseAction)action).Name == "GetString") posted.Add((string)((VectorDraw.Actions.BaseAction)action).Value);
+            };
+            return posted;
+        }
+
+        /// <summary>The drawing window shown, its document the active drawing (as its activation sets it).</summary>
+        private vdDocument ShownDrawing(frmDraw drawing)
+        {
+            vdDocument doc = drawing.vdScrollableControl1.BaseControl.ActiveDocument;
+            ws.ActiveDrawing = doc;
+            typeof(frmDraw).GetField("j9vQImel5R", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(drawing, doc);
+            drawing.Show();
+            return doc;
+        }
+
+        /// <summary>A shown drawing window holding the lines 0,0-10,0 and 0,10-10,10.</summary>
+        private vdDocument DrawingWithTwoLines(frmDraw drawing)
+        {
+            vdDocument doc = ShownDrawing(drawing);
+            doc.ActiveLayOut.Entities.AddItem(new vdLine(doc, new gPoint(0, 0), new gPoint(10, 0)));
+            doc.ActiveLayOut.Entities.AddItem(new vdLine(doc, new gPoint(0, 10), new gPoint(10, 10)));
+            return doc;
+        }
+
+        [Fact]
+        public void RArrayWithNothingSelectedArraysThePicksByTheTypedRowsAndColumns()
+        {
+            using (frmDraw drawing = new frmDraw(ws))
+            {
+                vdDocument doc = DrawingWithTwoLines(drawing);
+                // Both lines picked, Enter; then 2 rows and 3 columns typed into the dialog, 25 and 20 apart.
+                Answer(doc, new gPoint(5, 0), new gPoint(5, 10), "");
+                System.Windows.Forms.Timer typing = new System.Windows.Forms.Timer { Interval = 100 };
+                typing.Tick += (sender, e) =>
+                {
+                    frmRectArray dialog = System.Windows.Forms.Application.OpenForms.OfType<frmRectArray>().FirstOrDefault();
+                    if (dialog == null) return;
+                    typing.Stop();
+                    foreach (string spin in new[] { "spnRows:2", "spnColumns:3" })
+                    {
+                        object edit = typeof(frmRectArray).GetField(spin.Split(':')[0], System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog);
+                        ((System.Windows.Forms.Control)edit).Controls[0].Controls.OfType<System.Windows.Forms.TextBox>().Single().Text = spin.Split(':')[1];
+                    }
+                    dialog.txtDx.Text = "25";
+                    dialog.txtDy.Text = "20";
+                    dialog.AcceptButton.PerformClick();
+                };
+                typing.Start();
+                Commands.RArray(ws);
+                typing.Stop();
+                Assert.Equal(12, doc.ActiveLayOut.Entities.Count);
+                Assert.Contains(doc.ActiveLayOut.Entities.OfType<vdLine>(), l => l.StartPoint.x == 50 && l.StartPoint.y == 30);
+            }
+        }
+
+        [Fact]
+        public void CopyWithNothingSelectedCopiesTheFiguresPicked()
+        {
+            using (frmDraw drawing = new frmDraw(ws))
+            {
+                vdDocument doc = DrawingWithTwoLines(drawing);
+                // The first line picked, Enter, a base point and one place 40 up; the next place is cancelled.
+                Answer(doc, new gPoint(5, 0), "", "0,0", "0,40");
+                Commands.Copy(ws);
+                Assert.Equal(new[] { 0.0, 10.0, 40.0 }, doc.ActiveLayOut.Entities.OfType<vdLine>().Select(l => l.StartPoint.y));
+            }
+        }
+
+        [Fact]
+        public void AreaAndExplodeCountTheArcsOfAFilletedRectangle()
+        {
+            using (frmDraw drawing = new frmDraw(ws))
+            {
+                vdDocument doc = ShownDrawing(drawing);
+                // A 20 x 15 rectangle, its corners filleted at radius 3 (as Fillet rounds a picked polyline); Area's pick is on its bottom edge.
+                vdPolyline rect = new vdPolyline(doc, new Vertexes(new gPoints { new gPoint(0, 0), new gPoint(20, 0), new gPoint(20, 15), new gPoint(0, 15) }));
+                rect.Flag = VectorDraw.Professional.Constants.VdConstPlineFlag.PlFlagCLOSE;
+                rect.FilletRadius(3);
+                doc.ActiveLayOut.Entities.AddItem(rect);
+                List<string> posted = Answer(doc, new gPoint(10, 0));
+                Commands.Area(ws);
+                Assert.Equal(new[] { "292.2743", "64.8496" }, posted);
+                doc.Selections.Add("SELECTION_" + doc.ActiveLayOut.Handle.ToStringValue()).AddItem(rect, false, vdSelection.AddItemCheck.Nochecking);
+                Commands.Explode(ws);
+                Assert.Equal(4, doc.ActiveLayOut.Entities.OfType<vdLine>().Count());
+                Assert.Equal(new[] { 3.0, 3.0, 3.0, 3.0 }, doc.ActiveLayOut.Entities.OfType<vdArc>().Select(a => Math.Round(a.Radius, 9)));
+            }
+        }
+
         [Fact]
         public void TheDrawingWindowReadsTheFiguresPickedWithGrips()
         {
