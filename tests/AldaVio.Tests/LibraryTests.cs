@@ -588,7 +588,7 @@ namespace AldaVio.Tests
             new SysNameHelper(ws).CreateDefaultFormat(ws);
             new CableNumberHelper(ws).CreateDefaultFormat(ws);
             string csv = Path.Combine(folder, "cables.csv");
-            File.WriteAllText(csv, "CableNo;From_SysName;To_SysName;Length\nW1;RK1;TV1;12\n;RK2;TV2;5\nW2;RK1;SP1;6.5\n");
+            File.WriteAllText(csv, "CableNo;From_SysName;From_Location;To_SysName;Length\nW1;RK1;ROOM1;TV1;12\n;RK2;;TV2;5\nW2;RK1;ROOM1;SP1;6.5\n");
 
             using (AldaVio.ImportTools.frmImportTool tool = new AldaVio.ImportTools.frmImportTool(ws))
             {
@@ -602,7 +602,7 @@ namespace AldaVio.Tests
                 // Leaving the file page reads the file: its headers become the rows to map.
                 Assert.True(wizard.SetNextPage());
                 System.Data.DataTable map = Field<System.Data.DataTable>(tool, "FieldMap");
-                Assert.Equal(new object[] { "CableNo", "From_SysName", "To_SysName", "Length" }, map.Rows.Cast<System.Data.DataRow>().Select(r => r[0]).ToArray());
+                Assert.Equal(new object[] { "CableNo", "From_SysName", "From_Location", "To_SysName", "Length" }, map.Rows.Cast<System.Data.DataRow>().Select(r => r[0]).ToArray());
                 Assert.Equal(3, Field<System.Data.DataTable>(tool, "importRows").Rows.Count);
                 // The headers named as the cable import offers them map to themselves.
                 Field<DevExpress.XtraEditors.SimpleButton>(tool, "clearButton").PerformClick();
@@ -619,7 +619,8 @@ namespace AldaVio.Tests
             }
             AldaVio.ProjectFile.DAL.CablesCollection cables = new AldaVio.ProjectFile.DAL.CablesCollection(ws.CurrentProjectConnection, "/");
             cables.LoadAll();
-            Assert.Equal(new[] { "W1 12", "W2 " }, cables.Cast<AldaVio.ProjectFile.DAL.Cables>().Select(c => c.CableNo + " " + c.Length).OrderBy(c => c).ToArray());
+            // Each cable holds the systems its row found or built at its ends.
+            Assert.Equal(new[] { "W1 12 RK1 ROOM1 TV1", "W2  RK1 ROOM1 SP1" }, cables.Cast<AldaVio.ProjectFile.DAL.Cables>().Select(c => c.CableNo + " " + c.Length + " " + c.SRCSys + " " + c.SRCLoc + " " + c.DestSys).OrderBy(c => c).ToArray());
             AldaVio.ProjectFile.DAL.SystemsCollection systems = new AldaVio.ProjectFile.DAL.SystemsCollection(ws.CurrentProjectConnection, "/");
             systems.LoadAll();
             Assert.Equal(new[] { "RK1", "SP1", "TV1" }, systems.Cast<AldaVio.ProjectFile.DAL.Systems>().Select(x => x.Sysname).OrderBy(x => x).ToArray());

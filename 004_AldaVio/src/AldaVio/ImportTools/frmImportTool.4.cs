@@ -250,6 +250,12 @@ namespace AldaVio.ImportTools
                                 system.GetCollection().Save();
                                 AddLogEntry(string.Format("System {0} part of cable from location built.", row[dataFieldIndexFromSysName].ToString()));
                             }
+                            // The cable's source end is the system found or built here.
+                            system = systems[0];
+                            cable.SRCSys = system.Sysname;
+                            cable.SRCAlias = system.Alias;
+                            cable.SRCLoc = system.Location;
+                            cable.SRCEl = system.Elevation;
                         }
                         #endregion
 
@@ -303,6 +309,12 @@ namespace AldaVio.ImportTools
                                 system.GetCollection().Save();
                                 AddLogEntry(string.Format("System {0} part of cable to location built.", row[dataFieldIndexFromSysName].ToString()));
                             }
+                            // The cable's destination end is the system found or built here.
+                            system = systems[0];
+                            cable.DestSys = system.Sysname;
+                            cable.DSTAlias = system.Alias;
+                            cable.DestLoc = system.Location;
+                            cable.DestEl = system.Elevation;
                         }
 
 
