@@ -306,6 +306,9 @@ namespace AldaVio.Tests
             // A second one in the same drawing takes the next block name.
             Assert.NotNull(doc.Blocks.FindName("Acme_AMP-2_0"));
             Assert.NotNull(doc.Blocks.FindName("Acme_AMP-2_1"));
+            // Its user fields stand under the tags they are read by, beside its one alias.
+            Assert.Equal(new[] { "ALIAS", "USER1", "USER2", "USER3", "USER4" }, insert.Attributes.Cast<VectorDraw.Professional.vdFigures.vdAttrib>()
+                .Select(a => a.TagString.ToUpper()).Where(t => t == "ALIAS" || t.StartsWith("USER")).OrderBy(t => t).ToArray());
             // Making a block the program's own maps its attributes to the tags such a block carries.
             using (frmAttributeMapper mapper = new frmAttributeMapper(ws))
             {

@@ -488,7 +488,7 @@ namespace AldaVio
             {
                 Alias = null;
                 Alias = CreateAttrib(isLineFeed,
-                                           "Alias",
+                                           "User1",
                                            equip.User1,
                                            pt,
                                            MathEx.DivideByOneHundred(pi.TextHeight),
@@ -516,7 +516,7 @@ namespace AldaVio
             {
                 Alias = null;
                 Alias = CreateAttrib(isLineFeed,
-                                           "Alias",
+                                           "User2",
                                            equip.User2,
                                            pt,
                                            MathEx.DivideByOneHundred(pi.TextHeight),
@@ -544,7 +544,7 @@ namespace AldaVio
             {
                 Alias = null;
                 Alias = CreateAttrib(isLineFeed,
-                                           "Alias",
+                                           "User3",
                                            equip.User3,
                                            pt,
                                            MathEx.DivideByOneHundred(pi.TextHeight),
@@ -572,7 +572,7 @@ namespace AldaVio
             {
                 Alias = null;
                 Alias = CreateAttrib(isLineFeed,
-                                           "Alias",
+                                           "User4",
                                            equip.User4,
                                            pt,
                                            MathEx.DivideByOneHundred(pi.TextHeight),
