@@ -199,6 +199,31 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void ANewCableTypeKeepsTheTypeStillBeingTypedWhenSaveIsClicked()
+        {
+            Workspace ws = NewWorkspace();
+            Manufacturers belden = SavedManufacturer(ws, "Belden");
+            belden.ManufacturerID = "BEL";
+            belden.DisplayInCableTypes = true;
+            belden.GetCollection().Save();
+            TestWorkspace.Set(ws, "myMainForm", new frmMain(ws));
+            using (frmNewCableType form = new frmNewCableType(ws))
+            {
+                form.Show();
+                Application.DoEvents();
+                Field<Control>(form, "gluManufacturerID").Select();
+                Field<DevExpress.XtraEditors.LookUpEdit>(form, "gluManufacturerID").EditValue = "BEL";
+                Field<Control>(form, "teCableType").Select();
+                Field<Control>(form, "teCableType").Text = "CAT6";
+                // A bar button takes no focus: the box is still being edited.
+                Field<DevExpress.XtraBars.BarButtonItem>(form, "bbSave").PerformClick();
+            }
+            CableTypesCollection types = new CableTypesCollection(ws.GlobalEquipmentConnection);
+            types.LoadAll();
+            Assert.Equal("BEL CAT6", types.Single().ManufacturerID + " " + types.Single().CableType);
+        }
+
+        [Fact]
         public void AConnectionPointsBoxesAreBoundToTheProjectSettingsTheyKeep()
         {
             using (frmAddConnectionPoint form = new frmAddConnectionPoint(NewWorkspace()))

@@ -43,7 +43,9 @@ namespace AldaVio
         {
             // Checks run one at a time and return on the first failure, so only one field is
             // flagged at once. The manufacturer and the type must be filled in before the
-            // duplicate check runs.
+            // duplicate check runs. A bar click takes no focus, so the boxes are validated first
+            // and the value still being edited reaches mCableType.
+            this.ValidateChildren();
             dxErrorProvider1.ClearErrors();
             checkExistsComboEdit(gluManufacturerID);
             if (dxErrorProvider1.HasErrors) { return; }
