@@ -485,6 +485,10 @@ namespace AldaVio.Tests
             Button next = Field<Button>(pages, "nextButton");
             Field<Control>(wizard, "manufacturerLookUp").Select();
             Field<DevExpress.XtraEditors.LookUpEdit>(wizard, "manufacturerLookUp").EditValue = acme.ManuGUID;
+            // The type box lists the manufacturer's types (none yet) and is left with none picked.
+            Field<Control>(wizard, "typeLookUp").Select();
+            Field<Control>(wizard, "nameEdit").Select();
+            Assert.True(Field<Control>(wizard, "nameEdit").ContainsFocus);
             foreach (string[] box in new[] { new[] { "nameEdit", "AMP-2" }, new[] { "requiredTextBox2", "AMP" }, new[] { "requiredTextBox3", "Audio" } })
             {
                 Field<Control>(wizard, box[0]).Select();
