@@ -280,6 +280,8 @@ namespace AldaVio.Tests
                 Application.DoEvents();
                 Assert.True(library.Visible);
                 Assert.Contains("AMP-2", library.Text);
+                // Its list's navigator pages; it adds no blank item (new items come from the wizard).
+                Assert.False(Field<DevExpress.XtraGrid.GridControl>(library, "equipmentGrid").EmbeddedNavigator.Buttons.Append.Visible);
                 // The equipment list sits in its layout item, below the search boxes, not over them.
                 Assert.True(Field<Control>(library, "mainTabs").Top >= 100);
                 // The row focused in the list is the item shown and edited; a search shows the first item it finds.

@@ -807,6 +807,7 @@ namespace AldaVio
             // equipmentGrid
             // 
             this.equipmentGrid.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.equipmentGrid.EmbeddedNavigator.Buttons.Append.Visible = false;
             this.equipmentGrid.EmbeddedNavigator.ButtonClick += new DevExpress.XtraEditors.NavigatorButtonClickEventHandler(this.OnNavigatorButtonClick);
             this.equipmentGrid.MainView = this.equipmentGridView;
             this.equipmentGrid.Name = "equipmentGrid";
