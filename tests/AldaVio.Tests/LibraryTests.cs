@@ -199,6 +199,31 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void ANewCableTypeKeepsTheTypeStillBeingTypedWhenSaveIsClicked()
+        {
+            Workspace ws = NewWorkspace();
+            Manufacturers belden = SavedManufacturer(ws, "Belden");
+            belden.ManufacturerID = "BEL";
+            belden.DisplayInCableTypes = true;
+            belden.GetCollection().Save();
+            TestWorkspace.Set(ws, "myMainForm", new frmMain(ws));
+            using (frmNewCableType form = new frmNewCableType(ws))
+            {
+                form.Show();
+                Application.DoEvents();
+                Field<Control>(form, "gluManufacturerID").Select();
+                Field<DevExpress.XtraEditors.LookUpEdit>(form, "gluManufacturerID").EditValue = "BEL";
+                Field<Control>(form, "teCableType").Select();
+                Field<Control>(form, "teCableType").Text = "CAT6";
+                // A bar button takes no focus: the box is still being edited.
+                Field<DevExpress.XtraBars.BarButtonItem>(form, "bbSave").PerformClick();
+            }
+            CableTypesCollection types = new CableTypesCollection(ws.GlobalEquipmentConnection);
+            types.LoadAll();
+            Assert.Equal("BEL CAT6", types.Single().ManufacturerID + " " + types.Single().CableType);
+        }
+
+        [Fact]
         public void AConnectionPointsBoxesAreBoundToTheProjectSettingsTheyKeep()
         {
             using (frmAddConnectionPoint form = new frmAddConnectionPoint(NewWorkspace()))
@@ -255,6 +280,8 @@ namespace AldaVio.Tests
                 Application.DoEvents();
                 Assert.True(library.Visible);
                 Assert.Contains("AMP-2", library.Text);
+                // Its list's navigator pages; it adds no blank item (new items come from the wizard).
+                Assert.False(Field<DevExpress.XtraGrid.GridControl>(library, "equipmentGrid").EmbeddedNavigator.Buttons.Append.Visible);
                 // The equipment list sits in its layout item, below the search boxes, not over them.
                 Assert.True(Field<Control>(library, "mainTabs").Top >= 100);
                 // The row focused in the list is the item shown and edited; a search shows the first item it finds.
@@ -306,6 +333,9 @@ namespace AldaVio.Tests
             // A second one in the same drawing takes the next block name.
             Assert.NotNull(doc.Blocks.FindName("Acme_AMP-2_0"));
             Assert.NotNull(doc.Blocks.FindName("Acme_AMP-2_1"));
+            // Its user fields stand under the tags they are read by, beside its one alias.
+            Assert.Equal(new[] { "ALIAS", "USER1", "USER2", "USER3", "USER4" }, insert.Attributes.Cast<VectorDraw.Professional.vdFigures.vdAttrib>()
+                .Select(a => a.TagString.ToUpper()).Where(t => t == "ALIAS" || t.StartsWith("USER")).OrderBy(t => t).ToArray());
             // Making a block the program's own maps its attributes to the tags such a block carries.
             using (frmAttributeMapper mapper = new frmAttributeMapper(ws))
             {
@@ -457,6 +487,10 @@ namespace AldaVio.Tests
             Button next = Field<Button>(pages, "nextButton");
             Field<Control>(wizard, "manufacturerLookUp").Select();
             Field<DevExpress.XtraEditors.LookUpEdit>(wizard, "manufacturerLookUp").EditValue = acme.ManuGUID;
+            // The type box lists the manufacturer's types (none yet) and is left with none picked.
+            Field<Control>(wizard, "typeLookUp").Select();
+            Field<Control>(wizard, "nameEdit").Select();
+            Assert.True(Field<Control>(wizard, "nameEdit").ContainsFocus);
             foreach (string[] box in new[] { new[] { "nameEdit", "AMP-2" }, new[] { "requiredTextBox2", "AMP" }, new[] { "requiredTextBox3", "Audio" } })
             {
                 Field<Control>(wizard, box[0]).Select();
@@ -588,7 +622,7 @@ namespace AldaVio.Tests
             new SysNameHelper(ws).CreateDefaultFormat(ws);
             new CableNumberHelper(ws).CreateDefaultFormat(ws);
             string csv = Path.Combine(folder, "cables.csv");
-            File.WriteAllText(csv, "CableNo;From_SysName;To_SysName;Length\nW1;RK1;TV1;12\n;RK2;TV2;5\nW2;RK1;SP1;6.5\n");
+            File.WriteAllText(csv, "CableNo;From_SysName;From_Location;To_SysName;Length\nW1;RK1;ROOM1;TV1;12\n;RK2;;TV2;5\nW2;RK1;ROOM1;SP1;6.5\n");
 
             using (AldaVio.ImportTools.frmImportTool tool = new AldaVio.ImportTools.frmImportTool(ws))
             {
@@ -602,7 +636,7 @@ namespace AldaVio.Tests
                 // Leaving the file page reads the file: its headers become the rows to map.
                 Assert.True(wizard.SetNextPage());
                 System.Data.DataTable map = Field<System.Data.DataTable>(tool, "FieldMap");
-                Assert.Equal(new object[] { "CableNo", "From_SysName", "To_SysName", "Length" }, map.Rows.Cast<System.Data.DataRow>().Select(r => r[0]).ToArray());
+                Assert.Equal(new object[] { "CableNo", "From_SysName", "From_Location", "To_SysName", "Length" }, map.Rows.Cast<System.Data.DataRow>().Select(r => r[0]).ToArray());
                 Assert.Equal(3, Field<System.Data.DataTable>(tool, "importRows").Rows.Count);
                 // The headers named as the cable import offers them map to themselves.
                 Field<DevExpress.XtraEditors.SimpleButton>(tool, "clearButton").PerformClick();
@@ -619,7 +653,8 @@ namespace AldaVio.Tests
             }
             AldaVio.ProjectFile.DAL.CablesCollection cables = new AldaVio.ProjectFile.DAL.CablesCollection(ws.CurrentProjectConnection, "/");
             cables.LoadAll();
-            Assert.Equal(new[] { "W1 12", "W2 " }, cables.Cast<AldaVio.ProjectFile.DAL.Cables>().Select(c => c.CableNo + " " + c.Length).OrderBy(c => c).ToArray());
+            // Each cable holds the systems its row found or built at its ends.
+            Assert.Equal(new[] { "W1 12 RK1 ROOM1 TV1", "W2  RK1 ROOM1 SP1" }, cables.Cast<AldaVio.ProjectFile.DAL.Cables>().Select(c => c.CableNo + " " + c.Length + " " + c.SRCSys + " " + c.SRCLoc + " " + c.DestSys).OrderBy(c => c).ToArray());
             AldaVio.ProjectFile.DAL.SystemsCollection systems = new AldaVio.ProjectFile.DAL.SystemsCollection(ws.CurrentProjectConnection, "/");
             systems.LoadAll();
             Assert.Equal(new[] { "RK1", "SP1", "TV1" }, systems.Cast<AldaVio.ProjectFile.DAL.Systems>().Select(x => x.Sysname).OrderBy(x => x).ToArray());
