@@ -308,8 +308,13 @@ namespace AldaVio.Tests
             Commands.RemoveCableJumps(ws);
             Assert.False(cable.HasBulges());
             // Each of the two corners is rounded once.
+            Func<string> corners = () => string.Join(" ", cable.VertexList.Select(v => Math.Round(v.x, 6) + "," + Math.Round(v.y, 6) + (v.Bulge != 0 ? "~" : "")));
+            string square = corners();
             Commands.FilletCable(ws);
             Assert.Equal(2, cable.VertexList.Count(v => v.Bulge != 0));
+            // And straightened again: the corners come back in place of the arcs.
+            Commands.RemoveCableFillets(ws);
+            Assert.Equal(square, corners());
             // A crooked cable is squared again.
             cable.VertexList = new Vertexes(new gPoints { new gPoint(0, 0), new gPoint(10, 1), new gPoint(12, 4), new gPoint(20, 4) });
             Commands.TidyCable(ws);
@@ -399,6 +404,23 @@ namespace AldaVio.Tests
             }
             Assert.True(new CablesCollection(ws.CurrentProjectConnection).FindByCableNumber("AMP-1001").Single().Available.Value);
             Assert.Equal("", XDataFunctions.GetWCDB_REF_1(cable));
+        }
+
+        [Fact]
+        public void TheCableNumberWindowShowsTheCablesTypeMakerAndSignalTypeItSavesAgain()
+        {
+            // As SaveCable reads them back from the window's boxes, bound to the cable being numbered.
+            ConnectLibrary();
+            Cables cable = SaveCable("AMP-1001", "AMP", "1", "SPK", "1");
+            cable.CableTypeManu = "Acme";
+            cable.CableType = "CAT6";
+            cable.SignalType = "Audio";
+            using (frmAssignCableNos form = new frmAssignCableNos(ws))
+            {
+                System.Reflection.BindingFlags own = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                ((System.Windows.Forms.BindingSource)typeof(frmAssignCableNos).GetField("bindingSource", own).GetValue(form)).DataSource = cable;
+                Assert.Equal(new[] { "Acme", "CAT6", "Audio" }, new[] { "manuLookUp", "cableTypeEdit", "cableTypeLookUp" }.Select(box => ((System.Windows.Forms.Control)typeof(frmAssignCableNos).GetField(box, own).GetValue(form)).Text));
+            }
         }
 
         [Fact]

@@ -423,8 +423,10 @@ namespace AldaVio.Tests
             Assert.Equal(new[] { "AMP-1", "Acme", "AMP-2", "RM1", "2" }, new[] { system.Sysname, system.Manufacturer, system.EquipmentName, system.Location, system.Elevation });
             Assert.Equal("AMP-2", utilities.GetEquipmentFromSystem(system).EquipmentName);
             system.Sysname = "AMP-7";
+            system.Location = "RM3";
             utilities.UpdateSystemInDrawing(insert, system);
-            Assert.Equal("AMP-7", utilities.GetSystemFromInsert(insert, doc).Sysname);
+            system = utilities.GetSystemFromInsert(insert, doc);
+            Assert.Equal(new[] { "AMP-7", "RM3", "2" }, new[] { system.Sysname, system.Location, system.Elevation });
         }
 
         [Fact]

@@ -71,11 +71,11 @@ namespace AldaVio
                     // location is written, even if it is empty.
                     if (!string.IsNullOrEmpty(SystemToUpdate.Elevation))
                     {
-                        SafeSetAttributeValue(insert, "LOCATION", SystemToUpdate.QualifiedLocation);
+                        SafeSetAttributeValue(insert, "Directory", SystemToUpdate.QualifiedLocation);
                     }
                     else
                     {
-                        SafeSetAttributeValue(insert, "LOCATION", SystemToUpdate.Location);
+                        SafeSetAttributeValue(insert, "Directory", SystemToUpdate.Location);
                     }
                     // Alias is written without an emptiness check, so an empty alias is still
                     // passed on.
@@ -171,11 +171,11 @@ namespace AldaVio
 
                 if (!string.IsNullOrEmpty(SystemToUpdate.Elevation))
                 {
-                    SafeSetAttributeValue(ins, "LOCATION", SystemToUpdate.QualifiedLocation);
+                    SafeSetAttributeValue(ins, "Directory", SystemToUpdate.QualifiedLocation);
                 }
                 else if (!string.IsNullOrEmpty(SystemToUpdate.Location))
                 {
-                    SafeSetAttributeValue(ins, "LOCATION", SystemToUpdate.Location);
+                    SafeSetAttributeValue(ins, "Directory", SystemToUpdate.Location);
                 }
 
                 if (!string.IsNullOrEmpty(SystemToUpdate.Alias))

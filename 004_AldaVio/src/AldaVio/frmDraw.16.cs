@@ -7,6 +7,7 @@ using DevExpress.XtraEditors;
 using VectorDraw.Actions;
 using VectorDraw.Geometry;
 using VectorDraw.Professional.ActionUtilities;
+using VectorDraw.Professional.Constants;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdObjects;
@@ -580,27 +581,30 @@ namespace AldaVio
             {
                 this.j9vQImel5R.CommandAction.Undo(StringTable.StringLookup.XZMojP307J9(128650));
                 Vertex vertex = null;
-                // Vertices are walked from last to first. Only vertices with a nonzero bulge get
-                // the two lines, from vertex i to i-1 and from i-1 to i-2.
+                // Vertices are walked from last to first. A fillet's arc runs from a vertex with a
+                // nonzero bulge to the next one; the straight segments on either side, from i-1 to
+                // i and from i+1 to i+2, meet at the corner, which takes the arc's two vertices.
                 for (int i = pline.VertexList.Count - 1; i >= 0; i--)
                 {
                     vertex = pline.VertexList[i];
-                    if (vertex.Bulge != 0.0)
+                    if (vertex.Bulge != 0.0 && i >= 1 && i + 2 < pline.VertexList.Count)
                     {
                         vdLine Line1 = new vdLine();
                         Line1.SetUnRegisterDocument(this.j9vQImel5R);
-                        Line1.StartPoint = pline.VertexList[i];
-                        Line1.EndPoint = pline.VertexList[i - 1];
+                        Line1.StartPoint = pline.VertexList[i - 1];
+                        Line1.EndPoint = pline.VertexList[i];
 
                         vdLine Line2 = new vdLine();
                         Line2.SetUnRegisterDocument(this.j9vQImel5R);
-                        Line2.StartPoint = pline.VertexList[i - 1];
-                        Line2.EndPoint = pline.VertexList[i - 2];
+                        Line2.StartPoint = pline.VertexList[i + 1];
+                        Line2.EndPoint = pline.VertexList[i + 2];
 
-                        // The lines are drawn directly to the active layout's render and are not
-                        // added to the polyline's vertex list.
-                        Line1.Draw(this.j9vQImel5R.ActiveLayOut.Render);
-                        Line2.Draw(this.j9vQImel5R.ActiveLayOut.Render);
+                        gPoints corner = new gPoints();
+                        if (Line1.IntersectWith(Line2, VdConstInters.VdIntExtendBoth, corner))
+                        {
+                            pline.VertexList[i] = new Vertex(corner[0]);
+                            pline.VertexList.RemoveAt(i + 1);
+                        }
                     }
                 }
                 // The vertex count is compared with the clone, and a zero difference leaves the
