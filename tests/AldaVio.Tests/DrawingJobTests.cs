@@ -296,7 +296,7 @@ namespace AldaVio.Tests
             vdDocument doc = drawing.vdScrollableControl1.BaseControl.ActiveDocument;
             ws.ActiveDrawing = doc;
             typeof(frmDraw).GetField("j9vQImel5R", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(drawing, doc);
-            vdPolyline cable = new vdPolyline(doc, new Vertexes(new gPoints { new gPoint(0, 0), new gPoint(10, 0), new gPoint(10, 4), new gPoint(20, 4) }));
+            vdPolyline cable = new vdPolyline(doc, new Vertexes(new gPoints { new gPoint(0, 0), new gPoint(10, 0), new gPoint(10, 0.5), new gPoint(20, 0.5) }));
             doc.ActiveLayOut.Entities.AddItem(cable);
             doc.ActiveLayOut.Entities.AddItem(new vdPolyline(doc, new Vertexes(new gPoints { new gPoint(5, -5), new gPoint(5, 5), new gPoint(25, 5) })));
             doc.Selections.Add("SELECTION_" + doc.ActiveLayOut.Handle.ToStringValue()).AddItem(cable, false, vdSelection.AddItemCheck.Nochecking);
@@ -307,7 +307,7 @@ namespace AldaVio.Tests
             Assert.Equal(-1, cable.VertexList[1].Bulge);
             Commands.RemoveCableJumps(ws);
             Assert.False(cable.HasBulges());
-            // Each of the two corners is rounded once.
+            // Each of the two corners, a short jog apart, is rounded once.
             Func<string> corners = () => string.Join(" ", cable.VertexList.Select(v => Math.Round(v.x, 6) + "," + Math.Round(v.y, 6) + (v.Bulge != 0 ? "~" : "")));
             string square = corners();
             Commands.FilletCable(ws);

@@ -582,22 +582,26 @@ namespace AldaVio
                 this.j9vQImel5R.CommandAction.Undo(StringTable.StringLookup.XZMojP307J9(128650));
                 Vertex vertex = null;
                 // Vertices are walked from last to first. A fillet's arc runs from a vertex with a
-                // nonzero bulge to the next one; the straight segments on either side, from i-1 to
-                // i and from i+1 to i+2, meet at the corner, which takes the arc's two vertices.
+                // nonzero bulge to the next one, and its ends leave it along the straight segments it
+                // joins: half its sweep (2 * atan(bulge) each way) off its chord. The lines along those
+                // two tangents meet at the corner, which takes the arc's two vertices.
                 for (int i = pline.VertexList.Count - 1; i >= 0; i--)
                 {
                     vertex = pline.VertexList[i];
-                    if (vertex.Bulge != 0.0 && i >= 1 && i + 2 < pline.VertexList.Count)
+                    if (vertex.Bulge != 0.0 && i + 1 < pline.VertexList.Count)
                     {
+                        double chord = Globals.GetAngle(pline.VertexList[i], pline.VertexList[i + 1]);
+                        double half = 2.0 * Math.Atan(vertex.Bulge);
+
                         vdLine Line1 = new vdLine();
                         Line1.SetUnRegisterDocument(this.j9vQImel5R);
-                        Line1.StartPoint = pline.VertexList[i - 1];
-                        Line1.EndPoint = pline.VertexList[i];
+                        Line1.StartPoint = pline.VertexList[i];
+                        Line1.EndPoint = pline.VertexList[i].Polar(chord - half, 1.0);
 
                         vdLine Line2 = new vdLine();
                         Line2.SetUnRegisterDocument(this.j9vQImel5R);
                         Line2.StartPoint = pline.VertexList[i + 1];
-                        Line2.EndPoint = pline.VertexList[i + 2];
+                        Line2.EndPoint = pline.VertexList[i + 1].Polar(chord + half, 1.0);
 
                         gPoints corner = new gPoints();
                         if (Line1.IntersectWith(Line2, VdConstInters.VdIntExtendBoth, corner))
