@@ -296,7 +296,7 @@ namespace AldaVio.Tests
             vdDocument doc = drawing.vdScrollableControl1.BaseControl.ActiveDocument;
             ws.ActiveDrawing = doc;
             typeof(frmDraw).GetField("j9vQImel5R", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(drawing, doc);
-            vdPolyline cable = new vdPolyline(doc, new Vertexes(new gPoints { new gPoint(0, 0), new gPoint(10, 0), new gPoint(10, 4), new gPoint(20, 4) }));
+            vdPolyline cable = new vdPolyline(doc, new Vertexes(new gPoints { new gPoint(0, 0), new gPoint(10, 0), new gPoint(10, 0.5), new gPoint(20, 0.5) }));
             doc.ActiveLayOut.Entities.AddItem(cable);
             doc.ActiveLayOut.Entities.AddItem(new vdPolyline(doc, new Vertexes(new gPoints { new gPoint(5, -5), new gPoint(5, 5), new gPoint(25, 5) })));
             doc.Selections.Add("SELECTION_" + doc.ActiveLayOut.Handle.ToStringValue()).AddItem(cable, false, vdSelection.AddItemCheck.Nochecking);
@@ -307,9 +307,14 @@ namespace AldaVio.Tests
             Assert.Equal(-1, cable.VertexList[1].Bulge);
             Commands.RemoveCableJumps(ws);
             Assert.False(cable.HasBulges());
-            // Each of the two corners is rounded once.
+            // Each of the two corners, a short jog apart, is rounded once.
+            Func<string> corners = () => string.Join(" ", cable.VertexList.Select(v => Math.Round(v.x, 6) + "," + Math.Round(v.y, 6) + (v.Bulge != 0 ? "~" : "")));
+            string square = corners();
             Commands.FilletCable(ws);
             Assert.Equal(2, cable.VertexList.Count(v => v.Bulge != 0));
+            // And straightened again: the corners come back in place of the arcs.
+            Commands.RemoveCableFillets(ws);
+            Assert.Equal(square, corners());
             // A crooked cable is squared again.
             cable.VertexList = new Vertexes(new gPoints { new gPoint(0, 0), new gPoint(10, 1), new gPoint(12, 4), new gPoint(20, 4) });
             Commands.TidyCable(ws);
@@ -532,6 +537,23 @@ namespace AldaVio.Tests
             Commands.ActivateViewport(ws);
 
             Assert.Same(picked, doc.ActiveLayOut.ActiveViewPort);
+        }
+
+        [Fact]
+        public void TheCableNumberWindowShowsTheCablesTypeMakerAndSignalTypeItSavesAgain()
+        {
+            // As SaveCable reads them back from the window's boxes, bound to the cable being numbered.
+            ConnectLibrary();
+            Cables cable = SaveCable("AMP-1001", "AMP", "1", "SPK", "1");
+            cable.CableTypeManu = "Acme";
+            cable.CableType = "CAT6";
+            cable.SignalType = "Audio";
+            using (frmAssignCableNos form = new frmAssignCableNos(ws))
+            {
+                System.Reflection.BindingFlags own = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                ((System.Windows.Forms.BindingSource)typeof(frmAssignCableNos).GetField("bindingSource", own).GetValue(form)).DataSource = cable;
+                Assert.Equal(new[] { "Acme", "CAT6", "Audio" }, new[] { "manuLookUp", "cableTypeEdit", "cableTypeLookUp" }.Select(box => ((System.Windows.Forms.Control)typeof(frmAssignCableNos).GetField(box, own).GetValue(form)).Text));
+            }
         }
 
         [Fact]
