@@ -60,6 +60,7 @@ namespace AldaVio.Tests
             vdColor byBlock = new vdColor(vdColor.ColorType.ByBlock);
             Assert.True(ColorHelper.FromStringOrInt(ColorHelper.ColorToStringBuilder(byLayer).ToString()).ByLayer);
             Assert.True(ColorHelper.FromStringOrInt(ColorHelper.ColorToStringBuilder(byBlock).ToString()).ByBlock);
+            Assert.Equal(255, ColorHelper.FromStringOrInt(ColorHelper.ColorToStringBuilder(new vdColor(System.Drawing.Color.Blue)).ToString()).Blue);
             // As the colour edits show them: red, green, blue, or an index.
             Assert.Equal(255, ColorHelper.FromStringOrInt("(0, 0, 255)").Blue);
             Assert.Equal(3, ColorHelper.FromStringOrInt("3").ColorIndex);

@@ -17,8 +17,8 @@ namespace AldaVio
     {
         /// <summary>
         /// A null colour is treated as a new by-colour value. ByLayer and ByBlock give vdColor's
-        /// own text. Any other colour gives red, green and blue with each value preceded and
-        /// followed by CRLF, e.g. 255,0,0 gives "\r\n255\r\n0\r\n0\r\n".
+        /// own text. Any other colour gives red, green and blue separated by commas, the form
+        /// FromStringOrInt reads back, e.g. 255,0,0 gives "255,0,0".
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static StringBuilder ColorToStringBuilder(vdColor c)
@@ -36,13 +36,11 @@ namespace AldaVio
                 return result;
             }
 
-            result.Append("\r\n");
             result.Append(c.Red.ToString());
-            result.Append("\r\n");
+            result.Append(",");
             result.Append(c.Green.ToString());
-            result.Append("\r\n");
+            result.Append(",");
             result.Append(c.Blue.ToString());
-            result.Append("\r\n");
 
             return result;
         }
