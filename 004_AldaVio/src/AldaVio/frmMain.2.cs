@@ -698,7 +698,7 @@ namespace AldaVio
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnCommandItemClick2(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        internal void OnCommandItemClick2(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             var command = e.Item.Tag as CommandInfo;
             // Items without a CommandInfo tag do nothing. Null Args selects the single-argument

@@ -399,6 +399,7 @@ namespace AldaVio.PluginIntegration
                 bbi.Glyph = pluginInfo.ButtonBitmap;
             }
             bbi.Tag = ci;//put the CommandInfo in the tag property just to have easy unload
+            bbi.ItemClick += workspace.MainForm.OnCommandItemClick2;//the main window runs the command in the Tag, as for its own items
             bbi.SuperTip = new SuperToolTip();
             // The tooltip text is shown as the supertip title.
             bbi.SuperTip.Items.AddTitle(pluginInfo.ToolTip);
