@@ -619,6 +619,7 @@ namespace DevExpress.XtraLayout
         private readonly LayoutControlOptionsView optionsView = new LayoutControlOptionsView();
         private readonly LayoutControlGroupCollection hiddenItems = new LayoutControlGroupCollection();
         private readonly OptionsItemText optionsItemText = new OptionsItemText();
+        private readonly HashSet<Control> disabledByGroup = new HashSet<Control>();
         private LayoutControlGroup root;
         private int initCount;
 
@@ -758,9 +759,15 @@ namespace DevExpress.XtraLayout
                     {
                         enabled &= group.Enabled;
                     }
-                    if (!enabled)
+                    if (!enabled && item.Control.Enabled)
                     {
+                        // A control the group disables is enabled again with the group; one disabled by its own code stays so.
+                        disabledByGroup.Add(item.Control);
                         item.Control.Enabled = false;
+                    }
+                    else if (enabled && disabledByGroup.Remove(item.Control))
+                    {
+                        item.Control.Enabled = true;
                     }
                 }
             }
