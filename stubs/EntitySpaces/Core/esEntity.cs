@@ -272,21 +272,13 @@ namespace EntitySpaces.Core
 
         // ---- row state ----
 
-        /// <summary>Makes this a new row (Added); a Guid key gets a new value.</summary>
+        /// <summary>Makes this a new row (Added); a Guid key left empty gets its value when the row is inserted.</summary>
         public virtual void AddNew()
         {
             values.Clear();
             modified.Clear();
             original = null;
             rowState = esDataRowState.Added;
-            foreach (esColumnMetadata column in Meta.Columns)
-            {
-                if (column.IsInPrimaryKey && column.Type == typeof(Guid) && !column.IsAutoIncrement)
-                {
-                    values[column.Name] = Guid.NewGuid();
-                    modified.Add(column.Name);
-                }
-            }
         }
 
         public virtual void MarkAsDeleted()
