@@ -114,6 +114,18 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void APluginsToolBarButtonRunsItsCommand()
+        {
+            RegisterBuiltDescriptors();
+            // The loader places a loaded plug-in's button with the command it registered.
+            PluginInfo cms = BuiltDescriptors().Single(pi => pi.CommandLineLongName == "ShowCMSPanel");
+            typeof(PluginIntegration.PluginIntegration).GetMethod("PluginButton_", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(new PluginIntegration.PluginIntegration(ws), new object[] { cms, ws.Commands.GetCommandInfoByNameOrShortCut("ShowCMSPanel") });
+            ws.MainForm.barManager1.Items.Cast<DevExpress.XtraBars.BarItem>().Single(i => i.Caption == cms.Caption).PerformClick();
+            Assert.Contains(ws.MainForm.MdiChildren, f => f.Controls.Cast<Control>().Any(c => c.GetType().Name == "ucButtonApp"));
+        }
+
+        [Fact]
         public void BatchPlotListsTheLayoutsOfTheProjectsDrawings()
         {
             // A project with one drawing.
