@@ -186,7 +186,9 @@ namespace VectorDraw.Professional.vdFigures
         public vdText(vdDocument doc) { SetUnRegisterDocument(doc); setDocumentDefaults(); }
 
         public string TextString { get; set; } = "";
-        public gPoint InsertionPoint { get; set; } = new gPoint();
+        private gPoint insertionPoint = new gPoint();
+        /// <summary>A text given no point (an invisible attribute the code places nowhere) sits at the origin.</summary>
+        public gPoint InsertionPoint { get { return insertionPoint; } set { insertionPoint = value ?? new gPoint(); } }
         public double Height { get; set; } = 1.0;
         public double Rotation { get; set; }
         public double WidthFactor { get; set; } = 1.0;
