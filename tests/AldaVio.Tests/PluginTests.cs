@@ -206,6 +206,40 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void NewCircuitSavesTheCircuitWithTheCablesItProposes()
+        {
+            string folder = OpenProject();
+            try
+            {
+                Type type = Assembly.LoadFrom(Path.Combine(pluginsFolder, "AldaVio.CMS", "AldaVio.CMS.dll")).GetType("AldaVio.CMS.MIBETO.Core.frmNewCircuit");
+                using (Form form = (Form)Activator.CreateInstance(type, ws, null))
+                {
+                    Func<string, object> field = name => type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    // Two ends given as free-form equipment, and the cable Add Horizontal Segment proposes.
+                    ((Control)field("beCircuitName")).Text = "C-7";
+                    ((DevExpress.XtraEditors.CheckEdit)field("ceUseSrcSys")).Checked = false;
+                    ((DevExpress.XtraEditors.CheckEdit)field("ceUseDestSys")).Checked = false;
+                    type.GetProperty("SourceCFEItem").SetValue(form, new AldaVio.ProjectFile.DAL.Systems { Sysname = "SRC-1", Location = "RM1" });
+                    type.GetProperty("DestinationCFEItem").SetValue(form, new AldaVio.ProjectFile.DAL.Systems { Sysname = "DST-1", Location = "RM2" });
+                    AldaVio.ProjectFile.DAL.Cables proposed = ((AldaVio.ProjectFile.DAL.CablesCollection)field("fakeCablesCol")).AddNew();
+                    proposed.CableNo = "H-C-7";
+                    type.GetMethod("BuildIt", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+                }
+                AldaVio.ProjectFile.DAL.CablesCollection cables = new AldaVio.ProjectFile.DAL.CablesCollection(ws.CurrentProjectConnection);
+                cables.LoadAll();
+                Assert.Equal("C-7", cables.Single().CktNo);
+                AldaVio.ProjectFile.DAL.CircuitsCollection circuits = new AldaVio.ProjectFile.DAL.CircuitsCollection(ws.CurrentProjectConnection);
+                circuits.LoadAll();
+                Assert.Equal(cables.Single().CktID, circuits.Single(c => c.CktNO == "C-7" && c.CktSrc == "SRC-1" && c.CktDst == "DST-1").CktGUID);
+            }
+            finally
+            {
+                ws.CurrentProjectLocation = null;
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
         public void TheBuiltInPluginCommandsRunThroughTheRouter()
         {
             // Translation (009) is compiled into the program and routed in every mode.
