@@ -116,6 +116,18 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void APluginsToolBarButtonRunsItsCommand()
+        {
+            RegisterBuiltDescriptors();
+            // The loader places a loaded plug-in's button with the command it registered.
+            PluginInfo cms = BuiltDescriptors().Single(pi => pi.CommandLineLongName == "ShowCMSPanel");
+            typeof(PluginIntegration.PluginIntegration).GetMethod("PluginButton_", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(new PluginIntegration.PluginIntegration(ws), new object[] { cms, ws.Commands.GetCommandInfoByNameOrShortCut("ShowCMSPanel") });
+            ws.MainForm.barManager1.Items.Cast<DevExpress.XtraBars.BarItem>().Single(i => i.Caption == cms.Caption).PerformClick();
+            Assert.Contains(ws.MainForm.MdiChildren, f => f.Controls.Cast<Control>().Any(c => c.GetType().Name == "ucButtonApp"));
+        }
+
+        [Fact]
         public void BatchPlotListsTheLayoutsOfTheProjectsDrawings()
         {
             // A project with one drawing.
@@ -413,6 +425,40 @@ namespace AldaVio.Tests
                 // The pins' attributes on a layer of their own, and layer "0" active again with its own name.
                 Assert.NotNull(preview.Layers.FindName("VD_ATTRIBUTES"));
                 Assert.Equal("0", preview.ActiveLayer.Name);
+            }
+            finally
+            {
+                ws.CurrentProjectLocation = null;
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void NewCircuitSavesTheCircuitWithTheCablesItProposes()
+        {
+            string folder = OpenProject();
+            try
+            {
+                Type type = Assembly.LoadFrom(Path.Combine(pluginsFolder, "AldaVio.CMS", "AldaVio.CMS.dll")).GetType("AldaVio.CMS.MIBETO.Core.frmNewCircuit");
+                using (Form form = (Form)Activator.CreateInstance(type, ws, null))
+                {
+                    Func<string, object> field = name => type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    // Two ends given as free-form equipment, and the cable Add Horizontal Segment proposes.
+                    ((Control)field("beCircuitName")).Text = "C-7";
+                    ((DevExpress.XtraEditors.CheckEdit)field("ceUseSrcSys")).Checked = false;
+                    ((DevExpress.XtraEditors.CheckEdit)field("ceUseDestSys")).Checked = false;
+                    type.GetProperty("SourceCFEItem").SetValue(form, new AldaVio.ProjectFile.DAL.Systems { Sysname = "SRC-1", Location = "RM1" });
+                    type.GetProperty("DestinationCFEItem").SetValue(form, new AldaVio.ProjectFile.DAL.Systems { Sysname = "DST-1", Location = "RM2" });
+                    AldaVio.ProjectFile.DAL.Cables proposed = ((AldaVio.ProjectFile.DAL.CablesCollection)field("fakeCablesCol")).AddNew();
+                    proposed.CableNo = "H-C-7";
+                    type.GetMethod("BuildIt", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+                }
+                AldaVio.ProjectFile.DAL.CablesCollection cables = new AldaVio.ProjectFile.DAL.CablesCollection(ws.CurrentProjectConnection);
+                cables.LoadAll();
+                Assert.Equal("C-7", cables.Single().CktNo);
+                AldaVio.ProjectFile.DAL.CircuitsCollection circuits = new AldaVio.ProjectFile.DAL.CircuitsCollection(ws.CurrentProjectConnection);
+                circuits.LoadAll();
+                Assert.Equal(cables.Single().CktID, circuits.Single(c => c.CktNO == "C-7" && c.CktSrc == "SRC-1" && c.CktDst == "DST-1").CktGUID);
             }
             finally
             {
