@@ -289,6 +289,9 @@ namespace AldaVio.Tests
                 Application.DoEvents();
                 Assert.Contains("MIX-2", library.Text);
                 Assert.Equal(1, Field<DevExpress.XtraVerticalGrid.VGridControl>(library, "equipmentDetailGrid").FocusedRecord);
+                Field<Control>(library, "nameTextEdit").Text = "ZZ";
+                Field<DevExpress.XtraEditors.SimpleButton>(library, "acceptButton").PerformClick();
+                Assert.Equal(0, Field<BindingSource>(library, "equipmentBindingSource").Count);
                 Field<Control>(library, "nameTextEdit").Text = "AMP";
                 Field<DevExpress.XtraEditors.SimpleButton>(library, "acceptButton").PerformClick();
                 Assert.Contains("AMP-2", library.Text);

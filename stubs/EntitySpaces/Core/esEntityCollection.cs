@@ -154,6 +154,7 @@ namespace EntitySpaces.Core
 
         protected void Populate(DataTable table)
         {
+            bool wasEmpty = Visible.Count == 0;
             foreach (esEntity entity in all)
                 entity.collection = null;
             all.Clear();
@@ -165,6 +166,10 @@ namespace EntitySpaces.Core
                 entity.LoadRow(row);
                 entity.collection = this;
                 all.Add(entity);
+                // A list filled after an empty one tells of its first row alone first: Mono's list manager, told only of
+                // the reset, announces its position while it still stands at no row, and a reader of its current row fails.
+                if (wasEmpty && all.Count == 1)
+                    OnListChanged(new ListChangedEventArgs(ListChangedType.ItemAdded, 0));
             }
             OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));
         }
