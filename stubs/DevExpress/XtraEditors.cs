@@ -490,6 +490,16 @@ namespace DevExpress.XtraEditors
         {
             SetStyle(ControlStyles.Selectable, false);
             Size = new Size(100, 20);
+            // No value reaches a bound field as null, as on Windows: Mono's bindings hand it on as
+            // DBNull, which a field of a class type refuses, and the refusal kept the focus in the box.
+            DataBindings.CollectionChanged += (s, e) =>
+            {
+                Binding binding = e.Element as Binding;
+                if (e.Action == CollectionChangeAction.Add && binding != null)
+                {
+                    binding.Parse += (b, c) => { if (c.Value == DBNull.Value && (!c.DesiredType.IsValueType || Nullable.GetUnderlyingType(c.DesiredType) != null)) c.Value = null; };
+                }
+            };
         }
 
         public RepositoryItem Properties
@@ -1394,16 +1404,6 @@ namespace DevExpress.XtraEditors
             };
             Combo.DropDownClosed += (s, e) => Properties.OnCloseUp(new CloseUpEventArgs(EditValue));
             Combo.Validating += OnComboValidating;
-            // No value reaches a bound field as null, as on Windows: Mono's bindings hand it on as
-            // DBNull, which a field of a class type refuses, and the refusal kept the focus in the box.
-            DataBindings.CollectionChanged += (s, e) =>
-            {
-                Binding binding = e.Element as Binding;
-                if (e.Action == CollectionChangeAction.Add && binding != null)
-                {
-                    binding.Parse += (b, c) => { if (c.Value == DBNull.Value && (!c.DesiredType.IsValueType || Nullable.GetUnderlyingType(c.DesiredType) != null)) c.Value = null; };
-                }
-            };
         }
 
         public new RepositoryItemLookUpEdit Properties { get { return (RepositoryItemLookUpEdit)base.Properties; } }

@@ -490,8 +490,9 @@ namespace AldaVio.Tests
             Button next = Field<Button>(pages, "nextButton");
             Field<Control>(wizard, "manufacturerLookUp").Select();
             Field<DevExpress.XtraEditors.LookUpEdit>(wizard, "manufacturerLookUp").EditValue = acme.ManuGUID;
-            // The type box lists the manufacturer's types (none yet) and is left with none picked.
+            // The type box lists the manufacturer's types (none yet) and is left with none picked, the abbreviation box empty.
             Field<Control>(wizard, "typeLookUp").Select();
+            Field<Control>(wizard, "requiredTextBox2").Select();
             Field<Control>(wizard, "nameEdit").Select();
             Assert.True(Field<Control>(wizard, "nameEdit").ContainsFocus);
             foreach (string[] box in new[] { new[] { "nameEdit", "AMP-2" }, new[] { "requiredTextBox2", "AMP" }, new[] { "requiredTextBox3", "Audio" } })
