@@ -295,6 +295,15 @@ namespace AldaVio.Tests
                 Field<Control>(library, "nameTextEdit").Text = "AMP";
                 Field<DevExpress.XtraEditors.SimpleButton>(library, "acceptButton").PerformClick();
                 Assert.Contains("AMP-2", library.Text);
+                // A type still being typed into the item's details is saved by the file menu's Save, a click that takes no focus.
+                DevExpress.XtraVerticalGrid.VGridControl details = Field<DevExpress.XtraVerticalGrid.VGridControl>(library, "equipmentDetailGrid");
+                details.FocusedRow = details.Rows["EquipmentType"];
+                details.ShowEditor();
+                ((DataGridView)details.Controls[0]).EditingControl.Text = "Amplifier";
+                Field<DevExpress.XtraBars.BarItem>(library, "saveBarItem").PerformClick();
+                EquipmentCollection saved = new EquipmentCollection(ws.GlobalEquipmentConnection);
+                saved.LoadAll();
+                Assert.Equal("Amplifier", saved.Single(item => item.EquipmentName == "AMP-2").EquipmentType);
                 // Reloaded with fewer rows than the list's position, as the library finds a saved item.
                 Field<BindingSource>(library, "equipmentBindingSource").Position = 1;
                 EquipmentQuery amplifierOnly = new EquipmentQuery();

@@ -297,7 +297,9 @@ namespace AldaVio
         private void barButtonSave_ItemClick(object sender, ItemClickEventArgs e)
         {
             //run save
-
+            // A bar click takes no focus: the detail grid's open editor is closed first, so the value
+            // still being typed reaches the equipment.
+            equipmentDetailGrid.CloseEditor();
             equipmentCollection.Save();
             manufacturersCollection.Save();
 
