@@ -289,9 +289,21 @@ namespace AldaVio.Tests
                 Application.DoEvents();
                 Assert.Contains("MIX-2", library.Text);
                 Assert.Equal(1, Field<DevExpress.XtraVerticalGrid.VGridControl>(library, "equipmentDetailGrid").FocusedRecord);
+                Field<Control>(library, "nameTextEdit").Text = "ZZ";
+                Field<DevExpress.XtraEditors.SimpleButton>(library, "acceptButton").PerformClick();
+                Assert.Equal(0, Field<BindingSource>(library, "equipmentBindingSource").Count);
                 Field<Control>(library, "nameTextEdit").Text = "AMP";
                 Field<DevExpress.XtraEditors.SimpleButton>(library, "acceptButton").PerformClick();
                 Assert.Contains("AMP-2", library.Text);
+                // A type still being typed into the item's details is saved by the file menu's Save, a click that takes no focus.
+                DevExpress.XtraVerticalGrid.VGridControl details = Field<DevExpress.XtraVerticalGrid.VGridControl>(library, "equipmentDetailGrid");
+                details.FocusedRow = details.Rows["EquipmentType"];
+                details.ShowEditor();
+                ((DataGridView)details.Controls[0]).EditingControl.Text = "Amplifier";
+                Field<DevExpress.XtraBars.BarItem>(library, "saveBarItem").PerformClick();
+                EquipmentCollection saved = new EquipmentCollection(ws.GlobalEquipmentConnection);
+                saved.LoadAll();
+                Assert.Equal("Amplifier", saved.Single(item => item.EquipmentName == "AMP-2").EquipmentType);
                 // Reloaded with fewer rows than the list's position, as the library finds a saved item.
                 Field<BindingSource>(library, "equipmentBindingSource").Position = 1;
                 EquipmentQuery amplifierOnly = new EquipmentQuery();
@@ -489,8 +501,9 @@ namespace AldaVio.Tests
             Button next = Field<Button>(pages, "nextButton");
             Field<Control>(wizard, "manufacturerLookUp").Select();
             Field<DevExpress.XtraEditors.LookUpEdit>(wizard, "manufacturerLookUp").EditValue = acme.ManuGUID;
-            // The type box lists the manufacturer's types (none yet) and is left with none picked.
+            // The type box lists the manufacturer's types (none yet) and is left with none picked, the abbreviation box empty.
             Field<Control>(wizard, "typeLookUp").Select();
+            Field<Control>(wizard, "requiredTextBox2").Select();
             Field<Control>(wizard, "nameEdit").Select();
             Assert.True(Field<Control>(wizard, "nameEdit").ContainsFocus);
             foreach (string[] box in new[] { new[] { "nameEdit", "AMP-2" }, new[] { "requiredTextBox2", "AMP" }, new[] { "requiredTextBox3", "Audio" } })
