@@ -348,6 +348,16 @@ namespace AldaVio.Tests
             }
         }
 
+        /// <summary>The CMS plug-in's backbones grid, opened by its command and loaded as it shows.</summary>
+        private Form OpenBackbonesGrid()
+        {
+            RegisterBuiltDescriptors();
+            Assert.True(ws.Commands.CommandRouter("ShowBackbonesGrid"));
+            Form grid = ws.MainForm.MdiChildren.Single(f => f.GetType().Name == "frmBackBoneGrid");
+            grid.GetType().GetMethod("frmBackBoneGrid_Load", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { null, EventArgs.Empty });
+            return grid;
+        }
+
         [Fact]
         public void TheBackbonesGridShowsItsBackbonesValues()
         {
@@ -368,10 +378,7 @@ namespace AldaVio.Tests
                 UseLocalPermissions(folder);
                 ConnectLibrary(folder);
 
-                RegisterBuiltDescriptors();
-                Assert.True(ws.Commands.CommandRouter("ShowBackbonesGrid"));
-                Form grid = ws.MainForm.MdiChildren.Single(f => f.GetType().Name == "frmBackBoneGrid");
-                grid.GetType().GetMethod("frmBackBoneGrid_Load", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { null, EventArgs.Empty });
+                Form grid = OpenBackbonesGrid();
                 DevExpress.XtraGrid.GridControl control = (DevExpress.XtraGrid.GridControl)grid.GetType().GetField("gridBackBones", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid);
                 // The cells the person sees: the DataGridView the stand-in's grid shows its rows in.
                 DataGridView view = control.Controls.OfType<DataGridView>().Single();
@@ -409,11 +416,8 @@ namespace AldaVio.Tests
                 core.DestPin = "IN1";
                 cables.Save();
 
-                RegisterBuiltDescriptors();
-                Assert.True(ws.Commands.CommandRouter("ShowBackbonesGrid"));
-                Form grid = ws.MainForm.MdiChildren.Single(f => f.GetType().Name == "frmBackBoneGrid");
+                Form grid = OpenBackbonesGrid();
                 Func<string, object> field = name => grid.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid);
-                grid.GetType().GetMethod("frmBackBoneGrid_Load", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { null, EventArgs.Empty });
                 // The riser page's building, its one signal type checked; no report of unresolved routes.
                 ((Control)field("cboCampus")).Text = "C1";
                 ((Control)field("cboBuilding")).Text = "B1";
