@@ -42,6 +42,12 @@ namespace AldaVio.ProjectFile.DAL
             return Sysname + "|" + QualifiedLocation;
         }
 
+        /// <summary>The same pair, the display member of the CMS look-ups of systems (New Circuit's Jumper to Equipment).</summary>
+        public string SysNameLocationPair
+        {
+            get { return ToString(); }
+        }
+
         public void SetOlds()
         {
             OldSysName = Sysname;
