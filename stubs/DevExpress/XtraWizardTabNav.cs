@@ -1417,11 +1417,8 @@ namespace DevExpress.XtraVerticalGrid
         public void RetrieveFields()
         {
             object record = CurrentRecord;
-            if (record == null)
-            {
-                return;
-            }
-            foreach (PropertyDescriptor property in TypeDescriptor.GetProperties(record))
+            // With no record yet, the rows come from the bound list's item properties.
+            foreach (PropertyDescriptor property in record == null ? ListBindingHelper.GetListItemProperties(dataSource) : TypeDescriptor.GetProperties(record))
             {
                 EditorRow row = new EditorRow(property.Name);
                 row.Properties.Caption = property.DisplayName;

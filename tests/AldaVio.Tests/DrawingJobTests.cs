@@ -319,6 +319,10 @@ namespace AldaVio.Tests
             cable.VertexList = new Vertexes(new gPoints { new gPoint(0, 0), new gPoint(10, 1), new gPoint(12, 4), new gPoint(20, 4) });
             Commands.TidyCable(ws);
             Assert.Equal("0,0 10,0 10,4 20,4", string.Join(" ", cable.VertexList.Select(v => v.x + "," + v.y)));
+            // A filleted cable is squared without its arcs.
+            Commands.FilletCable(ws);
+            Commands.TidyCable(ws);
+            Assert.Equal("0,0 10,0 10,4 20,4", string.Join(" ", cable.VertexList.Select(v => v.x + "," + v.y + (v.Bulge != 0 ? "~" : ""))));
             // A drawn cable (its route holds its Y points twice) gets its route back as it was drawn.
             DrawCableInfo info = new DrawCableInfo();
             info.StartPoint = new gPoint(0, 1);

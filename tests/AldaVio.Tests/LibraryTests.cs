@@ -314,6 +314,26 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void TheEquipmentLibraryOpenedEmptyShowsTheDetailsOfItemsMadeAfter()
+        {
+            Workspace ws = NewWorkspace();
+            ws.Settings.UserSettings.LibraryShowTips = false;
+            Commands.ShowEquipmentLibrary(ws);
+            using (frmEquipmentLibrary library = ws.EquipmentLibrary)
+            {
+                Application.DoEvents();
+                EquipmentCollection equipment = new EquipmentCollection(ws.GlobalEquipmentConnection);
+                Equipment amplifier = equipment.AddNew();
+                amplifier.FKManufacturer = SavedManufacturer(ws, "Acme").ManuGUID;
+                amplifier.EquipmentName = "AMP-2";
+                equipment.Save();
+                Field<Control>(library, "nameTextEdit").Text = "AMP";
+                Field<DevExpress.XtraEditors.SimpleButton>(library, "acceptButton").PerformClick();
+                Assert.Equal("AMP-2", Field<DevExpress.XtraVerticalGrid.VGridControl>(library, "equipmentDetailGrid").Rows["EquipmentName"].Properties.Value);
+            }
+        }
+
+        [Fact]
         public void TheDefaultBlockSettingsReadBackWithTheirDescriptorPlaces()
         {
             // As a project's default block settings are saved and read again for each block.
@@ -594,6 +614,8 @@ namespace AldaVio.Tests
                 amplifier.Manufacturer = "Acme";
                 amplifier.EquipmentName = "AMP-2";
             }
+            // A system without a maker, as the import tool builds at a cable's end, is skipped; the rest of the bill is built.
+            systems.AddNew().Sysname = "TV1";
             systems.Save();
             AldaVio.ProjectFile.DAL.CablesCollection cables = new AldaVio.ProjectFile.DAL.CablesCollection(ws.CurrentProjectConnection, "/");
             foreach (var run in new[] { Tuple.Create("9317", 12), Tuple.Create("9317", 30), Tuple.Create("1505A", 7) })

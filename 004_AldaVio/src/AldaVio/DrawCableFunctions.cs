@@ -2596,7 +2596,7 @@ namespace AldaVio
         public Vertexes Tidy(vdPolyline pline)
         {
             string cblString = XDataFunctions.GetWCDB_REF_4(pline);
-            Vertexes verts = (Vertexes)pline.VertexList.Clone();
+            Vertexes verts;
             if (!String.IsNullOrEmpty(cblString))
             {
                 DrawCableInfo _cbi = new DrawCableInfo(cblString);
@@ -2625,6 +2625,7 @@ namespace AldaVio
             pline.VertexList.RemoveInLinePoints();
 
             pline.Update();
+            verts = (Vertexes)pline.VertexList.Clone();
             Vertex lastVert = verts[verts.Count - 1];
             Vertex beforeLastVert = null;
             Vertex firstVert = verts[0];

@@ -376,12 +376,11 @@ namespace AldaVio
                              manuCollection = new GlobalDataAccess.ManufacturersCollection(_ws.GlobalEquipmentConnection);
                             if (String.IsNullOrEmpty(sys.Manufacturer))
                             {
-                                // A blank manufacturer shows this message and jumps to the reload
-                                // at Query. That leaves the loop and the using block before
-                                // scope.Complete runs, so no later equipment, cable or connector
-                                // lines are built on this click.
+                                // A blank manufacturer shows this message and its line is dropped;
+                                // the rest of the bill is built.
                                 DevExpress.XtraEditors.XtraMessageBox.Show("Skipping equipment with blank manufacturer");
-                                goto Query;
+                                bom.MarkAsDeleted();
+                                continue;
                             }
 
                             manuCollection.Query.Where(manuCollection.Query.ManufacturerName == sys.Manufacturer);
@@ -676,10 +675,8 @@ namespace AldaVio
                 lblStatus.Update();
             }
             Application.DoEvents();
-        // Both the normal path and the blank-manufacturer jump land here. Every BOMDetail row in
-        // the project database is reloaded, and the binding source is cleared before it is
-        // reassigned so the grid binds to the reloaded list.
-        Query:
+            // Every BOMDetail row in the project database is reloaded, and the binding source is
+            // cleared before it is reassigned so the grid binds to the reloaded list.
             _BOMDetailCollection.LoadAll();
             bomDetailBindingSource.DataSource = null;
             bomDetailBindingSource.DataSource = _BOMDetailCollection;
