@@ -29,6 +29,8 @@ namespace AldaVio.Tests
         {
             esProviderFactory.Factory = new EntitySpaces.Loader.esDataProviderFactory();
             Directory.CreateDirectory(folder);
+            // The user's settings that the program's commands read (its command map) are there.
+            TestWorkspace.CreatePathsAndFiles();
             ws = TestWorkspace.Bare();
             ws.Settings = new Settings(ws);
             Program.mainWorkSpace = ws;

@@ -34,8 +34,7 @@ namespace AldaVio.Tests
             if (Thread.CurrentThread.Name == null)
                 Thread.CurrentThread.Name = "MAIN";
             esProviderFactory.Factory = new EntitySpaces.Loader.esDataProviderFactory();
-            Assert.True(SettingsUtilities.CreatePathsAndFilesIfNotFound());
-            Assert.True(SettingsUtilities.CreateSupportPathsFile());
+            TestWorkspace.CreatePathsAndFiles();
             // The workspace class itself: a plug-in command takes exactly a Workspace.
             ws = TestWorkspace.Bare();
             ws.Settings = new Settings(ws);
@@ -48,6 +47,8 @@ namespace AldaVio.Tests
             TestWorkspace.Set(ws, "myDataAccess", new DataAccess(ws));
             TestWorkspace.Set(ws, "mAppMode", AppModes.TRIAL);
             Program.mainWorkSpace = ws;
+            // The router reads the user's group's rights from the permissions database.
+            TestWorkspace.ConnectDatabases(ws);
         }
 
         public void Dispose()

@@ -39,8 +39,7 @@ namespace AldaVio.Tests
                 Thread.CurrentThread.Name = "MAIN";
             esProviderFactory.Factory = new EntitySpaces.Loader.esDataProviderFactory();
             // As Program.Main prepares the settings and support folders before the workspace.
-            Assert.True(SettingsUtilities.CreatePathsAndFilesIfNotFound());
-            Assert.True(SettingsUtilities.CreateSupportPathsFile());
+            TestWorkspace.CreatePathsAndFiles();
             // The install step's common folder holds the project upgrade scripts that opening a
             // project runs (ProjectUpgrader); a project made from the current schema needs no change.
             string common = ApplicationPaths.GetCommonAldaVioFolderPath(AldaVioVersionNumber.AldaVio7);
@@ -59,9 +58,7 @@ namespace AldaVio.Tests
             TestWorkspace.Set(ws, "myCommands", new Commands(ws));
             TestWorkspace.Set(ws, "myDataAccess", new DataAccess(ws));
             ws.CommandLineArgs = new string[0];
-            ws.ConnectToGlobalDatabase();
-            ws.DataAccess.SetPermissionsCollectionConnection(ws.DataAccess.GetPermissionConnection());
-            ws.DataAccess.PermissionsFunctions = new AldaVio.Permissions.DAL.PermissionsFunctions(ws.DataAccess.GetPermissionConnection());
+            TestWorkspace.ConnectDatabases(ws);
             // With the program's security off (the default), every user is an administrator.
             ws.Identity.MyGroup = "ADMIN";
             ws.Identity.MyUser = Environment.UserName;

@@ -3,6 +3,7 @@ using System.IO;
 using System.Reflection;
 using AldaVio.ES.Common;
 using EntitySpaces.Interfaces;
+using Xunit;
 
 namespace AldaVio.Tests
 {
@@ -24,6 +25,27 @@ namespace AldaVio.Tests
             {
                 Program.GotMutex = false;
             }
+        }
+
+        /// <summary>
+        /// The user's settings seeded from DefaultSettings and the support paths file made, as
+        /// Program.Main makes them before the workspace (RWMain), when they are missing.
+        /// </summary>
+        internal static void CreatePathsAndFiles()
+        {
+            Assert.True(SettingsUtilities.CreatePathsAndFilesIfNotFound());
+            Assert.True(SettingsUtilities.CreateSupportPathsFile());
+        }
+
+        /// <summary>
+        /// The global library and the permissions database in the support folder, connected as the
+        /// Workspace constructor connects them (each file made when it is missing).
+        /// </summary>
+        internal static void ConnectDatabases(Workspace ws)
+        {
+            ws.ConnectToGlobalDatabase();
+            ws.DataAccess.SetPermissionsCollectionConnection(ws.DataAccess.GetPermissionConnection());
+            ws.DataAccess.PermissionsFunctions = new AldaVio.Permissions.DAL.PermissionsFunctions(ws.DataAccess.GetPermissionConnection());
         }
 
         /// <summary>
