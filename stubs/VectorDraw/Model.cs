@@ -651,6 +651,9 @@ namespace VectorDraw.Professional.vdCollections
         public vdSelection() { }
         public vdSelection(string name) { Name = name; }
 
+        /// <summary>The figure at the index; null past the end, as callers test an empty set's [0] with "is".</summary>
+        public new vdFigure this[int index] { get { return index >= 0 && index < Count ? base[index] : null; } set { base[index] = value; } }
+
         public bool AddItem(vdFigure fig, bool checkExisting, AddItemCheck check)
         {
             if (fig == null) return false;

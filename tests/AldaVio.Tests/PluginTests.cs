@@ -426,9 +426,62 @@ namespace AldaVio.Tests
 
                 VectorDraw.Professional.vdObjects.vdDocument preview = ((VectorDraw.Professional.Control.VectorDrawBaseControl)field("wcScrollableControl1").GetType().GetField("BaseControl").GetValue(field("wcScrollableControl1"))).ActiveDocument;
                 Assert.Equal(2, preview.Model.Entities.OfType<VectorDraw.Professional.vdFigures.vdInsert>().Count());
+                // The backbone's line joins the two panels' ports.
+                AssertOneCableFromOUT1ToIN1(preview);
                 // The pins' attributes on a layer of their own, and layer "0" active again with its own name.
                 Assert.NotNull(preview.Layers.FindName("VD_ATTRIBUTES"));
                 Assert.Equal("0", preview.ActiveLayer.Name);
+            }
+            finally
+            {
+                ws.CurrentProjectLocation = null;
+                Directory.Delete(folder, true);
+            }
+        }
+
+        /// <summary>The drawing's one cable runs from SYS-1's OUT1 to SYS-2's IN1, at their blocks' connection points.</summary>
+        private static void AssertOneCableFromOUT1ToIN1(VectorDraw.Professional.vdObjects.vdDocument doc)
+        {
+            Func<string, string, string> pin = (sys, tag) => doc.Model.Entities.OfType<VectorDraw.Professional.vdFigures.vdInsert>()
+                .Single(i => i.Attributes.FindTagName("SysName").ValueString == sys).Attributes.FindTagName(tag).InsertionPoint.ToString();
+            VectorDraw.Professional.vdFigures.vdPolyline cable = doc.Model.Entities.OfType<VectorDraw.Professional.vdFigures.vdPolyline>().Single();
+            Assert.Equal(pin("SYS-1", "CP_OUT1"), new VectorDraw.Geometry.gPoint(cable.VertexList[0]).ToString());
+            Assert.Equal(pin("SYS-2", "CP_IN1"), new VectorDraw.Geometry.gPoint(cable.VertexList[cable.VertexList.Count - 1]).ToString());
+        }
+
+        [Fact]
+        public void BuildCircuitDrawsTheCableBetweenThePanelsPins()
+        {
+            string folder = OpenProject();
+            try
+            {
+                UseLocalPermissions(folder);
+                ConnectLibrary(folder);
+                TwoPanelsInOneBuilding();
+                AldaVio.ProjectFile.DAL.CablesCollection cables = new AldaVio.ProjectFile.DAL.CablesCollection(ws.CurrentProjectConnection);
+                AldaVio.ProjectFile.DAL.Cables strand = cables.AddNew();
+                strand.CableGUID = Guid.NewGuid();
+                strand.CableNo = "J1";
+                strand.CktNo = "C-1";
+                strand.CktOrdinal = 0;
+                strand.CktStrandNumber = 0;
+                strand.SignalType = "VIDEO";
+                strand.SRCSys = "SYS-1";
+                strand.SRCLoc = "C1.B1.1";
+                strand.SRCPin = "OUT1";
+                strand.SRCConn = "LC";
+                strand.DestSys = "SYS-2";
+                strand.DestLoc = "C1.B1.2";
+                strand.DestPin = "IN1";
+                strand.DestConn = "LC";
+                cables.Save();
+
+                VectorDraw.Professional.vdObjects.vdDocument doc = new VectorDraw.Professional.Control.VectorDrawBaseControl().ActiveDocument;
+                ValidateDwg.EnsureAldaVioDefaults(doc, null);
+                Type builder = Assembly.LoadFrom(Path.Combine(pluginsFolder, "AldaVio.CMS", "AldaVio.CMS.dll")).GetType("AldaVio.MIBETO.CMS.CircuitBuilder");
+                builder.GetMethod("BuildIt", new[] { typeof(AldaVio.ProjectFile.DAL.CablesCollection), typeof(VectorDraw.Professional.vdObjects.vdDocument), typeof(string) })
+                    .Invoke(Activator.CreateInstance(builder, ws), new object[] { cables, doc, "C-1" });
+                AssertOneCableFromOUT1ToIN1(doc);
             }
             finally
             {

@@ -172,6 +172,10 @@ namespace AldaVio
                              circleCenterPoint,
                              MathEx.DivideByOneHundred(pi.TextHeight), "VD_ATTRIBUTESINVISIBLE");
                     Block.Entities.AddItem(newDevAttrib);
+                    // connection point tag, name|conn|type where the pin meets the body
+                    newDevAttrib = CreateAttrib(true, "CP_IN" + DstCTR.ToString(), IP.Name + "|" + IP.Conn + "|" + IP.Type,
+                             new gPoint(BPX, pinY), MathEx.DivideByOneHundred(pi.TextHeight), "VD_ATTRIBUTESINVISIBLE");
+                    Block.Entities.AddItem(newDevAttrib);
                 }
 
                 //Here is where the signal type colors are going

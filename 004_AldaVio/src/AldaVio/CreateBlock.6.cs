@@ -103,9 +103,11 @@ namespace AldaVio
 				Block.Entities.AddItem(vda);
 			}
 			else {
-				AttriString = OP.Name + "; Conn:" + OP.Conn + "; Type:" + OP.Type;
-				vda = CreateAttrib(true, "PIN" + SRCCTR.ToString(), AttriString, Midpoint, MathEx.DivideByOneHundred(pi.TextHeight), "SMALL");
+				// connection point tag, name|conn|type where the pin meets the body
+				AttriString = OP.Name + "|" + OP.Conn + "|" + OP.Type;
+				vda = CreateAttrib(true, "CP_OUT" + SRCCTR.ToString(), AttriString, new gPoint(BPX, autoPinPosition), MathEx.DivideByOneHundred(pi.TextHeight), "SMALL");
 				vda.HorJustify = VdConstHorJust.VdTextHorRight;
+				Block.Entities.AddItem(vda);
 			}
 
 

@@ -632,7 +632,7 @@ namespace AldaVio
             Vertex pntInsTie2 = null;
             cbi.Multiplier = 1;
             int endVertxIndex = vts.Count - 1;
-            double VSpacing = cbi.Width + cbi.Hoffset * 2.0;
+            double VSpacing = MathEx.DivideByOneHundred(cbi.Width) + MathEx.DivideByOneHundred(cbi.Hoffset) * 2.0;
 
             if (cbi.ShowBubbles)
             {

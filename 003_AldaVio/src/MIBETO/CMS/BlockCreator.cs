@@ -44,9 +44,8 @@ namespace AldaVio.MIBETO.CMS
               {
                 vdXProperty cloneXProp =  xp.Clone() as vdXProperty;
                 att.XProperties.AddItem(cloneXProp);
-                
-                break;
               }
+              break;
             }
           }
         }
@@ -70,9 +69,9 @@ namespace AldaVio.MIBETO.CMS
     public override VectorDraw.Professional.vdFigures.vdAttribDef CreateAttrib(bool invisible, string tag, string value, VectorDraw.Geometry.gPoint Insertionpt, double txtHt, string layername)
     {
       vdAttribDef pAtrrDef = base.CreateAttrib(invisible,tag,value,Insertionpt,txtHt,layername);
-      // Connection-point attributes must be created after a pin has set the ordinal and strand. If
-      // either is still null, .Value throws InvalidOperationException.
-      if (pAtrrDef.TagString.StartsWith("CP_"))
+      // Connection-point attributes carry the ordinal and strand a circuit's pin has set; a
+      // riser's pins have none.
+      if (pAtrrDef.TagString.StartsWith("CP_") && CurrentOrdinal != null && CurrentStrand != null)
       {
         pAtrrDef.XProperties.Add("CKT_ORD").PropValue = CurrentOrdinal.Value.ToString();
         pAtrrDef.XProperties.Add("CKT_STRAND").PropValue = CurrentStrand.Value.ToString();
