@@ -137,6 +137,15 @@ namespace DevExpress.XtraEditors
                 DialogResult = DialogResult.Cancel;
             base.SetVisibleCore(value);
         }
+
+        // A modal window disposed by its own handler is closed first, as on Windows; Mono's would
+        // keep its owner disabled.
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && Modal && Visible)
+                Close();
+            base.Dispose(disposing);
+        }
     }
 
     public class XtraUserControl : UserControl

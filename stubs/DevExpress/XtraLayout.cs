@@ -747,7 +747,7 @@ namespace DevExpress.XtraLayout
             {
                 return;
             }
-            foreach (LayoutControlItem item in Items.OfType<LayoutControlItem>())
+            foreach (LayoutControlItem item in Items.OfType<LayoutControlItem>().Concat(hiddenItems.OfType<LayoutControlItem>()))
             {
                 if (item.Control != null && item.Control.Parent == this)
                 {

@@ -109,12 +109,13 @@ namespace AldaVio
             switch (ci.MethodName.ToUpper())
             {
                 case "EXIT":
-                    workspace.Dispose();
+                    Exit(workspace);
                     return true;
                 case "CLOSEPROJECT":
                     workspace.MainForm.TheProjectExplorer.CloseProject(true);
                     return true;
                 case "ABOUT":
+                    ShowAbout();
                     return true;
             }
 
