@@ -224,16 +224,19 @@ namespace DevExpress.XtraEditors.DXErrorProvider
     {
         private readonly Dictionary<Control, ValidationRuleBase> rules = new Dictionary<Control, ValidationRuleBase>();
         private readonly List<Control> invalidControls = new List<Control>();
+        // The error provider the rules' errors are set on: this provider itself.
+        private readonly DXErrorProvider validationService;
 
         public event ValidationFailedEventHandler ValidationFailed;
         public event ValidationSucceededEventHandler ValidationSucceeded;
 
-        public DXValidationProvider()
+        public DXValidationProvider() : this(null)
         {
         }
 
         public DXValidationProvider(IContainer container) : base(container)
         {
+            validationService = this;
         }
 
         public ValidationMode ValidationMode { get; set; }
