@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using AldaVio.ProjectFile.DAL;
@@ -125,6 +126,19 @@ namespace AldaVio.Tests
             Assert.Equal("RM21", new AldaVio.SysNameHelper(ws).BuildSysNameString(rack, masters[0]));
         }
 
+        /// <summary>The new project wizard shown, its name page filled as the user types it, after Next is pressed the times given.</summary>
+        private DevExpress.XtraWizard.WizardControl WizardAfterNext(frmNewProject frm, string name, int nexts)
+        {
+            frm.Show();
+            Field<DevExpress.XtraEditors.ButtonEdit>(frm, "teUNCPath").Text = folder;
+            Field<DevExpress.XtraEditors.TextEdit>(frm, "tbProjectName").Text = name;
+            Field<DevExpress.XtraEditors.TextEdit>(frm, "teDescription").Text = "Plant " + name;
+            DevExpress.XtraWizard.WizardControl wizard = Field<DevExpress.XtraWizard.WizardControl>(frm, "wzNewProject");
+            for (int i = 0; i < nexts; i++)
+                wizard.SetNextPage();
+            return wizard;
+        }
+
         [Fact]
         public void TheNewProjectWizardMakesAndOpensTheProject()
         {
@@ -133,14 +147,8 @@ namespace AldaVio.Tests
             screen.Controls.Add(ws.MainForm.TheProjectExplorer);
             screen.Show();
             frmNewProject frm = new frmNewProject(ws);
-            frm.Show();
-            Field<DevExpress.XtraEditors.ButtonEdit>(frm, "teUNCPath").Text = folder;
-            Field<DevExpress.XtraEditors.TextEdit>(frm, "tbProjectName").Text = "Plant2";
-            Field<DevExpress.XtraEditors.TextEdit>(frm, "teDescription").Text = "Plant two";
-            DevExpress.XtraWizard.WizardControl wizard = Field<DevExpress.XtraWizard.WizardControl>(frm, "wzNewProject");
             // Welcome, database, name and location, three settings pages, summary.
-            for (int i = 0; i < 7; i++)
-                wizard.SetNextPage();
+            DevExpress.XtraWizard.WizardControl wizard = WizardAfterNext(frm, "Plant2", 7);
             Assert.Same(Field<DevExpress.XtraWizard.BaseWizardPage>(frm, "wpCompleted"), wizard.SelectedPage);
             // The summary's Next starts the wizard's timer, which makes the project.
             for (int i = 0; i < 100 && ws.CurrentProjectConnection == null; i++)
@@ -157,6 +165,46 @@ namespace AldaVio.Tests
             Assert.True(drawings.ParentNode.Expanded);
             frm.Dispose();
             screen.Dispose();
+        }
+
+        [Fact]
+        public void TheNewProjectWizardsCancelClosesItWithANameLeftWrongAndMakesNothing()
+        {
+            frmNewProject frm = new frmNewProject(ws);
+            // Welcome, database; the name page keeps the wizard on it with the name marked wrong.
+            DevExpress.XtraWizard.WizardControl wizard = WizardAfterNext(frm, "Plant/4", 3);
+            Assert.Same(Field<DevExpress.XtraWizard.BaseWizardPage>(frm, "wpChooseProjectPath"), wizard.SelectedPage);
+            Assert.NotEmpty(Field<DevExpress.XtraEditors.DXErrorProvider.DXValidationProvider>(frm, "dxErrorProvider1").InvalidControls);
+            Field<System.Windows.Forms.Button>(wizard, "cancelButton").PerformClick();
+            Assert.True(frm.IsDisposed);
+            Assert.Empty(Directory.GetFileSystemEntries(folder));
+        }
+
+        [Fact]
+        public void AboutTypedOpensTheLicenceWindowUntilItsButtonClosesIt()
+        {
+            // The window is modal: once its loop waits for the user, the test finds it and presses its button.
+            System.Windows.Forms.Form shown = null;
+            EventHandler press = null;
+            press = delegate
+            {
+                shown = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.GetType().Name == "LicenseInfoForm");
+                if (shown == null)
+                    return;
+                System.Windows.Forms.Application.Idle -= press;
+                Field<DevExpress.XtraEditors.SimpleButton>(shown, "cancel").PerformClick();
+            };
+            System.Windows.Forms.Application.Idle += press;
+            Assert.True(ws.Commands.CommandRouter("About"));
+            Assert.NotNull(shown);
+            Assert.True(shown.IsDisposed);
+        }
+
+        [Fact]
+        public void ExitTypedClosesTheMainWindow()
+        {
+            Assert.True(ws.Commands.CommandRouter("Exit"));
+            Assert.True(ws.MainForm.IsDisposed);
         }
 
         /// <summary>Runs a grid command on the open project and gives the window it opened.</summary>
