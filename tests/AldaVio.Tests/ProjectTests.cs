@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using AldaVio.ProjectFile.DAL;
@@ -261,6 +262,31 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void TheFirstRenameInTheLocationsGridReachesTheSystemsRows()
+        {
+            NewProject("Plant1").Dispose();
+            LocationsCollection locations = new LocationsCollection(ws.CurrentProjectConnection);
+            locations.AddNew().Rack = "K4";
+            locations.Save();
+            SystemsCollection systems = new SystemsCollection(ws.CurrentProjectConnection, "-");
+            systems.AddNew().Location = "K4";
+            systems.Save();
+            ws.Settings.ProjectSettings.UseV7Locations = true;
+            frmProjectLocationsGrid grid = Grid<frmProjectLocationsGrid>(Commands.ShowProjectLocationsGrid);
+            ((LocationsCollection)grid.Collection)[0].Rack = "K5";
+            // Save, its question answered Yes and its report closed.
+            using (System.Windows.Forms.Timer yes = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                yes.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToList().ForEach(f => f.DialogResult = System.Windows.Forms.DialogResult.Yes);
+                yes.Start();
+                grid.Save();
+            }
+            systems = new SystemsCollection(ws.CurrentProjectConnection, "-");
+            systems.LoadAll();
+            Assert.Equal("K5", systems[0].Location);
+        }
+
+        [Fact]
         public void ANamedPathAddedInItsGridIsSaved()
         {
             NewProject("Plant1").Dispose();
@@ -403,6 +429,18 @@ namespace AldaVio.Tests
             Assert.True(again.Open(file));
             Assert.Equal(3, again.ActiveLayOut.Entities.Count);
             drawing.Dispose();
+        }
+
+        [Fact]
+        public void ASecondChangePushedIntoADrawingOnOneDayIsSaved()
+        {
+            NewProject("Plant1").Dispose();
+            string folder = Path.Combine(ws.CurrentProjectLocation.ProjectPath, "Drawings");
+            ProjectDrawing(Path.Combine(folder, "Sheet1.vdml")).Dispose();
+            ProjectFileOperations.ScanforAndAddDrawings(folder, ws);
+            // As the locations grid pushes two renames into the drawings that are not open.
+            Assert.DoesNotContain("NOT OK", new Utilities(ws).UpdateLocationInAllDrawings("K4", "K5"));
+            Assert.DoesNotContain("NOT OK", new Utilities(ws).UpdateLocationInAllDrawings("K5", "K6"));
         }
 
         [Fact]

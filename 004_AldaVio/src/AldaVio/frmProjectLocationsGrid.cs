@@ -79,6 +79,8 @@ namespace AldaVio
 			this.mainGridView.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.None;
 			this.m_LocationsCollection.LocationDelimeter = this.m_WS.Settings.ProjectSettings.LocationDelimeter;
 			this.m_LocationsCollection.LoadAll();
+			// SetOlds makes the loaded values the baseline that a rename is pushed from.
+			this.m_LocationsCollection.SetOlds();
 			this.Collection = this.m_LocationsCollection;
 			
 			AldaVio.ProjectFile.DAL.ProjectInfoCollection coll = new AldaVio.ProjectFile.DAL.ProjectInfoCollection(m_WS.CurrentProjectConnection);

@@ -179,10 +179,9 @@ namespace DrawingFileIO
             string backupFile = Path.Combine(backupFolder, datePrefix + Path.GetFileName(sourceFile));
             try
             {
-                // File.Copy does not overwrite here. A second save of the same file on the same
-                // day finds that backup already present, throws, and returns null. The caller then
-                // reports "**NOT OK**" and does not save.
-                File.Copy(sourceFile, backupFile);
+                // A later save of the same file on the same day overwrites that day's backup, so
+                // it holds the file as it stood before this save, which RestoreBackup puts back.
+                File.Copy(sourceFile, backupFile, true);
                 return backupFile;
             }
             catch
