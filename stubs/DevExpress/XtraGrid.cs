@@ -260,7 +260,7 @@ namespace DevExpress.XtraGrid
             BindingSource outer = dataSource as BindingSource;
             if (outer != null && bindingSource.Position >= 0 && bindingSource.Position < outer.Count)
             {
-                outer.Position = bindingSource.Position;
+                grid.KeepSelection(() => { outer.Position = bindingSource.Position; return true; });
             }
         }
 
@@ -566,9 +566,14 @@ namespace DevExpress.XtraGrid
 
             /// <summary>A person clicking into the new-item row adds the row through the view (once), and the cell entered
             /// is the new row's: Mono's own adding moves to the row it adds before it shows it, adds another and fails.
-            /// A key (Enter, Tab, an arrow) leaving the last row ends its edit and stays there: a row it added would be saved empty.</summary>
+            /// A key (Enter, Tab, an arrow) leaving the last row ends its edit and stays there: a row it added would be saved empty.
+            /// A ctrl- or shift-click keeps the rows selected, to which it adds the row clicked or the range to it.</summary>
             protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
             {
+                if (throughMouseClick && MultiSelect && (ModifierKeys & (Keys.Control | Keys.Shift)) != 0 && rowIndex != NewRowIndex)
+                {
+                    return KeepSelection(() => base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick));
+                }
                 if (rowIndex < 0 || rowIndex != NewRowIndex || !(throughMouseClick || ContainsFocus) || AddNewRow == null)
                 {
                     return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
@@ -580,6 +585,36 @@ namespace DevExpress.XtraGrid
                 }
                 AddNewRow();
                 return rowIndex != NewRowIndex && base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+            }
+
+            /// <summary>Moves the list's position and selects again the rows (or cells) selected before: Mono's DataGridView
+            /// selects only the row a position change moves it to, and a binding source over another reads its list again
+            /// when the other's position moves.</summary>
+            internal bool KeepSelection(Func<bool> move)
+            {
+                List<Point> selected = new List<Point>();
+                foreach (DataGridViewCell cell in SelectedCells)
+                {
+                    selected.Add(new Point(cell.ColumnIndex, cell.RowIndex));
+                }
+                bool moved = move();
+                ClearSelection();
+                foreach (Point cell in selected)
+                {
+                    if (cell.Y >= RowCount || cell.X >= ColumnCount)
+                    {
+                        continue;
+                    }
+                    if (SelectionMode == DataGridViewSelectionMode.CellSelect)
+                    {
+                        Rows[cell.Y].Cells[cell.X].Selected = true;
+                    }
+                    else
+                    {
+                        Rows[cell.Y].Selected = true;
+                    }
+                }
+                return moved;
             }
         }
     }

@@ -471,6 +471,56 @@ namespace AldaVio.Tests
             }
         }
 
+        /// <summary>A click on a grid's row through the grid's own mouse handling, with the keys held that Mono reads as its modifier keys.</summary>
+        private static void ClickRow(DataGridView grid, int row, Keys held)
+        {
+            object driver = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI").GetField("driver", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            object keyboard = driver.GetType().GetField("Keyboard", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            byte[] keys = (byte[])keyboard.GetType().GetField("key_state_table", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(keyboard);
+            keys[(int)Keys.ControlKey] = (byte)((held & Keys.Control) != 0 ? 0x80 : 0);
+            keys[(int)Keys.ShiftKey] = (byte)((held & Keys.Shift) != 0 ? 0x80 : 0);
+            System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(0, row, true);
+            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0);
+            typeof(DataGridView).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { click });
+            typeof(DataGridView).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { click });
+            keys[(int)Keys.ControlKey] = keys[(int)Keys.ShiftKey] = 0;
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void NewCircuitJumpersTheRowsPickedWithCtrlOrShiftOneToAStrand()
+        {
+            string folder = OpenProject();
+            try
+            {
+                UseLocalPermissions(folder);
+                ConnectLibrary(folder);
+                AldaVio.ProjectFile.DAL.SystemsCollection systems = TwoPanelsInOneBuilding();
+                Type type = Assembly.LoadFrom(Path.Combine(pluginsFolder, "AldaVio.CMS", "AldaVio.CMS.dll")).GetType("AldaVio.CMS.MIBETO.Core.frmNewCircuit");
+                using (Form form = (Form)Activator.CreateInstance(type, ws, null))
+                {
+                    Func<string, object> field = name => type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    Func<string, DataGridView> grid = name => ((Control)field(name)).Controls.OfType<DataGridView>().Single();
+                    form.Show();
+                    ((DevExpress.XtraEditors.LookUpEdit)field("lueMasterSrcSys")).EditValue = systems[0].SysNameGUID;
+                    ((DevExpress.XtraEditors.LookUpEdit)field("lueSystemsAtDest")).EditValue = systems[1].SysNameGUID;
+                    // Strand count 2: the From rows picked with ctrl, the To rows with shift.
+                    ClickRow(grid("gridFrom"), 1, Keys.None);
+                    ClickRow(grid("gridFrom"), 0, Keys.Control);
+                    ClickRow(grid("gridTo"), 1, Keys.None);
+                    ClickRow(grid("gridTo"), 0, Keys.Shift);
+                    Assert.All(new[] { "gvFrom", "gvTo" }, view => Assert.Equal(new[] { 0, 1 }, ((DevExpress.XtraGrid.Views.Grid.GridView)field(view)).GetSelectedRows()));
+                    type.GetMethod("AddJumperOrHorizontalCable", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { true });
+                    Assert.Equal(new[] { "OUT1 IN1", "OUT2 IN2" }, ((AldaVio.ProjectFile.DAL.CablesCollection)field("fakeCablesCol")).Select(c => c.SRCPin + " " + c.DestPin));
+                }
+            }
+            finally
+            {
+                ws.CurrentProjectLocation = null;
+                Directory.Delete(folder, true);
+            }
+        }
+
         [Fact]
         public void TheBuiltInPluginCommandsRunThroughTheRouter()
         {
