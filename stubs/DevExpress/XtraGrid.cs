@@ -358,8 +358,9 @@ namespace DevExpress.XtraGrid
                 // A list taken after an empty one starts at its first row: Mono's list manager would stay at no row and fail on its Current.
                 outer.CurrencyManager.MetaDataChanged += (s, e) => { if (outer.Count == 0) HoldNewItemRow(true); else if (outer.Position < 0) outer.Position = 0; };
                 // A list of other rows (the loaded collection in place of the designer's type, whose own properties Mono's
-                // binding source gives): the columns are bound again to the new rows' properties (an emptied list keeps its own).
-                outer.CurrencyManager.MetaDataChanged += (s, e) => { if (outer.Count > 0) mainView?.RebuildColumns(); };
+                // binding source gives): the columns are bound again to the new rows' properties (an emptied list keeps its own), once
+                // the grid's list is read again if it has fewer rows than the grid's position (Mono's DataGridView would move to the old one).
+                outer.CurrencyManager.MetaDataChanged += (s, e) => { if (outer.Count > 0) { if (bindingSource.Position >= outer.Count) bindingSource.CurrencyManager.Refresh(); mainView?.RebuildColumns(); } };
                 // And a list reloaded with fewer rows than this grid's position: the grid's list is read again (its position goes to a row still
                 // there) before Mono's DataGridView moves to the old one.
                 outer.CurrencyManager.CurrentChanged += (s, e) => { if (bindingSource.Position >= bindingSource.Count) bindingSource.CurrencyManager.Refresh(); };

@@ -471,9 +471,29 @@ namespace AldaVio.Tests
             }
         }
 
-        /// <summary>A click on a grid's row through the grid's own mouse handling, with the keys held that Mono reads as its modifier keys.</summary>
-        private static void ClickRow(DataGridView grid, int row, Keys held)
+        private static object Field(Form form, string name)
         {
+            return form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>New Circuit shown, from the first panel's outputs to the second panel's inputs.</summary>
+        private Form ShowNewCircuitBetweenTwoPanels(string folder)
+        {
+            UseLocalPermissions(folder);
+            ConnectLibrary(folder);
+            AldaVio.ProjectFile.DAL.SystemsCollection systems = TwoPanelsInOneBuilding();
+            Type type = Assembly.LoadFrom(Path.Combine(pluginsFolder, "AldaVio.CMS", "AldaVio.CMS.dll")).GetType("AldaVio.CMS.MIBETO.Core.frmNewCircuit");
+            Form form = (Form)Activator.CreateInstance(type, ws, null);
+            form.Show();
+            ((DevExpress.XtraEditors.LookUpEdit)Field(form, "lueMasterSrcSys")).EditValue = systems[0].SysNameGUID;
+            ((DevExpress.XtraEditors.LookUpEdit)Field(form, "lueSystemsAtDest")).EditValue = systems[1].SysNameGUID;
+            return form;
+        }
+
+        /// <summary>A click on a row of one of the form's grids through the grid's own mouse handling, with the keys held that Mono reads as its modifier keys.</summary>
+        private static void ClickRow(Form form, string gridName, int row, Keys held)
+        {
+            DataGridView grid = ((Control)Field(form, gridName)).Controls.OfType<DataGridView>().Single();
             object driver = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI").GetField("driver", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
             object keyboard = driver.GetType().GetField("Keyboard", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
             byte[] keys = (byte[])keyboard.GetType().GetField("key_state_table", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(keyboard);
@@ -487,31 +507,50 @@ namespace AldaVio.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Add Jumper, and the cables it proposes (their ports).</summary>
+        private static IEnumerable<string> AddJumper(Form form)
+        {
+            form.GetType().GetMethod("AddJumperOrHorizontalCable", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { true });
+            return ((AldaVio.ProjectFile.DAL.CablesCollection)Field(form, "fakeCablesCol")).Select(c => c.SRCPin + " " + c.DestPin);
+        }
+
         [Fact]
         public void NewCircuitJumpersTheRowsPickedWithCtrlOrShiftOneToAStrand()
         {
             string folder = OpenProject();
             try
             {
-                UseLocalPermissions(folder);
-                ConnectLibrary(folder);
-                AldaVio.ProjectFile.DAL.SystemsCollection systems = TwoPanelsInOneBuilding();
-                Type type = Assembly.LoadFrom(Path.Combine(pluginsFolder, "AldaVio.CMS", "AldaVio.CMS.dll")).GetType("AldaVio.CMS.MIBETO.Core.frmNewCircuit");
-                using (Form form = (Form)Activator.CreateInstance(type, ws, null))
+                using (Form form = ShowNewCircuitBetweenTwoPanels(folder))
                 {
-                    Func<string, object> field = name => type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-                    Func<string, DataGridView> grid = name => ((Control)field(name)).Controls.OfType<DataGridView>().Single();
-                    form.Show();
-                    ((DevExpress.XtraEditors.LookUpEdit)field("lueMasterSrcSys")).EditValue = systems[0].SysNameGUID;
-                    ((DevExpress.XtraEditors.LookUpEdit)field("lueSystemsAtDest")).EditValue = systems[1].SysNameGUID;
                     // Strand count 2: the From rows picked with ctrl, the To rows with shift.
-                    ClickRow(grid("gridFrom"), 1, Keys.None);
-                    ClickRow(grid("gridFrom"), 0, Keys.Control);
-                    ClickRow(grid("gridTo"), 1, Keys.None);
-                    ClickRow(grid("gridTo"), 0, Keys.Shift);
-                    Assert.All(new[] { "gvFrom", "gvTo" }, view => Assert.Equal(new[] { 0, 1 }, ((DevExpress.XtraGrid.Views.Grid.GridView)field(view)).GetSelectedRows()));
-                    type.GetMethod("AddJumperOrHorizontalCable", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { true });
-                    Assert.Equal(new[] { "OUT1 IN1", "OUT2 IN2" }, ((AldaVio.ProjectFile.DAL.CablesCollection)field("fakeCablesCol")).Select(c => c.SRCPin + " " + c.DestPin));
+                    ClickRow(form, "gridFrom", 1, Keys.None);
+                    ClickRow(form, "gridFrom", 0, Keys.Control);
+                    ClickRow(form, "gridTo", 1, Keys.None);
+                    ClickRow(form, "gridTo", 0, Keys.Shift);
+                    Assert.All(new[] { "gvFrom", "gvTo" }, view => Assert.Equal(new[] { 0, 1 }, ((DevExpress.XtraGrid.Views.Grid.GridView)Field(form, view)).GetSelectedRows()));
+                    Assert.Equal(new[] { "OUT1 IN1", "OUT2 IN2" }, AddJumper(form));
+                }
+            }
+            finally
+            {
+                ws.CurrentProjectLocation = null;
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void NewCircuitMovesToTheNextSegmentFromAPortPastItsRows()
+        {
+            string folder = OpenProject();
+            try
+            {
+                using (Form form = ShowNewCircuitBetweenTwoPanels(folder))
+                {
+                    // One strand from the second port: the next segment's From list has one row.
+                    ((DevExpress.XtraEditors.SpinEdit)Field(form, "spinCount")).EditValue = 1;
+                    ClickRow(form, "gridFrom", 1, Keys.None);
+                    ClickRow(form, "gridTo", 1, Keys.None);
+                    Assert.Equal(new[] { "OUT2 IN2" }, AddJumper(form));
                 }
             }
             finally
