@@ -525,6 +525,95 @@ namespace AldaVio.Tests
             }
         }
 
+        private static object Field(Form form, string name)
+        {
+            return form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>New Circuit shown, from the first panel's outputs to the second panel's inputs.</summary>
+        private Form ShowNewCircuitBetweenTwoPanels(string folder)
+        {
+            UseLocalPermissions(folder);
+            ConnectLibrary(folder);
+            AldaVio.ProjectFile.DAL.SystemsCollection systems = TwoPanelsInOneBuilding();
+            Type type = Assembly.LoadFrom(Path.Combine(pluginsFolder, "AldaVio.CMS", "AldaVio.CMS.dll")).GetType("AldaVio.CMS.MIBETO.Core.frmNewCircuit");
+            Form form = (Form)Activator.CreateInstance(type, ws, null);
+            form.Show();
+            ((DevExpress.XtraEditors.LookUpEdit)Field(form, "lueMasterSrcSys")).EditValue = systems[0].SysNameGUID;
+            ((DevExpress.XtraEditors.LookUpEdit)Field(form, "lueSystemsAtDest")).EditValue = systems[1].SysNameGUID;
+            return form;
+        }
+
+        /// <summary>A click on a row of one of the form's grids through the grid's own mouse handling, with the keys held that Mono reads as its modifier keys.</summary>
+        private static void ClickRow(Form form, string gridName, int row, Keys held)
+        {
+            DataGridView grid = ((Control)Field(form, gridName)).Controls.OfType<DataGridView>().Single();
+            object driver = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI").GetField("driver", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            object keyboard = driver.GetType().GetField("Keyboard", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            byte[] keys = (byte[])keyboard.GetType().GetField("key_state_table", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(keyboard);
+            keys[(int)Keys.ControlKey] = (byte)((held & Keys.Control) != 0 ? 0x80 : 0);
+            keys[(int)Keys.ShiftKey] = (byte)((held & Keys.Shift) != 0 ? 0x80 : 0);
+            System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(0, row, true);
+            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0);
+            typeof(DataGridView).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { click });
+            typeof(DataGridView).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { click });
+            keys[(int)Keys.ControlKey] = keys[(int)Keys.ShiftKey] = 0;
+            Application.DoEvents();
+        }
+
+        /// <summary>Add Jumper, and the cables it proposes (their ports).</summary>
+        private static IEnumerable<string> AddJumper(Form form)
+        {
+            form.GetType().GetMethod("AddJumperOrHorizontalCable", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { true });
+            return ((AldaVio.ProjectFile.DAL.CablesCollection)Field(form, "fakeCablesCol")).Select(c => c.SRCPin + " " + c.DestPin);
+        }
+
+        [Fact]
+        public void NewCircuitJumpersTheRowsPickedWithCtrlOrShiftOneToAStrand()
+        {
+            string folder = OpenProject();
+            try
+            {
+                using (Form form = ShowNewCircuitBetweenTwoPanels(folder))
+                {
+                    // Strand count 2: the From rows picked with ctrl, the To rows with shift.
+                    ClickRow(form, "gridFrom", 1, Keys.None);
+                    ClickRow(form, "gridFrom", 0, Keys.Control);
+                    ClickRow(form, "gridTo", 1, Keys.None);
+                    ClickRow(form, "gridTo", 0, Keys.Shift);
+                    Assert.All(new[] { "gvFrom", "gvTo" }, view => Assert.Equal(new[] { 0, 1 }, ((DevExpress.XtraGrid.Views.Grid.GridView)Field(form, view)).GetSelectedRows()));
+                    Assert.Equal(new[] { "OUT1 IN1", "OUT2 IN2" }, AddJumper(form));
+                }
+            }
+            finally
+            {
+                ws.CurrentProjectLocation = null;
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void NewCircuitMovesToTheNextSegmentFromAPortPastItsRows()
+        {
+            string folder = OpenProject();
+            try
+            {
+                using (Form form = ShowNewCircuitBetweenTwoPanels(folder))
+                {
+                    // One strand from the second port: the next segment's From list has one row.
+                    ((DevExpress.XtraEditors.SpinEdit)Field(form, "spinCount")).EditValue = 1;
+                    ClickRow(form, "gridFrom", 1, Keys.None);
+                    ClickRow(form, "gridTo", 1, Keys.None);
+                    Assert.Equal(new[] { "OUT2 IN2" }, AddJumper(form));
+                }
+            }
+            finally
+            {
+                ws.CurrentProjectLocation = null;
+                Directory.Delete(folder, true);
+            }
+        }
+
         [Fact]
         public void TheBuiltInPluginCommandsRunThroughTheRouter()
         {
