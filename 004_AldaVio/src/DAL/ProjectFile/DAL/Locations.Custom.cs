@@ -1,6 +1,6 @@
 // The program's own additions to the generated Locations classes: the qualified location, the
-// non-empty parts from campus to rack joined by the project's location delimiter, and the value
-// a grid edit started from (SetOlds).
+// non-empty parts from campus to rack joined by the project's location delimiter, the value
+// a grid edit started from (SetOlds); a location shows as its qualified location.
 using System;
 using System.Collections.Generic;
 using EntitySpaces.Core;
@@ -23,6 +23,12 @@ namespace AldaVio.ProjectFile.DAL
                         parts.Add(part);
                 return string.Join(LocationDelimeter, parts.ToArray());
             }
+        }
+
+        /// <summary>The qualified location, as the locations grid lists its changed rows and asks before pushing them.</summary>
+        public override string ToString()
+        {
+            return QualifiedLocation;
         }
     }
 
