@@ -402,19 +402,10 @@ namespace AldaVio.Tests
                 ConnectLibrary(folder);
                 TwoPanelsInOneBuilding();
                 AldaVio.ProjectFile.DAL.CablesCollection cables = new AldaVio.ProjectFile.DAL.CablesCollection(ws.CurrentProjectConnection);
-                AldaVio.ProjectFile.DAL.Cables core = cables.AddNew();
-                core.CableGUID = Guid.NewGuid();
+                AldaVio.ProjectFile.DAL.Cables core = CableFromOUT1ToIN1(cables, "B01001.001");
                 core.CableNoPrefix = "B01001";
-                core.CableNo = "B01001.001";
                 core.CoreNumber = 1;
                 core.IsBackbone = true;
-                core.SignalType = "VIDEO";
-                core.SRCSys = "SYS-1";
-                core.SRCLoc = "C1.B1.1";
-                core.SRCPin = "OUT1";
-                core.DestSys = "SYS-2";
-                core.DestLoc = "C1.B1.2";
-                core.DestPin = "IN1";
                 cables.Save();
 
                 Form grid = OpenBackbonesGrid();
@@ -440,6 +431,22 @@ namespace AldaVio.Tests
             }
         }
 
+        /// <summary>A new VIDEO cable from SYS-1's OUT1 to SYS-2's IN1, the two panels of TwoPanelsInOneBuilding.</summary>
+        private static AldaVio.ProjectFile.DAL.Cables CableFromOUT1ToIN1(AldaVio.ProjectFile.DAL.CablesCollection cables, string cableNo)
+        {
+            AldaVio.ProjectFile.DAL.Cables cable = cables.AddNew();
+            cable.CableGUID = Guid.NewGuid();
+            cable.CableNo = cableNo;
+            cable.SignalType = "VIDEO";
+            cable.SRCSys = "SYS-1";
+            cable.SRCLoc = "C1.B1.1";
+            cable.SRCPin = "OUT1";
+            cable.DestSys = "SYS-2";
+            cable.DestLoc = "C1.B1.2";
+            cable.DestPin = "IN1";
+            return cable;
+        }
+
         /// <summary>The drawing's one cable runs from SYS-1's OUT1 to SYS-2's IN1, at their blocks' connection points.</summary>
         private static void AssertOneCableFromOUT1ToIN1(VectorDraw.Professional.vdObjects.vdDocument doc)
         {
@@ -460,20 +467,11 @@ namespace AldaVio.Tests
                 ConnectLibrary(folder);
                 TwoPanelsInOneBuilding();
                 AldaVio.ProjectFile.DAL.CablesCollection cables = new AldaVio.ProjectFile.DAL.CablesCollection(ws.CurrentProjectConnection);
-                AldaVio.ProjectFile.DAL.Cables strand = cables.AddNew();
-                strand.CableGUID = Guid.NewGuid();
-                strand.CableNo = "J1";
+                AldaVio.ProjectFile.DAL.Cables strand = CableFromOUT1ToIN1(cables, "J1");
                 strand.CktNo = "C-1";
                 strand.CktOrdinal = 0;
                 strand.CktStrandNumber = 0;
-                strand.SignalType = "VIDEO";
-                strand.SRCSys = "SYS-1";
-                strand.SRCLoc = "C1.B1.1";
-                strand.SRCPin = "OUT1";
                 strand.SRCConn = "LC";
-                strand.DestSys = "SYS-2";
-                strand.DestLoc = "C1.B1.2";
-                strand.DestPin = "IN1";
                 strand.DestConn = "LC";
                 cables.Save();
 
