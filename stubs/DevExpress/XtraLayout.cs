@@ -631,6 +631,9 @@ namespace DevExpress.XtraLayout
         public LayoutControl()
         {
             SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint, true);
+            // A press on a tab header takes no focus: Mono would scroll the focused control into view
+            // first, and the click would land beside the header it was aimed at.
+            SetStyle(ControlStyles.Selectable, false);
             AutoScroll = true;
         }
 

@@ -393,6 +393,42 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void APressOnAPageHeaderOfTheScrolledBackbonesGridOpensThatPage()
+        {
+            string folder = OpenProject();
+            try
+            {
+                UseLocalPermissions(folder);
+                ConnectLibrary(folder);
+                // The plug-in's backbones grid in a window lower than its page.
+                Type type = Assembly.LoadFrom(Path.Combine(pluginsFolder, "AldaVio.CMS", "AldaVio.CMS.dll")).GetType("AldaVio.MIBETO.CMS.frmBackBoneGrid");
+                using (Form grid = (Form)Activator.CreateInstance(type, ws))
+                {
+                    Func<string, object> field = name => type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid);
+                    ScrollableControl layout = (ScrollableControl)field("layoutControl1");
+                    DevExpress.XtraLayout.TabbedGroup pages = (DevExpress.XtraLayout.TabbedGroup)field("tabGroup");
+                    grid.Height = 300;
+                    grid.Show();
+                    Application.DoEvents();
+                    // The backbones grid focused, and the page scrolled back to its headers.
+                    ((Control)field("gridBackBones")).Focus();
+                    layout.AutoScrollPosition = System.Drawing.Point.Empty;
+                    int x = pages.ViewInfo.Offset.X + TextRenderer.MeasureText("Backbones", layout.Font).Width + 30, y = pages.ViewInfo.Offset.Y + 10;
+                    // The press and the release on the second header, as the window procedure gets them.
+                    MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+                    wndProc.Invoke(layout, new object[] { Message.Create(layout.Handle, 0x201, (IntPtr)1, (IntPtr)((y << 16) | x)) });
+                    wndProc.Invoke(layout, new object[] { Message.Create(layout.Handle, 0x202, IntPtr.Zero, (IntPtr)((y << 16) | x)) });
+                    Assert.Same(field("groupSettings"), pages.SelectedTabPage);
+                }
+            }
+            finally
+            {
+                ws.CurrentProjectLocation = null;
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
         public void TheBackbonesGridsPreviewDrawsARiserWithASignalType()
         {
             string folder = OpenProject();
