@@ -1416,9 +1416,8 @@ namespace DevExpress.XtraVerticalGrid
 
         public void RetrieveFields()
         {
-            object record = CurrentRecord;
-            // With no record yet, the rows come from the bound list's item properties.
-            foreach (PropertyDescriptor property in record == null ? ListBindingHelper.GetListItemProperties(dataSource) : TypeDescriptor.GetProperties(record))
+            // The rows come from the bound list's item properties, a record there or not yet.
+            foreach (PropertyDescriptor property in ListBindingHelper.GetListItemProperties(dataSource))
             {
                 EditorRow row = new EditorRow(property.Name);
                 row.Properties.Caption = property.DisplayName;
