@@ -300,6 +300,7 @@ namespace DevExpress.XtraWizard
         private readonly Button helpButton = new Button();
         private BaseWizardPage selectedPage;
         private bool initializing;
+        private bool finishing;
 
         public event WizardPageChangingEventHandler SelectedPageChanging;
         public event WizardPageChangedEventHandler SelectedPageChanged;
@@ -507,8 +508,15 @@ namespace DevExpress.XtraWizard
 
         private void Finish()
         {
+            // A click that waits while FinishClick runs (a handler that processes messages hands it on) finishes nothing more.
+            if (finishing)
+            {
+                return;
+            }
             CancelEventArgs finish = new CancelEventArgs();
+            finishing = true;
             FinishClick?.Invoke(this, finish);
+            finishing = false;
             if (finish.Cancel)
             {
                 return;

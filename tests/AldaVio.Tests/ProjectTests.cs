@@ -178,6 +178,29 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void TheNewDrawingWizardsFinishMakesOneDrawingThoughClickedAgainWhileItWorks()
+        {
+            // What Finish's save asks (the new drawing's Save As, or that no drawing is active here) is closed unanswered.
+            EventHandler close = delegate
+            {
+                foreach (System.Windows.Forms.Form save in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToList())
+                    save.Close();
+            };
+            System.Windows.Forms.Application.Idle += close;
+            frmNewDrawingWizard frm = new frmNewDrawingWizard(ws);
+            frm.Show();
+            DevExpress.XtraWizard.WizardControl wizard = Field<DevExpress.XtraWizard.WizardControl>(frm, "wizardControl1");
+            wizard.SelectedPage = Field<DevExpress.XtraWizard.BaseWizardPage>(frm, "completionPage");
+            System.Windows.Forms.Button finish = Field<System.Windows.Forms.Button>(wizard, "nextButton");
+            // A second click waits while the first makes the drawing, whose handler processes the waiting messages.
+            finish.BeginInvoke(new Action(finish.PerformClick));
+            finish.PerformClick();
+            System.Windows.Forms.Application.Idle -= close;
+            Assert.Single(ws.MainForm.MdiChildren);
+            frm.Dispose();
+        }
+
+        [Fact]
         public void AboutTypedOpensTheLicenceWindowUntilItsButtonClosesIt()
         {
             // The window is modal: once its loop waits for the user, the test finds it and presses its button.
