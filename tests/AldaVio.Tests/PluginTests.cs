@@ -277,7 +277,7 @@ namespace AldaVio.Tests
             AldaVio.GlobalDataAccess.SignalTypes video = types.AddNew();
             video.SigGUID = Guid.NewGuid();
             video.Type = "VIDEO";
-            video.Color = "(0, 0, 255)";
+            video.Color = "Blue";
             types.Save();
             AldaVio.ProjectFile.DAL.LocationsCollection locations = new AldaVio.ProjectFile.DAL.LocationsCollection(ws.CurrentProjectConnection);
             AldaVio.ProjectFile.DAL.SystemsCollection systems = new AldaVio.ProjectFile.DAL.SystemsCollection(ws.CurrentProjectConnection);
@@ -517,6 +517,8 @@ namespace AldaVio.Tests
                 builder.GetMethod("BuildIt", new[] { typeof(AldaVio.ProjectFile.DAL.CablesCollection), typeof(VectorDraw.Professional.vdObjects.vdDocument), typeof(string) })
                     .Invoke(Activator.CreateInstance(builder, ws), new object[] { cables, doc, "C-1" });
                 AssertOneCableFromOUT1ToIN1(doc);
+                // The signal type's colour, written as a name, colours its layer.
+                Assert.Equal(System.Drawing.Color.Blue.ToArgb(), doc.Layers.FindName("VIDEO").PenColor.ToInt32());
             }
             finally
             {

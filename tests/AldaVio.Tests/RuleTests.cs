@@ -64,6 +64,9 @@ namespace AldaVio.Tests
             // As the colour edits show them: red, green, blue, or an index.
             Assert.Equal(255, ColorHelper.FromStringOrInt("(0, 0, 255)").Blue);
             Assert.Equal(3, ColorHelper.FromStringOrInt("3").ColorIndex);
+            // As the program writes new signal types: a colour's name in any case, six hexadecimal digits.
+            Assert.Equal(System.Drawing.Color.Red.ToArgb(), ColorHelper.FromStringOrInt("RED").ToInt32());
+            Assert.Equal(System.Drawing.Color.FromArgb(0x12, 0x34, 0xab).ToArgb(), ColorHelper.FromStringOrInt("1234ab").ToInt32());
         }
     }
 }

@@ -93,6 +93,24 @@ namespace AldaVio
                 c.ByBlock = true;
                 return c;
             }
+            // A colour's name in any case ("Blue", "RED") and six hexadecimal digits ("ffffff"),
+            // the forms the program writes for new signal types, give that colour.
+            else if (Color.FromName(s).IsKnownColor)
+            {
+                c = new vdColor(Color.FromName(s));
+                c.Palette = new vdPalette();
+                return c;
+            }
+            else if (s.Length == 6 && s.All(Uri.IsHexDigit))
+            {
+                c = new vdColor();
+                c.Palette = new vdPalette();
+
+                c.Red = Convert.ToByte(s.Substring(0, 2), 16);
+                c.Green = Convert.ToByte(s.Substring(2, 2), 16);
+                c.Blue = Convert.ToByte(s.Substring(4, 2), 16);
+                return c;
+            }
             else if (vbReplacementFunctions.IsNumeric(s))
             {
                 short TargetIndex = short.MinValue;
