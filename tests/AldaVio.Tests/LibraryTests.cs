@@ -618,12 +618,15 @@ namespace AldaVio.Tests
             systems.AddNew().Sysname = "TV1";
             systems.Save();
             AldaVio.ProjectFile.DAL.CablesCollection cables = new AldaVio.ProjectFile.DAL.CablesCollection(ws.CurrentProjectConnection, "/");
-            foreach (var run in new[] { Tuple.Create("9317", 12), Tuple.Create("9317", 30), Tuple.Create("1505A", 7) })
+            foreach (var run in new[] { Tuple.Create("9317", 12, "XLR"), Tuple.Create("9317", 30, "BNC"), Tuple.Create("1505A", 7, "BNC") })
             {
                 AldaVio.ProjectFile.DAL.Cables cable = cables.AddNew();
                 cable.CableType = run.Item1;
                 cable.Length = run.Item2;
+                cable.DestConn = run.Item3;
             }
+            // A type whose cables have no length gets quantity 0.
+            cables.AddNew().CableType = "RG6";
             cables.Save();
             // A length with a fraction is refused, as the import tool finds when it sets one.
             Assert.ThrowsAny<Exception>(() => cables[0].SetColumn("Length", "6.5"));
@@ -635,18 +638,24 @@ namespace AldaVio.Tests
                 Field<DevExpress.XtraEditors.ButtonEdit>(bom, "txtBOMSheet").Text = "Sheet1";
                 Field<DevExpress.XtraEditors.CheckEdit>(bom, "chkSystems").Checked = true;
                 Field<DevExpress.XtraEditors.CheckEdit>(bom, "chkCables").Checked = true;
-                Field<DevExpress.XtraEditors.CheckEdit>(bom, "chkConnectors").Checked = false;
+                Field<DevExpress.XtraEditors.CheckEdit>(bom, "chkConnectors").Checked = true;
                 using (Timer ok = new Timer { Interval = 200 })
                 {
                     // The "generated" message box is closed as a person would.
                     ok.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
                     ok.Start();
+                    // A second Generate in the same window builds the same bill again.
+                    Field<DevExpress.XtraEditors.SimpleButton>(bom, "cmdGenerate").PerformClick();
                     Field<DevExpress.XtraEditors.SimpleButton>(bom, "cmdGenerate").PerformClick();
                 }
+                Field<DevExpress.XtraBars.BarButtonItem>(bom, "btnClose").PerformClick();
+                Assert.True(bom.IsDisposed);
             }
             AldaVio.ProjectFile.DAL.BOMDetailCollection lines = new AldaVio.ProjectFile.DAL.BOMDetailCollection(ws.CurrentProjectConnection);
             lines.LoadAll();
-            Assert.Equal(new[] { "1505A 7", "9317 42", "AMP-2 3" }, lines.Cast<AldaVio.ProjectFile.DAL.BOMDetail>().Select(l => l.Item + " " + l.Qty).OrderBy(l => l).ToArray());
+            // Connectors: BNC and XLR at the destination ends; the ends with none are counted 0.
+            string[] bill = { " 0", " 0", "1505A 7", "9317 42", "AMP-2 3", "BNC 2", "RG6 0", "XLR 1" };
+            Assert.Equal(bill.Concat(bill).OrderBy(l => l), lines.Cast<AldaVio.ProjectFile.DAL.BOMDetail>().Select(l => l.Item + " " + l.Qty).OrderBy(l => l));
         }
 
         [Fact]

@@ -435,13 +435,16 @@ namespace AldaVio
                 {
                     lblStatus.Text = xlate.TR("Processing Cables..."); 
                     lblStatus.Update();
+                    // A new collection per run, as in the other passes: the one the connector
+                    // passes left is grouped by connector.
+                    _CablesCollection = new CablesCollection();
                     _CablesCollection.es.Connection.Name = _ws.CurrentProjectConnection.Name;
                     SetCableFilterString();                    
 
                     // One row per cable maker and cable type, with the summed Length as Total. Two
                     // Cat6 runs of 12 and 30 give Total 42, which becomes the line's Qty.
                     // Int32.TryParse accepts only an integer string, so a total written with a
-                    // decimal part gives 0.
+                    // decimal part, or a type with no length at all (a NULL sum), gives 0.
                     _CablesCollection.Query
                         .Select(_CablesCollection.Query.CableTypeManu,
                         _CablesCollection.Query.CableType,
@@ -463,13 +466,13 @@ namespace AldaVio
                         progressBar1.EditValue = j++;  
                         progressBar1.Update(); 
 
-                        Console.WriteLine(cable.CableType + "\t" + cable.GetColumn("Total").ToString());
+                        Console.WriteLine(cable.CableType + "\t" + Convert.ToString(cable.GetColumn("Total")));
                         BOMDetail bom = _BOMDetailCollection.AddNew();
                         bom.FileName = txtBOMSheet.Text;
                         bom.BOMClass = xlate.TR("Cable");
                         bom.Manufacturer = String.IsNullOrEmpty(cable.CableTypeManu) ? String.Empty : cable.CableTypeManu;
                         bom.Item = String.IsNullOrEmpty(cable.CableType) ? String.Empty : cable.CableType;
-                        string o = cable.GetColumn("Total").ToString();
+                        string o = Convert.ToString(cable.GetColumn("Total"));
                         int qty = -1;
                         Int32.TryParse(o, out qty);
                         bom.Qty = qty;

@@ -1,7 +1,8 @@
 // The program's own missing class (AldaVio.BaseForms.FormEditBase): the base of the windows that
 // edit one record set or document (project info, bill of materials, status report). It gives them
 // a bar manager with the common commands; Save runs DoSave, which saves Collection unless the
-// window does its own saving. Each window hides the commands it has no use for.
+// window does its own saving; Close closes the window. Each window hides the commands it has no
+// use for.
 using System;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
@@ -75,6 +76,7 @@ namespace AldaVio.BaseForms
             this.barDockControlRight = new BarDockControl();
 
             this.btnSave.ItemClick += new ItemClickEventHandler(delegate(object s, ItemClickEventArgs e) { DoSave(); });
+            this.btnClose.ItemClick += new ItemClickEventHandler(delegate(object s, ItemClickEventArgs e) { Close(); });
 
             this.toolsBar.BarName = "Tools";
             this.toolsBar.DockStyle = BarDockStyle.Top;
