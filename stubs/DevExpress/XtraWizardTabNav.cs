@@ -1476,6 +1476,8 @@ namespace DevExpress.XtraVerticalGrid
         private void AddRows(IEnumerable<BaseRow> source, int level)
         {
             object record = CurrentRecord;
+            // Values are read through the bound list's item properties, the rows' own; with no current record the rows are empty.
+            PropertyDescriptorCollection properties = dataSource == null ? null : ListBindingHelper.GetListItemProperties(dataSource);
             foreach (BaseRow row in source)
             {
                 row.Grid = this;
@@ -1483,12 +1485,12 @@ namespace DevExpress.XtraVerticalGrid
                 {
                     continue;
                 }
-                if (record != null && !string.IsNullOrEmpty(row.Properties.FieldName))
+                if (properties != null && !string.IsNullOrEmpty(row.Properties.FieldName))
                 {
-                    PropertyDescriptor property = TypeDescriptor.GetProperties(record).Find(row.Properties.FieldName, true);
-                    if (property != null)
+                    PropertyDescriptor property = properties.Find(row.Properties.FieldName, true);
+                    if (record == null || property != null)
                     {
-                        row.Properties.SetValueSilently(property.GetValue(record));
+                        row.Properties.SetValueSilently(record == null ? null : property.GetValue(record));
                     }
                 }
                 int index = grid.Rows.Add(new string(' ', level * 3) + (row.Properties.Caption ?? row.Properties.FieldName), row is CategoryRow ? null : row.Properties.Value);
@@ -1537,7 +1539,7 @@ namespace DevExpress.XtraVerticalGrid
             object record = CurrentRecord;
             if (record != null && !string.IsNullOrEmpty(row.Properties.FieldName))
             {
-                PropertyDescriptor property = TypeDescriptor.GetProperties(record).Find(row.Properties.FieldName, true);
+                PropertyDescriptor property = ListBindingHelper.GetListItemProperties(dataSource).Find(row.Properties.FieldName, true);
                 if (property != null && !property.IsReadOnly)
                 {
                     try

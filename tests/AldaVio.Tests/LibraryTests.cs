@@ -280,6 +280,9 @@ namespace AldaVio.Tests
                 Application.DoEvents();
                 Assert.True(library.Visible);
                 Assert.Contains("AMP-2", library.Text);
+                DevExpress.XtraVerticalGrid.VGridControl details = Field<DevExpress.XtraVerticalGrid.VGridControl>(library, "equipmentDetailGrid");
+                // The details show the maker the query joined, a column of the list and not of the item.
+                Assert.Equal("Acme", details.Rows["ManufacturerName"].Properties.Value);
                 // Its list's navigator pages; it adds no blank item (new items come from the wizard).
                 Assert.False(Field<DevExpress.XtraGrid.GridControl>(library, "equipmentGrid").EmbeddedNavigator.Buttons.Append.Visible);
                 // The equipment list sits in its layout item, below the search boxes, not over them.
@@ -288,15 +291,16 @@ namespace AldaVio.Tests
                 Field<DevExpress.XtraGrid.Views.Grid.GridView>(library, "equipmentGridView").FocusedRowHandle = 1;
                 Application.DoEvents();
                 Assert.Contains("MIX-2", library.Text);
-                Assert.Equal(1, Field<DevExpress.XtraVerticalGrid.VGridControl>(library, "equipmentDetailGrid").FocusedRecord);
+                Assert.Equal(1, details.FocusedRecord);
                 Field<Control>(library, "nameTextEdit").Text = "ZZ";
                 Field<DevExpress.XtraEditors.SimpleButton>(library, "acceptButton").PerformClick();
                 Assert.Equal(0, Field<BindingSource>(library, "equipmentBindingSource").Count);
+                // A search that finds nothing leaves the details empty.
+                Assert.Null(details.Rows["EquipmentName"].Properties.Value);
                 Field<Control>(library, "nameTextEdit").Text = "AMP";
                 Field<DevExpress.XtraEditors.SimpleButton>(library, "acceptButton").PerformClick();
                 Assert.Contains("AMP-2", library.Text);
                 // A type still being typed into the item's details is saved by the file menu's Save, a click that takes no focus.
-                DevExpress.XtraVerticalGrid.VGridControl details = Field<DevExpress.XtraVerticalGrid.VGridControl>(library, "equipmentDetailGrid");
                 details.FocusedRow = details.Rows["EquipmentType"];
                 details.ShowEditor();
                 ((DataGridView)details.Controls[0]).EditingControl.Text = "Amplifier";
