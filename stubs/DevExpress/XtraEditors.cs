@@ -1761,6 +1761,7 @@ namespace DevExpress.XtraEditors
             Host(spin);
             spin.ValueChanged += (s, e) =>
             {
+                spin.DecimalPlaces = PlacesShown;
                 if (!syncing)
                 {
                     SetEditValue(spin.Value, true);
@@ -1823,10 +1824,15 @@ namespace DevExpress.XtraEditors
             spin.Maximum = limited ? Math.Max(Properties.MinValue, Properties.MaxValue) : decimal.MaxValue;
             spin.Increment = Properties.Increment;
             spin.ReadOnly = Properties.ReadOnly;
-            spin.DecimalPlaces = Properties.IsFloatValue ? DecimalPlacesOf(Properties.Mask.EditMask, Properties.Increment) : 0;
+            spin.DecimalPlaces = PlacesShown;
         }
 
-        private static int DecimalPlacesOf(string mask, decimal increment)
+        private int PlacesShown
+        {
+            get { return Properties.IsFloatValue ? DecimalPlacesOf(Properties.Mask.EditMask, Properties.Increment, spin.Value) : 0; }
+        }
+
+        private static int DecimalPlacesOf(string mask, decimal increment, decimal value)
         {
             if (!string.IsNullOrEmpty(mask))
             {
@@ -1844,11 +1850,12 @@ namespace DevExpress.XtraEditors
                     }
                 }
             }
+            // Without a mask a float box shows the places of its increment or of its value, so a typed fraction stays.
             int decimals = 0;
-            decimal step = increment;
-            while (decimals < 6 && step != Math.Truncate(step))
+            while (decimals < 6 && (increment != Math.Truncate(increment) || value != Math.Truncate(value)))
             {
-                step *= 10;
+                increment *= 10;
+                value *= 10;
                 decimals++;
             }
             return decimals;

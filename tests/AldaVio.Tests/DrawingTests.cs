@@ -4,7 +4,7 @@ using Xunit;
 
 namespace AldaVio.Tests
 {
-    /// <summary>Drawings: the defaults a drawing gets, and the database references a figure carries (link pointers).</summary>
+    /// <summary>Drawings: the defaults a drawing gets, the database references a figure carries (link pointers), and the scales an insert is given.</summary>
     public class DrawingTests
     {
         [Fact]
@@ -39,6 +39,18 @@ namespace AldaVio.Tests
             Assert.True(modXData.SetWCDB_REF_2(cable, "REF2B"));
             Assert.Equal("1F", modXData.GetWCASSOC(cable));
             Assert.Equal("REF2B", modXData.GetWCDB_REF_2(cable));
+        }
+
+        [Fact]
+        public void TheInsertsDialogKeepsAFractionalScale()
+        {
+            // Commands.ShowInsertsDialog reads the scale boxes' values once they were left, as the box shows them then.
+            using (frmInsertBlocks dialog = new frmInsertBlocks(TestWorkspace.Bare()))
+            {
+                dialog.spinYScale.EditValue = 0.25m;
+                Assert.Equal("0.25", dialog.spinYScale.Controls[0].Text);
+                Assert.Equal(0.25m, dialog.spinYScale.Value);
+            }
         }
     }
 }
