@@ -47,9 +47,10 @@ namespace AldaVio.Tests
         [Fact]
         public void TheProgramsVersionIsTheNumberTheUpdateCheckCompares()
         {
-            // frmCheckForUpdates reads Application.ProductVersion, the program's informational version, as a Version.
+            // frmCheckForUpdates reads Application.ProductVersion, the program's informational version, as a Version:
+            // the four-part version About shows, so a feed of that version is not newer.
             string version = typeof(Workspace).Assembly.GetCustomAttribute<AssemblyInformationalVersionAttribute>().InformationalVersion;
-            Assert.Equal(version, new Version(version).ToString());
+            Assert.Equal(typeof(Workspace).Assembly.GetName().Version, new Version(version));
         }
 
         [Fact]
