@@ -743,6 +743,14 @@ namespace DevExpress.XtraLayout
             UpdateItemVisibility();
         }
 
+        /// <summary>Whether the item's control lies outside the frame that its group draws around it.</summary>
+        private bool OutOfFrame(LayoutControlItem item)
+        {
+            LayoutGroup group = item.Parent;
+            return group != null && group != root && group.GroupBordersVisible && !(group.Parent is TabbedGroup)
+                && !new Rectangle(group.AbsoluteLocation, group.Size).Contains(item.Control.Location);
+        }
+
         /// <summary>Shows the controls of the items that show, and hides the others.</summary>
         internal void UpdateItemVisibility()
         {
@@ -754,9 +762,10 @@ namespace DevExpress.XtraLayout
             {
                 if (item.Control != null && item.Control.Parent == this)
                 {
-                    if (item.Control.Location == Point.Empty)
+                    if (item.Control.Location == Point.Empty || OutOfFrame(item))
                     {
-                        // A control the designer gave no place of its own sits in its item's bounds, after the item's caption.
+                        // A control the designer gave no place of its own, or one the form's font scaling moved out of
+                        // its group's frame (the grids' Changes list), sits in its item's bounds, after the item's caption.
                         int text = item.TextVisible && item.Text.Length > 0 && item.TextLocation <= Locations.Left ? TextRenderer.MeasureText(item.Text, CaptionFont(item)).Width + item.TextToControlDistance : 0;
                         item.Control.Bounds = new Rectangle(item.AbsoluteLocation.X + text, item.AbsoluteLocation.Y, item.Width - text, item.Height);
                     }

@@ -270,18 +270,24 @@ namespace AldaVio.Tests
         public void SaveProjectAsWritesACopyThatOpens()
         {
             NewProject("Plant1").Dispose();
+            Guid drawing = ProjectDrawingRow("Sheet1.vdml");
             using (frmSaveProjectAsWizard frm = new frmSaveProjectAsWizard(ws))
             {
                 Field<DevExpress.XtraEditors.TextEdit>(frm, "txtName").Text = "Plant2";
                 Call(frm, "btnOK_Click", frm, EventArgs.Empty);
             }
             Assert.Equal(Path.Combine(folder, "Plant2"), ws.CurrentProjectLocation.ProjectPath);
+            // The copy keeps the drawing's one row, the one its systems link to, at the copied file.
+            DrawingsCollection drawings = new DrawingsCollection(ws.CurrentProjectConnection);
+            drawings.LoadAll();
+            Assert.Equal(new[] { drawing + Path.Combine(folder, "Plant2", "Drawings", "Sheet1.vdml") }, drawings.Select(d => d.DrawingGUID + d.DrawingPath));
         }
 
         [Fact]
         public void APackedUpProjectUnpacksAndOpens()
         {
             NewProject("Plant1").Dispose();
+            ProjectDrawingRow("Sheet1.vdml");
             string zip = Path.Combine(folder, "Plant1.zip"), unpacked = Path.Combine(folder, "Unpacked");
             typeof(frmPackUp).GetMethod("ZipFolder", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { ws.CurrentProjectLocation.ProjectPath, zip });
             Commands.CloseActiveProjectEx(ws, false);
@@ -289,6 +295,10 @@ namespace AldaVio.Tests
             // As the unpack window finds the project file it opens.
             Commands.OpenProject(ws, (string)typeof(frmUnPack).GetMethod("FindProjectFile", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { unpacked }));
             Assert.Equal(unpacked, ws.CurrentProjectLocation.ProjectPath);
+            // Its drawing rows name its own files only, not the packed project's.
+            DrawingsCollection drawings = new DrawingsCollection(ws.CurrentProjectConnection);
+            drawings.LoadAll();
+            Assert.Equal(new[] { Path.Combine(unpacked, "Drawings", "Sheet1.vdml") }, drawings.Select(d => d.DrawingPath));
         }
 
         [Fact]
@@ -341,6 +351,10 @@ namespace AldaVio.Tests
             ws.Settings.ProjectSettings.UseV7Locations = true;
             frmProjectLocationsGrid grid = Grid<frmProjectLocationsGrid>(Commands.ShowProjectLocationsGrid);
             ((LocationsCollection)grid.Collection)[0].Rack = "K5";
+            // The Changes list shows the rename inside its group's frame before it is pushed.
+            object changes = typeof(AldaVio.GridFormBase.GridFormBase).GetField("changesGroup", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid);
+            Assert.Equal("K5", grid.lbChanges.GetItemText(0));
+            Assert.True(((DevExpress.XtraLayout.LayoutControlGroup)changes).Bounds.Contains(grid.lbChanges.Location));
             // Save, its question answered Yes and its report closed.
             using (System.Windows.Forms.Timer yes = new System.Windows.Forms.Timer { Interval = 200 })
             {
@@ -481,6 +495,17 @@ namespace AldaVio.Tests
             Assert.True(doc.SaveAs(file));
             ws.ActiveDrawing = doc;
             return drawing;
+        }
+
+        /// <summary>A drawing of the project's Drawings folder with its row, as opening the project scans for it.</summary>
+        private Guid ProjectDrawingRow(string file)
+        {
+            string drawings = Path.Combine(ws.CurrentProjectLocation.ProjectPath, "Drawings");
+            ProjectDrawing(Path.Combine(drawings, file)).Dispose();
+            ProjectFileOperations.ScanforAndAddDrawings(drawings, ws);
+            DrawingsCollection rows = new DrawingsCollection(ws.CurrentProjectConnection);
+            rows.LoadAll();
+            return rows[0].DrawingGUID.Value;
         }
 
         [Fact]

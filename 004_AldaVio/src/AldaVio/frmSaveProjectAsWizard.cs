@@ -1,13 +1,14 @@
 // The program's own missing class: Project > Save As (Commands.SaveProjectAs). Asks for the new
 // project's name and the folder to put it in, closes the open project (saving its data), copies
 // the project folder with its drawings and its file database under the new name, writes the new
-// project locator file, opens the copy and points its drawing records at the copied drawings.
+// project locator file, points its drawing records at the copied drawings and opens the copy.
 using System;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
+using EntitySpaces.Interfaces;
 using AldaVio.HelperClasses;
 using AldaVio.ProjectFile.DAL;
 using AldaVio.ProjectFileFunctions;
@@ -121,6 +122,28 @@ namespace AldaVio
                 File.Move(Path.Combine(copy.DatabasePath, old.DatabaseFileName), Path.Combine(copy.DatabasePath, database));
                 copy.DatabaseFileName = database;
                 ProjectFileOperations.SaveAs(copy.FullName, copy);
+
+                // The copied drawing records still point into the old project folder. They are
+                // pointed at the copies before the open scans the folder, so each drawing keeps
+                // its one row, whose ID the systems link to.
+                esConnectionElement connection = new esConnectionElement();
+                connection.Name = "SaveProjectAsDatabase";
+                connection.ConnectionString = @"DataProvider=VistaDB; BatchSQL=On; Connection Type=File; File Name=" + Path.Combine(copy.DatabasePath, database);
+                connection.Provider = "EntitySpaces.VistaDB";
+                connection.ProviderClass = "DataProvider";
+                connection.SqlAccessType = esSqlAccessType.DynamicSQL;
+                connection.ProviderMetadataKey = "esDefault";
+                esConfigSettings.ConnectionInfo.Connections.Add(connection);
+                DrawingsCollection drawings = new DrawingsCollection(connection);
+                drawings.LoadAll();
+                foreach (Drawings drawing in drawings)
+                {
+                    string path = Rebase(drawing.DrawingPath, old.ProjectPath, newPath);
+                    if (path != drawing.DrawingPath)
+                        drawing.DrawingPath = path;
+                }
+                drawings.Save();
+                esConfigSettings.ConnectionInfo.Connections.Remove(connection);
             }
 
             this.DialogResult = DialogResult.OK;
@@ -129,17 +152,6 @@ namespace AldaVio
             if (ws.CurrentProjectLocation == null)
                 return;
             ws.Settings.AddMRUFileName(copy.FullName);
-
-            // The copied drawing records still point into the old project folder.
-            DrawingsCollection drawings = new DrawingsCollection(ws.CurrentProjectConnection);
-            drawings.LoadAll();
-            foreach (Drawings drawing in drawings)
-            {
-                string path = Rebase(drawing.DrawingPath, old.ProjectPath, newPath);
-                if (path != drawing.DrawingPath)
-                    drawing.DrawingPath = path;
-            }
-            drawings.Save();
         }
 
         // A path under oldRoot moved to the same place under newRoot; other paths stay.

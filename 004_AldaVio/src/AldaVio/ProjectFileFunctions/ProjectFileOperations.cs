@@ -253,11 +253,9 @@ namespace AldaVio.ProjectFileFunctions
          string uncPath = Pathing.GetUNCPath(projectPath);
 
          // Without a resolvable UNC path for the drawings folder, nothing is checked or removed.
-         if (!string.IsNullOrEmpty(uncPath))
-         {
-            uncPath = uncPath.ToLower();
-         }
-         else
+         // The path keeps its case, which a case-sensitive file system needs to find the folder;
+         // the comparisons below ignore case.
+         if (string.IsNullOrEmpty(uncPath))
             return;
 
          projectPath = uncPath;
