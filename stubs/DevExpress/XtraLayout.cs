@@ -625,6 +625,7 @@ namespace DevExpress.XtraLayout
         private readonly LayoutControlGroupCollection hiddenItems = new LayoutControlGroupCollection();
         private readonly OptionsItemText optionsItemText = new OptionsItemText();
         private readonly HashSet<Control> disabledByGroup = new HashSet<Control>();
+        private readonly HashSet<Control> placedInItem = new HashSet<Control>();
         private LayoutControlGroup root;
         private int initCount;
 
@@ -762,10 +763,11 @@ namespace DevExpress.XtraLayout
             {
                 if (item.Control != null && item.Control.Parent == this)
                 {
-                    if (item.Control.Location == Point.Empty || OutOfFrame(item))
+                    if (item.Control.Location == Point.Empty || (!placedInItem.Contains(item.Control) && OutOfFrame(item)))
                     {
                         // A control the designer gave no place of its own, or one the form's font scaling moved out of
                         // its group's frame (the grids' Changes list), sits in its item's bounds, after the item's caption.
+                        placedInItem.Add(item.Control);
                         int text = item.TextVisible && item.Text.Length > 0 && item.TextLocation <= Locations.Left ? TextRenderer.MeasureText(item.Text, CaptionFont(item)).Width + item.TextToControlDistance : 0;
                         item.Control.Bounds = new Rectangle(item.AbsoluteLocation.X + text, item.AbsoluteLocation.Y, item.Width - text, item.Height);
                     }
