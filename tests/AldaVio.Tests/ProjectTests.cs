@@ -302,6 +302,34 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void CheckingInCopiesOnlyThePacksNewerFiles()
+        {
+            NewProject("Plant1").Dispose();
+            string project = ws.CurrentProjectLocation.ProjectPath;
+            string d1 = Path.Combine(project, "Drawings", "D1.vdml"), d2 = Path.Combine(project, "Drawings", "D2.vdml");
+            File.WriteAllText(d1, "one");
+            File.WriteAllText(d2, "two");
+            DateTime packed = new DateTime(2024, 5, 6, 7, 8, 10);
+            File.SetLastWriteTime(d1, packed);
+            File.SetLastWriteTime(d2, packed);
+            string zip = Path.Combine(folder, "Plant1.zip"), unpacked = Path.Combine(folder, "CheckIn");
+            typeof(frmPackUp).GetMethod("ZipFolder", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { project, zip });
+            // As the check in unpacks the pack: each file keeps the time the pack stored.
+            FolderZipper.ZipUtilities.UnZipFiles(zip, unpacked, null, false, null);
+            Assert.Equal(packed, File.GetLastWriteTime(Path.Combine(unpacked, "Drawings", "D1.vdml")));
+            MethodInfo copyNewerFiles = typeof(frmUnPack).GetMethod("CopyNewerFiles", BindingFlags.NonPublic | BindingFlags.Static);
+            // A pack of the unchanged project copies no file.
+            Assert.Equal(0, copyNewerFiles.Invoke(null, new object[] { unpacked, project, new string[0] }));
+            // A drawing changed in the project after the pack stays; one older in the project is copied.
+            File.WriteAllText(d1, "one, changed");
+            File.WriteAllText(d2, "two, older");
+            File.SetLastWriteTime(d2, packed.AddDays(-1));
+            Assert.Equal(1, copyNewerFiles.Invoke(null, new object[] { unpacked, project, new string[0] }));
+            Assert.Equal("one, changed", File.ReadAllText(d1));
+            Assert.Equal("two", File.ReadAllText(d2));
+        }
+
+        [Fact]
         public void TheRevisionsWindowShowsTheProjectsRevisions()
         {
             NewProject("Plant1").Dispose();

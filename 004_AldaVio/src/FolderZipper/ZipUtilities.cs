@@ -63,11 +63,17 @@ namespace FolderZipper
                         fs.Position = localHeader;
                         if (reader.ReadUInt32() != LocalHeaderSignature)
                             throw new InvalidDataException("Bad zip entry: " + name);
-                        fs.Position += 22;
+                        fs.Position += 6;
+                        uint time = reader.ReadUInt32();
+                        fs.Position += 12;
                         ushort localName = reader.ReadUInt16();
                         ushort localExtra = reader.ReadUInt16();
                         fs.Position += localName + localExtra;
                         WriteEntry(fs, method, compressedSize, target, name);
+                        // The file keeps the entry's stored time (check in copies only newer files).
+                        DateTime? written = DosDateTime(time);
+                        if (written.HasValue)
+                            File.SetLastWriteTime(target, written.Value);
                     }
                     fs.Position = next;
                 }
@@ -96,6 +102,22 @@ namespace FolderZipper
                 {
                     throw new NotSupportedException("Unsupported zip compression method " + method + ": " + name);
                 }
+            }
+        }
+
+        /// <summary>
+        /// A zip entry's DOS time and date (local time, in 2-second steps), or null when they
+        /// hold no valid date.
+        /// </summary>
+        private static DateTime? DosDateTime(uint time)
+        {
+            try
+            {
+                return new DateTime((int)(time >> 25) + 1980, (int)(time >> 21) & 15, (int)(time >> 16) & 31, (int)(time >> 11) & 31, (int)(time >> 5) & 63, (int)(time & 31) * 2);
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return null;
             }
         }
 
