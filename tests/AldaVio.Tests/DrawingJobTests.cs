@@ -11,6 +11,7 @@ using VectorDraw.Geometry;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdObjects;
+using VectorDraw.Professional.vdPrimaries;
 using Xunit;
 
 namespace AldaVio.Tests
@@ -337,6 +338,64 @@ namespace AldaVio.Tests
             Assert.NotEqual(route, string.Join(" ", drawn.VertexList.Select(v => v.x + "," + v.y)));
             Commands.RemoveCableJumps(ws);
             Assert.Equal(route, string.Join(" ", drawn.VertexList.Select(v => v.x + "," + v.y)));
+        }
+
+        [Fact]
+        public void CablePropertiesRedrawsThePickedCableFromItsEditedInfoAndAddsNoText()
+        {
+            // A numbered cable as DrawCable draws it (its number at both ends), picked before the command.
+            frmDraw drawing = new frmDraw(ws);
+            vdDocument doc = drawing.vdScrollableControl1.BaseControl.ActiveDocument;
+            ws.ActiveDrawing = doc;
+            DrawCableInfo info = new DrawCableInfo();
+            info.StartPoint = new gPoint(5, 0.25);
+            info.EndPoint = new gPoint(24, 0.25);
+            info.CableBubbleDrawMode = DrawCableInfo.CableBubbleDrawModes.Normal;
+            vdPolyline cable = new DrawCableFunctions(ws).DrawCableEx("10011001", info, null, null, doc);
+            doc.ActiveLayOut.Entities.AddItem(cable);
+            List<vdFigure> figures = doc.ActiveLayOut.Entities.OfType<vdFigure>().ToList();
+            Assert.Equal(new[] { "10011001", "10011001" }, figures.OfType<vdText>().Select(t => t.TextString));
+            doc.Selections.Add("SELECTION_" + doc.ActiveLayOut.Handle.ToStringValue()).AddItem(cable, false, vdSelection.AddItemCheck.Nochecking);
+
+            // Its info window: an aux text and a bulge entered, then OK.
+            using (System.Windows.Forms.Timer ok = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                ok.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.OfType<frmCableInfoEdit>().ToList().ForEach(f =>
+                {
+                    f.CableDrawInfo.AuxTextString = "AUX63";
+                    f.CableDrawInfo.Bulge = 50;
+                    f.DialogResult = System.Windows.Forms.DialogResult.OK;
+                });
+                ok.Start();
+                Commands.CableProperties(ws);
+            }
+
+            // The cable takes the new info and shape; the drawing gains no figure (no "NOT ASSIGNED" texts).
+            DrawCableInfo back = new DrawCableInfo(XDataFunctions.GetWCDB_REF_4(cable));
+            Assert.Equal("AUX63", back.AuxTextString);
+            Assert.Equal(50, back.Bulge);
+            Assert.True(cable.HasBulges());
+            Assert.Equal(figures, doc.ActiveLayOut.Entities.OfType<vdFigure>());
+        }
+
+        [Fact]
+        public void ResetSelectedSysNamesCancelledAtItsPickEndsWithNothingChanged()
+        {
+            using (frmDraw drawing = new frmDraw(ws))
+            {
+                vdDocument doc = DrawingWithTwoLines(drawing);
+                List<vdFigure> figures = doc.ActiveLayOut.Entities.OfType<vdFigure>().ToList();
+                // Its question answered Yes; nothing is grip-selected, so it asks for a pick, which is cancelled (Escape).
+                Answer(doc);
+                using (System.Windows.Forms.Timer yes = new System.Windows.Forms.Timer { Interval = 200 })
+                {
+                    yes.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToList().ForEach(f => f.DialogResult = System.Windows.Forms.DialogResult.Yes);
+                    yes.Start();
+                    Commands.ResetSelectedSysNames(ws);
+                }
+                Assert.Equal(figures, doc.ActiveLayOut.Entities.OfType<vdFigure>());
+                Assert.All(figures, f => Assert.False(f.Deleted));
+            }
         }
 
         /// <summary>Answers the drawing's requests in turn, a point as a click and a text as typed, and cancels

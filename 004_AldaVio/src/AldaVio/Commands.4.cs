@@ -616,8 +616,8 @@ namespace AldaVio
                 doc.Prompt(Common.GetAppMessageString(181));
 
                 sel = doc.ActionUtility.getUserSelection(sel);
-                // An empty pick ends the command without opening an undo group.
-                if (sel.Count == 0) return;
+                // An empty or cancelled (null) pick ends the command without opening an undo group.
+                if (sel == null || sel.Count == 0) return;
 
             }
             // The reset is bracketed in one undo group, so a single undo restores every selected

@@ -520,7 +520,8 @@ namespace AldaVio
                 }
                 DrawCableFunctions dcf = new DrawCableFunctions(application);
                 // A new polyline is built from the edited info, but only its vertices are copied.
-                // The existing polyline keeps its own XProperties.
+                // The existing polyline keeps its own XProperties and texts, so the build adds none.
+                dcf.DrawTexts = false;
                 vdPolyline pNew = dcf.DrawCableEx(DrawWireFunctions.NOT_ASSIGNED, dci, null, null, vdScrollableControl1.BaseControl.ActiveDocument);
                 // The edited info is written back so later edits start from it.
                 ip.PropValue = dci.ToString();
