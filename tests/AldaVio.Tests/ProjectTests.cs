@@ -284,6 +284,51 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void SaveProjectAsTypedClosesTheSourceProjectsWindows()
+        {
+            NewProject("Plant1").Dispose();
+            ws.Settings.ProjectSettings.UseV7Locations = true;
+            // The source project's locations grid and a drawing, open in the main window.
+            System.Windows.Forms.Form grid = Grid<frmProjectLocationsGrid>(Commands.ShowProjectLocationsGrid);
+            frmDraw drawing = ProjectDrawing(Path.Combine(ws.CurrentProjectLocation.ProjectPath, "Drawings", "Sheet1.vdml"));
+            drawing.MdiParent = ws.MainForm;
+            drawing.Show();
+            // Their windows made and the drawing's view loaded, as the main window on the screen makes them.
+            Assert.NotEqual(IntPtr.Zero, grid.Handle);
+            Assert.NotEqual(IntPtr.Zero, drawing.Handle);
+            typeof(System.Windows.Forms.UserControl).GetMethod("OnLoad", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(drawing.vdScrollableControl1.BaseControl, new object[] { EventArgs.Empty });
+            // As the user answers the wizard (the copy's name, OK) and OKs the notice that the drawings close.
+            bool pressed = false;
+            EventHandler answer = delegate
+            {
+                foreach (System.Windows.Forms.Form modal in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal && f.Visible).ToList())
+                    if (modal is frmSaveProjectAsWizard && !pressed)
+                    {
+                        pressed = true;
+                        Field<DevExpress.XtraEditors.TextEdit>(modal, "txtName").Text = "Plant2";
+                        Field<DevExpress.XtraEditors.SimpleButton>(modal, "btnOK").PerformClick();
+                    }
+                    else if (!(modal is frmSaveProjectAsWizard))
+                        modal.DialogResult = System.Windows.Forms.DialogResult.OK;
+            };
+            System.Windows.Forms.Application.Idle += answer;
+            try
+            {
+                Assert.True(ws.Commands.CommandRouter("SaveProjectAs"));
+            }
+            finally
+            {
+                System.Windows.Forms.Application.Idle -= answer;
+            }
+            Assert.True(pressed, "the wizard was not shown");
+            Assert.Equal(Path.Combine(folder, "Plant2"), ws.CurrentProjectLocation.ProjectPath);
+            // The wizard's close of the source project reached its windows (under the shown dialog they ignored it).
+            Assert.True(grid.IsDisposed, "the source project's locations grid is still open");
+            Assert.True(drawing.IsDisposed, "the source project's drawing is still open");
+            Assert.Empty(ws.MainForm.MdiChildren.Where(f => f is frmDraw || f is frmProjectLocationsGrid));
+        }
+
+        [Fact]
         public void APackedUpProjectUnpacksAndOpens()
         {
             NewProject("Plant1").Dispose();

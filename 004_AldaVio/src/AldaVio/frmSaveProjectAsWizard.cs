@@ -105,6 +105,10 @@ namespace AldaVio
                 return;
             }
 
+            // Hidden first: while this dialog is shown the forms ShowDialog disabled ignore Close, and
+            // the open project's drawings and grids are among them.
+            this.DialogResult = DialogResult.OK;
+            this.Hide();
             Commands.CloseActiveProjectEx(ws, true);
             if (ws.CurrentProjectLocation != null)
                 return;
@@ -146,8 +150,6 @@ namespace AldaVio
                 esConfigSettings.ConnectionInfo.Connections.Remove(connection);
             }
 
-            this.DialogResult = DialogResult.OK;
-            this.Hide();
             Commands.OpenProject(ws, copy.FullName);
             if (ws.CurrentProjectLocation == null)
                 return;
