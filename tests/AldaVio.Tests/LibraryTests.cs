@@ -709,5 +709,86 @@ namespace AldaVio.Tests
             systems.LoadAll();
             Assert.Equal(new[] { "RK1", "SP1", "TV1" }, systems.Cast<AldaVio.ProjectFile.DAL.Systems>().Select(x => x.Sysname).OrderBy(x => x).ToArray());
         }
+
+        /// <summary>The import tool's third choice, run as a person runs it on a file of the given text.</summary>
+        private DevExpress.XtraEditors.ListBoxControl RunCableAndEquipmentImport(Workspace ws, string text)
+        {
+            string csv = Path.Combine(folder, "ports.csv");
+            File.WriteAllText(csv, text);
+            AldaVio.ImportTools.frmImportTool tool = new AldaVio.ImportTools.frmImportTool(ws);
+            tool.Show();
+            Application.DoEvents();
+            using (Timer ok = new Timer { Interval = 200 })
+            {
+                // The choice's reminder about the log is closed as a person would.
+                ok.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
+                ok.Start();
+                Field<DevExpress.XtraEditors.CheckEdit>(tool, "ImportEquipmentCheck").Checked = true;
+            }
+            DevExpress.XtraWizard.WizardControl wizard = Field<DevExpress.XtraWizard.WizardControl>(tool, "importWizard");
+            Assert.True(wizard.SetNextPage());
+            Field<DevExpress.XtraEditors.ButtonEdit>(tool, "filePathEdit").Text = csv;
+            Assert.True(wizard.SetNextPage());
+            // The headers named as this import reads them map to themselves.
+            Field<DevExpress.XtraEditors.SimpleButton>(tool, "clearButton").PerformClick();
+            System.Data.DataTable map = Field<System.Data.DataTable>(tool, "FieldMap");
+            Assert.Equal(map.Rows.Cast<System.Data.DataRow>().Select(r => r[0]), map.Rows.Cast<System.Data.DataRow>().Select(r => r[1]));
+            Assert.True(wizard.SetNextPage());
+            Assert.True(wizard.SetNextPage());
+            DevExpress.XtraEditors.ListBoxControl log = Field<DevExpress.XtraEditors.ListBoxControl>(tool, "LogList");
+            for (int i = 0; i < 50 && !log.Items.Cast<object>().Any(o => o.ToString().Contains("fatal error") || o.ToString().StartsWith("Processing complete")); i++)
+            {
+                System.Threading.Thread.Sleep(100);
+                Application.DoEvents();
+            }
+            return log;
+        }
+
+        [Fact]
+        public void TheCableAndEquipmentImportBuildsCablesTheirSystemsAndTheEquipmentsPorts()
+        {
+            Workspace ws = NewWorkspace();
+            OpenProject(ws);
+            TestWorkspace.Set(ws, "myMainForm", new frmMain(ws));
+            new SysNameHelper(ws).CreateDefaultFormat(ws);
+            new CableNumberHelper(ws).CreateDefaultFormat(ws);
+            EquipmentCollection equipment = new EquipmentCollection(ws.GlobalEquipmentConnection);
+            foreach (string[] made in new[] { new[] { "ACME", "RK-1" }, new[] { "BOLT", "TV-9" } })
+            {
+                Equipment item = equipment.AddNew();
+                item.FKManufacturer = SavedManufacturer(ws, made[0]).ManuGUID;
+                item.EquipmentName = made[1];
+            }
+            equipment.Save();
+            string header = "CABLE,SRCNAME,SRCLOCAT,SRCMANU,SRCEQUIP,DESTNAME,DESTLOCA,DESTMANU,DESTEQUIP,SRCPORT,DESTPORT,SRCCON,DESTCON,SRCTYPE\n";
+
+            // A file without the maker and equipment columns is refused before anything is written.
+            DevExpress.XtraEditors.ListBoxControl log = RunCableAndEquipmentImport(ws, "CABLE,SRCNAME,DESTNAME\nW1,RK1,TV1\n");
+            Assert.Contains("Unable to find the manufacturer and equipment columns needed to check for missing systems, this is a fatal error", log.Items.Cast<object>().Select(o => o.ToString()));
+            AldaVio.ProjectFile.DAL.CablesCollection cables = new AldaVio.ProjectFile.DAL.CablesCollection(ws.CurrentProjectConnection, "/");
+            Assert.False(cables.LoadAll());
+
+            log = RunCableAndEquipmentImport(ws, header + "W1,RK1,ROOM1,ACME,RK-1,TV1,ROOM2,BOLT,TV-9,OUT1,IN1,BNC,BNC,VIDEO\nW2,RK1,ROOM1,ACME,RK-1,TV1,ROOM2,BOLT,TV-9,OUT2,IN2,XLR,XLR,AUDIO\n");
+            Assert.Equal(new[] { "Adding SYSTEM: RK1", "Adding SYSTEM: TV1", "Processing complete: 2 Cables, 0 Manufacturers, 0 Equipment, 2 input and 2 output ports added" }, log.Items.Cast<object>().Select(o => o.ToString()).ToArray());
+            cables = new AldaVio.ProjectFile.DAL.CablesCollection(ws.CurrentProjectConnection, "/");
+            cables.LoadAll();
+            // Each cable holds the systems its row found or built at its ends.
+            Assert.Equal(new[] { "W1 RK1 ROOM1 TV1 ROOM2", "W2 RK1 ROOM1 TV1 ROOM2" }, cables.Cast<AldaVio.ProjectFile.DAL.Cables>().Select(c => c.CableNo + " " + c.SRCSys + " " + c.SRCLoc + " " + c.DestSys + " " + c.DestLoc).OrderBy(c => c).ToArray());
+            AldaVio.ProjectFile.DAL.SystemsCollection systems = new AldaVio.ProjectFile.DAL.SystemsCollection(ws.CurrentProjectConnection, "/");
+            systems.LoadAll();
+            Assert.Equal(new[] { "RK1 ACME RK-1", "TV1 BOLT TV-9" }, systems.Cast<AldaVio.ProjectFile.DAL.Systems>().Select(x => x.Sysname + " " + x.Manufacturer + " " + x.EquipmentName).OrderBy(x => x).ToArray());
+            // The source ends' ports are outputs of the source equipment, the destination ends' inputs of the destination's.
+            OutputsCollection outputs = new OutputsCollection(ws.GlobalEquipmentConnection);
+            outputs.LoadAll();
+            Assert.Equal(new[] { "OUT1 BNC VIDEO", "OUT2 XLR AUDIO" }, outputs.Cast<Outputs>().Select(p => p.Name + " " + p.Conn + " " + p.Type).OrderBy(p => p).ToArray());
+            Assert.All(outputs.Cast<Outputs>(), p => Assert.Equal(equipment[0].EquipmentGUID, p.FkEquipment));
+            InputsCollection inputs = new InputsCollection(ws.GlobalEquipmentConnection);
+            inputs.LoadAll();
+            Assert.Equal(new[] { "IN1 BNC VIDEO", "IN2 XLR AUDIO" }, inputs.Cast<Inputs>().Select(p => p.Name + " " + p.Conn + " " + p.Type).OrderBy(p => p).ToArray());
+            Assert.All(inputs.Cast<Inputs>(), p => Assert.Equal(equipment[1].EquipmentGUID, p.FKEquip));
+            SignalTypesCollection signals = new SignalTypesCollection(ws.GlobalEquipmentConnection);
+            signals.LoadAll();
+            Assert.Equal(new[] { "AUDIO ffffff", "VIDEO ffffff" }, signals.Cast<SignalTypes>().Select(t => t.SignalType + " " + t.Color).OrderBy(t => t).ToArray());
+        }
     }
 }

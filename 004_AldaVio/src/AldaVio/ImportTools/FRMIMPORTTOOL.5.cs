@@ -71,7 +71,7 @@ namespace AldaVio.ImportTools
             }
 
             cnfmc.es.Connection.Name = workspace.CurrentProjectConnection.Name;
-            cnfmc.Query.Where(masterQ.SelectedFormat == true);
+            cnfmc.Query.Where(cnfmc.Query.SelectedFormat == true);
             if (cnfmc.Query.Load())
             {
                 cnfmc[0].CableNoFormatDetailCollectionByFKCableFormatMaster.Filter = cnfmc[0].CableNoFormatDetailCollectionByFKCableFormatMaster.AsQueryable().OrderBy(o => o.Order);

@@ -70,7 +70,7 @@ namespace AldaVio.ImportTools
             }
             //Now load the cable number formats
             cableMasterCol.es.Connection.Name = workspace.CurrentProjectConnection.Name;
-            cableMasterCol.Query.Where(sysMasterCol.Query.SelectedFormat == true);
+            cableMasterCol.Query.Where(cableMasterCol.Query.SelectedFormat == true);
             if (cableMasterCol.Query.Load())
             {
                 cableMasterCol[0].CableNoFormatDetailCollectionByFKCableFormatMaster.Filter = cableMasterCol[0].CableNoFormatDetailCollectionByFKCableFormatMaster.AsQueryable().OrderBy(x => x.Order);
@@ -433,6 +433,11 @@ namespace AldaVio.ImportTools
                             AddLogEntry(string.Format("Adding SYSTEM: {0}", row[sysNameIDX].ToString()));
                             #endregion
                         }
+                        // The cable's source end is the system found or built here.
+                        cable.SRCSys = sysCol[0].Sysname;
+                        cable.SRCAlias = sysCol[0].Alias;
+                        cable.SRCLoc = sysCol[0].Location;
+                        cable.SRCEl = sysCol[0].Elevation;
                     }
                 }
                 //Destination loc parsing
@@ -502,6 +507,11 @@ namespace AldaVio.ImportTools
                             AddLogEntry(string.Format("Adding SYSTEM: {0}", row[dstNameIDX].ToString()));
                             #endregion
                         }
+                        // The cable's destination end is the system found or built here.
+                        cable.DestSys = sysCol[0].Sysname;
+                        cable.DSTAlias = sysCol[0].Alias;
+                        cable.DestLoc = sysCol[0].Location;
+                        cable.DestEl = sysCol[0].Elevation;
                     }
                 }
                 // FieldMap rows line up with the import columns by position: FieldMap row i holds,
@@ -576,7 +586,7 @@ namespace AldaVio.ImportTools
                 int signalTypeIDX = -1;
                 srcEquipmentPortIDX = FindColumnIndex("SRCPORT");
                 dstEquipmentPortIDX = FindColumnIndex("DESTPORT");
-                srcConnectorIDX = FindColumnIndex("SRCCON ");
+                srcConnectorIDX = FindColumnIndex("SRCCON");
                 dstConnectorIDX = FindColumnIndex("DESTCON");
                 signalTypeIDX = FindColumnIndex("SRCTYPE");
                 // By this point the cable is already saved. A row without port, connector or type
@@ -719,7 +729,7 @@ namespace AldaVio.ImportTools
                 // missing port columns, are not counted, even though the latter were saved.
                 processCount++;
             }
-            AddLogEntry(string.Format("Processing complete\r\n{0} Cables, {1} Manufacturers, {2} Equipment, {3} ports added", processCount.ToString(), addedManu.ToString(), addedEqui.ToString(), addedOrigIn.ToString(), addedOrigOut.ToString()));
+            AddLogEntry(string.Format("Processing complete: {0} Cables, {1} Manufacturers, {2} Equipment, {3} input and {4} output ports added", processCount.ToString(), addedManu.ToString(), addedEqui.ToString(), addedOrigIn.ToString(), addedOrigOut.ToString()));
             OverallProgressBar.EditValue = 0;
             OverallProgressBar.Refresh();
             // Raised once, after all saves, so other views reload the project data.

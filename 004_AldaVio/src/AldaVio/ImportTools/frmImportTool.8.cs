@@ -28,52 +28,15 @@ namespace AldaVio.ImportTools
             // alphabetically whatever the order above.
             RepositoryItemComboBox1.Sorted = true;
 
-            secondListCombo.Items.Add("ACB");
-            secondListCombo.Items.Add("BLACK");
-            secondListCombo.Items.Add("BLACK GP-2(1)");
-            secondListCombo.Items.Add("BLACS");
-            secondListCombo.Items.Add("BLACS BLACS GP-2 (3)");
-            secondListCombo.Items.Add("BLACS GP-1");
-            secondListCombo.Items.Add("BLACS GP-2");
-            secondListCombo.Items.Add("BLACS GP-2 (2)");
-            secondListCombo.Items.Add("BLUE C E");
-            secondListCombo.Items.Add("BLUE C E GP-2");
-            secondListCombo.Items.Add("BLUE C E GP-2 (2)");
-            secondListCombo.Items.Add("BLUE C E GP-2 (3)");
-            secondListCombo.Items.Add("BLUE C X GP-2");
-            secondListCombo.Items.Add("BLUE CE");
-            secondListCombo.Items.Add("BLUE CE L");
-            secondListCombo.Items.Add("BLUE CE L GP-2");
-            secondListCombo.Items.Add("BLUE CE L GP-2 (3)");
-            secondListCombo.Items.Add("BLUE CES");
-            secondListCombo.Items.Add("BLUE CES GP-2");
-            secondListCombo.Items.Add("BLUE CEX");
-            secondListCombo.Items.Add("BLUE L");
-            secondListCombo.Items.Add("BLUE LC");
-            secondListCombo.Items.Add("BLUE LC GP-2");
-            secondListCombo.Items.Add("BLUE LC GP-2 (2)");
-            secondListCombo.Items.Add("BLUE LC GP-2 (3)");
-            secondListCombo.Items.Add("BLUE LCE");
-            secondListCombo.Items.Add("BLUE LCE GP-1");
-            secondListCombo.Items.Add("BLUE LCE GP-2");
-            secondListCombo.Items.Add("BLUE LCE GP-2 (2)");
-            secondListCombo.Items.Add("BLUE LCE GP-2 (3)");
-            secondListCombo.Items.Add("BLUE LS");
-            secondListCombo.Items.Add("BLUE LS GP-2");
-            secondListCombo.Items.Add("BLUE LX");
-            secondListCombo.Items.Add("BLUE P");
-            secondListCombo.Items.Add("BROWN CXS GP-2");
-            secondListCombo.Items.Add("BROWN CXSV");
-            secondListCombo.Items.Add("BROWN LX");
-            secondListCombo.Items.Add("BROWN LX GP-2");
-            secondListCombo.Items.Add("DARK BLUE");
-            secondListCombo.Items.Add("DARK BLUE GP-2");
-            secondListCombo.Items.Add("GOLD");
-            secondListCombo.Items.Add("GOLD GP-2");
-            secondListCombo.Items.Add("GOLD GP-2 (2)");
-            secondListCombo.Items.Add("GP-2");
-            secondListCombo.Items.Add("GP-2 (1)");
-            secondListCombo.Items.Add("GP-2 (2)");
+            // The cable and equipment import offers the cable's own columns, the names it reads for
+            // each end's system, maker, equipment, port, connector and signal type, and the names
+            // its data check reads.
+            foreach (esColumnMetadata column in cables.es.Meta.Columns)
+            {
+                secondListCombo.Items.Add(column.PropertyName);
+            }
+            secondListCombo.Items.AddRange(new object[] { "CABLE", "SRCNAME", "SRCALIA", "SRCLOCAT", "SRCMANU", "SRCEQUIP", "DESTNAME", "DESTALIA", "DESTLOCA", "DESTMANU", "DESTEQUIP", "SRCPORT", "DESTPORT", "SRCCON", "DESTCON", "SRCTYPE", "Error processing row" });
+            secondListCombo.Items.AddRange(new object[] { "Cable Number", "Cable Type", "From Cable Number", "From Cable Type", "From System Name", "To System Name", "From Manufacturer", "Manufacturer", "From Equipment", "Equipment", "Schematic Only", "From Concatenated Location Universal", "To Concatenated Location Universal" });
             // Shown alphabetically, like the first list.
             secondListCombo.Sorted = true;
 
