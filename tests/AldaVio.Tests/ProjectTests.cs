@@ -368,6 +368,45 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void TheLocationsGridsOldNameTakesNoEditAndARenameAfterCancelChangesStartsFromTheSavedName()
+        {
+            NewProject("Plant1").Dispose();
+            LocationsCollection locations = new LocationsCollection(ws.CurrentProjectConnection);
+            locations.AddNew().Rack = "K1E";
+            locations.Save();
+            SystemsCollection systems = new SystemsCollection(ws.CurrentProjectConnection, "-");
+            systems.AddNew().Location = "K1E";
+            systems.Save();
+            ws.Settings.ProjectSettings.UseV7Locations = true;
+            frmProjectLocationsGrid grid = Grid<frmProjectLocationsGrid>(Commands.ShowProjectLocationsGrid);
+            Locations shown = ((LocationsCollection)grid.Collection)[0];
+            // The old-name cell can't be typed into, and the Edit menu's Clear Cells leaves it too.
+            System.Windows.Forms.DataGridView rows = (System.Windows.Forms.DataGridView)grid.grid.Controls[0];
+            System.Windows.Forms.DataGridViewColumn old = rows.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().Single(c => c.DataPropertyName == "OldQualifiedLocation");
+            Assert.True(old.ReadOnly);
+            rows.ClearSelection();
+            rows.Rows[0].Cells[old.Index].Selected = true;
+            ((DevExpress.XtraBars.BarButtonItem)typeof(AldaVio.GridFormBase.GridFormBase).GetField("clearCellsItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid)).PerformClick();
+            Assert.Equal("K1E", shown.OldQualifiedLocation);
+            // An edit and Cancel Changes, then the rename: it is pushed from the name the database holds.
+            shown.Rack = "K1X";
+            grid.undoItem.PerformClick();
+            Assert.Equal("K1E", shown.Rack);
+            shown.Rack = "K1R";
+            Assert.Equal("K1R", grid.lbChanges.GetItemText(0));
+            using (System.Windows.Forms.Timer yes = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                yes.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToList().ForEach(f => f.DialogResult = System.Windows.Forms.DialogResult.Yes);
+                yes.Start();
+                grid.Save();
+            }
+            systems = new SystemsCollection(ws.CurrentProjectConnection, "-");
+            systems.LoadAll();
+            Assert.Equal("K1R", systems[0].Location);
+            Assert.Equal("K1R", shown.OldQualifiedLocation);
+        }
+
+        [Fact]
         public void ANamedPathAddedInItsGridIsSaved()
         {
             NewProject("Plant1").Dispose();

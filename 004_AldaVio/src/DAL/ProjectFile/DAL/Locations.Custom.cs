@@ -1,6 +1,7 @@
 // The program's own additions to the generated Locations classes: the qualified location, the
 // non-empty parts from campus to rack joined by the project's location delimiter, the value
-// a grid edit started from (SetOlds); a location shows as its qualified location.
+// a grid edit started from (SetOlds, its only setter, so the locations grid shows it read-only);
+// a location shows as its qualified location.
 using System;
 using System.Collections.Generic;
 using EntitySpaces.Core;
@@ -11,7 +12,7 @@ namespace AldaVio.ProjectFile.DAL
     {
         internal string LocationDelimeter = "-";
 
-        public string OldQualifiedLocation { get; set; }
+        public string OldQualifiedLocation { get; internal set; }
 
         public string QualifiedLocation
         {
