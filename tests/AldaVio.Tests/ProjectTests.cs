@@ -477,6 +477,9 @@ namespace AldaVio.Tests
             systems.LoadAll();
             Assert.Equal("K1R", systems[0].Location);
             Assert.Equal("K1R", shown.OldQualifiedLocation);
+            // Refresh reloads the rows, and each keeps the name the database holds as its old name.
+            ((DevExpress.XtraBars.BarButtonItem)typeof(AldaVio.GridFormBase.GridFormBase).GetField("refreshItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid)).PerformClick();
+            Assert.Equal("K1R", ((LocationsCollection)grid.Collection)[0].OldQualifiedLocation);
         }
 
         [Fact]

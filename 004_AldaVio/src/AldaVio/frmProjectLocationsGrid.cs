@@ -49,6 +49,8 @@ namespace AldaVio
 			// row is switched off in Start.
 			this.newItem.ItemClick += new ItemClickEventHandler(bbiView_ItemClick);
 			this.progressItem.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+			// Refresh reloads the rows, so SetOlds makes them the baseline again.
+			this.Refreshed += (a, b) => this.m_LocationsCollection.SetOlds();
 		}
 
 		void bbiView_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
