@@ -423,7 +423,20 @@ namespace AldaVio.Tests
             systems.Save();
             ws.Settings.ProjectSettings.UseV7Locations = true;
             frmProjectLocationsGrid grid = Grid<frmProjectLocationsGrid>(Commands.ShowProjectLocationsGrid);
-            ((LocationsCollection)grid.Collection)[0].Rack = "K5";
+            Locations shown = ((LocationsCollection)grid.Collection)[0];
+            // The old-name cell can't be typed into, and the Edit menu's Clear Cells leaves it too.
+            System.Windows.Forms.DataGridView rows = (System.Windows.Forms.DataGridView)grid.grid.Controls[0];
+            System.Windows.Forms.DataGridViewColumn old = rows.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().Single(c => c.DataPropertyName == "OldQualifiedLocation");
+            Assert.True(old.ReadOnly);
+            rows.ClearSelection();
+            rows.Rows[0].Cells[old.Index].Selected = true;
+            ((DevExpress.XtraBars.BarButtonItem)typeof(AldaVio.GridFormBase.GridFormBase).GetField("clearCellsItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid)).PerformClick();
+            Assert.Equal("K4", shown.OldQualifiedLocation);
+            // An edit and Cancel Changes, then the rename: it is pushed from the name the database holds.
+            shown.Rack = "K1X";
+            grid.undoItem.PerformClick();
+            Assert.Equal("K4", shown.Rack);
+            shown.Rack = "K5";
             // The Changes list shows the rename inside its group's frame before it is pushed.
             object changes = typeof(AldaVio.GridFormBase.GridFormBase).GetField("changesGroup", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid);
             Assert.Equal("K5", grid.lbChanges.GetItemText(0));
@@ -438,48 +451,9 @@ namespace AldaVio.Tests
             systems = new SystemsCollection(ws.CurrentProjectConnection, "-");
             systems.LoadAll();
             Assert.Equal("K5", systems[0].Location);
-        }
-
-        [Fact]
-        public void TheLocationsGridsOldNameTakesNoEditAndARenameAfterCancelChangesStartsFromTheSavedName()
-        {
-            NewProject("Plant1").Dispose();
-            LocationsCollection locations = new LocationsCollection(ws.CurrentProjectConnection);
-            locations.AddNew().Rack = "K1E";
-            locations.Save();
-            SystemsCollection systems = new SystemsCollection(ws.CurrentProjectConnection, "-");
-            systems.AddNew().Location = "K1E";
-            systems.Save();
-            ws.Settings.ProjectSettings.UseV7Locations = true;
-            frmProjectLocationsGrid grid = Grid<frmProjectLocationsGrid>(Commands.ShowProjectLocationsGrid);
-            Locations shown = ((LocationsCollection)grid.Collection)[0];
-            // The old-name cell can't be typed into, and the Edit menu's Clear Cells leaves it too.
-            System.Windows.Forms.DataGridView rows = (System.Windows.Forms.DataGridView)grid.grid.Controls[0];
-            System.Windows.Forms.DataGridViewColumn old = rows.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().Single(c => c.DataPropertyName == "OldQualifiedLocation");
-            Assert.True(old.ReadOnly);
-            rows.ClearSelection();
-            rows.Rows[0].Cells[old.Index].Selected = true;
-            ((DevExpress.XtraBars.BarButtonItem)typeof(AldaVio.GridFormBase.GridFormBase).GetField("clearCellsItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid)).PerformClick();
-            Assert.Equal("K1E", shown.OldQualifiedLocation);
-            // An edit and Cancel Changes, then the rename: it is pushed from the name the database holds.
-            shown.Rack = "K1X";
-            grid.undoItem.PerformClick();
-            Assert.Equal("K1E", shown.Rack);
-            shown.Rack = "K1R";
-            Assert.Equal("K1R", grid.lbChanges.GetItemText(0));
-            using (System.Windows.Forms.Timer yes = new System.Windows.Forms.Timer { Interval = 200 })
-            {
-                yes.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToList().ForEach(f => f.DialogResult = System.Windows.Forms.DialogResult.Yes);
-                yes.Start();
-                grid.Save();
-            }
-            systems = new SystemsCollection(ws.CurrentProjectConnection, "-");
-            systems.LoadAll();
-            Assert.Equal("K1R", systems[0].Location);
-            Assert.Equal("K1R", shown.OldQualifiedLocation);
             // Refresh reloads the rows, and each keeps the name the database holds as its old name.
             ((DevExpress.XtraBars.BarButtonItem)typeof(AldaVio.GridFormBase.GridFormBase).GetField("refreshItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid)).PerformClick();
-            Assert.Equal("K1R", ((LocationsCollection)grid.Collection)[0].OldQualifiedLocation);
+            Assert.Equal("K5", ((LocationsCollection)grid.Collection)[0].OldQualifiedLocation);
         }
 
         [Fact]
