@@ -2043,7 +2043,12 @@ namespace DevExpress.XtraEditors
             Host(box);
             box.CheckStateChanged += (s, e) =>
             {
-                if (!syncing)
+                // A radio-style option stays on when it is clicked, as a radio button does.
+                if (!syncing && Properties.RadioGroupIndex >= 0 && Checked && box.CheckState != CheckState.Checked)
+                {
+                    UpdateDisplay();
+                }
+                else if (!syncing)
                 {
                     SetEditValue(Properties.GetValue(box.CheckState), true);
                 }

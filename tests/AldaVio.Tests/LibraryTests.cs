@@ -663,6 +663,32 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void TheImportToolsFirstChoiceStaysChosenWhenClickedAndFilterMapsTheFilesColumns()
+        {
+            Workspace ws = NewWorkspace();
+            OpenProject(ws);
+            string csv = Path.Combine(folder, "columns.csv");
+            File.WriteAllText(csv, "V1,V2,Cable\na,b,W1\nc,d,W2\n");
+
+            using (AldaVio.ImportTools.frmImportTool tool = new AldaVio.ImportTools.frmImportTool(ws))
+            {
+                tool.Show();
+                Application.DoEvents();
+                // A click on the first choice, chosen when the tool opens, as its box gets it.
+                DevExpress.XtraEditors.CheckEdit first = Field<DevExpress.XtraEditors.CheckEdit>(tool, "ImportCablesCheck");
+                typeof(CheckBox).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(first.Controls.OfType<CheckBox>().Single(), new object[] { EventArgs.Empty });
+                Assert.True(first.Checked);
+                DevExpress.XtraWizard.WizardControl wizard = Field<DevExpress.XtraWizard.WizardControl>(tool, "importWizard");
+                Assert.True(wizard.SetNextPage());
+                Field<DevExpress.XtraEditors.ButtonEdit>(tool, "filePathEdit").Text = csv;
+                Assert.True(wizard.SetNextPage());
+                // The names the first choice offers map to themselves, the others are marked special.
+                Field<DevExpress.XtraEditors.SimpleButton>(tool, "clearButton").PerformClick();
+                Assert.Equal(new[] { "V1 V1", "V2 V2", "Cable SPCL" }, Field<System.Data.DataTable>(tool, "FieldMap").Rows.Cast<System.Data.DataRow>().Select(r => r[0] + " " + r[1]).ToArray());
+            }
+        }
+
+        [Fact]
         public void TheCableImportBuildsCablesAndTheirSystemsAndSkipsARowWithoutANumber()
         {
             Workspace ws = NewWorkspace();
