@@ -752,13 +752,11 @@ namespace AldaVio.Tests
             TestWorkspace.Set(ws, "myMainForm", new frmMain(ws));
             new SysNameHelper(ws).CreateDefaultFormat(ws);
             new CableNumberHelper(ws).CreateDefaultFormat(ws);
+            // The source ends' maker and equipment are in the library; the destination ends' are not, the maker written in mixed case.
             EquipmentCollection equipment = new EquipmentCollection(ws.GlobalEquipmentConnection);
-            foreach (string[] made in new[] { new[] { "ACME", "RK-1" }, new[] { "BOLT", "TV-9" } })
-            {
-                Equipment item = equipment.AddNew();
-                item.FKManufacturer = SavedManufacturer(ws, made[0]).ManuGUID;
-                item.EquipmentName = made[1];
-            }
+            Equipment rack = equipment.AddNew();
+            rack.FKManufacturer = SavedManufacturer(ws, "ACME").ManuGUID;
+            rack.EquipmentName = "RK-1";
             equipment.Save();
             string header = "CABLE,SRCNAME,SRCLOCAT,SRCMANU,SRCEQUIP,DESTNAME,DESTLOCA,DESTMANU,DESTEQUIP,SRCPORT,DESTPORT,SRCCON,DESTCON,SRCTYPE\n";
 
@@ -768,24 +766,30 @@ namespace AldaVio.Tests
             AldaVio.ProjectFile.DAL.CablesCollection cables = new AldaVio.ProjectFile.DAL.CablesCollection(ws.CurrentProjectConnection, "/");
             Assert.False(cables.LoadAll());
 
-            log = RunCableAndEquipmentImport(ws, header + "W1,RK1,ROOM1,ACME,RK-1,TV1,ROOM2,BOLT,TV-9,OUT1,IN1,BNC,BNC,VIDEO\nW2,RK1,ROOM1,ACME,RK-1,TV1,ROOM2,BOLT,TV-9,OUT2,IN2,XLR,XLR,AUDIO\n");
-            Assert.Equal(new[] { "Adding SYSTEM: RK1", "Adding SYSTEM: TV1", "Processing complete: 2 Cables, 0 Manufacturers, 0 Equipment, 2 input and 2 output ports added" }, log.Items.Cast<object>().Select(o => o.ToString()).ToArray());
+            log = RunCableAndEquipmentImport(ws, header + "W1,RK1,ROOM1,ACME,RK-1,TV1,ROOM2,Yolo73,YX-73,OUT1,IN1,BNC,BNC,VIDEO\nW2,RK1,ROOM1,ACME,RK-1,TV1,ROOM2,Yolo73,YX-73,OUT2,IN2,XLR,XLR,AUDIO\n");
+            Assert.Equal(new[] { "Adding SYSTEM: RK1", "Adding SYSTEM: TV1", "Processing complete: 2 Cables, 1 Manufacturers, 1 Equipment, 2 input and 2 output ports added" }, log.Items.Cast<object>().Select(o => o.ToString()).ToArray());
             cables = new AldaVio.ProjectFile.DAL.CablesCollection(ws.CurrentProjectConnection, "/");
             cables.LoadAll();
             // Each cable holds the systems its row found or built at its ends.
             Assert.Equal(new[] { "W1 RK1 ROOM1 TV1 ROOM2", "W2 RK1 ROOM1 TV1 ROOM2" }, cables.Cast<AldaVio.ProjectFile.DAL.Cables>().Select(c => c.CableNo + " " + c.SRCSys + " " + c.SRCLoc + " " + c.DestSys + " " + c.DestLoc).OrderBy(c => c).ToArray());
             AldaVio.ProjectFile.DAL.SystemsCollection systems = new AldaVio.ProjectFile.DAL.SystemsCollection(ws.CurrentProjectConnection, "/");
             systems.LoadAll();
-            Assert.Equal(new[] { "RK1 ACME RK-1", "TV1 BOLT TV-9" }, systems.Cast<AldaVio.ProjectFile.DAL.Systems>().Select(x => x.Sysname + " " + x.Manufacturer + " " + x.EquipmentName).OrderBy(x => x).ToArray());
+            Assert.Equal(new[] { "RK1 ACME RK-1", "TV1 Yolo73 YX-73" }, systems.Cast<AldaVio.ProjectFile.DAL.Systems>().Select(x => x.Sysname + " " + x.Manufacturer + " " + x.EquipmentName).OrderBy(x => x).ToArray());
             // The source ends' ports are outputs of the source equipment, the destination ends' inputs of the destination's.
             OutputsCollection outputs = new OutputsCollection(ws.GlobalEquipmentConnection);
             outputs.LoadAll();
             Assert.Equal(new[] { "OUT1 BNC VIDEO", "OUT2 XLR AUDIO" }, outputs.Cast<Outputs>().Select(p => p.Name + " " + p.Conn + " " + p.Type).OrderBy(p => p).ToArray());
-            Assert.All(outputs.Cast<Outputs>(), p => Assert.Equal(equipment[0].EquipmentGUID, p.FkEquipment));
+            Assert.All(outputs.Cast<Outputs>(), p => Assert.Equal(rack.EquipmentGUID, p.FkEquipment));
+            // The new maker is stored upper-cased and found again as written, as the databases kept in SQLite here compare text without case.
+            ManufacturersCollection makers = new ManufacturersCollection(ws.GlobalEquipmentConnection);
+            makers.Query.Where(makers.Query.ManufacturerName == "YOLO73");
+            Assert.True(makers.Query.Load());
+            equipment = makers[0].EquipmentCollectionByFKManufacturer;
+            Assert.Equal(new[] { "YX-73 YOLO73" }, equipment.Cast<Equipment>().Select(e => e.EquipmentName + " " + e.ManufacturerID).ToArray());
             InputsCollection inputs = new InputsCollection(ws.GlobalEquipmentConnection);
             inputs.LoadAll();
             Assert.Equal(new[] { "IN1 BNC VIDEO", "IN2 XLR AUDIO" }, inputs.Cast<Inputs>().Select(p => p.Name + " " + p.Conn + " " + p.Type).OrderBy(p => p).ToArray());
-            Assert.All(inputs.Cast<Inputs>(), p => Assert.Equal(equipment[1].EquipmentGUID, p.FKEquip));
+            Assert.All(inputs.Cast<Inputs>(), p => Assert.Equal(equipment[0].EquipmentGUID, p.FKEquip));
             SignalTypesCollection signals = new SignalTypesCollection(ws.GlobalEquipmentConnection);
             signals.LoadAll();
             Assert.Equal(new[] { "AUDIO ffffff", "VIDEO ffffff" }, signals.Cast<SignalTypes>().Select(t => t.SignalType + " " + t.Color).OrderBy(t => t).ToArray());

@@ -229,7 +229,7 @@ namespace EntitySpaces.DynamicQuery
             {
                 sql.Append(" GROUP BY ");
                 for (int i = 0; i < groupBys.Count; i++)
-                    sql.Append(i > 0 ? ", " : "").Append(groupBys[i].ToSql());
+                    sql.Append(i > 0 ? ", " : "").Append(writer.Compared(groupBys[i]));
             }
             if (havings.Count > 0)
             {
@@ -242,7 +242,7 @@ namespace EntitySpaces.DynamicQuery
             {
                 sql.Append(" ORDER BY ");
                 for (int i = 0; i < orderBys.Count; i++)
-                    sql.Append(i > 0 ? ", " : "").Append(orderBys[i].ToSql());
+                    sql.Append(i > 0 ? ", " : "").Append(orderBys[i].ToSql(writer));
             }
             else if (paging && !writer.Provider.UsesLimit)
                 sql.Append(" ORDER BY (SELECT NULL)");

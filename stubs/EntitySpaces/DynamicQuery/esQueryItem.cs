@@ -80,6 +80,12 @@ namespace EntitySpaces.DynamicQuery
         {
             return "[" + identifier + "]";
         }
+
+        /// <summary>The item as compared, grouped or ordered: a text column takes the provider's collation.</summary>
+        public string Compared(esQueryItem item)
+        {
+            return item.ToSql() + (item.Type == typeof(string) ? provider.TextCollation : string.Empty);
+        }
     }
 
     /// <summary>A column of a query, with an optional function and alias.</summary>
@@ -439,7 +445,7 @@ namespace EntitySpaces.DynamicQuery
 
         private string LeafSql(esSqlWriter writer)
         {
-            string column = item.ToSql();
+            string column = writer.Compared(item);
             switch (operand)
             {
                 case esComparisonOperand.Equal:
@@ -488,9 +494,9 @@ namespace EntitySpaces.DynamicQuery
             this.direction = direction;
         }
 
-        public string ToSql()
+        public string ToSql(esSqlWriter writer)
         {
-            string column = item.HasAlias ? esSqlWriter.Quote(item.ResultName) : item.ToSql();
+            string column = item.HasAlias ? esSqlWriter.Quote(item.ResultName) : writer.Compared(item);
             return column + (direction == esOrderByDirection.Descending ? " DESC" : " ASC");
         }
     }

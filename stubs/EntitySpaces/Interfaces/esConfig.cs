@@ -158,6 +158,9 @@ namespace EntitySpaces.Interfaces
 
         /// <summary>The name of the index-th parameter as written in the SQL text.</summary>
         string ParameterMarker(int index);
+
+        /// <summary>Written after a text column that is compared, grouped or ordered, so text compares without case as in the databases the provider stands for ("" where the server does so itself).</summary>
+        string TextCollation { get; }
     }
 
     public interface IDataProviderFactory

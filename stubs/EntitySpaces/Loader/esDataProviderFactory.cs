@@ -45,6 +45,12 @@ namespace EntitySpaces.Loader
         {
             return "@p" + index;
         }
+
+        /// <summary>SQLite's text comparisons keep case; VistaDB's, in the databases the program makes (caseSensitive false), ignore it.</summary>
+        public string TextCollation
+        {
+            get { return " COLLATE NOCASE"; }
+        }
     }
 
     internal class SqlClientDataProvider : IDataProvider
@@ -69,6 +75,11 @@ namespace EntitySpaces.Loader
         public string ParameterMarker(int index)
         {
             return "@p" + index;
+        }
+
+        public string TextCollation
+        {
+            get { return string.Empty; }
         }
     }
 
@@ -97,6 +108,11 @@ namespace EntitySpaces.Loader
         public string ParameterMarker(int index)
         {
             return "?";
+        }
+
+        public string TextCollation
+        {
+            get { return string.Empty; }
         }
     }
 }
