@@ -766,7 +766,7 @@ namespace AldaVio.Tests
             AldaVio.ProjectFile.DAL.CablesCollection cables = new AldaVio.ProjectFile.DAL.CablesCollection(ws.CurrentProjectConnection, "/");
             Assert.False(cables.LoadAll());
 
-            log = RunCableAndEquipmentImport(ws, header + "W1,RK1,ROOM1,ACME,RK-1,TV1,ROOM2,Yolo73,YX-73,OUT1,IN1,BNC,BNC,VIDEO\nW2,RK1,ROOM1,ACME,RK-1,TV1,ROOM2,Yolo73,YX-73,OUT2,IN2,XLR,XLR,AUDIO\n");
+            log = RunCableAndEquipmentImport(ws, header + "W1,RK1,ROOM1,ACME,RK-1,TV1,ROOM2,Yolo73,yx-73,OUT1,IN1,BNC,BNC,VIDEO\nW2,RK1,ROOM1,ACME,RK-1,TV1,ROOM2,Yolo73,yx-73,OUT2,IN2,XLR,XLR,AUDIO\n");
             Assert.Equal(new[] { "Adding SYSTEM: RK1", "Adding SYSTEM: TV1", "Processing complete: 2 Cables, 1 Manufacturers, 1 Equipment, 2 input and 2 output ports added" }, log.Items.Cast<object>().Select(o => o.ToString()).ToArray());
             cables = new AldaVio.ProjectFile.DAL.CablesCollection(ws.CurrentProjectConnection, "/");
             cables.LoadAll();
@@ -774,7 +774,7 @@ namespace AldaVio.Tests
             Assert.Equal(new[] { "W1 RK1 ROOM1 TV1 ROOM2", "W2 RK1 ROOM1 TV1 ROOM2" }, cables.Cast<AldaVio.ProjectFile.DAL.Cables>().Select(c => c.CableNo + " " + c.SRCSys + " " + c.SRCLoc + " " + c.DestSys + " " + c.DestLoc).OrderBy(c => c).ToArray());
             AldaVio.ProjectFile.DAL.SystemsCollection systems = new AldaVio.ProjectFile.DAL.SystemsCollection(ws.CurrentProjectConnection, "/");
             systems.LoadAll();
-            Assert.Equal(new[] { "RK1 ACME RK-1", "TV1 Yolo73 YX-73" }, systems.Cast<AldaVio.ProjectFile.DAL.Systems>().Select(x => x.Sysname + " " + x.Manufacturer + " " + x.EquipmentName).OrderBy(x => x).ToArray());
+            Assert.Equal(new[] { "RK1 ACME RK-1", "TV1 Yolo73 yx-73" }, systems.Cast<AldaVio.ProjectFile.DAL.Systems>().Select(x => x.Sysname + " " + x.Manufacturer + " " + x.EquipmentName).OrderBy(x => x).ToArray());
             // The source ends' ports are outputs of the source equipment, the destination ends' inputs of the destination's.
             OutputsCollection outputs = new OutputsCollection(ws.GlobalEquipmentConnection);
             outputs.LoadAll();

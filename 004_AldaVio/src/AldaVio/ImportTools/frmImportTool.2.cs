@@ -630,10 +630,10 @@ namespace AldaVio.ImportTools
                         {
                             equCol = manCol[0].EquipmentCollectionByFKManufacturer;
                             #region Equipment Search
-                            // The filter runs in memory on the manufacturer's equipment, using C#
-                            // string equality, so case matters. Equipment created above was stored
-                            // in upper case.
-                            equCol.Filter = equCol.AsQueryable().Where(x => x.EquipmentName == sysCol[0].EquipmentName);
+                            // The filter runs in memory on the manufacturer's equipment. Equipment
+                            // created above was stored in upper case, so case is ignored, as in the
+                            // database's own lookups.
+                            equCol.Filter = equCol.AsQueryable().Where(x => string.Equals(x.EquipmentName, sysCol[0].EquipmentName, StringComparison.OrdinalIgnoreCase));
                             #endregion
                             if (equCol.Count > 0)
                             {
@@ -693,7 +693,7 @@ namespace AldaVio.ImportTools
                         {
                             equCol = manCol[0].EquipmentCollectionByFKManufacturer;
                             #region Dest Equipment Match
-                            equCol.Filter = equCol.AsQueryable().Where(x => x.EquipmentName == sysCol[0].EquipmentName);
+                            equCol.Filter = equCol.AsQueryable().Where(x => string.Equals(x.EquipmentName, sysCol[0].EquipmentName, StringComparison.OrdinalIgnoreCase));
                             #endregion
                             if (equCol.Count > 0)
                             {
