@@ -1740,7 +1740,16 @@ namespace DevExpress.XtraBars
                 if (asForm != null)
                 {
                     managersOfForms[asForm] = this;
-                    asForm.FormClosed += (s, e) => managersOfForms.Remove(asForm);
+                    asForm.FormClosed += (s, e) =>
+                    {
+                        managersOfForms.Remove(asForm);
+                        // Mono signals no change of active child when the last one closes: a merged
+                        // child's close unmerges it as a change to no (or another) active child does.
+                        foreach (KeyValuePair<Form, BarManager> parent in managersOfForms.Where(p => p.Value.mergedChild == this).ToList())
+                        {
+                            parent.Value.OnMdiChildActivate(parent.Key, EventArgs.Empty);
+                        }
+                    };
                     asForm.Disposed += (s, e) => managersOfForms.Remove(asForm);
                     if (asForm.IsMdiContainer || asForm.IsHandleCreated)
                     {

@@ -457,6 +457,42 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void ClosingTheProjectTakesTheLocationsGridsBarOffTheMainWindow()
+        {
+            NewProject("Plant1").Dispose();
+            ws.Settings.ProjectSettings.UseV7Locations = true;
+            // The main window shown, as the program starts it (only then is a window in it active),
+            // with the start page off, so no other window opens in it.
+            TestWorkspace.Set(ws, "splash", new frmSplash(ws));
+            Program.TheApp = new App(false);
+            ws.Settings.UserSettings.ShowStartPage = false;
+            ws.MainForm.Show();
+            frmProjectLocationsGrid grid = Grid<frmProjectLocationsGrid>(Commands.ShowProjectLocationsGrid);
+            DevExpress.XtraBars.BarManager main = Field<DevExpress.XtraBars.BarManager>(ws.MainForm, "barManager");
+            Func<bool> merged = () => main.Bars.Any(b => b.ItemLinks.Any(l => l.Item == grid.saveItem));
+            Assert.True(merged(), "the grid's bar was not merged into the main window");
+            // Typed CloseActiveProject, its notice that the windows close OKed. The grid is the last
+            // window: no other window becomes active when it closes.
+            using (System.Windows.Forms.Timer ok = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                ok.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToList().ForEach(f => f.DialogResult = System.Windows.Forms.DialogResult.OK);
+                ok.Start();
+                Assert.True(ws.Commands.CommandRouter("CloseActiveProject"));
+            }
+            Assert.True(grid.IsDisposed);
+            Assert.False(merged(), "the closed grid's bar is still on the main window");
+            // Opened again, the grid brings its bar back.
+            Commands.OpenProject(ws, Path.Combine(folder, "Plant1", "Plant1.wcproj"));
+            ws.Settings.ProjectSettings.UseV7Locations = true;
+            grid = Grid<frmProjectLocationsGrid>(Commands.ShowProjectLocationsGrid);
+            Assert.True(merged(), "the grid opened again did not bring its bar back");
+            // Its File > Close, the last window again.
+            grid.closeItem.PerformClick();
+            Assert.True(grid.IsDisposed);
+            Assert.False(merged(), "the grid closed by its File menu left its bar on the main window");
+        }
+
+        [Fact]
         public void ANamedPathAddedInItsGridIsSaved()
         {
             NewProject("Plant1").Dispose();
