@@ -641,6 +641,15 @@ namespace AldaVio.Tests
                     ClickRow(form, "gridFrom", 1, Keys.None);
                     ClickRow(form, "gridTo", 1, Keys.None);
                     Assert.Equal(new[] { "OUT2 IN2" }, AddJumper(form));
+                    // An origin with no maker, so no equipment in the library: the form's own caption.
+                    AldaVio.ProjectFile.DAL.SystemsCollection cameras = new AldaVio.ProjectFile.DAL.SystemsCollection(ws.CurrentProjectConnection);
+                    AldaVio.ProjectFile.DAL.Systems camera = cameras.AddNew();
+                    camera.SysNameGUID = Guid.NewGuid();
+                    camera.Sysname = "CAM-1";
+                    camera.Location = "C1.B1.1";
+                    cameras.Save();
+                    ((DevExpress.XtraEditors.LookUpEdit)Field(form, "lueMasterSrcSys")).EditValue = camera.SysNameGUID;
+                    Assert.Equal("Missing Global Data Definintion for this Device", ((DevExpress.XtraGrid.Views.Grid.GridView)Field(form, "gvFrom")).ViewCaption);
                 }
             }
             finally

@@ -400,7 +400,6 @@ namespace AldaVio.CMS.MIBETO.Core {
             }
 
             OutputsCollection outs = GetOutputsCollectionFromSysName(sys);
-            outs = FixOutputConnectors(outs, sys);
 
             // A null collection means the device has no global data definition. The empty grid
             // area turns Tomato and a caption explains why.
@@ -410,6 +409,7 @@ namespace AldaVio.CMS.MIBETO.Core {
                 gvFrom.ViewCaption = "Missing Global Data Definintion for this Device";
                 gvFrom.OptionsView.ShowViewCaption = true;
             } else {
+                outs = FixOutputConnectors(outs, sys);
                 gvFrom.Appearance.Empty.BackColor = oldBackgroundColor;
                 outputsCollectionBindingSource.DataSource = outs;
                 gvFrom.ViewCaption = null;
