@@ -622,6 +622,45 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void TheCableNumberWindowListsAFreedNumberAndGivesItToANewCable()
+        {
+            // One window serves an AssignCableNumbers run, and a new cable opens it after a cable
+            // between numbered ends.
+            ConnectLibrary();
+            CableNoFormatMaster master = SystemDashSequence();
+            // The first cable numbered, then freed by DeAssignCableNumbers.
+            Cables freed = SaveCable(null, "AMP", "1", "SPK", "1");
+            freed.CableNo = new CableNumberHelper(ws).BuildCableNoString(freed, master, null, "000", "1001", null);
+            freed.CableMask = master.FormatMaskSimple;
+            freed.Available = true;
+            freed.GetCollection().Save();
+            Cables cable = new CablesCollection(ws.CurrentProjectConnection, "/").AddNew();
+            cable.SRCSys = "AMP"; cable.SRCPin = "2"; cable.DestSys = "SPK"; cable.DestPin = "2";
+            TestWorkspace.Set(ws, "myMainForm", new frmMain(ws));
+            TestWorkspace.Set(ws, "myCommands", new Commands(ws));
+            using (frmAssignCableNos form = new frmAssignCableNos(ws))
+            {
+                System.Reflection.BindingFlags own = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                DevExpress.XtraEditors.LookUpEdit box = (DevExpress.XtraEditors.LookUpEdit)typeof(frmAssignCableNos).GetField("cableNoEdit", own).GetValue(form);
+                Assert.NotEqual(IntPtr.Zero, box.Handle);
+                // As ApplyCableNoStatus's ExistingInUse case left it.
+                box.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
+                Assert.Same(cable, form.InitNewCable(cable, new DrawCableInfo(), null, 0, 0, null, "000", "1001"));
+
+                typeof(frmAssignCableNos).GetMethod("OnFormShown", own).Invoke(form, new object[] { form, EventArgs.Empty });
+                Assert.Equal(DevExpress.XtraEditors.Controls.TextEditStyles.Standard, box.Properties.TextEditStyle);
+                Assert.Equal("AMP-1002", box.Text);
+
+                // The freed number is listed by its number, and picking it numbers the cable (the
+                // box's binding writes when Assign takes the focus).
+                box.ItemIndex = 0;
+                Assert.Equal("AMP-1001", box.Text);
+                box.DataBindings[0].WriteValue();
+                Assert.Equal("AMP-1001", cable.CableNo);
+            }
+        }
+
+        [Fact]
         public void TheDrawingWindowReadsTheModifierKeysWithoutUser32()
         {
             // As HandlePolylineVertexEdit asks on a click in a polyline: no key is held.

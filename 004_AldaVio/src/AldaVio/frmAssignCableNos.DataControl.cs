@@ -375,6 +375,8 @@ namespace AldaVio
 
                 this.bindingSource.ResetBindings(false);
                 this.cableNoEdit.Text = this.NewNumber;
+
+                this.ApplyCableNoStatus(this.NewNumber);
             }
             else if (this.formMode == FormModes.Edit)
             {
