@@ -309,6 +309,7 @@ namespace DevExpress.XtraGrid.Views.Base
         private bool showHorzLines = true;
         private bool showVertLines = true;
         private bool rowAutoHeight;
+        private bool showViewCaption;
         private NewItemRowPosition newItemRowPosition;
 
         public bool ShowIndicator { get { return showIndicator; } set { showIndicator = value; OnChanged(); } }
@@ -321,7 +322,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool ShowGroupPanel { get; set; } = true;
         public bool ShowAutoFilterRow { get; set; }
         public bool ShowDetailButtons { get; set; } = true;
-        public bool ShowViewCaption { get; set; }
+        public bool ShowViewCaption { get { return showViewCaption; } set { showViewCaption = value; OnChanged(); } }
         public bool ShowFooter { get; set; }
         public bool ShowGroupedColumns { get; set; }
         public bool ShowPreview { get; set; }
@@ -432,10 +433,11 @@ namespace DevExpress.XtraGrid.Views.Base
         public event EventHandler Layout;
 
         public string Name { get; set; }
-        public string ViewCaption { get; set; }
+        public string ViewCaption { get { return viewCaption; } set { viewCaption = value; ApplyOptions(); } }
         public string LevelName { get; set; }
         public object Tag { get; set; }
         private GridControl gridControl;
+        private string viewCaption;
 
         /// <summary>The grid that shows the view; setting it makes the view the grid's main view when the grid has none.</summary>
         public GridControl GridControl
@@ -519,6 +521,10 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         internal virtual void RebuildColumns()
+        {
+        }
+
+        internal virtual void ApplyOptions()
         {
         }
 
@@ -822,6 +828,7 @@ namespace DevExpress.XtraGrid.Views.Base
         private BaseEdit activeEditor;
         private int editorRow;
         private GridColumn editorColumn;
+        private readonly Label captionStrip = new Label { Dock = DockStyle.Top, TextAlign = ContentAlignment.MiddleCenter, Visible = false };
 
         public event FocusedRowChangedEventHandler FocusedRowChanged;
         public event FocusedColumnChangedEventHandler FocusedColumnChanged;
@@ -1116,7 +1123,6 @@ namespace DevExpress.XtraGrid.Views.Base
                     grid.Columns.Add(gridColumn);
                 }
                 ApplyOptions();
-                ApplyAppearance();
             }
             finally
             {
@@ -1125,8 +1131,8 @@ namespace DevExpress.XtraGrid.Views.Base
             RaiseLayout();
         }
 
-        /// <summary>Shows the options that were set on the DataGridView.</summary>
-        internal void ApplyOptions()
+        /// <summary>Shows the options and appearance that were set on the DataGridView, and the view's caption in a strip above its rows.</summary>
+        internal override void ApplyOptions()
         {
             DataGridView grid = Grid;
             if (grid == null)
@@ -1165,15 +1171,19 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 grid.RowTemplate.Height = RowHeight;
             }
+            captionStrip.Text = ViewCaption;
+            captionStrip.Visible = optionsView.ShowViewCaption && !string.IsNullOrEmpty(ViewCaption);
+            if (captionStrip.Parent != GridControl)
+            {
+                GridControl.Controls.Add(captionStrip);
+            }
+            ApplyAppearance();
         }
 
         private void ApplyAppearance()
         {
             DataGridView grid = Grid;
-            if (!appearance.Empty.BackColor.IsEmpty)
-            {
-                grid.BackgroundColor = appearance.Empty.BackColor;
-            }
+            grid.BackgroundColor = appearance.Empty.BackColor.IsEmpty ? SystemColors.Window : appearance.Empty.BackColor;
             appearance.Row.ApplyTo(grid.DefaultCellStyle);
             if (optionsView.EnableAppearanceEvenRow || optionsView.EnableAppearanceOddRow)
             {

@@ -648,8 +648,17 @@ namespace AldaVio.Tests
                     camera.Sysname = "CAM-1";
                     camera.Location = "C1.B1.1";
                     cameras.Save();
-                    ((DevExpress.XtraEditors.LookUpEdit)Field(form, "lueMasterSrcSys")).EditValue = camera.SysNameGUID;
-                    Assert.Equal("Missing Global Data Definintion for this Device", ((DevExpress.XtraGrid.Views.Grid.GridView)Field(form, "gvFrom")).ViewCaption);
+                    DevExpress.XtraEditors.LookUpEdit origin = (DevExpress.XtraEditors.LookUpEdit)Field(form, "lueMasterSrcSys");
+                    object panel = origin.EditValue;
+                    origin.EditValue = camera.SysNameGUID;
+                    // Shown on the grid: the caption in a strip above the rows, the empty area in tomato.
+                    Control gridFrom = (Control)Field(form, "gridFrom");
+                    Assert.Equal(new[] { "Missing Global Data Definintion for this Device" }, gridFrom.Controls.OfType<Label>().Where(l => l.Visible).Select(l => l.Text));
+                    Assert.Equal(System.Drawing.Color.Tomato, gridFrom.Controls.OfType<DataGridView>().Single().BackgroundColor);
+                    // The panel again: neither the caption nor the tomato.
+                    origin.EditValue = panel;
+                    Assert.Empty(gridFrom.Controls.OfType<Label>().Where(l => l.Visible));
+                    Assert.Equal(System.Drawing.SystemColors.Window, gridFrom.Controls.OfType<DataGridView>().Single().BackgroundColor);
                 }
             }
             finally
