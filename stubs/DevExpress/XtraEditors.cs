@@ -2043,14 +2043,17 @@ namespace DevExpress.XtraEditors
             Host(box);
             box.CheckStateChanged += (s, e) =>
             {
-                // A radio-style option stays on when it is clicked, as a radio button does.
-                if (!syncing && Properties.RadioGroupIndex >= 0 && Checked && box.CheckState != CheckState.Checked)
+                if (!syncing)
                 {
-                    UpdateDisplay();
-                }
-                else if (!syncing)
-                {
-                    SetEditValue(Properties.GetValue(box.CheckState), true);
+                    // A radio-style option stays on when it is clicked, as a radio button does.
+                    if (Properties.RadioGroupIndex >= 0 && Checked && box.CheckState != CheckState.Checked)
+                    {
+                        UpdateDisplay();
+                    }
+                    else
+                    {
+                        SetEditValue(Properties.GetValue(box.CheckState), true);
+                    }
                 }
             };
             base.EditValue = false;
