@@ -1091,6 +1091,13 @@ namespace DevExpress.XtraEditors
             FinishPopup(PopupCloseMode.Cancel, false);
         }
 
+        /// <summary>The settings' CloseUp handlers, then the editor's own.</summary>
+        protected void RaiseCloseUp(CloseUpEventArgs e)
+        {
+            Properties.OnCloseUp(e);
+            CloseUp?.Invoke(this, e);
+        }
+
         private bool FinishPopup(PopupCloseMode mode, bool accept)
         {
             if (dropDown == null || closing)
@@ -1105,8 +1112,7 @@ namespace DevExpress.XtraEditors
                 return false;
             }
             CloseUpEventArgs closeUp = new CloseUpEventArgs(GetPopupValue(), accept, mode);
-            Properties.OnCloseUp(closeUp);
-            CloseUp?.Invoke(this, closeUp);
+            RaiseCloseUp(closeUp);
             closing = true;
             try
             {
@@ -1411,7 +1417,7 @@ namespace DevExpress.XtraEditors
                     BeginInvoke(new MethodInvoker(() => Combo.DroppedDown = false));
                 }
             };
-            Combo.DropDownClosed += (s, e) => Properties.OnCloseUp(new CloseUpEventArgs(EditValue));
+            Combo.DropDownClosed += (s, e) => RaiseCloseUp(new CloseUpEventArgs(EditValue));
             Combo.Validating += OnComboValidating;
         }
 

@@ -121,6 +121,10 @@ namespace AldaVio.Tests
             Cables mixer = new CablesCollection(ws.CurrentProjectConnection, "/").AddNew();
             mixer.SRCSys = "MIXER";
             Assert.Equal("MIX-1001", helper.BuildCableNoString(mixer, master, null, "000", "1001", null));
+            // A system whose counter starts on a number another system already took passes it over.
+            SaveCable("MIX-1001", "MIXER", "1", "SPK", "3");
+            mixer.SRCSys = "MIXER2";
+            Assert.Equal("MIX-1002", helper.BuildCableNoString(mixer, master, null, "000", "1001", null));
         }
 
         [Fact]
@@ -651,12 +655,13 @@ namespace AldaVio.Tests
                 Assert.Equal(DevExpress.XtraEditors.Controls.TextEditStyles.Standard, box.Properties.TextEditStyle);
                 Assert.Equal("AMP-1002", box.Text);
 
-                // The freed number is listed by its number, and picking it numbers the cable (the
-                // box's binding writes when Assign takes the focus).
+                // The freed number is listed by its number, and picking it from the list takes its
+                // row over for this cable.
                 box.ItemIndex = 0;
                 Assert.Equal("AMP-1001", box.Text);
-                box.DataBindings[0].WriteValue();
-                Assert.Equal("AMP-1001", cable.CableNo);
+                typeof(System.Windows.Forms.ComboBox).GetMethod("OnDropDownClosed", own).Invoke(box.Controls.OfType<System.Windows.Forms.ComboBox>().Single(), new object[] { EventArgs.Empty });
+                Assert.Equal(freed.CableGUID, form.CableToWorkWith.CableGUID);
+                Assert.Equal("2", form.CableToWorkWith.SRCPin);
             }
         }
 

@@ -652,7 +652,9 @@ namespace AldaVio
                         {
                             if (TheSubqueriedGroupOfSystems[i].Available.Value)
                             {
-                                inf = new CableNoInfo(TheSubqueriedGroupOfSystems[i].CableNo, TheSubqueriedGroupOfSystems[i].SRCSys, TheSubqueriedGroupOfSystems[i].DestSys, TheSubqueriedGroupOfSystems[i].SRCPin, TheSubqueriedGroupOfSystems[i].DestPin, AldaVio.Enums.AvailableStatus.Available);
+                                // A freed number was used before: picking it takes its row over
+                                // (frmAssignCableNos' UnusedSelf case) instead of adding another.
+                                inf = new CableNoInfo(TheSubqueriedGroupOfSystems[i].CableNo, TheSubqueriedGroupOfSystems[i].SRCSys, TheSubqueriedGroupOfSystems[i].DestSys, TheSubqueriedGroupOfSystems[i].SRCPin, TheSubqueriedGroupOfSystems[i].DestPin, AldaVio.Enums.AvailableStatus.UnusedSelf);
                                 inf.Identifier = TheSubqueriedGroupOfSystems[i].CableGUID.Value;
                                 lastNumber = TheSubqueriedGroupOfSystems[i].CableNo;
                                 part = part;
@@ -661,7 +663,7 @@ namespace AldaVio
                                 // added.
                                 if (CableNoList.Contains(inf))
                                 {
-                                    CableNoList[CableNoList.IndexOf(inf)].Status = AldaVio.Enums.AvailableStatus.Available;
+                                    CableNoList[CableNoList.IndexOf(inf)].Status = AldaVio.Enums.AvailableStatus.UnusedSelf;
                                     CableNoList[CableNoList.IndexOf(inf)].Identifier = TheSubqueriedGroupOfSystems[i].CableGUID.Value;//This only works for cabels at this time not history can be fixed
                                 }
                                 else
@@ -957,14 +959,16 @@ namespace AldaVio
                                 {
                                     _new.SequenceKey = "Finding";
                                 }
-                                _new.NextNumber = m_Workspace.Settings.ProjectSettings.StartingCableNumber;
+                                // The starting number is handed out now, so the new counter keeps the
+                                // one after it, as a loaded counter does.
+                                _new.NextNumber = m_Workspace.Settings.ProjectSettings.StartingCableNumber + (m_Workspace.Settings.ProjectSettings.DisableFindNextCableNumber ? 0 : 1);
                                 // The "Finding" context keeps this row visible to the SeqOn lookup
                                 // above.
                                 _new.Context = "Finding";
                                 _new.NumberID = Guid.NewGuid();
                                 seq.Save();
                                 TheSeqenceKey = _new.SequenceKey;//Allow tracability for reverting
-                                TheNumberPart = _new.NextNumber.Value;//Allow tracability for reverting
+                                TheNumberPart = m_Workspace.Settings.ProjectSettings.StartingCableNumber;//Allow tracability for reverting
 
                                 sb.Append(m_Workspace.Settings.ProjectSettings.StartingCableNumber.ToString().PadLeft(m_Workspace.Settings.ProjectSettings.LeadingZeros.Length, '0'));
                             }
