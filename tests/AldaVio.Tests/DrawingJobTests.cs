@@ -160,6 +160,11 @@ namespace AldaVio.Tests
             other.SRCSys = "AMP"; other.SRCPin = "1"; other.DestSys = "SPK"; other.DestPin = "2";
             Assert.Equal(AldaVio.Enums.CableErrors.SourceExists, helper.GetCableErrors(ref other, out errors, ws.CurrentProjectConnection.Name));
             Assert.Equal("AMP-1001", errors.Single().CableNo);
+            // The source pin and the destination pin each taken by another cable: both are listed
+            // under the source's report, as Both stands for the stored cable alone.
+            SaveCable("AMP-1002", "MIX", "1", "SPK", "2");
+            Assert.Equal(AldaVio.Enums.CableErrors.SourceExists, helper.GetCableErrors(ref other, out errors, ws.CurrentProjectConnection.Name));
+            Assert.Equal(new[] { "AMP-1001", "AMP-1002" }, errors.Select(e => e.CableNo).ToArray());
             // frmAssignCableNos looks a number in use up in a fresh collection.
             Assert.Equal("SPK", new CablesCollection(ws.CurrentProjectConnection).FindByCableNumber("AMP-1001").Single().DestSys);
         }

@@ -851,7 +851,7 @@ namespace AldaVio
                 }
                 else
                 {
-                    cabErrorsMask = cabErrorsMask | AldaVio.Enums.CableErrors.DestExists;
+                    cabErrorsMask = cabErrorsMask | AldaVio.Enums.CableErrors.SourceExists;
                 }
                 foreach (Cables cb in cabCol)
                 {
