@@ -271,6 +271,7 @@ namespace AldaVio.Tests
             Equipment mixer = equipment.AddNew();
             mixer.FKManufacturer = acme.ManuGUID;
             mixer.EquipmentName = "MIX-2";
+            amplifier.InputsCollectionByFKEquip.AddNew().Name = "IN1";
             equipment.Save();
 
             ws.Settings.UserSettings.LibraryShowTips = false;
@@ -292,6 +293,8 @@ namespace AldaVio.Tests
                 Application.DoEvents();
                 Assert.Contains("MIX-2", library.Text);
                 Assert.Equal(1, details.FocusedRecord);
+                // It lists its own ports alone: the amplifier's input is not the mixer's.
+                Assert.Equal(0, Field<BindingSource>(library, "inputsBindingSource").Count);
                 Field<Control>(library, "nameTextEdit").Text = "ZZ";
                 Field<DevExpress.XtraEditors.SimpleButton>(library, "acceptButton").PerformClick();
                 Assert.Equal(0, Field<BindingSource>(library, "equipmentBindingSource").Count);

@@ -125,8 +125,11 @@ namespace EntitySpaces.Core
             query.ownerCollection = this;
         }
 
+        /// <summary>Loads the whole table; a child collection of an entity loads its parent's rows alone.</summary>
         public bool LoadAll()
         {
+            if (parent != null)
+                return LoadWhere(childColumn, parent.GetColumn(parentColumn));
             esConnectionElement connection = GetConnection();
             DataTable table = esDataAccess.FillDataTable(connection, "SELECT * FROM " + esSqlWriter.Quote(MetaData.Destination), null);
             Populate(table);
@@ -144,12 +147,13 @@ namespace EntitySpaces.Core
             return table.Rows.Count > 0;
         }
 
-        internal void LoadWhere(string column, object value)
+        internal bool LoadWhere(string column, object value)
         {
             esConnectionElement connection = GetConnection();
             IDataProvider provider = esDataAccess.GetProvider(connection);
             string sql = "SELECT * FROM " + esSqlWriter.Quote(MetaData.Destination) + " WHERE " + esSqlWriter.Quote(column) + " = " + provider.ParameterMarker(0);
             Populate(esDataAccess.FillDataTable(connection, sql, new object[] { value }));
+            return Count > 0;
         }
 
         protected void Populate(DataTable table)
