@@ -362,7 +362,7 @@ namespace DevExpress.XtraWizard
         public bool UseCancelButton { get { return cancelButton.Visible; } set { cancelButton.Visible = value; } }
         public bool UseNextButton { get; set; } = true;
         public bool UseHelpButton { get { return helpButton.Visible; } set { helpButton.Visible = value; } }
-        public string NextText { get { return nextButton.Text; } set { nextButton.Text = value; } }
+        public string NextText { get; set; } = "Next >";
         public string PreviousText { get { return backButton.Text; } set { backButton.Text = value; } }
         public string CancelText { get { return cancelButton.Text; } set { cancelButton.Text = value; } }
         public string FinishText { get; set; } = "Finish";

@@ -726,6 +726,10 @@ namespace AldaVio.Tests
                 DevExpress.XtraEditors.ListBoxControl log = Field<DevExpress.XtraEditors.ListBoxControl>(tool, "LogList");
                 Assert.Contains("Field CableNo is empty. It has been assigned to Cable No: 1. Import finished with some errors.", log.Items.Cast<object>().Select(o => o.ToString()));
                 Assert.Contains("Import of the field Length failed.", log.Items.Cast<object>().Select(o => o.ToString()));
+                // Back from the last page shows Next again.
+                Assert.True(wizard.SetNextPage());
+                Assert.True(wizard.SetPreviousPage());
+                Assert.Equal("Next >", Field<Button>(wizard, "nextButton").Text);
             }
             AldaVio.ProjectFile.DAL.CablesCollection cables = new AldaVio.ProjectFile.DAL.CablesCollection(ws.CurrentProjectConnection, "/");
             cables.LoadAll();
