@@ -166,6 +166,8 @@ namespace AldaVio
             commandButton33.Tag = cmdManager.GetCommandInfoByNameOrShortCut("");
             commandButton38.Tag = cmdManager.GetCommandInfoByNameOrShortCut("");
             closeButton.Tag = cmdManager.GetCommandInfoByNameOrShortCut(StringTable.StringLookup.XZMojP307J9(417580));
+            closeAllButton.Tag = cmdManager.GetCommandInfoByNameOrShortCut("CloseAllDrawings");
+            exitButton.Tag = cmdManager.GetCommandInfoByNameOrShortCut("Exit");
             commandButton36.Tag = cmdManager.GetCommandInfoByNameOrShortCut(StringTable.StringLookup.XZMojP307J9(417626));
             commandButton24.Tag = cmdManager.GetCommandInfoByNameOrShortCut(StringTable.StringLookup.XZMojP307J9(417666));
             commandButton30.Tag = cmdManager.GetCommandInfoByNameOrShortCut(StringTable.StringLookup.XZMojP307J9(417700));

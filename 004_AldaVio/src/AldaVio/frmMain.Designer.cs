@@ -804,6 +804,8 @@ namespace AldaVio
             this.commandButton33.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnCommandItemClick2);
             this.commandButton38.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnCommandItemClick2);
             this.closeButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnCommandItemClick2);
+            this.closeAllButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnCommandItemClick2);
+            this.exitButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnCommandItemClick2);
             this.commandButton36.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnCommandItemClick2);
             this.commandButton24.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnCommandItemClick2);
             this.commandButton30.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnCommandItemClick2);
