@@ -572,6 +572,24 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void FileCloseAllClosesTheDrawingsAndFileExitClosesTheMainWindow()
+        {
+            frmMain main = ws.MainForm;
+            // As the main window's Load joins its menu items to their commands.
+            main.RegisterStockCommandInfosWithMenuItems();
+            frmDraw[] drawings = { new frmDraw(ws), new frmDraw(ws) };
+            foreach (frmDraw drawing in drawings)
+            {
+                drawing.MdiParent = main;
+                drawing.Show();
+            }
+            Field<DevExpress.XtraBars.BarButtonItem>(main, "closeAllButton").PerformClick();
+            Assert.All(drawings, drawing => Assert.True(drawing.IsDisposed));
+            Field<DevExpress.XtraBars.BarButtonItem>(main, "exitButton").PerformClick();
+            Assert.True(main.IsDisposed);
+        }
+
+        [Fact]
         public void TheSecurityWindowOpensForAnAdministrator()
         {
             // As Commands.Security opens it (modal there).
