@@ -655,10 +655,16 @@ namespace AldaVio.Tests
                     Control gridFrom = (Control)Field(form, "gridFrom");
                     Assert.Equal(new[] { "Missing Global Data Definintion for this Device" }, gridFrom.Controls.OfType<Label>().Where(l => l.Visible).Select(l => l.Text));
                     Assert.Equal(System.Drawing.Color.Tomato, gridFrom.Controls.OfType<DataGridView>().Single().BackgroundColor);
-                    // The panel again: neither the caption nor the tomato.
+                    // A circuit's cable since from the panel's OUT1 to the second panel's IN1.
+                    AldaVio.ProjectFile.DAL.CablesCollection cables = new AldaVio.ProjectFile.DAL.CablesCollection(ws.CurrentProjectConnection);
+                    CableFromOUT1ToIN1(cables, "J1").CktID = Guid.NewGuid();
+                    cables.Save();
+                    // The panel again: neither the caption nor the tomato, and its OUT1 taken, its OUT2 free.
                     origin.EditValue = panel;
                     Assert.Empty(gridFrom.Controls.OfType<Label>().Where(l => l.Visible));
                     Assert.Equal(System.Drawing.SystemColors.Window, gridFrom.Controls.OfType<DataGridView>().Single().BackgroundColor);
+                    DevExpress.XtraGrid.Views.Grid.GridView gvFrom = (DevExpress.XtraGrid.Views.Grid.GridView)Field(form, "gvFrom");
+                    Assert.Equal(new[] { true, false }, new[] { 0, 1 }.Select(i => ((AldaVio.GlobalDataAccess.Outputs)gvFrom.GetRow(i)).IsAssigned));
                 }
             }
             finally

@@ -84,9 +84,9 @@ namespace AldaVio.CMS.MIBETO.Core
                 // UseV7Locations decides whether cables are matched on the plain or the qualified
                 // location.
                 if (this.workSpace.Settings.ProjectSettings.UseV7Locations)
-                    cCol.Query.Where(cCol.Query.DestSys == dstSys.Sysname & cCol.Query.DestLoc == dstSys.Location);                    
+                    cCol.Query.Where(cCol.Query.SRCSys == dstSys.Sysname & cCol.Query.SRCLoc == dstSys.Location);                    
                 else
-                    cCol.Query.Where(cCol.Query.DestSys == dstSys.Sysname & cCol.Query.DestLoc == dstSys.QualifiedLocation);
+                    cCol.Query.Where(cCol.Query.SRCSys == dstSys.Sysname & cCol.Query.SRCLoc == dstSys.QualifiedLocation);
                 
                 if (cCol.Query.Load())
                 {
