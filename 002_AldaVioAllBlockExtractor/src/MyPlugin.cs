@@ -56,7 +56,7 @@ namespace AldaVio.AllBlockExtractor
 
             string sFilePath = fbd.SelectedPath;
 
-            int i = ws.ActiveDrawing.Blocks.Count - 1;
+            int i = ws.ActiveDrawing.Blocks.Count;
             // One exception ends the whole loop, so blocks after the failing one are not written;
             // blocks already written stay on disk.
             try

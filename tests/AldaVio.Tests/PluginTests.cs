@@ -114,6 +114,21 @@ namespace AldaVio.Tests
             // The CMS start panel opens in the main window.
             Assert.True(ws.Commands.CommandRouter("ShowCMSPanel"));
             Assert.Contains(ws.MainForm.MdiChildren, f => f.Controls.Cast<Control>().Any(c => c.GetType().Name == "ucButtonApp"));
+            // Extract All Blocks writes each block of the active drawing into the folder picked, counting down to none left.
+            ws.ActiveDrawing = new frmDraw(ws).vdScrollableControl1.BaseControl.ActiveDocument;
+            foreach (string name in new[] { "B1", "B2", "B3" })
+                ws.ActiveDrawing.Blocks.Add(name).Entities.AddItem(new VectorDraw.Professional.vdFigures.vdLine(new VectorDraw.Geometry.gPoint(0, 0), new VectorDraw.Geometry.gPoint(10, 4)));
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "AldaVio.Plugins." + Guid.NewGuid().ToString("N"))).FullName;
+            using (System.Windows.Forms.Timer pick = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                pick.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) { ((FolderBrowserDialog)f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).SelectedPath = folder; f.AcceptButton.PerformClick(); } };
+                pick.Start();
+                Assert.True(ws.Commands.CommandRouter("ExtractAllInserts"));
+            }
+            Assert.Equal(new[] { "B1.dwg", "B2.dwg", "B3.dwg" }, Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(n => n));
+            Directory.Delete(folder, true);
+            DevExpress.XtraEditors.ListBoxControl history = (DevExpress.XtraEditors.ListBoxControl)typeof(ucCommandLine).GetField("lbHistory", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ws.MainForm.TheCommandLine);
+            Assert.Equal("Writing Block: B3 - there are 0 blocks left to convert", history.Items[history.Items.Count - 1]);
         }
 
         [Fact]
