@@ -1740,17 +1740,19 @@ namespace DevExpress.XtraBars
                 if (asForm != null)
                 {
                     managersOfForms[asForm] = this;
-                    asForm.FormClosed += (s, e) =>
+                    EventHandler closed = (s, e) =>
                     {
                         managersOfForms.Remove(asForm);
-                        // Mono signals no change of active child when the last one closes: a merged
-                        // child's close unmerges it as a change to no (or another) active child does.
-                        foreach (KeyValuePair<Form, BarManager> parent in managersOfForms.Where(p => p.Value.mergedChild == this).ToList())
+                        // Mono signals no change of active child when the last one closes, nor when one
+                        // is disposed unclosed: a merged child's close or dispose unmerges it as a change
+                        // to no (or another) active child does.
+                        foreach (KeyValuePair<Form, BarManager> parent in managersOfForms.Where(p => p.Value.mergedChild == this && !p.Key.Disposing).ToList())
                         {
                             parent.Value.OnMdiChildActivate(parent.Key, EventArgs.Empty);
                         }
                     };
-                    asForm.Disposed += (s, e) => managersOfForms.Remove(asForm);
+                    asForm.FormClosed += (s, e) => closed(s, e);
+                    asForm.Disposed += closed;
                     if (asForm.IsMdiContainer || asForm.IsHandleCreated)
                     {
                         HookMdi(asForm);

@@ -820,17 +820,19 @@ namespace DevExpress.XtraTabbedMdi
                 // A child closed, or disposed without closing, leaves the tabs.
                 EventHandler removed = (s, a) =>
                 {
-                    if (!pages.Remove(page)) return;
+                    if (!pages.Remove(page) || mdiParent.Disposing) return;
                     UpdateTabs();
                     PageRemoved?.Invoke(this, new MdiTabPageEventArgs(page));
                     if (pages.Count == 0)
                     {
                         SelectedPageChanged?.Invoke(this, EventArgs.Empty);
                     }
-                    else if (mdiParent != null && mdiParent.IsHandleCreated && !mdiParent.IsDisposed)
+                    else if (SelectedPage != null)
                     {
-                        // Once the child has gone, the page left in front is the selected one.
-                        mdiParent.BeginInvoke((Action)(() => { UpdateTabs(); SelectedPageChanged?.Invoke(this, EventArgs.Empty); }));
+                        // As the MDI client does once the child has gone, the child left in front is
+                        // maximized and activated, so its page is the selected one in order with the close.
+                        SelectedPage.MdiChild.WindowState = FormWindowState.Maximized;
+                        SelectedPage.MdiChild.Activate();
                     }
                 };
                 child.FormClosed += (s, a) => removed(s, a);

@@ -469,7 +469,7 @@ namespace AldaVio.Tests
             ws.MainForm.Show();
             frmProjectLocationsGrid grid = Grid<frmProjectLocationsGrid>(Commands.ShowProjectLocationsGrid);
             DevExpress.XtraBars.BarManager main = Field<DevExpress.XtraBars.BarManager>(ws.MainForm, "barManager");
-            Func<bool> merged = () => main.Bars.Any(b => b.ItemLinks.Any(l => l.Item == grid.saveItem));
+            Func<bool> merged = () => main.Bars.Any(b => b.Visible && b.ItemLinks.Any(l => l.Item == grid.saveItem));
             Assert.True(merged(), "the grid's bar was not merged into the main window");
             // Typed CloseActiveProject, its notice that the windows close OKed. The grid is the last
             // window: no other window becomes active when it closes.
@@ -490,6 +490,31 @@ namespace AldaVio.Tests
             grid.closeItem.PerformClick();
             Assert.True(grid.IsDisposed);
             Assert.False(merged(), "the grid closed by its File menu left its bar on the main window");
+            // Each question on the way is closed: the project's close notice, OpenDrawingDialog's file dialog.
+            frmDraw drawing;
+            using (System.Windows.Forms.Timer cancel = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                cancel.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToList().ForEach(f => f.DialogResult = System.Windows.Forms.DialogResult.Cancel);
+                cancel.Start();
+                // The grid, then a drawing, the grid in front: the project's close closes the grid first.
+                grid = Grid<frmProjectLocationsGrid>(Commands.ShowProjectLocationsGrid);
+                drawing = ProjectDrawing(Path.Combine(ws.CurrentProjectLocation.ProjectPath, "Drawings", "Sheet1.vdml"));
+                drawing.MdiParent = ws.MainForm;
+                drawing.Show();
+                grid.Activate();
+                Assert.True(ws.Commands.CommandRouter("CloseActiveProject"));
+                Commands.OpenProject(ws, Path.Combine(folder, "Plant1", "Plant1.wcproj"));
+                ws.Settings.ProjectSettings.UseV7Locations = true;
+                grid = Grid<frmProjectLocationsGrid>(Commands.ShowProjectLocationsGrid);
+                Assert.True(merged(), "a grid opened after one closed before a drawing has no bar");
+                // A drawing open, OpenDrawingDialog cancelled: the window hosting its file dialog is disposed unclosed.
+                drawing = ProjectDrawing(Path.Combine(ws.CurrentProjectLocation.ProjectPath, "Drawings", "Sheet1.vdml"));
+                drawing.MdiParent = ws.MainForm;
+                drawing.Show();
+                Assert.False(Commands.OpenDrawingDialog(ws));
+            }
+            Assert.Same(drawing.vdScrollableControl1.BaseControl.ActiveDocument, ws.ActiveDrawing);
+            Assert.True(main.Bars["StatusBar"].ItemLinks.Any(l => l.Item == Field<DevExpress.XtraBars.BarItem>(drawing, "lusr4Rc99O")), "the drawing left in front has no status bar items");
         }
 
         [Fact]
