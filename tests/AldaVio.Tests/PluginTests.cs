@@ -670,7 +670,7 @@ namespace AldaVio.Tests
                     Control gridFrom = (Control)Field(form, "gridFrom");
                     Assert.Equal(new[] { "Missing Global Data Definintion for this Device" }, gridFrom.Controls.OfType<Label>().Where(l => l.Visible).Select(l => l.Text));
                     Assert.Equal(System.Drawing.Color.Tomato, gridFrom.Controls.OfType<DataGridView>().Single().BackgroundColor);
-                    // A circuit's cable since from the panel's OUT1 to the second panel's IN1.
+                    // A circuit's cable from the panel's OUT1 to the second panel's IN1.
                     AldaVio.ProjectFile.DAL.CablesCollection cables = new AldaVio.ProjectFile.DAL.CablesCollection(ws.CurrentProjectConnection);
                     CableFromOUT1ToIN1(cables, "J1").CktID = Guid.NewGuid();
                     cables.Save();
