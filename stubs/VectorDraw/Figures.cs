@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using VectorDraw.Geometry;
 using VectorDraw.Professional.Constants;
 using VectorDraw.Professional.vdCollections;
@@ -200,7 +201,13 @@ namespace VectorDraw.Professional.vdFigures
         public vdText() { }
         public vdText(vdDocument doc) { SetUnRegisterDocument(doc); setDocumentDefaults(); }
 
-        public string TextString { get; set; } = "";
+        private string textString = "";
+        /// <summary>The text. Changed on a figure its document holds, it marks the document modified; a text being built or read does not.</summary>
+        public string TextString
+        {
+            get { return textString; }
+            set { bool changed = textString != value; textString = value; if (changed && Document != null && Document.AllFigures().Contains(this)) Document.RaiseAfterModify(this, "TextString"); }
+        }
         private gPoint insertionPoint = new gPoint();
         /// <summary>The text's point; none given (an invisible pin attribute of a functional block) places it at the origin.</summary>
         public gPoint InsertionPoint { get { return insertionPoint; } set { insertionPoint = value ?? new gPoint(); } }

@@ -726,5 +726,37 @@ namespace AldaVio.Tests
                 Assert.Equal(typeof(Workspace).Assembly.FullName, ((IList<PluginInfo>)cores.GetValue(manager)).Single().AssemblyNameAndPath);
             }
         }
+
+        [Fact]
+        public void FindsReplaceMarksTheOpenedDrawingModified()
+        {
+            // A drawing with the word in two texts and a block attribute, saved and opened again.
+            string file = Path.Combine(Path.GetTempPath(), "AldaVio.Replace." + Guid.NewGuid().ToString("N") + ".vdml");
+            VectorDraw.Professional.vdObjects.vdDocument doc = new VectorDraw.Professional.vdObjects.vdDocument();
+            VectorDraw.Professional.vdFigures.vdInsert insert = new VectorDraw.Professional.vdFigures.vdInsert(doc) { Block = doc.Blocks.Add("TAGGED") };
+            insert.Block.Entities.AddItem(new VectorDraw.Professional.vdFigures.vdAttribDef { TagString = "NAME", ValueString = "amp 3" });
+            insert.CreateDefaultAttributes();
+            doc.Model.Entities.AddItem(insert);
+            doc.Model.Entities.AddItem(new VectorDraw.Professional.vdFigures.vdText(doc) { TextString = "AMP 1" });
+            doc.Model.Entities.AddItem(new VectorDraw.Professional.vdFigures.vdMText(doc) { TextString = "Amp 2" });
+            try
+            {
+                Assert.True(doc.SaveAs(file));
+                Assert.True(doc.Open(file));
+                Assert.False(doc.IsModified);
+
+                // As Replace Selected replaces each hit of the search, a text's or an attribute's.
+                ws.ActiveDrawing = doc;
+                foreach (VectorDraw.Professional.vdPrimaries.vdFigure hit in doc.Model.Entities)
+                    AldaVio.Find.Replace.FindAndReplaceInDrawing(ws, new AldaVio.Find.drawingItemHandle(null, hit.Handle.ToStringValue(), "", doc, false, false, null, "Text"), "amp", "SPK");
+                Assert.Equal(new[] { "SPK 3", "SPK 1", "SPK 2" }, doc.Model.Entities.OfType<VectorDraw.Professional.vdFigures.vdInsert>().Single().Attributes
+                    .Select(a => a.ValueString).Concat(doc.Model.Entities.OfType<VectorDraw.Professional.vdFigures.vdText>().Select(t => t.TextString)));
+                Assert.True(doc.IsModified);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
     }
 }
