@@ -651,6 +651,8 @@ namespace AldaVio.Tests
             {
                 using (Form form = ShowNewCircuitBetweenTwoPanels(folder))
                 {
+                    DevExpress.XtraEditors.LookUpEdit atDest = (DevExpress.XtraEditors.LookUpEdit)Field(form, "lueSystemsAtDest");
+                    object second = atDest.EditValue;
                     // One strand from the second port: the next segment's From list has one row.
                     ((DevExpress.XtraEditors.SpinEdit)Field(form, "spinCount")).EditValue = 1;
                     ClickRow(form, "gridFrom", 1, Keys.None);
@@ -680,6 +682,24 @@ namespace AldaVio.Tests
                     Assert.Equal(System.Drawing.SystemColors.Window, gridFrom.Controls.OfType<DataGridView>().Single().BackgroundColor);
                     DevExpress.XtraGrid.Views.Grid.GridView gvFrom = (DevExpress.XtraGrid.Views.Grid.GridView)Field(form, "gvFrom");
                     Assert.Equal(new[] { true, false }, new[] { 0, 1 }.Select(i => ((AldaVio.GlobalDataAccess.Outputs)gvFrom.GetRow(i)).IsAssigned));
+                    // The second panel as the final destination, from the camera's empty From grid and from the
+                    // panel's tagged one: its IN1 shows the cable ending there, its free IN2 ends here.
+                    DevExpress.XtraGrid.Views.Grid.GridView gvTo = (DevExpress.XtraGrid.Views.Grid.GridView)Field(form, "gvTo");
+                    Action<object> destination = sys =>
+                    {
+                        ((DevExpress.XtraEditors.LookUpEdit)Field(form, "lueMasterDestSys")).EditValue = sys;
+                        atDest.EditValue = null;
+                        atDest.EditValue = sys;
+                    };
+                    foreach (object from in new object[] { camera.SysNameGUID, panel })
+                    {
+                        origin.EditValue = from;
+                        destination(second);
+                        Assert.Equal(new[] { "Terminates here TO J1 - SYS-1>OUT1", "Terminates Here" }, new[] { 0, 1 }.Select(i => gvTo.GetRowCellDisplayText(i, "TagString")));
+                    }
+                    // The first panel as the destination: no cable ends there, and the origin keeps its tags.
+                    destination(panel);
+                    Assert.Equal(new[] { "Originates here TO J1 - SYS-2>IN1", "Originates From Here" }, new[] { 0, 1 }.Select(i => gvFrom.GetRowCellDisplayText(i, "TagString")));
                 }
             }
             finally

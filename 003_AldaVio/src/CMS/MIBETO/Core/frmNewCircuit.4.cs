@@ -82,7 +82,7 @@ namespace AldaVio.CMS.MIBETO.Core
                             }
                         }
 
-                        if (string.IsNullOrEmpty(gvFrom.GetRowCellDisplayText(i, "TagString")))
+                        if (string.IsNullOrEmpty(gvTo.GetRowCellDisplayText(i, "TagString")))
                         {
                             gvTo.SetRowCellValue(i, "TagString", "Terminates Here");
                         }
@@ -91,9 +91,9 @@ namespace AldaVio.CMS.MIBETO.Core
                 else
                 {
                     //need to put something in here as a default
-                    for (int i = 0; i <= gvFrom.RowCount - 1; i++)
+                    for (int i = 0; i <= gvTo.RowCount - 1; i++)
                     {
-                        gvFrom.SetRowCellValue(i, "TagString", "Terminates Here");
+                        gvTo.SetRowCellValue(i, "TagString", "Terminates Here");
                     }
                 }
             }
