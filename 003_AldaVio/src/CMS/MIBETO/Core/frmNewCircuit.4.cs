@@ -480,7 +480,7 @@ namespace AldaVio.CMS.MIBETO.Core
                     gvTo.OptionsView.ShowViewCaption = false;
                     for (int i = 0; i <= gvTo.RowCount - 1; i++)
                     {
-                        if (string.IsNullOrEmpty(gvFrom.GetRowCellDisplayText(i, "TagString")))
+                        if (string.IsNullOrEmpty(gvTo.GetRowCellDisplayText(i, "TagString")))
                         {
                             gvTo.SetRowCellValue(i, "TagString", "Terminates Here");
                         }
