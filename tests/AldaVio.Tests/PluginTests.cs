@@ -700,10 +700,16 @@ namespace AldaVio.Tests
                     // The first panel as the destination: no cable ends there, and the origin keeps its tags.
                     destination(panel);
                     Assert.Equal(new[] { "Originates here TO J1 - SYS-2>IN1", "Originates From Here" }, new[] { 0, 1 }.Select(i => gvFrom.GetRowCellDisplayText(i, "TagString")));
+                    // Last, to the second panel named as the final destination: picked to connect to, its inputs shown.
+                    MethodInfo last = form.GetType().GetMethod("sbLast_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+                    ((DevExpress.XtraEditors.LookUpEdit)Field(form, "lueMasterDestSys")).EditValue = second;
+                    last.Invoke(form, new object[] { null, EventArgs.Empty });
+                    Assert.Equal(second, atDest.EditValue);
+                    Assert.Equal(new[] { "Terminates here TO J1 - SYS-1>OUT1", "Terminates Here" }, new[] { 0, 1 }.Select(i => gvTo.GetRowCellDisplayText(i, "TagString")));
                     // Last, to the panel as a CFE: its inputs end there too, beside the tagged origin.
                     ((DevExpress.XtraEditors.CheckEdit)Field(form, "ceUseDestSys")).Checked = false;
                     form.GetType().GetProperty("DestinationCFEItem").SetValue(form, new AldaVio.ProjectFile.DAL.Systems { Sysname = "[Acme~Panel]", Manufacturer = "Acme", EquipmentName = "Panel" });
-                    form.GetType().GetMethod("sbLast_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                    last.Invoke(form, new object[] { null, EventArgs.Empty });
                     Assert.Equal(new[] { "Terminates Here", "Terminates Here" }, new[] { 0, 1 }.Select(i => gvTo.GetRowCellDisplayText(i, "TagString")));
                 }
             }

@@ -448,12 +448,12 @@ namespace AldaVio.CMS.MIBETO.Core
 
         private void sbLast_Click(object sender, EventArgs e)
         {
-            // When checked, the destination selector simply takes the master destination text.
+            // When checked, the destination selector simply takes the master destination system.
             // Otherwise the To grid is filled from DestinationCFEItem's inputs and the selector is
             // locked.
             if (ceUseDestSys.Checked)
             {
-                lueSystemsAtDest.Text = lueMasterDestSys.Text;
+                lueSystemsAtDest.EditValue = lueMasterDestSys.EditValue;
             }
             else
             {
