@@ -725,6 +725,7 @@ namespace DevExpress.XtraTabbedMdi
             {
                 if (!syncing && tabs.SelectedIndex >= 0 && tabs.SelectedIndex < pages.Count)
                 {
+                    FrontChildActive();
                     pages[tabs.SelectedIndex].MdiChild.Activate();
                 }
             };
@@ -799,9 +800,24 @@ namespace DevExpress.XtraTabbedMdi
                         if (control is MdiClient)
                         {
                             mdiParent.Controls.SetChildIndex(control, 0);
+                            // The MDI client activates a child as soon as it is added.
+                            control.ControlAdded += (s, e) => FrontChildActive();
                         }
                     }
                 }
+            }
+        }
+
+        /// <summary>
+        /// Mono's MDI client deactivates the child in front, as another is activated, only while that
+        /// child is the parent's active control (not the command line or the tabs): it is made so
+        /// first, so the child left is deactivated before the next is activated, as on Windows.
+        /// </summary>
+        private void FrontChildActive()
+        {
+            if (mdiParent.ActiveMdiChild != null)
+            {
+                mdiParent.ActiveControl = mdiParent.ActiveMdiChild;
             }
         }
 

@@ -518,6 +518,32 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void ADrawingInFrontIsOnTheCommandLineWithItsPropertiesAfterATabChange()
+        {
+            // The main window shown, as the program starts it, with the start page off.
+            TestWorkspace.Set(ws, "splash", new frmSplash(ws));
+            Program.TheApp = new App(false);
+            ws.Settings.UserSettings.ShowStartPage = false;
+            ws.MainForm.Show();
+            // Typed text goes to the drawing the command line holds; the properties panel shows the drawing's.
+            Func<frmDraw, bool> ready = d => Field<object>(ws.MainForm.CommandLine, "aDocument") == d.vdScrollableControl1.BaseControl.ActiveDocument
+                && ws.MainForm.devGridNavBar1.SelectedObject == d.vdScrollableControl1.BaseControl.ActiveDocument;
+            frmDraw first = ProjectDrawing(Path.Combine(folder, "First.vdml"));
+            first.MdiParent = ws.MainForm;
+            first.Show();
+            frmDraw second = ProjectDrawing(Path.Combine(folder, "Second.vdml"));
+            second.MdiParent = ws.MainForm;
+            second.Show();
+            Assert.True(ready(second), "the drawing opened last is not on the command line");
+            // The first drawing's tab clicked, then the second's.
+            System.Windows.Forms.TabControl tabs = ws.MainForm.Controls.OfType<System.Windows.Forms.TabControl>().Single();
+            tabs.SelectedIndex = 0;
+            Assert.True(ready(first), "the drawing brought back is not on the command line");
+            tabs.SelectedIndex = 1;
+            Assert.True(ready(second), "the drawing brought back again is not on the command line");
+        }
+
+        [Fact]
         public void ANamedPathAddedInItsGridIsSaved()
         {
             NewProject("Plant1").Dispose();

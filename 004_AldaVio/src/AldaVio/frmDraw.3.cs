@@ -119,6 +119,18 @@ namespace AldaVio
             base.OnDeactivate(e);
         }
 
+        protected override void OnActivated(EventArgs e)
+        {
+            // Active again, the drawing gets back what OnDeactivate took and only its Load gave.
+            if (this.MdiParent is frmMain)
+            {
+                application.MainForm.CommandLine.SelectDocument(vdScrollableControl1.BaseControl.ActiveDocument);
+                LoadDocumentProperties(vdScrollableControl1.BaseControl.ActiveDocument);
+                ResumeLayout();
+            }
+            base.OnActivated(e);
+        }
+
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             // Returning false tells Windows Forms this is not a command key, so no shortcut is
