@@ -1072,7 +1072,9 @@ namespace DevExpress.XtraEditors
             {
                 if (!closing && e.CloseReason != ToolStripDropDownCloseReason.CloseCalled)
                 {
-                    e.Cancel = !FinishPopup(PopupCloseMode.Normal, true);
+                    // A popup set to stay open is closed only by its own buttons, not by a click elsewhere
+                    // or a message box shown over it.
+                    e.Cancel = !((ToolStripDropDown)s).AutoClose || !FinishPopup(PopupCloseMode.Normal, true);
                 }
             };
             dropDown.Show(this, new Point(0, Height));
@@ -1121,6 +1123,9 @@ namespace DevExpress.XtraEditors
                 // The content belongs to the editor's settings: take it out before the drop-down goes.
                 closed.Items.Clear();
                 closed.Close(ToolStripDropDownCloseReason.CloseCalled);
+                // Mono keeps a drop-down closed by code as the keyboard's target, and the next key or
+                // click would reach it disposed.
+                typeof(ToolStrip).GetProperty("KeyboardActive", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.SetValue(closed, false);
                 closed.Dispose();
             }
             finally
@@ -1179,6 +1184,8 @@ namespace DevExpress.XtraEditors
             {
                 control.Parent.Controls.Remove(control);
             }
+            // Shown at the popup's corner, not where the designer left it on the form.
+            control.Location = Point.Empty;
             control.Visible = true;
             return control;
         }

@@ -252,12 +252,14 @@ namespace AldaVio.Tests
             AldaVio.GlobalDataAccess.Manufacturers maker = makers.AddNew();
             maker.ManuGUID = Guid.NewGuid();
             maker.ManufacturerName = "Acme";
+            maker.ManufacturerID = "Acme";
             makers.Save();
             AldaVio.GlobalDataAccess.EquipmentCollection panels = new AldaVio.GlobalDataAccess.EquipmentCollection(ws.GlobalEquipmentConnection);
             AldaVio.GlobalDataAccess.Equipment panel = panels.AddNew();
             panel.EquipmentGUID = Guid.NewGuid();
             panel.EquipmentName = "Panel";
             panel.FKManufacturer = maker.ManuGUID;
+            panel.ManufacturerID = "Acme";
             panels.Save();
             AldaVio.GlobalDataAccess.OutputsCollection outputs = new AldaVio.GlobalDataAccess.OutputsCollection(ws.GlobalEquipmentConnection);
             AldaVio.GlobalDataAccess.InputsCollection inputs = new AldaVio.GlobalDataAccess.InputsCollection(ws.GlobalEquipmentConnection);
@@ -634,6 +636,40 @@ namespace AldaVio.Tests
                     ClickRow(form, "gridTo", 0, Keys.Shift);
                     Assert.All(new[] { "gvFrom", "gvTo" }, view => Assert.Equal(new[] { 0, 1 }, ((DevExpress.XtraGrid.Views.Grid.GridView)Field(form, view)).GetSelectedRows()));
                     Assert.Equal(new[] { "OUT1 IN1", "OUT2 IN2" }, AddJumper(form));
+                }
+            }
+            finally
+            {
+                ws.CurrentProjectLocation = null;
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void NewCircuitTakesTheCFEPickedInItsPopupAsTheOrigin()
+        {
+            string folder = OpenProject();
+            try
+            {
+                using (Form form = ShowNewCircuitBetweenTwoPanels(folder))
+                {
+                    // The library's panel as a CFE, picked from the popup of the origin's CFE box.
+                    ((DevExpress.XtraEditors.CheckEdit)Field(form, "ceUseSrcCFE")).Checked = true;
+                    DevExpress.XtraEditors.PopupContainerEdit origin = (DevExpress.XtraEditors.PopupContainerEdit)Field(form, "beSrcCFE");
+                    origin.ShowPopup();
+                    Application.DoEvents();
+                    Control popup = (Control)Field(form, "popupCFE");
+                    Assert.True(popup.Parent.ClientRectangle.Contains(popup.Bounds));
+                    Control picker = (Control)Field(form, "ucAddCFE1");
+                    Func<string, Control> part = name => (Control)picker.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(picker);
+                    part("cboManufacturer").Text = "Acme";
+                    part("cboEquipment").Text = "Panel";
+                    part("cboLocation").Text = "C1-B1-1";
+                    ((Button)part("butOK").Controls[0]).PerformClick();
+                    Assert.Equal("[Acme~Panel]|C1-B1-1", origin.Text);
+                    DevExpress.XtraGrid.Views.Grid.GridView gvFrom = (DevExpress.XtraGrid.Views.Grid.GridView)Field(form, "gvFrom");
+                    Assert.Equal(new[] { "OUT1 Originates From Here", "OUT2 Originates From Here" },
+                        new[] { 0, 1 }.Select(i => gvFrom.GetRowCellDisplayText(i, "Name") + " " + gvFrom.GetRowCellDisplayText(i, "TagString")));
                 }
             }
             finally
