@@ -1548,18 +1548,33 @@ namespace DevExpress.XtraEditors
             // Only a pick from the list changes the value.
         }
 
+        /// <summary>A text set that names no row, where the key isn't that text: shown with no value.</summary>
+        private string shownText;
+
+        public override object EditValue
+        {
+            get { return base.EditValue; }
+            set { shownText = null; base.EditValue = value; UpdateDisplay(); }
+        }
+
         /// <summary>Setting the text picks the row that shows it.</summary>
         public override string Text
         {
-            get { return base.Text; }
+            get { return EditValue == null && shownText != null ? shownText : base.Text; }
             set
             {
-                if (value == GetDisplayText())
+                if (value == Text)
                 {
                     return;
                 }
                 object key = Properties.GetKeyValueByDisplayText(value);
-                EditValue = key ?? (string.IsNullOrEmpty(value) ? null : value);
+                bool shown = key == null && Properties.ValueMember != Properties.DisplayMember;
+                EditValue = key ?? (string.IsNullOrEmpty(value) || shown ? null : value);
+                if (shown)
+                {
+                    shownText = value;
+                    UpdateDisplay();
+                }
             }
         }
 
@@ -1575,7 +1590,7 @@ namespace DevExpress.XtraEditors
                 }
                 if (index < 0 && Combo.DropDownStyle == ComboBoxStyle.DropDown)
                 {
-                    Combo.Text = EditValue == null ? string.Empty : GetDisplayText();
+                    Combo.Text = EditValue == null ? shownText ?? string.Empty : GetDisplayText();
                 }
             }
             finally

@@ -550,10 +550,19 @@ namespace AldaVio.Tests
             string folder = OpenProject();
             try
             {
+                AldaVio.ProjectFile.DAL.CustomersCollection customers = new AldaVio.ProjectFile.DAL.CustomersCollection(ws.CurrentProjectConnection);
+                AldaVio.ProjectFile.DAL.Customers added = customers.AddNew();
+                added.Id = Guid.NewGuid();
+                added.CustomerFullName = "Ann Smith";
+                customers.Save();
                 Type type = Assembly.LoadFrom(Path.Combine(pluginsFolder, "AldaVio.CMS", "AldaVio.CMS.dll")).GetType("AldaVio.CMS.MIBETO.Core.frmNewCircuit");
                 using (Form form = (Form)Activator.CreateInstance(type, ws, null))
                 {
                     Func<string, object> field = name => type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    form.Show();
+                    // The Customer's × on the user name shown, which names no customer, deletes nothing.
+                    DevExpress.XtraEditors.LookUpEdit customer = (DevExpress.XtraEditors.LookUpEdit)field("lueCustomer");
+                    customer.PerformClick(customer.Properties.Buttons[1]);
                     // Two ends given as free-form equipment, and the cable Add Horizontal Segment proposes.
                     ((Control)field("beCircuitName")).Text = "C-7";
                     ((DevExpress.XtraEditors.CheckEdit)field("ceUseSrcSys")).Checked = false;
@@ -563,13 +572,22 @@ namespace AldaVio.Tests
                     AldaVio.ProjectFile.DAL.Cables proposed = ((AldaVio.ProjectFile.DAL.CablesCollection)field("fakeCablesCol")).AddNew();
                     proposed.CableNo = "H-C-7";
                     type.GetMethod("BuildIt", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+                    // The customer picked from the list: the × asks, and Yes deletes the customer.
+                    customer.ItemIndex = 0;
+                    using (System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 200 })
+                    {
+                        answer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.Controls.OfType<Button>().First(b => b.Text == "Yes").PerformClick(); };
+                        answer.Start();
+                        customer.PerformClick(customer.Properties.Buttons[1]);
+                    }
                 }
+                Assert.False(new AldaVio.ProjectFile.DAL.CustomersCollection(ws.CurrentProjectConnection).LoadAll());
                 AldaVio.ProjectFile.DAL.CablesCollection cables = new AldaVio.ProjectFile.DAL.CablesCollection(ws.CurrentProjectConnection);
                 cables.LoadAll();
                 Assert.Equal("C-7", cables.Single().CktNo);
                 AldaVio.ProjectFile.DAL.CircuitsCollection circuits = new AldaVio.ProjectFile.DAL.CircuitsCollection(ws.CurrentProjectConnection);
                 circuits.LoadAll();
-                Assert.Equal(cables.Single().CktID, circuits.Single(c => c.CktNO == "C-7" && c.CktSrc == "SRC-1" && c.CktDst == "DST-1").CktGUID);
+                Assert.Equal(cables.Single().CktID, circuits.Single(c => c.CktNO == "C-7" && c.CktSrc == "SRC-1" && c.CktDst == "DST-1" && c.Owner == Environment.UserName).CktGUID);
             }
             finally
             {

@@ -41,7 +41,7 @@ namespace AldaVio
             }
             CustomersCollection col = new CustomersCollection(this.ws.CurrentProjectConnection);
             Customers cust = col.AddNew();
-            cust.CustomerGUID = Guid.NewGuid();
+            cust.Id = Guid.NewGuid();
             cust.CustomerFirstName = first;
             cust.CustomerLastName = last;
             cust.CustomerFullName = (first + " " + last).Trim();

@@ -59,7 +59,7 @@ namespace AldaVio.ProjectFile.DAL
             }
         }
 
-        public virtual Guid? CustomerGUID
+        public virtual Guid? Id
         {
             get { return GetNullable<Guid>(CustomersMetadata.ColumnNames.CustomerGUID); }
             set { SetColumn(CustomersMetadata.ColumnNames.CustomerGUID, value); }
