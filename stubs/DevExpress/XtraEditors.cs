@@ -1062,6 +1062,9 @@ namespace DevExpress.XtraEditors
             dropDown = new ToolStripDropDown();
             dropDown.AutoClose = Properties.CloseOnOuterMouseClick || Properties.CloseOnLostFocus;
             ToolStripControlHost host = new ToolStripControlHost(content);
+            // The content belongs to the editor's settings and is shown again: Mono's host disposes its
+            // control when collected.
+            GC.SuppressFinalize(host);
             host.AutoSize = false;
             host.Size = new Size(Math.Max(content.Width, Width), content.Height);
             host.Margin = Padding.Empty;

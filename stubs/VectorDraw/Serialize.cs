@@ -263,7 +263,6 @@ namespace VectorDraw.Serialize
         {
             ulong h;
             if (ulong.TryParse(e.GetAttribute("handle"), NumberStyles.Integer, Inv, out h) && h != 0) { o.Handle = new vdHandle(h); doc.SeeHandle(h); }
-            o.Document = doc;
             foreach (PropertyInfo p in Persisted(o.GetType()))
             {
                 Type pt = p.PropertyType;
@@ -319,6 +318,8 @@ namespace VectorDraw.Serialize
                 string v = x.GetAttribute("value");
                 xp.PropValue = vt == null || vt == typeof(string) ? v : vt.IsEnum ? Enum.Parse(vt, v) : Convert.ChangeType(v, vt, Inv);
             }
+            // Joined to the document once read, so a text read is not a text changed there.
+            o.Document = doc;
         }
     }
 }
