@@ -214,10 +214,10 @@ namespace VectorDraw.Render
         private Color PenColorOf(vdFigure f)
         {
             if (pens.Count > 0) return pens.Peek().color;
-            if (f == null) return Color.White;
-            if (f.PenColor.ByLayer && f.Layer != null) return f.Layer.PenColor.SystemColor;
-            if (f.PenColor.ByLayer || f.PenColor.ByBlock) return Color.White;
-            return f.PenColor.SystemColor;
+            Color c = f == null || f.PenColor.ByBlock || f.PenColor.ByLayer && f.Layer == null ? Color.White : f.PenColor.ByLayer ? f.Layer.PenColor.SystemColor : f.PenColor.SystemColor;
+            // A figure in the background's colour (white on the white background the settings give) is drawn in the colour that stands out from it.
+            Color back = layout != null && layout.Document != null ? layout.Document.Palette.Background : Color.Black;
+            return c.ToArgb() != back.ToArgb() ? c : back.GetBrightness() > 0.5f ? Color.Black : Color.White;
         }
         private bool Visible(vdFigure f)
         {
