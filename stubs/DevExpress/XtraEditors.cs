@@ -1976,7 +1976,9 @@ namespace DevExpress.XtraEditors
             if (!string.IsNullOrEmpty(Properties.Mask.EditMask))
             {
                 picker.Format = DateTimePickerFormat.Custom;
-                picker.CustomFormat = Properties.Mask.EditMask;
+                // A one-letter mask is a standard date format ("D", the long date), which the picker would print as that letter.
+                string mask = Properties.Mask.EditMask;
+                picker.CustomFormat = mask.Length == 1 ? System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.GetAllDateTimePatterns(mask[0])[0] : mask;
             }
             picker.Enabled = Enabled && !Properties.ReadOnly;
         }
