@@ -155,7 +155,7 @@ namespace VectorDraw.Professional.Control
             {
                 // The waiting request: its rubber line from the reference point, then its draw handlers.
                 if (action.ReferencePoint != null)
-                    using (Pen p = new Pen(doc.GlobalRenderProperties.RubberBandColor))
+                    using (Pen p = new Pen(vdRender.OnBackground(doc.GlobalRenderProperties.RubberBandColor, doc.Palette.Background)))
                         e.Graphics.DrawLine(p, r.WorldToPixel(action.ReferencePoint), r.WorldToPixel(doc.CCS_CursorPos()));
                 bool success = true;
                 doc.RaiseActionDraw(action, ref success);

@@ -278,7 +278,7 @@ namespace VectorDraw.Professional.vdObjects
         }
         public vdColor Clone() { vdColor c = new vdColor(); c.CopyFrom(this); return c; }
 
-        /// <summary>Reads "ByLayer", "ByBlock", an index ("3"), "r,g,b" or a colour name.</summary>
+        /// <summary>Reads "ByLayer", "ByBlock", an index ("3"), a packed red-green-blue number ("16711935", as the settings keep the grip colour), "r,g,b" or a colour name.</summary>
         public bool FromString(string s)
         {
             if (s == null) return false;
@@ -287,6 +287,8 @@ namespace VectorDraw.Professional.vdObjects
             if (t.Equals("ByBlock", StringComparison.OrdinalIgnoreCase)) { ByBlock = true; return true; }
             short idx;
             if (short.TryParse(t, NumberStyles.Integer, CultureInfo.InvariantCulture, out idx)) { ColorIndex = idx; return true; }
+            int packed;
+            if (int.TryParse(t, NumberStyles.Integer, CultureInfo.InvariantCulture, out packed)) { SystemColor = Color.FromArgb(255, Color.FromArgb(packed)); return true; }
             string[] parts = t.Trim('(', ')').Split(',');
             if (parts.Length >= 3)
             {

@@ -215,8 +215,11 @@ namespace VectorDraw.Render
         {
             if (pens.Count > 0) return pens.Peek().color;
             Color c = f == null || f.PenColor.ByBlock || f.PenColor.ByLayer && f.Layer == null ? Color.White : f.PenColor.ByLayer ? f.Layer.PenColor.SystemColor : f.PenColor.SystemColor;
-            // A figure in the background's colour (white on the white background the settings give) is drawn in the colour that stands out from it.
-            Color back = layout != null && layout.Document != null ? layout.Document.Palette.Background : Color.Black;
+            return OnBackground(c, layout != null && layout.Document != null ? layout.Document.Palette.Background : Color.Black);
+        }
+        /// <summary>A colour as it is drawn on the background: the background's own colour (white figures on the white background the settings give) is drawn in the colour that stands out from it.</summary>
+        internal static Color OnBackground(Color c, Color back)
+        {
             return c.ToArgb() != back.ToArgb() ? c : back.GetBrightness() > 0.5f ? Color.Black : Color.White;
         }
         private bool Visible(vdFigure f)
