@@ -53,7 +53,7 @@ namespace AldaVio.Find
                             // Update comes before Invalidate so the redraw shows the new text.
                             item.Update();
                             item.Invalidate();
-                            ws.MainForm.CommandLine.AppendHistory("updated text " + vfig.Handle.ToStringValue() + " Old value: " + oldValue + " New Value: " + dih.TextString);
+                            ws.MainForm.CommandLine.AppendHistory("updated text " + vfig.Handle.ToStringValue() + " Old value: " + oldValue + " New Value: " + item.ValueString);
                         }
                     }
                 }
@@ -74,7 +74,7 @@ namespace AldaVio.Find
                         txt.ValueString = System.Text.RegularExpressions.Regex.Replace(txt.ValueString, GetCaseInsensitiveRegex(searchString), replaceString);
                         txt.Update();
                         txt.Invalidate();
-                        ws.MainForm.CommandLine.AppendHistory("updated text " + txt.Handle.ToStringValue() + " Old value: " + oldValue + " New Value: " + dih.TextString);
+                        ws.MainForm.CommandLine.AppendHistory("updated text " + txt.Handle.ToStringValue() + " Old value: " + oldValue + " New Value: " + txt.ValueString);
                     }
                 }
             }
@@ -91,7 +91,7 @@ namespace AldaVio.Find
                         txt.TextString = System.Text.RegularExpressions.Regex.Replace(txt.TextString, GetCaseInsensitiveRegex(searchString), replaceString);
                         txt.Update();
                         txt.Invalidate();
-                        ws.MainForm.CommandLine.AppendHistory("updated text " + txt.Handle.ToStringValue() + " Old value: " + oldValue + " New Value: " + dih.TextString);
+                        ws.MainForm.CommandLine.AppendHistory("updated text " + txt.Handle.ToStringValue() + " Old value: " + oldValue + " New Value: " + txt.TextString);
                     }
                 }
             }
@@ -108,7 +108,7 @@ namespace AldaVio.Find
                         txt.TextString = System.Text.RegularExpressions.Regex.Replace(txt.TextString, GetCaseInsensitiveRegex(searchString), replaceString);
                         txt.Update();
                         txt.Invalidate();
-                        ws.MainForm.CommandLine.AppendHistory("updated text " + txt.Handle.ToStringValue() + " Old value: " + oldValue + " New Value: " + dih.TextString);
+                        ws.MainForm.CommandLine.AppendHistory("updated text " + txt.Handle.ToStringValue() + " Old value: " + oldValue + " New Value: " + txt.TextString);
                     }
                 }
             }

@@ -837,6 +837,8 @@ namespace AldaVio.Tests
                 Assert.Equal(new[] { "SPK 3", "SPK 1", "SPK 2" }, doc.Model.Entities.OfType<VectorDraw.Professional.vdFigures.vdInsert>().Single().Attributes
                     .Select(a => a.ValueString).Concat(doc.Model.Entities.OfType<VectorDraw.Professional.vdFigures.vdText>().Select(t => t.TextString)));
                 Assert.True(doc.IsModified);
+                DevExpress.XtraEditors.ListBoxControl history = (DevExpress.XtraEditors.ListBoxControl)typeof(ucCommandLine).GetField("lbHistory", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ws.MainForm.TheCommandLine);
+                Assert.EndsWith("Old value: Amp 2 New Value: SPK 2", (string)history.Items[history.Items.Count - 1]);
             }
             finally
             {
