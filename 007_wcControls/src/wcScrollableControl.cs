@@ -622,13 +622,13 @@ namespace wcControls
         }
         
         /// <summary>
-        /// Reserves a strip the ruler's width at the top and left. A 661x360 client with a 20-pixel
-        /// ruler gives 641x340 at (20,20).
+        /// Reserves a strip the ruler's width at the top and left, and leaves the scroll strip at the
+        /// right and the layout tabs at the bottom uncovered.
         /// </summary>
         internal void ResizeBaseControl()
         {
-            int w = this.ClientSize.Width;
-            int h = this.ClientSize.Height;
+            int w = this.ClientSize.Width - (vScroll1.Visible ? vScroll1.Width : 0);
+            int h = this.ClientSize.Height - (ucLayouts.Visible ? ucLayouts.Height : 0);
             int d = 0;
             if (rulerObject != null && rulerObject.Visible)
                 d = rulerObject.Width;
