@@ -214,8 +214,14 @@ namespace VectorDraw.Render
         private Color PenColorOf(vdFigure f)
         {
             if (pens.Count > 0) return pens.Peek().color;
-            Color c = f == null || f.PenColor.ByBlock || f.PenColor.ByLayer && f.Layer == null ? Color.White : f.PenColor.ByLayer ? f.Layer.PenColor.SystemColor : f.PenColor.SystemColor;
-            return OnBackground(c, layout != null && layout.Document != null ? layout.Document.Palette.Background : Color.Black);
+            return OnBackground(FigureColorOf(f), layout != null && layout.Document != null ? layout.Document.Palette.Background : Color.Black);
+        }
+        private static Color FigureColorOf(vdFigure f)
+        {
+            if (f == null) return Color.White;
+            if (f.PenColor.ByLayer && f.Layer != null) return f.Layer.PenColor.SystemColor;
+            if (f.PenColor.ByLayer || f.PenColor.ByBlock) return Color.White;
+            return f.PenColor.SystemColor;
         }
         /// <summary>A colour as it is drawn on the background: the background's own colour (white figures on the white background the settings give) is drawn in the colour that stands out from it.</summary>
         internal static Color OnBackground(Color c, Color back)
