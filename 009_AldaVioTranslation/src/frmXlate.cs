@@ -33,6 +33,11 @@ namespace AldaVio.Translation
             this.bbiTool4.Visibility = BarItemVisibility.Never;
             this.bsiExport.Visibility = BarItemVisibility.Never;
             this.bbiFindAndReplace.Visibility = BarItemVisibility.Never;
+            this.bbSave.Visibility = BarItemVisibility.Never;
+            this.bbUndo.Visibility = BarItemVisibility.Never;
+            this.bbRefresh.Visibility = BarItemVisibility.Never;
+            this.bbPrint.Visibility = BarItemVisibility.Never;
+            this.bbEdit.Visibility = BarItemVisibility.Never;
         }
 
         private string ConnectionString
