@@ -364,6 +364,10 @@ namespace DevExpress.XtraGrid
                 // And a list reloaded with fewer rows than this grid's position: the grid's list is read again (its position goes to a row still
                 // there) before Mono's DataGridView moves to the old one.
                 outer.CurrencyManager.CurrentChanged += (s, e) => { if (bindingSource.Position >= bindingSource.Count) bindingSource.CurrencyManager.Refresh(); };
+                // And a row removed at or before the list's current row: this grid's list is read again (its current row moved) before
+                // the grid is told of the removal, so the grid shows the list already and is not told again (told twice, Mono's
+                // DataGridView dropped the row after it too, landed on its new-item row and started a blank row of its own in the list).
+                outer.CurrencyManager.ListChanged += (s, e) => bindingSource.RaiseListChangedEvents = e.ListChangedType != ListChangedType.ItemDeleted || grid.Rows.Count - (grid.NewRowIndex < 0 ? 0 : 1) > outer.Count;
             }
             bindingSource.DataSource = dataSource ?? new ArrayList();
             if (!string.IsNullOrEmpty(dataMember))

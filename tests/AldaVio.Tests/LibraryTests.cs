@@ -176,6 +176,41 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void ALibraryGridsCancelChangesAfterNewRowsShowsTheStoredRowsAgain()
+        {
+            Workspace ws = NewWorkspace();
+            SignalTypesCollection signals = new SignalTypesCollection(ws.GlobalEquipmentConnection);
+            signals.AddNew().SignalType = "AUDIO";
+            signals.Save();
+            using (frmSignalTypes grid = new frmSignalTypes(ws))
+            {
+                grid.Show();
+                Application.DoEvents();
+                DataGridView cells = grid.grid.Controls.OfType<DataGridView>().Single();
+                // Two rows added and the first of them clicked, then removed with the navigator's - or not, then Cancel Changes.
+                foreach (bool remove in new[] { true, false })
+                {
+                    grid.mainGridView.AddNewRow();
+                    ((SignalTypes)grid.mainGridView.GetFocusedRow()).SignalType = "L79Y1";
+                    grid.mainGridView.AddNewRow();
+                    ((SignalTypes)grid.mainGridView.GetFocusedRow()).SignalType = "L79Y2";
+                    cells.CurrentCell = cells.Rows[1].Cells[0];
+                    Application.DoEvents();
+                    if (remove)
+                        grid.grid.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().Single(b => b.Text == "-").PerformClick();
+                    Application.DoEvents();
+                    grid.undoItem.PerformClick();
+                    Application.DoEvents();
+                    Assert.Equal(new[] { "AUDIO" }, grid.Collection.Cast<SignalTypes>().Select(s => s.SignalType));
+                    Assert.Equal(new object[] { "AUDIO", null }, cells.Rows.Cast<DataGridViewRow>().Select(r => r.IsNewRow ? null : ((SignalTypes)r.DataBoundItem).SignalType));
+                }
+                grid.Save();
+            }
+            signals.LoadAll();
+            Assert.Equal("AUDIO", signals.Single().SignalType);
+        }
+
+        [Fact]
         public void ANewCableTypesBoxesAreBoundToColumnsItSaves()
         {
             Workspace ws = NewWorkspace();
