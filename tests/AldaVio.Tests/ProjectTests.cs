@@ -462,10 +462,12 @@ namespace AldaVio.Tests
             NewProject("Plant1").Dispose();
             ws.Settings.ProjectSettings.UseV7Locations = true;
             // The main window shown, as the program starts it (only then is a window in it active),
-            // with the start page off, so no other window opens in it.
+            // with the start page off and the setup wizard done, its "show again" box clear, so no
+            // other window opens in it.
             TestWorkspace.Set(ws, "splash", new frmSplash(ws));
             Program.TheApp = new App(false);
             ws.Settings.UserSettings.ShowStartPage = false;
+            ws.Settings.ApplicationSettings.ShowAppSettingsOnStartup = false;
             ws.MainForm.Show();
             frmProjectLocationsGrid grid = Grid<frmProjectLocationsGrid>(Commands.ShowProjectLocationsGrid);
             DevExpress.XtraBars.BarManager main = Field<DevExpress.XtraBars.BarManager>(ws.MainForm, "barManager");
@@ -520,10 +522,12 @@ namespace AldaVio.Tests
         [Fact]
         public void ADrawingInFrontIsOnTheCommandLineWithItsPropertiesAfterATabChange()
         {
-            // The main window shown, as the program starts it, with the start page off.
+            // The main window shown, as the program starts it, with the start page off and the
+            // setup wizard done, its "show again" box clear.
             TestWorkspace.Set(ws, "splash", new frmSplash(ws));
             Program.TheApp = new App(false);
             ws.Settings.UserSettings.ShowStartPage = false;
+            ws.Settings.ApplicationSettings.ShowAppSettingsOnStartup = false;
             ws.MainForm.Show();
             // Typed text goes to the drawing the command line holds; the properties panel shows the drawing's.
             Func<frmDraw, bool> ready = d => Field<object>(ws.MainForm.CommandLine, "aDocument") == d.vdScrollableControl1.BaseControl.ActiveDocument
