@@ -60,14 +60,15 @@ namespace AldaVio.Find
         }
 
         /// <summary>
-        /// Enter runs a search and Escape requests cancel. The key is still passed to the base
-        /// handler, so the focused control also receives it.
+        /// Enter runs a search, as the Find button does and only while it is enabled, and Escape
+        /// requests cancel. The key is still passed to the base handler, so the focused control
+        /// also receives it.
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
 
 			IntPtr WParam = msg.WParam;
-            if (WParam.ToInt32() == (int)Keys.Enter)
+            if (WParam.ToInt32() == (int)Keys.Enter && butFind.Enabled)
                 butFind_Click(null, null);
             if (msg.WParam.ToInt32() == (int)Keys.Escape)
                 butCancel_Click_1(null, null);

@@ -785,6 +785,39 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void EnterInTheFindBoxSearchesOnlyWhileFindIsEnabled()
+        {
+            // The main window's Find panel, joined as its Load joins it, over a drawing with the word in two texts.
+            AldaVio.Find.ucFind find = (AldaVio.Find.ucFind)typeof(frmMain).GetField("findControl", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ws.MainForm);
+            find.InitControl(ws);
+            VectorDraw.Professional.vdObjects.vdDocument doc = new VectorDraw.Professional.vdObjects.vdDocument();
+            doc.Model.Entities.AddItem(new VectorDraw.Professional.vdFigures.vdText(doc) { TextString = "AMP 1" });
+            doc.Model.Entities.AddItem(new VectorDraw.Professional.vdFigures.vdText(doc) { TextString = "Amp 2" });
+            ws.ActiveDrawing = doc;
+            Func<string, object> field = name => typeof(AldaVio.Find.ucFind).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(find);
+            ((DevExpress.XtraEditors.CheckEdit)field("ceActiveDrawing")).Checked = true;
+            TextBox box = find.buttonEdit1.MaskBox;
+            box.Text = "amp";
+            DevExpress.XtraEditors.ListBoxControl hits = (DevExpress.XtraEditors.ListBoxControl)field("listBoxControl1");
+            // Return pressed (WM_KEYDOWN) in the box, as the running program hands the key to the focused text box.
+            Message enter = Message.Create(box.Handle, 0x0100, (IntPtr)Keys.Enter, IntPtr.Zero);
+            // No project: Find is disabled, and Return does nothing, as the button would.
+            box.PreProcessMessage(ref enter);
+            Assert.Equal(0, hits.ItemCount);
+            string folder = OpenProject();
+            try
+            {
+                box.PreProcessMessage(ref enter);
+                Assert.Equal(2, hits.ItemCount);
+            }
+            finally
+            {
+                ws.CurrentProjectLocation = null;
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
         public void ARescanUnloadsTheLoadedPluginsBeforeItReloads()
         {
             // As a start that loaded a descriptor's plug-in leaves it: its command registered, the plug-in loaded.
