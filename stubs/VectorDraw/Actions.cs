@@ -5,6 +5,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using VectorDraw.Geometry;
@@ -54,6 +55,13 @@ namespace VectorDraw.Actions
         /// <summary>Waits (pumping the window messages) until the action has its value or is cancelled.</summary>
         public StatusCode WaitToFinish()
         {
+            // The window holding the drawing may close during the wait (File > Exit, its close box). The quit message
+            // that its close posts for the application's own loop is then taken by Mono's DoEvents below, and that
+            // loop runs on with no window; so where no window is left shown, the quit is posted once more while the
+            // closing window's handle still takes it, as the framework's DoEvents passes a quit on.
+            Form top = Document.ActionControl == null ? null : Document.ActionControl.TopLevelControl as Form;
+            EventHandler quit = delegate { if (!top.RecreatingHandle && !Application.OpenForms.Cast<Form>().Any(f => f.Visible)) Application.ExitThread(); };
+            if (top != null) top.HandleDestroyed += quit;
             while (!Finished)
             {
                 Control c = Document.ActionControl;
@@ -65,6 +73,7 @@ namespace VectorDraw.Actions
                 if (cancel && !Finished) { Cancel(); break; }
                 Thread.Sleep(10);
             }
+            if (top != null) top.HandleDestroyed -= quit;
             Document.RunningActions.Remove(this);
             OnFinished();
             return Cancelled ? StatusCode.Cancel : StatusCode.Success;

@@ -544,6 +544,40 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void ExitWhileTypedIdWaitsForItsPointEndsTheProgramsLoop()
+        {
+            // The program run with a drawing on its command line; typed ID waits for its point, and Exit is clicked
+            // while the wait pumps the messages. A loop left running is ended after 60 s, so the test cannot hang.
+            string file = Path.Combine(folder, "Pick.vdml");
+            ProjectDrawing(file).Dispose();
+            ws.CommandLineArgs = new[] { file };
+            TestWorkspace.Set(ws, "splash", new frmSplash(ws));
+            Program.TheApp = new App(false);
+            System.Windows.Forms.ApplicationContext program = new System.Windows.Forms.ApplicationContext(ws.MainForm);
+            System.Windows.Forms.Timer type = new System.Windows.Forms.Timer { Interval = 500 }, watchdog = new System.Windows.Forms.Timer { Interval = 60000 };
+            bool clicked = false, leftRunning = false;
+            type.Tick += delegate
+            {
+                type.Stop();
+                ws.ActiveDrawing.OnActionJobLoop += delegate(object sender, object action, ref bool cancel)
+                {
+                    if (!clicked)
+                        ws.MainForm.BeginInvoke(new Action(() => ws.Commands.CommandRouter("Exit")));
+                    clicked = true;
+                };
+                ws.Commands.CommandRouter("ID");
+            };
+            watchdog.Tick += delegate { watchdog.Stop(); leftRunning = true; program.MainForm = null; program.ExitThread(); };
+            ws.MainForm.Shown += delegate { type.Start(); };
+            watchdog.Start();
+            System.Windows.Forms.Application.Run(program);
+            watchdog.Stop();
+            Assert.True(clicked, "ID did not wait for its point");
+            Assert.True(ws.MainForm.IsDisposed);
+            Assert.False(leftRunning, "the program's loop ran on after Exit closed its window");
+        }
+
+        [Fact]
         public void ANamedPathAddedInItsGridIsSaved()
         {
             NewProject("Plant1").Dispose();
