@@ -87,10 +87,12 @@ namespace AldaVio.Find
         void workSpace_CurrentProjectConnectionChanged(object sender, Delegates.WCCurrentProjectChangedEventArgs e)
         {
             // Find, the editor's glyph button (index 1; index 0 is Close) and Replace Selected are
-            // enabled only while a project connection exists.
+            // enabled only while a project connection exists. Each reads the connection, not
+            // butFind.Enabled, which reads false while a modal window such as the new project
+            // wizard, whose open raises this, has the main window disabled.
             butFind.Enabled = this.workSpace.CurrentProjectConnection != null;
-            buttonEdit1.Properties.Buttons[1].Enabled = butFind.Enabled;
-            butReplaceSelected.Enabled = butFind.Enabled;
+            buttonEdit1.Properties.Buttons[1].Enabled = this.workSpace.CurrentProjectConnection != null;
+            butReplaceSelected.Enabled = this.workSpace.CurrentProjectConnection != null;
         }
 
         void workSpace_SelectedPagedChanged(object sender, Delegates.WCGenericEventArgs e)

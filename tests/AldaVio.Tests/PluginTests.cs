@@ -818,6 +818,34 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void AProjectOpenedWhileTheNewProjectWizardIsShownEnablesFind()
+        {
+            // The main window's Find panel, joined as its Load joins it, in a shown window.
+            AldaVio.Find.ucFind find = (AldaVio.Find.ucFind)typeof(frmMain).GetField("findControl", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ws.MainForm);
+            find.InitControl(ws);
+            Form screen = new Form();
+            screen.Controls.Add(find);
+            screen.Show();
+            // The project opened from a modal window, as the wizard's last page opens it; ShowDialog disables the other windows meanwhile.
+            string folder = null;
+            Form wizard = new Form();
+            wizard.Shown += delegate { folder = OpenProject(); wizard.Close(); };
+            wizard.ShowDialog();
+            try
+            {
+                Assert.True(find.buttonEdit1.Properties.Buttons[1].Enabled);
+                Assert.True(((Control)typeof(AldaVio.Find.ucFind).GetField("butReplaceSelected", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(find)).Enabled);
+            }
+            finally
+            {
+                ws.CurrentProjectLocation = null;
+                Directory.Delete(folder, true);
+                wizard.Dispose();
+                screen.Dispose();
+            }
+        }
+
+        [Fact]
         public void ARescanUnloadsTheLoadedPluginsBeforeItReloads()
         {
             // As a start that loaded a descriptor's plug-in leaves it: its command registered, the plug-in loaded.
