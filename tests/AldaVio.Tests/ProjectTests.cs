@@ -547,35 +547,71 @@ namespace AldaVio.Tests
             Assert.True(ready(second), "the drawing brought back again is not on the command line");
         }
 
+        /// <summary>
+        /// Runs the program's loop as its start does, and ends it if it still runs after 5 minutes (on a busy machine the
+        /// program's start alone took a minute): true when it had to. From then on, each second, a modal window is
+        /// cancelled, which ends its own loop, or else every window is disposed, which ends a pick's wait, and the quit is
+        /// posted through a window made here, until the loop takes it: Mono drops a quit that a DoEvents takes, and one
+        /// posted to a window that is gone.
+        /// </summary>
+        private static bool LeftRunningAfterItsBound(System.Windows.Forms.ApplicationContext program)
+        {
+            bool leftRunning = false;
+            using (System.Windows.Forms.Form quit = new System.Windows.Forms.Form())
+            using (System.Windows.Forms.Timer watchdog = new System.Windows.Forms.Timer { Interval = 300000 })
+            {
+                watchdog.Tick += delegate
+                {
+                    leftRunning = true;
+                    watchdog.Interval = 1000;
+                    System.Collections.Generic.List<System.Windows.Forms.Form> open = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f != quit).ToList();
+                    if (open.Any(f => f.Modal))
+                        open.Where(f => f.Modal).ToList().ForEach(f => f.DialogResult = System.Windows.Forms.DialogResult.Cancel);
+                    else
+                    {
+                        open.ForEach(f => f.Dispose());
+                        program.MainForm = quit;
+                        program.ExitThread();
+                    }
+                };
+                Assert.NotEqual(IntPtr.Zero, quit.Handle);
+                watchdog.Start();
+                System.Windows.Forms.Application.Run(program);
+            }
+            return leftRunning;
+        }
+
         [Fact]
         public void ExitWhileTypedIdWaitsForItsPointEndsTheProgramsLoop()
         {
             // The program run with a drawing on its command line; typed ID waits for its point, and Exit is clicked
-            // while the wait pumps the messages. A loop left running is ended after 60 s, so the test cannot hang.
+            // while the wait pumps the messages. The setup wizard is done, its "show again" box clear, until Exit
+            // saves the settings as they were.
             string file = Path.Combine(folder, "Pick.vdml");
             ProjectDrawing(file).Dispose();
             ws.CommandLineArgs = new[] { file };
             TestWorkspace.Set(ws, "splash", new frmSplash(ws));
             Program.TheApp = new App(false);
-            System.Windows.Forms.ApplicationContext program = new System.Windows.Forms.ApplicationContext(ws.MainForm);
-            System.Windows.Forms.Timer type = new System.Windows.Forms.Timer { Interval = 500 }, watchdog = new System.Windows.Forms.Timer { Interval = 60000 };
-            bool clicked = false, leftRunning = false;
+            bool showAgain = ws.Settings.ApplicationSettings.ShowAppSettingsOnStartup;
+            ws.Settings.ApplicationSettings.ShowAppSettingsOnStartup = false;
+            System.Windows.Forms.Timer type = new System.Windows.Forms.Timer { Interval = 500 };
+            bool clicked = false;
             type.Tick += delegate
             {
                 type.Stop();
                 ws.ActiveDrawing.OnActionJobLoop += delegate(object sender, object action, ref bool cancel)
                 {
                     if (!clicked)
+                    {
+                        ws.Settings.ApplicationSettings.ShowAppSettingsOnStartup = showAgain;
                         ws.MainForm.BeginInvoke(new Action(() => ws.Commands.CommandRouter("Exit")));
+                    }
                     clicked = true;
                 };
                 ws.Commands.CommandRouter("ID");
             };
-            watchdog.Tick += delegate { watchdog.Stop(); leftRunning = true; program.MainForm = null; program.ExitThread(); };
             ws.MainForm.Shown += delegate { type.Start(); };
-            watchdog.Start();
-            System.Windows.Forms.Application.Run(program);
-            watchdog.Stop();
+            bool leftRunning = LeftRunningAfterItsBound(new System.Windows.Forms.ApplicationContext(ws.MainForm));
             Assert.True(clicked, "ID did not wait for its point");
             Assert.True(ws.MainForm.IsDisposed);
             Assert.False(leftRunning, "the program's loop ran on after Exit closed its window");
