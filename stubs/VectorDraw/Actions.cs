@@ -5,7 +5,6 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using VectorDraw.Geometry;
@@ -55,13 +54,13 @@ namespace VectorDraw.Actions
         /// <summary>Waits (pumping the window messages) until the action has its value or is cancelled.</summary>
         public StatusCode WaitToFinish()
         {
-            // The window holding the drawing may close during the wait (File > Exit, its close box). The quit message
-            // that its close posts for the application's own loop is then taken by Mono's DoEvents below, and that
-            // loop runs on with no window; so where no window is left shown, the quit is posted once more while the
-            // closing window's handle still takes it, as the framework's DoEvents passes a quit on.
+            // The program's main window, the frame holding the drawing windows, may close during the wait (File > Exit,
+            // its close box). The quit message that its close posts for the application's own loop is then taken by
+            // Mono's DoEvents below, and that loop runs on, whatever other windows are shown; so the quit is posted once
+            // more while the closing window's handle still takes it, as the framework's DoEvents passes a quit on.
             Form top = Document.ActionControl == null ? null : Document.ActionControl.TopLevelControl as Form;
-            EventHandler quit = delegate { if (!top.RecreatingHandle && !Application.OpenForms.Cast<Form>().Any(f => f.Visible)) Application.ExitThread(); };
-            if (top != null) top.HandleDestroyed += quit;
+            EventHandler quit = delegate { if (!top.RecreatingHandle) Application.ExitThread(); };
+            if (top != null && top.IsMdiContainer) top.HandleDestroyed += quit;
             while (!Finished)
             {
                 Control c = Document.ActionControl;

@@ -582,6 +582,46 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void ExitWhileTypedIdWaitsWithAnotherWindowShownEndsTheProgramsLoop()
+        {
+            // As above, typed Save first: its alert, a window of its own, is still shown when Exit is clicked, and the
+            // program ends as its main window closes. A loop left running is ended each 60 s, each window closed with
+            // it, so the test cannot hang.
+            string file = Path.Combine(folder, "Pick.vdml");
+            ProjectDrawing(file).Dispose();
+            ws.CommandLineArgs = new[] { file };
+            TestWorkspace.Set(ws, "splash", new frmSplash(ws));
+            Program.TheApp = new App(false);
+            ws.Settings.ApplicationSettings.ShowAppSettingsOnStartup = false;
+            System.Windows.Forms.ApplicationContext program = new System.Windows.Forms.ApplicationContext(ws.MainForm);
+            System.Windows.Forms.Timer type = new System.Windows.Forms.Timer { Interval = 500 }, watchdog = new System.Windows.Forms.Timer { Interval = 60000 };
+            bool clicked = false, shown = false, leftRunning = false;
+            type.Tick += delegate
+            {
+                type.Stop();
+                ws.Commands.CommandRouter("Save");
+                ws.ActiveDrawing.OnActionJobLoop += delegate(object sender, object action, ref bool cancel)
+                {
+                    if (!clicked)
+                    {
+                        shown = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Any(f => f.Visible && f.TopLevel && f != ws.MainForm);
+                        ws.MainForm.BeginInvoke(new Action(() => ws.Commands.CommandRouter("Exit")));
+                    }
+                    clicked = true;
+                };
+                ws.Commands.CommandRouter("ID");
+            };
+            watchdog.Tick += delegate { leftRunning = true; program.MainForm = null; System.Windows.Forms.Application.ExitThread(); };
+            ws.MainForm.Shown += delegate { type.Start(); };
+            watchdog.Start();
+            System.Windows.Forms.Application.Run(program);
+            watchdog.Stop();
+            Assert.True(shown, "the save's alert was not shown when Exit was clicked");
+            Assert.True(ws.MainForm.IsDisposed);
+            Assert.False(leftRunning, "the program's loop ran on after Exit closed its window");
+        }
+
+        [Fact]
         public void ANamedPathAddedInItsGridIsSaved()
         {
             NewProject("Plant1").Dispose();
