@@ -584,9 +584,9 @@ namespace AldaVio.Tests
         [Fact]
         public void ExitWhileTypedIdWaitsForItsPointEndsTheProgramsLoop()
         {
-            // The program run with a drawing on its command line; typed ID waits for its point, and Exit is clicked
-            // while the wait pumps the messages. The setup wizard is done, its "show again" box clear, until Exit
-            // saves the settings as they were.
+            // The program run with a drawing on its command line; typed Save, then typed ID waits for its point, and Exit
+            // is clicked while the wait pumps the messages and the save's alert, a window of its own, is still shown. The
+            // setup wizard is done, its "show again" box clear, until Exit saves the settings as they were.
             string file = Path.Combine(folder, "Pick.vdml");
             ProjectDrawing(file).Dispose();
             ws.CommandLineArgs = new[] { file };
@@ -595,14 +595,16 @@ namespace AldaVio.Tests
             bool showAgain = ws.Settings.ApplicationSettings.ShowAppSettingsOnStartup;
             ws.Settings.ApplicationSettings.ShowAppSettingsOnStartup = false;
             System.Windows.Forms.Timer type = new System.Windows.Forms.Timer { Interval = 500 };
-            bool clicked = false;
+            bool clicked = false, shown = false;
             type.Tick += delegate
             {
                 type.Stop();
+                ws.Commands.CommandRouter("Save");
                 ws.ActiveDrawing.OnActionJobLoop += delegate(object sender, object action, ref bool cancel)
                 {
                     if (!clicked)
                     {
+                        shown = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Any(f => f.Visible && f.TopLevel && f != ws.MainForm);
                         ws.Settings.ApplicationSettings.ShowAppSettingsOnStartup = showAgain;
                         ws.MainForm.BeginInvoke(new Action(() => ws.Commands.CommandRouter("Exit")));
                     }
@@ -613,45 +615,6 @@ namespace AldaVio.Tests
             ws.MainForm.Shown += delegate { type.Start(); };
             bool leftRunning = LeftRunningAfterItsBound(new System.Windows.Forms.ApplicationContext(ws.MainForm));
             Assert.True(clicked, "ID did not wait for its point");
-            Assert.True(ws.MainForm.IsDisposed);
-            Assert.False(leftRunning, "the program's loop ran on after Exit closed its window");
-        }
-
-        [Fact]
-        public void ExitWhileTypedIdWaitsWithAnotherWindowShownEndsTheProgramsLoop()
-        {
-            // As above, typed Save first: its alert, a window of its own, is still shown when Exit is clicked, and the
-            // program ends as its main window closes. A loop left running is ended each 60 s, each window closed with
-            // it, so the test cannot hang.
-            string file = Path.Combine(folder, "Pick.vdml");
-            ProjectDrawing(file).Dispose();
-            ws.CommandLineArgs = new[] { file };
-            TestWorkspace.Set(ws, "splash", new frmSplash(ws));
-            Program.TheApp = new App(false);
-            ws.Settings.ApplicationSettings.ShowAppSettingsOnStartup = false;
-            System.Windows.Forms.ApplicationContext program = new System.Windows.Forms.ApplicationContext(ws.MainForm);
-            System.Windows.Forms.Timer type = new System.Windows.Forms.Timer { Interval = 500 }, watchdog = new System.Windows.Forms.Timer { Interval = 60000 };
-            bool clicked = false, shown = false, leftRunning = false;
-            type.Tick += delegate
-            {
-                type.Stop();
-                ws.Commands.CommandRouter("Save");
-                ws.ActiveDrawing.OnActionJobLoop += delegate(object sender, object action, ref bool cancel)
-                {
-                    if (!clicked)
-                    {
-                        shown = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Any(f => f.Visible && f.TopLevel && f != ws.MainForm);
-                        ws.MainForm.BeginInvoke(new Action(() => ws.Commands.CommandRouter("Exit")));
-                    }
-                    clicked = true;
-                };
-                ws.Commands.CommandRouter("ID");
-            };
-            watchdog.Tick += delegate { leftRunning = true; program.MainForm = null; System.Windows.Forms.Application.ExitThread(); };
-            ws.MainForm.Shown += delegate { type.Start(); };
-            watchdog.Start();
-            System.Windows.Forms.Application.Run(program);
-            watchdog.Stop();
             Assert.True(shown, "the save's alert was not shown when Exit was clicked");
             Assert.True(ws.MainForm.IsDisposed);
             Assert.False(leftRunning, "the program's loop ran on after Exit closed its window");
