@@ -87,12 +87,13 @@ namespace AldaVio.Find
         void workSpace_CurrentProjectConnectionChanged(object sender, Delegates.WCCurrentProjectChangedEventArgs e)
         {
             // Find, the editor's glyph button (index 1; index 0 is Close) and Replace Selected are
-            // enabled only while a project connection exists. Each reads the connection, not
-            // butFind.Enabled, which reads false while a modal window such as the new project
-            // wizard, whose open raises this, has the main window disabled.
-            butFind.Enabled = this.workSpace.CurrentProjectConnection != null;
-            buttonEdit1.Properties.Buttons[1].Enabled = this.workSpace.CurrentProjectConnection != null;
-            butReplaceSelected.Enabled = this.workSpace.CurrentProjectConnection != null;
+            // enabled only while a project connection exists. Each takes that, not butFind.Enabled,
+            // which reads false while a modal window such as the new project wizard, whose open
+            // raises this, has the main window disabled.
+            bool connected = this.workSpace.CurrentProjectConnection != null;
+            butFind.Enabled = connected;
+            buttonEdit1.Properties.Buttons[1].Enabled = connected;
+            butReplaceSelected.Enabled = connected;
         }
 
         void workSpace_SelectedPagedChanged(object sender, Delegates.WCGenericEventArgs e)
