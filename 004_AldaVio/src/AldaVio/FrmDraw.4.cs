@@ -445,7 +445,7 @@ namespace AldaVio
                                 quac.Where(quac.FKDrawing == DrawingsItem.DrawingGUID, quac.Handle == tmpPoly.Handle.ToStringValue());
                                 // An existing unassigned row for this drawing and handle is
                                 // deleted first. Both branches then build a new row from the
-                                // polyline's current state.
+                                // polyline's current state unless the polyline was erased.
                                 if (uac.Load(quac))
                                 {
                                     uac.MarkAllAsDeleted();
@@ -453,13 +453,15 @@ namespace AldaVio
 
                                     Cables cab = utilities.CreateCableFromSD(tmpPoly, vdScrollableControl1.BaseControl.ActiveDocument, true);
                                     cab.Handle = tmpPoly.Handle.ToStringValue();
-                                    AddUnassignedCable(cab);
+                                    if (!tmpPoly.Deleted)
+                                        AddUnassignedCable(cab);
                                 }
                                 else
                                 {
                                     Cables cab = utilities.CreateCableFromSD(tmpPoly, vdScrollableControl1.BaseControl.ActiveDocument, true);
                                     cab.Handle = tmpPoly.Handle.ToStringValue();
-                                    AddUnassignedCable(cab);
+                                    if (!tmpPoly.Deleted)
+                                        AddUnassignedCable(cab);
                                 }
                             }
                         }
