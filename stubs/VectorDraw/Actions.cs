@@ -545,7 +545,6 @@ namespace VectorDraw.Professional.ActionCollectionObjects
                 vdFigure c = (vdFigure)f.Clone(doc);
                 c.Transformby(m);
                 doc.ActiveLayOut.Entities.AddItem(c);
-                doc.RaiseAfterAddItem(c);
             }
             doc.Redraw(true);
             return true;
@@ -650,7 +649,6 @@ namespace VectorDraw.Professional.ActionCollectionObjects
             else { vdPolyline p = new vdPolyline(doc, v); result = p; }
             result.Layer = fig.Layer; result.PenColor = fig.PenColor.Clone();
             doc.ActiveLayOut.Entities.AddItem(result);
-            doc.RaiseAfterAddItem(result);
             doc.Redraw(true);
             return true;
         }
@@ -715,7 +713,6 @@ namespace VectorDraw.Professional.ActionCollectionObjects
             second.StartPoint = b;
             line.EndPoint = a;
             doc.ActiveLayOut.Entities.AddItem(second);
-            doc.RaiseAfterAddItem(second);
             doc.Redraw(true);
             return true;
         }
@@ -818,7 +815,6 @@ namespace VectorDraw.Professional.ActionCollectionObjects
             ins.Rotation = rotation == null ? 0.0 : Globals.DegreesToRadians(Convert.ToDouble(rotation, CultureInfo.InvariantCulture));
             ins.CreateDefaultAttributes();
             doc.ActiveLayOut.Entities.AddItem(ins);
-            doc.RaiseAfterAddItem(ins);
             doc.Redraw(true);
             return true;
         }
@@ -840,7 +836,6 @@ namespace VectorDraw.Professional.ActionCollectionObjects
             if (v.Count < 2) return false;
             vdPolyline pl = new vdPolyline(doc, v);
             doc.ActiveLayOut.Entities.AddItem(pl);
-            doc.RaiseAfterAddItem(pl);
             doc.Redraw(true);
             return true;
         }

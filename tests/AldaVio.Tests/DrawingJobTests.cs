@@ -491,6 +491,35 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void ACopiedUnlinkedWireGetsOneUnassignedRowThatItsEraseRemoves()
+        {
+            using (frmDraw drawing = new frmDraw(ws))
+            {
+                TestWorkspace.Set(ws, "myMainForm", new frmMain(ws));
+                TestWorkspace.Set(ws, "myCommands", new Commands(ws));
+                TestWorkspace.Set(ws, "myDataAccess", new DataAccess(ws));
+                vdDocument doc = ShownDrawing(drawing);
+                // The drawing's row, found by its path as opening a project's drawing finds it.
+                DrawingsCollection drawings = new DrawingsCollection(ws.CurrentProjectConnection);
+                drawings.AddNew().DrawingPath = Path.Combine(folder, "Sheet1.vdml");
+                drawings.Save();
+                Assert.True(Commands.FindDrawingsItem(ws, Path.Combine(folder, "Sheet1.vdml"), drawing));
+                vdPolyline wire = new vdPolyline(doc, new Vertexes(new gPoints { new gPoint(0, 0), new gPoint(20, 0) }));
+                XDataFunctions.SetWCXD(wire, "wc_cable", "", "", "", "", "", "", "", ws.AppVersion);
+                doc.ActiveLayOut.Entities.AddItem(wire);
+                // The wire picked, Enter, and copied from 0,0 to 0,-60; then the copy grip-selected and erased.
+                Answer(doc, new gPoint(10, 0), "", "0,0", "0,-60");
+                Commands.Copy(ws);
+                vdFigure copy = doc.ActiveLayOut.Entities.Last();
+                Func<int> rows = () => { UnassignedCablesCollection c = new UnassignedCablesCollection(ws.CurrentProjectConnection); c.LoadAll(); return c.Count(r => r.Handle == copy.Handle.ToStringValue()); };
+                Assert.Equal(1, rows());
+                doc.Selections.Add("SELECTION_" + doc.ActiveLayOut.Handle.ToStringValue()).AddItem(copy, false, vdSelection.AddItemCheck.Nochecking);
+                Commands.Erase(ws);
+                Assert.Equal(0, rows());
+            }
+        }
+
+        [Fact]
         public void AreaAndExplodeCountTheArcsOfAFilletedRectangle()
         {
             using (frmDraw drawing = new frmDraw(ws))
