@@ -1,6 +1,6 @@
 // The program's own missing member of the dynamic draw helper: the systems whose electrical data
 // changed while the drawing was edited, which the save commands offer to push to the schedules of
-// every drawing (Commands.6.cs) and then clear.
+// every drawing (Commands.SaveDrawing.cs) and then clear.
 using AldaVio.ProjectFile.DAL;
 
 namespace AldaVio

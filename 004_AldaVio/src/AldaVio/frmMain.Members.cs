@@ -1,5 +1,5 @@
 // The program's own missing member of the main window (frmMain): after a drawing is opened
-// (Commands.2.cs, OpenDrawing), the inserts combo of the main bar lists that drawing's blocks, so
+// (Commands.FileMenu.cs, OpenDrawing), the inserts combo of the main bar lists that drawing's blocks, so
 // the block tools and the insert command offer them.
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdPrimaries;
