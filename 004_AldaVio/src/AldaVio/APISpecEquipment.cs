@@ -1,5 +1,5 @@
 // The program's own missing texts of the equipment library's delete commands
-// (AldaVio.APISpecEquipment, read by frmEquipmentLibrary.3.cs).
+// (AldaVio.APISpecEquipment, read by frmEquipmentLibrary.SearchAndRows.cs).
 namespace AldaVio
 {
     internal static class APISpecEquipment

@@ -1,5 +1,5 @@
 // The program's own missing texts of the equipment library (AldaVio.strings, read by
-// frmEquipmentLibrary.10.cs): its confirmations and messages, and the wildcard that its name
+// frmEquipmentLibrary.PagingAndDefaults.cs): its confirmations and messages, and the wildcard that its name
 // search and page box use. The callers pass most of them through the translator.
 namespace AldaVio
 {
