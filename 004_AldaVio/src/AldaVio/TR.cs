@@ -1,4 +1,4 @@
-// The program's own missing class: the texts of the cable number dialog (frmAssignCableNos.2.cs
+// The program's own missing class: the texts of the cable number dialog (frmAssignCableNos.LookupsAndStatus.cs
 // reads TR.Default.<key>). Each property hands its key to the translator, as the program's other
 // texts go through xlate.TR.
 using AldaVio.Translation;
