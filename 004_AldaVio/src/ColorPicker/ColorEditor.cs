@@ -29,7 +29,7 @@ namespace ColorPicker
 		private bool updating;
 
 		PaletteControls.PaletteGridControl continuousPalette;
-		ColorPicker2.HueSaturationPicker huePicker;           
+		HueSaturationPicker huePicker;           
 		private System.Windows.Forms.Label lblIndexCaption;
 		private System.Windows.Forms.Label lblBlue;
 		private System.Windows.Forms.Label lblColorCaption;
@@ -281,7 +281,7 @@ namespace ColorPicker
 			continuousPalette.Bounds=continuousPaletteHost.Bounds;
 			this.tabControl.TabPages[0].Controls.Add(continuousPalette);
 			continuousPalette.Show();
-			huePicker=new ColorPicker2.HueSaturationPicker(this.currentColor.SystemColor);
+			huePicker=new HueSaturationPicker(this.currentColor.SystemColor);
 			huePicker.Bounds=huePickerHost.Bounds;
 			this.tabControl.TabPages[1].Controls.Add(huePicker);
 			huePicker.Show();
@@ -300,7 +300,7 @@ namespace ColorPicker
 			continuousPalette.ColorHovered+=new PaletteControls.PaletteGridControl.ColorIndexHandler(this.OnPaletteColorHovered);
 			continuousPalette.DoubleClick+=new EventHandler(this.OnPaletteDoubleClick);
 
-			huePicker.ColorChanged+=new ColorPicker2.HueSaturationPicker.ColorChangedHandler(this.OnHuePickerColorChanged);
+			huePicker.ColorChanged+=new HueSaturationPicker.ColorChangedHandler(this.OnHuePickerColorChanged);
 			if(this.currentColor.ByLayer)
 			{
 				this.txtColor.Text=VectorDraw.Serialize.GlobalizedDictionary.Dictionary[StringLookup.StringTable.Get(935348)];
@@ -341,7 +341,7 @@ namespace ColorPicker
 				standardPalette.ColorClicked-=new PaletteControls.PaletteGridControl.ColorIndexHandler(this.OnStandardColorClicked);
 				filePalette.ColorClicked-=new PaletteControls.PaletteGridControl.ColorIndexHandler(this.OnFileColorClicked);
 				continuousPalette.ColorClicked-=new PaletteControls.PaletteGridControl.ColorIndexHandler(this.OnContinuousColorClicked);
-				huePicker.ColorChanged-=new ColorPicker2.HueSaturationPicker.ColorChangedHandler(this.OnHuePickerColorChanged);
+				huePicker.ColorChanged-=new HueSaturationPicker.ColorChangedHandler(this.OnHuePickerColorChanged);
 				standardPalette.DoubleClick-=new EventHandler(this.OnPaletteDoubleClick);
 				filePalette.DoubleClick-=new EventHandler(this.OnPaletteDoubleClick);
 				continuousPalette.DoubleClick-=new EventHandler(this.OnPaletteDoubleClick);

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Drawing.Drawing2D;
 
-namespace ColorPicker2
+namespace ColorPicker
 {
 	/// <summary>
 	/// A component that will display a color picker in the form of a Hue Saturation bitmap.
