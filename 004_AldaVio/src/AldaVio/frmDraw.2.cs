@@ -19,7 +19,7 @@ namespace AldaVio
   {
     public frmDraw(Workspace ws)
     {
-      FASQ5h5rwU = true;
+      SelectionHighlightAllowed = true;
       LastPoint = new gPoint();
       TextSettingD = "";
       TextSettingE = "";

@@ -85,8 +85,8 @@ namespace AldaVio
             if (IgnoreGripFlag) return;
             // The flag is cleared before any work, so each time it is set only one selection event
             // is processed. Later events do nothing until it is set again.
-            if (!FASQ5h5rwU) return;
-            FASQ5h5rwU = false;
+            if (!SelectionHighlightAllowed) return;
+            SelectionHighlightAllowed = false;
             // An empty selection clears the highlight on every entity of the layout, not only on
             // those that were selected, and then loads document-wide properties.
             if (selection.Count == 0)

@@ -43,7 +43,7 @@ namespace AldaVio
 
         private void OnNeedsRefreshEvent(object sender, EventArgs e)
         {
-            FASQ5h5rwU = true;
+            SelectionHighlightAllowed = true;
         }
 
         private void DisablePollTimer(object sender, EventArgs e)

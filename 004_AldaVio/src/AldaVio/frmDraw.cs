@@ -30,7 +30,7 @@ namespace AldaVio
         /// </summary>
         internal Utilities utilities;
 
-        private bool FASQ5h5rwU;
+        private bool SelectionHighlightAllowed;
 
         private frmMain mainForm;
 
