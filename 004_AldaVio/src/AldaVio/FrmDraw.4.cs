@@ -492,7 +492,7 @@ namespace AldaVio
         private void OnActiveLayoutChanged(object sender, VectorDraw.Professional.vdPrimaries.vdLayout OldLayOut,
            VectorDraw.Professional.vdPrimaries.vdLayout newLayOut)
         {
-            if (FlagA == false)
+            if (LoadedFlag == false)
                 return;
             // Leaving a paper layout that has no active viewport updates the picture box with
             // false.

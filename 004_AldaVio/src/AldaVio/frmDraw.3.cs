@@ -201,7 +201,7 @@ namespace AldaVio
 
             ApplyUserSettings();
 
-            FlagA = true;
+            LoadedFlag = true;
         }
 
         private void HandleNoFileFind(object sender, ref string path, ref bool throwError)

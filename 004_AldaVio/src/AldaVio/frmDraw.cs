@@ -21,7 +21,7 @@ namespace AldaVio
 
         private string TextSettingB;
 
-        private bool FlagA;
+        private bool LoadedFlag;
         private bool ReadOnlyFlag;
 
         /// <summary>
