@@ -132,9 +132,9 @@ namespace AldaVio
             // accept unchanged.
             if (sender is vdPolyline || sender is vdInsert)
             {
-                // GetAsyncKeyState is negative while the key is held down, so when FlagD is set,
-                // holding Ctrl skips the deletion check and leaves accept unchanged.
-                if (FlagD && GetAsyncKeyState(Keys.ControlKey) < 0)
+                // GetAsyncKeyState is negative while the key is held down, so when
+                // ControlKeyCancelsDeleteValidation is set, holding Ctrl skips the deletion check.
+                if (ControlKeyCancelsDeleteValidation && GetAsyncKeyState(Keys.ControlKey) < 0)
                     return;
                 HandleEntityDeleting(sender, ref accept);
             }

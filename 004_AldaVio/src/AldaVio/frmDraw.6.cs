@@ -172,7 +172,7 @@ namespace AldaVio
             vCol.FromString(this.application.Settings.UserSettings.DrawingOSnapColor);
             vdScrollableControl1.BaseControl.ActiveDocument.GlobalRenderProperties.OsnapColor = vCol.SystemColor;
             vdScrollableControl1.ShowLayoutTabs = this.application.Settings.UserSettings.DrawingShowLayoutTabs;
-            FlagD = this.application.Settings.UserSettings.ControlKeyCancelsDeleteValidation;
+            ControlKeyCancelsDeleteValidation = this.application.Settings.UserSettings.ControlKeyCancelsDeleteValidation;
             // Without an active project the cable-number settings keep their previous values.
             if (Commands.IsActiveProject(this.application, false))
             {

@@ -57,7 +57,7 @@ namespace AldaVio
 
         internal bool FlagC;
 
-        private bool FlagD;
+        private bool ControlKeyCancelsDeleteValidation;
         private bool ForceDeletionFlag;
         private string TextSettingD;
         private string TextSettingE;
