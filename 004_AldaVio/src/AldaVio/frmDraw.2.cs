@@ -23,7 +23,7 @@ namespace AldaVio
       LastPoint = new gPoint();
       TextSettingD = "";
       TextSettingE = "";
-      FlagG = true;
+      MouseWheelDoubleClickZE = true;
       InitializeComponent();
 
       application = ws;

@@ -554,8 +554,8 @@ namespace AldaVio
 					TimerE.Enabled = true;
 				}
 			}
-			// A middle-button double click starts the handle search, but only while FlagG is set.
-			if (e.Button == System.Windows.Forms.MouseButtons.Middle && e.Clicks == 2 && FlagG)
+			// A middle-button double click starts the handle search only while MouseWheelDoubleClickZE is set.
+			if (e.Button == System.Windows.Forms.MouseButtons.Middle && e.Clicks == 2 && MouseWheelDoubleClickZE)
 			{
 				application.Commands.CommandRouter("HANDLESEARCH");
 			}

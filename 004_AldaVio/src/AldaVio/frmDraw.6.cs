@@ -198,7 +198,7 @@ namespace AldaVio
                 globalRenderProperties.MatchPropertiesToDoc(vdScrollableControl1.BaseControl.ActiveDocument);
             }
             SpaceBarIsEnterKey = application.Settings.UserSettings.SpaceBarIsEnterKey;
-            FlagG = application.Settings.UserSettings.MouseWheelDoubleClickZE;
+            MouseWheelDoubleClickZE = application.Settings.UserSettings.MouseWheelDoubleClickZE;
             this.vdScrollableControl1.SetCurrentTab();
             // Regenerates once, after every setting, so all changes render together.
             vdScrollableControl1.BaseControl.ActiveDocument.CommandAction.RegenAll();

@@ -81,7 +81,7 @@ namespace AldaVio
 
         public bool QuickQuit;
 
-        private bool FlagG;
+        private bool MouseWheelDoubleClickZE;
         private string TextSettingF;
 
         private System.ComponentModel.IContainer Components;
