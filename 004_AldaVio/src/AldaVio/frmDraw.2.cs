@@ -21,7 +21,7 @@ namespace AldaVio
     {
       SelectionHighlightAllowed = true;
       LastPoint = new gPoint();
-      TextSettingD = "";
+      StartingCableNumber = "";
       TextSettingE = "";
       MouseWheelDoubleClickZE = true;
       InitializeComponent();

@@ -176,7 +176,7 @@ namespace AldaVio
             // Without an active project the cable-number settings keep their previous values.
             if (Commands.IsActiveProject(this.application, false))
             {
-                TextSettingD = this.application.Settings.ProjectSettings.StartingCableNumber.ToString();
+                StartingCableNumber = this.application.Settings.ProjectSettings.StartingCableNumber.ToString();
                 TextSettingE = this.application.Settings.ProjectSettings.LeadingZeros;
             }
             vdScrollableControl1.BaseControl.ActiveDocument.MouseWheelZoomScale = EnumHelpers.GetMWZoomScaleFromString(this.application.Settings.UserSettings.MWZoomScaleEx);

@@ -59,7 +59,7 @@ namespace AldaVio
 
         private bool ControlKeyCancelsDeleteValidation;
         private bool ForceDeletionFlag;
-        private string TextSettingD;
+        private string StartingCableNumber;
         private string TextSettingE;
         internal bool FlagE;
         private bool FlagF;
