@@ -528,7 +528,7 @@ namespace AldaVio
                     }
 
                     // A null result stops the whole run, not just this entry.
-                    AldaVio.ProjectFile.DAL.Cables cNumber = ectf.InitNewCable(CableItem, dci, cable, beginIndex, endIndex, assignCableNo, TextSettingE, StartingCableNumber);
+                    AldaVio.ProjectFile.DAL.Cables cNumber = ectf.InitNewCable(CableItem, dci, cable, beginIndex, endIndex, assignCableNo, LeadingZeros, StartingCableNumber);
                     if (cNumber == null)
                     {
                         cancelAssign = true;

@@ -22,7 +22,7 @@ namespace AldaVio
       SelectionHighlightAllowed = true;
       LastPoint = new gPoint();
       StartingCableNumber = "";
-      TextSettingE = "";
+      LeadingZeros = "";
       MouseWheelDoubleClickZE = true;
       InitializeComponent();
 

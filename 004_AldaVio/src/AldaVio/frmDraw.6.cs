@@ -177,7 +177,7 @@ namespace AldaVio
             if (Commands.IsActiveProject(this.application, false))
             {
                 StartingCableNumber = this.application.Settings.ProjectSettings.StartingCableNumber.ToString();
-                TextSettingE = this.application.Settings.ProjectSettings.LeadingZeros;
+                LeadingZeros = this.application.Settings.ProjectSettings.LeadingZeros;
             }
             vdScrollableControl1.BaseControl.ActiveDocument.MouseWheelZoomScale = EnumHelpers.GetMWZoomScaleFromString(this.application.Settings.UserSettings.MWZoomScaleEx);
             vdScrollableControl1.RulerObject.Visible = this.application.Settings.UserSettings.ShowRuler;

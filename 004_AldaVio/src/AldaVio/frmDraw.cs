@@ -60,7 +60,7 @@ namespace AldaVio
         private bool ControlKeyCancelsDeleteValidation;
         private bool ForceDeletionFlag;
         private string StartingCableNumber;
-        private string TextSettingE;
+        private string LeadingZeros;
         internal bool FlagE;
         private bool FlagF;
         private bool IgnoreGripFlag;
