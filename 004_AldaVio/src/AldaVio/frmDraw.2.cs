@@ -53,7 +53,7 @@ namespace AldaVio
 
       string UserAppSettingsFolder = ApplicationPaths.GetUserAppSettingsFolderPath(AldaVioVersionNumber.TalsaRen);
       // The trailing backslash lets template file names be appended directly.
-      TextSettingC = UserAppSettingsFolder + "\\Templates\\";
+      BarStatesPath = UserAppSettingsFolder + "\\Templates\\";
 
       //Hide any bars. This will also mean the Application will paint faster.
       for (int i = barManager1.Bars.Count - 1; i >= 0; i--)

@@ -214,10 +214,10 @@ namespace AldaVio
         internal void LoadBarStates()
         {
             // Without a saved layout file the toolbars are left as they are.
-            if (File.Exists(TextSettingC))
+            if (File.Exists(BarStatesPath))
             {
                 BarStates toolbar = new BarStates();
-                toolbar.LoadFromFile(TextSettingC);
+                toolbar.LoadFromFile(BarStatesPath);
                 toolbar.SyncToBarManager(application.MainForm.TheBarManager);
             }
         }
@@ -230,7 +230,7 @@ namespace AldaVio
             BeginUpdate();
             BarStates toolbar = new BarStates();
             toolbar.SyncFromBarManager(application.MainForm.TheBarManager);
-            toolbar.SaveToFile(TextSettingC);
+            toolbar.SaveToFile(BarStatesPath);
 
             EndUpdate();
 

@@ -53,7 +53,7 @@ namespace AldaVio
 
         private vdDocument j9vQImel5R;
 
-        private string TextSettingC;
+        private string BarStatesPath;
 
         internal bool FlagC;
 
