@@ -376,7 +376,7 @@ namespace AldaVio
         private void SetStatusMessage(object sender, string prevCmd, string curCmd)
         {
             // For example, "LINE" then "MOVE" gives "Editing LINE - MOVE".
-            TextSettingF = String.Format("Editing {0} - {1}", prevCmd, curCmd);
+            EditingStatusText = String.Format("Editing {0} - {1}", prevCmd, curCmd);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

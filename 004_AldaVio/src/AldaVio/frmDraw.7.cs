@@ -384,7 +384,7 @@ namespace AldaVio
             }
             else
             {
-                TextSettingF = null;
+                EditingStatusText = null;
                 // This check only adds a message. Execution continues to the modified check and
                 // the save below.
                 if (System.IO.File.Exists(vdScrollableControl1.BaseControl.ActiveDocument.FileName) == false)

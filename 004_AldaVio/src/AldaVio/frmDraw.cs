@@ -82,7 +82,7 @@ namespace AldaVio
         public bool QuickQuit;
 
         private bool MouseWheelDoubleClickZE;
-        private string TextSettingF;
+        private string EditingStatusText;
 
         private System.ComponentModel.IContainer Components;
         private Bar MainBar;
