@@ -285,14 +285,14 @@ namespace AldaVio
 
 
 
-      // FlagC lets only one pass of the defaults step run at a time. A nested call that arrives
-      // while it is set returns here and also skips the refreshes below.
-      if (FlagC) return;
-      FlagC = true;
+      // EnsuringDefaultsFlag lets only one pass of the defaults step run at a time. A nested
+      // call that arrives while it is set returns here and also skips the refreshes below.
+      if (EnsuringDefaultsFlag) return;
+      EnsuringDefaultsFlag = true;
       ValidateDwg.EnsureAldaVioDefaults(vdScrollableControl1.BaseControl.ActiveDocument, AldaVio.CommonPaths.Paths.GetAppDataDir());
       if (vdScrollableControl1.BaseControl.ActiveDocument.PointStyleMode == 7)
         vdScrollableControl1.BaseControl.ActiveDocument.PointStyleMode = 2;
-      FlagC = false;
+      EnsuringDefaultsFlag = false;
 
       this.RefreshBlockList();
       this.RefreshToggleStates();

@@ -55,7 +55,7 @@ namespace AldaVio
 
         private string BarStatesPath;
 
-        internal bool FlagC;
+        internal bool EnsuringDefaultsFlag;
 
         private bool ControlKeyCancelsDeleteValidation;
         private bool ForceDeletionFlag;
