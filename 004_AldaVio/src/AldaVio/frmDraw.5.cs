@@ -376,7 +376,7 @@ namespace AldaVio
 			Console.WriteLine("Action Point : " + ((object)gPoint)?.ToString() + "Osnap : " + ((object)e.ObjectSnap.Mode)?.ToString());
 			frmMain frmMain = MdiParent as frmMain;
 			string text = AttributeSelection.AttributeLookup.GetValueAtPoint(vdScrollableControl1.BaseControl.ActiveDocument, gPoint, true);
-			if (FlagE && !string.IsNullOrEmpty(text))
+			if (PortSnapFlag && !string.IsNullOrEmpty(text))
 			{
 				if (text.Contains(" : "))
 				{
@@ -390,12 +390,12 @@ namespace AldaVio
 				}
 				else
 				{
-					// While FlagE is set, a snap is kept only at points whose value contains " :
-					// ". Any other point, or one with no value, is rejected.
+					// While PortSnapFlag is set, a snap is kept only at points whose value contains
+					// " : ". Any other point, or one with no value, is rejected.
 					e.Cancel = true;
 				}
 			}
-			else if (FlagE)
+			else if (PortSnapFlag)
 			{
 				e.Cancel = true;
 			}
@@ -404,7 +404,7 @@ namespace AldaVio
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void DrawOsnapMarker(object sender, VectorDraw.Geometry.OsnapMode mode, VectorDraw.Render.vdRender render, ref bool cancel)
 		{
-			if (FlagE)
+			if (PortSnapFlag)
 			{
 				// Sizing by pixel size keeps the marker the same size on screen at any zoom. For
 				// example, PixelSize 0.02 and GripSize 5 give a radius of 0.1 and a 0.2 square.
@@ -458,7 +458,7 @@ namespace AldaVio
 				vdText.PenWidth = render.PixelSize;
 				((vdFigure)vdText).Draw(render);
 				((vdPrimary)vdText).Update();
-				// Setting cancel suppresses the default snap marker while FlagE is set.
+				// Setting cancel suppresses the default snap marker while PortSnapFlag is set.
 				cancel = true;
 			}
 		}
@@ -565,11 +565,11 @@ namespace AldaVio
 		private void AppendCommandHistory(string text)
 		{
 			application.MainForm.CommandLine.AppendHistory(text);
-			// Echoing "end" in any letter case turns FlagE off, which ends the custom snap
+			// Echoing "end" in any letter case turns PortSnapFlag off, which ends the custom snap
 			// filtering and marker.
-			if (FlagE && text.ToLower() == "end")
+			if (PortSnapFlag && text.ToLower() == "end")
 			{
-				FlagE = false;
+				PortSnapFlag = false;
 			}
 		}
 

@@ -61,7 +61,7 @@ namespace AldaVio
         private bool ForceDeletionFlag;
         private string StartingCableNumber;
         private string LeadingZeros;
-        internal bool FlagE;
+        internal bool PortSnapFlag;
         private bool FlagF;
         private bool IgnoreGripFlag;
         /// <summary>

@@ -161,7 +161,7 @@ namespace AldaVio
       frmDraw frmDraw = (frmDraw) ((Form) this.workspace.MainForm).ActiveMdiChild;
       if (frmDraw == null)
         return;
-      frmDraw.FlagE = true;
+      frmDraw.PortSnapFlag = true;
       frmDraw.dynamicDrawHelper.cableFunctions = drawCableFunctions;
       frmDraw.dynamicDrawHelper.cableDrawingInfo = this.cableInfo;
       string str1 = (string) null;
@@ -323,8 +323,8 @@ namespace AldaVio
           }
         }
         while (this.workspace.MainForm.drawCablesControl.continuousDrawButton.Down);
-        // FlagE is reset only once the pick loop ends without a cancel.
-        frmDraw.FlagE = false;
+        // PortSnapFlag is reset only once the pick loop ends without a cancel.
+        frmDraw.PortSnapFlag = false;
       }
     }
 
