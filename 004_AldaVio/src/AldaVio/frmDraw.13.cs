@@ -81,22 +81,22 @@ namespace AldaVio
 						md = new frmValidateDeletion(application);
 						md.MessageText = xlate.TR("This object is part of a connection and the relational data will need to be changed.\rAre you sure you want to delete it?");
 						// After the user picks "apply to all", the dialog is not shown again and
-						// the stored DialogResultA is reused for each later deleted figure.
+						// the stored ValidateDeletionResult is reused for each later deleted figure.
 						if (!ApplyToAllDecision)
 						{
-							DialogResultA = md.ShowDialog();
+							ValidateDeletionResult = md.ShowDialog();
 							ApplyToAllDecision = md.ApplyToAll;
 						}
 						// Cancel sets eraseFiguresRegen and returns before any database change. No
 						// skips the database change but still falls through to removing the
 						// cable's label texts.
-						if (DialogResultA == DialogResult.Cancel)
+						if (ValidateDeletionResult == DialogResult.Cancel)
 						{
 							eraseFiguresRegen = true;
 							return;
 						}
 
-						if (DialogResultA == DialogResult.Yes)
+						if (ValidateDeletionResult == DialogResult.Yes)
 						{
 							if (XDataFunctions.GetWCCloseSet(ln).EndsWith("_CCS"))
 							{
@@ -280,18 +280,18 @@ namespace AldaVio
 						md.MessageText = xlate.TR("This object is part of a connection and the relational data will need to be changed.\rAre you sure you want to delete it?");
 						if (ApplyToAllDecision == false)
 						{
-							DialogResultA = md.ShowDialog();
+							ValidateDeletionResult = md.ShowDialog();
 							ApplyToAllDecision = md.ApplyToAll;
 							
 						}
-						if (DialogResultA == DialogResult.Cancel)
+						if (ValidateDeletionResult == DialogResult.Cancel)
 						{
 							FreezePropertyGridUpdate = false;
 							eraseFiguresRegen = true;
 							return;
 						}
 
-						if (DialogResultA == DialogResult.Yes)
+						if (ValidateDeletionResult == DialogResult.Yes)
 						{
 							string closeSet = XDataFunctions.GetWCCloseSet(insert);
 							if(!string.IsNullOrEmpty(closeSet))

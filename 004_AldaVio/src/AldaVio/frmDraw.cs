@@ -315,10 +315,10 @@ namespace AldaVio
         private BarButtonItem ButtonItem193;
         /// <summary>
         /// Both default to false and DialogResult.None until assigned. A caller can therefore tell
-        /// "no decision yet" from an explicit answer only through DialogResultA.
+        /// "no decision yet" from an explicit answer only through ValidateDeletionResult.
         /// </summary>
         internal bool ApplyToAllDecision;
-        internal System.Windows.Forms.DialogResult DialogResultA;
+        internal System.Windows.Forms.DialogResult ValidateDeletionResult;
         /// <summary>
         /// Backing field for DrawingsItem.
         /// </summary>

@@ -172,7 +172,7 @@ namespace AldaVio
                 // the cables are cleared, its deletion prompt is answered No for all of them.
                 frmDraw parentForm = (frmDraw)ws.ActiveDrawing.ActionControl.FindForm();
                 parentForm.ApplyToAllDecision = true;
-                parentForm.DialogResultA = DialogResult.No;
+                parentForm.ValidateDeletionResult = DialogResult.No;
 
                 this.pBar.Caption = AldaVio.Translation.xlate.TR("Clearing cables ...");
                 utils.ClearAllCables(ws.ActiveDrawing);
