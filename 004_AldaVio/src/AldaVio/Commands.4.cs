@@ -715,7 +715,7 @@ namespace AldaVio
 
             // Resetting this flag after every erase keeps an earlier choice from carrying into the
             // next command.
-            fDraw.ApplyToAllDecision = false;
+            fDraw.ApplyToAll = false;
             fDraw.FreezePropertyGridUpdate = false;
         }
 

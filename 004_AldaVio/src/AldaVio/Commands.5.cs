@@ -14,7 +14,7 @@ namespace AldaVio
     {
         /// <summary>
         /// Clears the layout selection and redraws so that removed grips disappear. Select and
-        /// SelectAll both reset ApplyToAllDecision at the end.
+        /// SelectAll both reset ApplyToAll at the end.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Select(Workspace ws)
@@ -28,7 +28,7 @@ namespace AldaVio
             vdSelection Selection = Commands.GetLayoutSelection(true, doc);
             Selection.RemoveAll();
             doc.Redraw(true);
-            frmdraw.ApplyToAllDecision = false;
+            frmdraw.ApplyToAll = false;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -51,7 +51,7 @@ namespace AldaVio
             }
             frmdraw.IgnoreGripSelModified = false;
             doc.Redraw(true);
-            frmdraw.ApplyToAllDecision = false;
+            frmdraw.ApplyToAll = false;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -82,10 +82,10 @@ namespace AldaVio
 						md.MessageText = xlate.TR("This object is part of a connection and the relational data will need to be changed.\rAre you sure you want to delete it?");
 						// After the user picks "apply to all", the dialog is not shown again and
 						// the stored ValidateDeletionResult is reused for each later deleted figure.
-						if (!ApplyToAllDecision)
+						if (!ApplyToAll)
 						{
 							ValidateDeletionResult = md.ShowDialog();
-							ApplyToAllDecision = md.ApplyToAll;
+							ApplyToAll = md.ApplyToAll;
 						}
 						// Cancel sets eraseFiguresRegen and returns before any database change. No
 						// skips the database change but still falls through to removing the
@@ -278,10 +278,10 @@ namespace AldaVio
 					{
 						md = new frmValidateDeletion(application);
 						md.MessageText = xlate.TR("This object is part of a connection and the relational data will need to be changed.\rAre you sure you want to delete it?");
-						if (ApplyToAllDecision == false)
+						if (ApplyToAll == false)
 						{
 							ValidateDeletionResult = md.ShowDialog();
-							ApplyToAllDecision = md.ApplyToAll;
+							ApplyToAll = md.ApplyToAll;
 							
 						}
 						if (ValidateDeletionResult == DialogResult.Cancel)

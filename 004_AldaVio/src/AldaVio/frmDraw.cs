@@ -317,7 +317,7 @@ namespace AldaVio
         /// Both default to false and DialogResult.None until assigned. A caller can therefore tell
         /// "no decision yet" from an explicit answer only through ValidateDeletionResult.
         /// </summary>
-        internal bool ApplyToAllDecision;
+        internal bool ApplyToAll;
         internal System.Windows.Forms.DialogResult ValidateDeletionResult;
         /// <summary>
         /// Backing field for DrawingsItem.

@@ -171,7 +171,7 @@ namespace AldaVio
                 // This cast assumes the active drawing's control is hosted on a frmDraw form. While
                 // the cables are cleared, its deletion prompt is answered No for all of them.
                 frmDraw parentForm = (frmDraw)ws.ActiveDrawing.ActionControl.FindForm();
-                parentForm.ApplyToAllDecision = true;
+                parentForm.ApplyToAll = true;
                 parentForm.ValidateDeletionResult = DialogResult.No;
 
                 this.pBar.Caption = AldaVio.Translation.xlate.TR("Clearing cables ...");
@@ -179,7 +179,7 @@ namespace AldaVio
                 ws.ActiveDrawing.CommandAction.RegenAll();
                 this.pBar.Caption = AldaVio.Translation.xlate.TR("Completed");
 
-                parentForm.ApplyToAllDecision = false;
+                parentForm.ApplyToAll = false;
             }
             finally
             {
