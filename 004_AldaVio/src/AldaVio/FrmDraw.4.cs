@@ -203,11 +203,11 @@ namespace AldaVio
                 {
                     // The exploded parts are added to the active layout and the insert is flagged
                     // deleted. The rest of this method still runs for that insert.
-                    vdEntities collection = ((vdFigure)ins).Explode();
+                    vdEntities collection = ins.Explode();
                     foreach (vdFigure fig in collection)
                         vdScrollableControl1.BaseControl.ActiveDocument.ActiveLayOut.Entities.AddItem(fig);
 
-                    ((vdPrimary)ins).Deleted = true;
+                    ins.Deleted = true;
                 }
                 application.MainForm.CommandLine.AppendHistory("Updating to AldaVio... please wait!");
                 // Lets the window process pending messages so the command line shows the message
@@ -227,7 +227,7 @@ namespace AldaVio
                         if (int.TryParse(ver, out number))
                         {
                             XDataFunctions.SetWCXD(ins, Common.ALDAVIO_VERSION_TAG_NAME, "", "", "", "", "", "", "", AldaVioVersionNumber.AldaVio6.ToString());
-                            ((vdFigure)ins).ToolTip = xlate.TR("You are now viewing a AldaVio 6.x block, please use the AldaVio 5.x to 7.x Miragration Utility to upgrade to AldaVio 7.x compatible blocks.");
+                            ins.ToolTip = xlate.TR("You are now viewing a AldaVio 6.x block, please use the AldaVio 5.x to 7.x Miragration Utility to upgrade to AldaVio 7.x compatible blocks.");
                         }
                         else
                         {
@@ -246,26 +246,26 @@ namespace AldaVio
                                 if (prop != null)
                                     XDataFunctions.SetWCDB_REF_4(ins, prop.PropValue.ToString());
 
-                                ((vdFigure)ins).ToolTip = xlate.TR("This component was created by a AldaVio 7.x or later system.");
+                                ins.ToolTip = xlate.TR("This component was created by a AldaVio 7.x or later system.");
                             }
                             catch { }
                         }
                         break;
                     case AldaVio.Common.SP_ISO_MIN:
                         XDataFunctions.SetWCXD(ins, Common.ALDAVIO_VERSION_TAG_NAME, "", "", "", "", "", "", "", AldaVioVersionNumber.AldaVio6.ToString());
-                        ((vdFigure)ins).ToolTip = xlate.TR("You are now viewing a AldaVio 6.x block, please use the AldaVio 5.x to 7.x Miragration Utility to upgrade to AldaVio 7.x compatible blocks.");
+                        ins.ToolTip = xlate.TR("You are now viewing a AldaVio 6.x block, please use the AldaVio 5.x to 7.x Miragration Utility to upgrade to AldaVio 7.x compatible blocks.");
                         break;
                     case AldaVio.Common.SP_ISO_FUT:
                         XDataFunctions.SetWCXD(ins, Common.ALDAVIO_VERSION_TAG_NAME, "", "", "", "", "", "", "", AldaVioVersionNumber.AldaVio6.ToString());
-                        ((vdFigure)ins).ToolTip = xlate.TR("You are now viewing a AldaVio 6.x block, please use the AldaVio 5.x to 7.x Miragration Utility to upgrade to AldaVio 7.x compatible blocks.");
+                        ins.ToolTip = xlate.TR("You are now viewing a AldaVio 6.x block, please use the AldaVio 5.x to 7.x Miragration Utility to upgrade to AldaVio 7.x compatible blocks.");
                         break;
                     case AldaVio.Common.SP_ISO_MIN_TAG:
                         XDataFunctions.SetWCXD(ins, Common.ALDAVIO_VERSION_TAG_NAME, "", "", "", "", "", "", "", AldaVioVersionNumber.AldaVio6.ToString());
-                        ((vdFigure)ins).ToolTip = xlate.TR("You are now viewing a AldaVio 6.x block, please use the AldaVio 5.x to 7.x Miragration Utility to upgrade to AldaVio 7.x compatible blocks.");
+                        ins.ToolTip = xlate.TR("You are now viewing a AldaVio 6.x block, please use the AldaVio 5.x to 7.x Miragration Utility to upgrade to AldaVio 7.x compatible blocks.");
                         break;
                     case AldaVio.Common.SP_ISO_FUT_TAG:
                         XDataFunctions.SetWCXD(ins, Common.ALDAVIO_VERSION_TAG_NAME, "", "", "", "", "", "", "", AldaVioVersionNumber.AldaVio6.ToString());
-                        ((vdFigure)ins).ToolTip = xlate.TR("You are now viewing a AldaVio 6.x block, please use the AldaVio 5.x to 7.x Miragration Utility to upgrade to AldaVio 7.x compatible blocks.");
+                        ins.ToolTip = xlate.TR("You are now viewing a AldaVio 6.x block, please use the AldaVio 5.x to 7.x Miragration Utility to upgrade to AldaVio 7.x compatible blocks.");
                         break;
                 }
 
@@ -284,19 +284,19 @@ namespace AldaVio
                     case AldaVio.Common.EQUIPMENT_AUTOCAD_BLOCK_NAME:
                     case AldaVio.Common.FU_AUTOCAD_BLOCK_NAME:
                         XDataFunctions.SetWCXD(ins, Common.ALDAVIO_VERSION_TAG_NAME, "", "", "", "", "", "", "", Common.ALDAVIO_CURRENT_VERSION);
-                        ((vdFigure)ins).ToolTip = "This component was created by a AldaVio 7.x or later system.";
+                        ins.ToolTip = "This component was created by a AldaVio 7.x or later system.";
                         break;
                     case AldaVio.Common.PORTARRAYELEMENT_BLOCK_NAME:
                     case AldaVio.Common.PORTARRAYPINNAME_BLOCK_NAME:
                     case AldaVio.Common.PORTARRAYCABLENAME_BLOCK_NAME:
                     case AldaVio.Common.PORTARRAYPOLARITY_BLOCK_NAME:
                         XDataFunctions.SetWCXD(ins, Common.ALDAVIO_VERSION_TAG_NAME, "", "", "", "", "", "", "", Common.ALDAVIO_CURRENT_VERSION);
-                        ((vdFigure)ins).ToolTip = "This component was created by a AldaVio 6.x system. Please use the AldaVio 5.x to 7.x Migration Utility to upgrade these to 7.x compatible components.";
+                        ins.ToolTip = "This component was created by a AldaVio 6.x system. Please use the AldaVio 5.x to 7.x Migration Utility to upgrade these to 7.x compatible components.";
                         break;
                     case AldaVio.Common.SYSTEMSLIST_BLOCK_NAME:
                     case AldaVio.Common.SHEETNAME_BLOCK_NAME:
                         XDataFunctions.SetWCXD(ins, Common.ALDAVIO_VERSION_TAG_NAME, "", "", "", "", "", "", "", Common.ALDAVIO_CURRENT_VERSION);
-                        ((vdFigure)ins).ToolTip = xlate.TR("This component was created by a AldaVio 6.x system. Please use the AldaVio 5.x to 7.x Migration Utility to upgrade these to 7.x compatible components.");
+                        ins.ToolTip = xlate.TR("This component was created by a AldaVio 6.x system. Please use the AldaVio 5.x to 7.x Migration Utility to upgrade these to 7.x compatible components.");
                         break;
                 }
 
@@ -496,7 +496,7 @@ namespace AldaVio
                 return;
             // Leaving a paper layout that has no active viewport updates the picture box with
             // false.
-            if (!OldLayOut.IsModel && ((vdLayout)OldLayOut).ActiveViewPort == null)
+            if (!OldLayOut.IsModel && OldLayOut.ActiveViewPort == null)
                 application.MainForm.CommandLine.UpdatePictureBox(false);
             // The base layout and the PRIV_IGNORE layout skip the read-only check, the warning and
             // the toggle refresh.
