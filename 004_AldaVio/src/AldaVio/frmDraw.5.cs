@@ -417,8 +417,8 @@ namespace AldaVio
 				improvedSnapCircle.PenColor = new VectorDraw.Professional.vdObjects.vdColor(System.Drawing.Color.Red);
 				improvedSnapCircle.Radius = num;
 				improvedSnapCircle.PenWidth = render.PixelSize;
-				((vdFigure)improvedSnapCircle).Draw(render);
-				((vdPrimary)improvedSnapCircle).Update();
+				improvedSnapCircle.Draw(render);
+				improvedSnapCircle.Update();
 				VectorDraw.Professional.vdFigures.vdRect vdRect = new VectorDraw.Professional.vdFigures.vdRect();
 				vdRect.SetUnRegisterDocument(vdScrollableControl1.BaseControl.ActiveDocument);
 				vdRect.setDocumentDefaults();
@@ -427,8 +427,8 @@ namespace AldaVio
 				vdRect.Width = num * 2.0;
 				vdRect.PenColor = new VectorDraw.Professional.vdObjects.vdColor(System.Drawing.Color.Red);
 				vdRect.PenWidth = render.PixelSize;
-				((vdFigure)vdRect).Draw(render);
-				((vdPrimary)vdRect).Update();
+				vdRect.Draw(render);
+				vdRect.Update();
 				VectorDraw.Professional.vdFigures.vdLine vdLine = new VectorDraw.Professional.vdFigures.vdLine();
 				vdLine.SetUnRegisterDocument(vdScrollableControl1.BaseControl.ActiveDocument);
 				vdLine.setDocumentDefaults();
@@ -436,8 +436,8 @@ namespace AldaVio
 				vdLine.EndPoint = new VectorDraw.Geometry.gPoint(gPoint.x + num, gPoint.y);
 				vdLine.PenColor = new VectorDraw.Professional.vdObjects.vdColor(System.Drawing.Color.Red);
 				vdLine.PenWidth = render.PixelSize;
-				((vdFigure)vdLine).Draw(render);
-				((vdPrimary)vdLine).Update();
+				vdLine.Draw(render);
+				vdLine.Update();
 				vdLine = new VectorDraw.Professional.vdFigures.vdLine();
 				vdLine.SetUnRegisterDocument(vdScrollableControl1.BaseControl.ActiveDocument);
 				vdLine.setDocumentDefaults();
@@ -445,8 +445,8 @@ namespace AldaVio
 				vdLine.EndPoint = new VectorDraw.Geometry.gPoint(gPoint.x, gPoint.y + num);
 				vdLine.PenColor = new VectorDraw.Professional.vdObjects.vdColor(System.Drawing.Color.Red);
 				vdLine.PenWidth = render.PixelSize;
-				((vdFigure)vdLine).Draw(render);
-				((vdPrimary)vdLine).Update();
+				vdLine.Draw(render);
+				vdLine.Update();
 				VectorDraw.Professional.vdFigures.vdText vdText = new VectorDraw.Professional.vdFigures.vdText();
 				vdText.SetUnRegisterDocument(vdScrollableControl1.BaseControl.ActiveDocument);
 				vdText.setDocumentDefaults();
@@ -456,8 +456,8 @@ namespace AldaVio
 				vdText.VerJustify = VdConstVerJust.VdTextVerTop;
 				vdText.PenColor = new VectorDraw.Professional.vdObjects.vdColor(System.Drawing.Color.Red);
 				vdText.PenWidth = render.PixelSize;
-				((vdFigure)vdText).Draw(render);
-				((vdPrimary)vdText).Update();
+				vdText.Draw(render);
+				vdText.Update();
 				// Setting cancel suppresses the default snap marker while PortSnapFlag is set.
 				cancel = true;
 			}
