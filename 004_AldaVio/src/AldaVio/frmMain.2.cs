@@ -342,7 +342,7 @@ namespace AldaVio
                         checkItem.Caption = dp.Text;
                         CheckItems.Add(checkItem);
                         ((BarSubItem)mis).ItemLinks.Add(checkItem);
-                        ((BarCheckItem)checkItem).ItemClick += new ItemClickEventHandler(OnPanelToggleItemClick);
+                        checkItem.ItemClick += new ItemClickEventHandler(OnPanelToggleItemClick);
                     }
                 }
             }
