@@ -288,7 +288,7 @@ namespace AldaVio.PluginIntegration
 
                             if (pInterface != null)
                             {
-                                Type myType = ((object)instance).GetType();
+                                Type myType = instance.GetType();
                                 // The first core that is denied permission ends the whole load;
                                 // later types are not tried.
                                 if (pInterface.HasPermissionToRun(wrkspace, workspace.Identity))
