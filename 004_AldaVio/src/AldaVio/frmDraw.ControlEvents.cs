@@ -19,11 +19,11 @@ namespace AldaVio
   {
     public frmDraw(Workspace ws)
     {
-      FASQ5h5rwU = true;
+      SelectionHighlightAllowed = true;
       LastPoint = new gPoint();
-      TextSettingD = "";
-      TextSettingE = "";
-      FlagG = true;
+      StartingCableNumber = "";
+      LeadingZeros = "";
+      MouseWheelDoubleClickZE = true;
       InitializeComponent();
 
       application = ws;
@@ -53,7 +53,7 @@ namespace AldaVio
 
       string UserAppSettingsFolder = ApplicationPaths.GetUserAppSettingsFolderPath(AldaVioVersionNumber.TalsaRen);
       // The trailing backslash lets template file names be appended directly.
-      TextSettingC = UserAppSettingsFolder + "\\Templates\\";
+      BarStatesPath = UserAppSettingsFolder + "\\Templates\\";
 
       //Hide any bars. This will also mean the Application will paint faster.
       for (int i = barManager1.Bars.Count - 1; i >= 0; i--)
@@ -285,14 +285,14 @@ namespace AldaVio
 
 
 
-      // FlagC lets only one pass of the defaults step run at a time. A nested call that arrives
-      // while it is set returns here and also skips the refreshes below.
-      if (FlagC) return;
-      FlagC = true;
+      // EnsuringDefaultsFlag lets only one pass of the defaults step run at a time. A nested
+      // call that arrives while it is set returns here and also skips the refreshes below.
+      if (EnsuringDefaultsFlag) return;
+      EnsuringDefaultsFlag = true;
       ValidateDwg.EnsureAldaVioDefaults(vdScrollableControl1.BaseControl.ActiveDocument, AldaVio.CommonPaths.Paths.GetAppDataDir());
       if (vdScrollableControl1.BaseControl.ActiveDocument.PointStyleMode == 7)
         vdScrollableControl1.BaseControl.ActiveDocument.PointStyleMode = 2;
-      FlagC = false;
+      EnsuringDefaultsFlag = false;
 
       this.RefreshBlockList();
       this.RefreshToggleStates();

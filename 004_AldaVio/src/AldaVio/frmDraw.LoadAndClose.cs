@@ -172,12 +172,12 @@ namespace AldaVio
             vCol.FromString(this.application.Settings.UserSettings.DrawingOSnapColor);
             vdScrollableControl1.BaseControl.ActiveDocument.GlobalRenderProperties.OsnapColor = vCol.SystemColor;
             vdScrollableControl1.ShowLayoutTabs = this.application.Settings.UserSettings.DrawingShowLayoutTabs;
-            FlagD = this.application.Settings.UserSettings.ControlKeyCancelsDeleteValidation;
+            ControlKeyCancelsDeleteValidation = this.application.Settings.UserSettings.ControlKeyCancelsDeleteValidation;
             // Without an active project the cable-number settings keep their previous values.
             if (Commands.IsActiveProject(this.application, false))
             {
-                TextSettingD = this.application.Settings.ProjectSettings.StartingCableNumber.ToString();
-                TextSettingE = this.application.Settings.ProjectSettings.LeadingZeros;
+                StartingCableNumber = this.application.Settings.ProjectSettings.StartingCableNumber.ToString();
+                LeadingZeros = this.application.Settings.ProjectSettings.LeadingZeros;
             }
             vdScrollableControl1.BaseControl.ActiveDocument.MouseWheelZoomScale = EnumHelpers.GetMWZoomScaleFromString(this.application.Settings.UserSettings.MWZoomScaleEx);
             vdScrollableControl1.RulerObject.Visible = this.application.Settings.UserSettings.ShowRuler;
@@ -198,7 +198,7 @@ namespace AldaVio
                 globalRenderProperties.MatchPropertiesToDoc(vdScrollableControl1.BaseControl.ActiveDocument);
             }
             SpaceBarIsEnterKey = application.Settings.UserSettings.SpaceBarIsEnterKey;
-            FlagG = application.Settings.UserSettings.MouseWheelDoubleClickZE;
+            MouseWheelDoubleClickZE = application.Settings.UserSettings.MouseWheelDoubleClickZE;
             this.vdScrollableControl1.SetCurrentTab();
             // Regenerates once, after every setting, so all changes render together.
             vdScrollableControl1.BaseControl.ActiveDocument.CommandAction.RegenAll();
@@ -214,10 +214,10 @@ namespace AldaVio
         internal void LoadBarStates()
         {
             // Without a saved layout file the toolbars are left as they are.
-            if (File.Exists(TextSettingC))
+            if (File.Exists(BarStatesPath))
             {
                 BarStates toolbar = new BarStates();
-                toolbar.LoadFromFile(TextSettingC);
+                toolbar.LoadFromFile(BarStatesPath);
                 toolbar.SyncToBarManager(application.MainForm.TheBarManager);
             }
         }
@@ -230,7 +230,7 @@ namespace AldaVio
             BeginUpdate();
             BarStates toolbar = new BarStates();
             toolbar.SyncFromBarManager(application.MainForm.TheBarManager);
-            toolbar.SaveToFile(TextSettingC);
+            toolbar.SaveToFile(BarStatesPath);
 
             EndUpdate();
 

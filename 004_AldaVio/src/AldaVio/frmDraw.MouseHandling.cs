@@ -376,7 +376,7 @@ namespace AldaVio
 			Console.WriteLine("Action Point : " + ((object)gPoint)?.ToString() + "Osnap : " + ((object)e.ObjectSnap.Mode)?.ToString());
 			frmMain frmMain = MdiParent as frmMain;
 			string text = AttributeSelection.AttributeLookup.GetValueAtPoint(vdScrollableControl1.BaseControl.ActiveDocument, gPoint, true);
-			if (FlagE && !string.IsNullOrEmpty(text))
+			if (PortSnapFlag && !string.IsNullOrEmpty(text))
 			{
 				if (text.Contains(" : "))
 				{
@@ -390,12 +390,12 @@ namespace AldaVio
 				}
 				else
 				{
-					// While FlagE is set, a snap is kept only at points whose value contains " :
-					// ". Any other point, or one with no value, is rejected.
+					// While PortSnapFlag is set, a snap is kept only at points whose value contains
+					// " : ". Any other point, or one with no value, is rejected.
 					e.Cancel = true;
 				}
 			}
-			else if (FlagE)
+			else if (PortSnapFlag)
 			{
 				e.Cancel = true;
 			}
@@ -404,7 +404,7 @@ namespace AldaVio
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void DrawOsnapMarker(object sender, VectorDraw.Geometry.OsnapMode mode, VectorDraw.Render.vdRender render, ref bool cancel)
 		{
-			if (FlagE)
+			if (PortSnapFlag)
 			{
 				// Sizing by pixel size keeps the marker the same size on screen at any zoom. For
 				// example, PixelSize 0.02 and GripSize 5 give a radius of 0.1 and a 0.2 square.
@@ -417,8 +417,8 @@ namespace AldaVio
 				improvedSnapCircle.PenColor = new VectorDraw.Professional.vdObjects.vdColor(System.Drawing.Color.Red);
 				improvedSnapCircle.Radius = num;
 				improvedSnapCircle.PenWidth = render.PixelSize;
-				((vdFigure)improvedSnapCircle).Draw(render);
-				((vdPrimary)improvedSnapCircle).Update();
+				improvedSnapCircle.Draw(render);
+				improvedSnapCircle.Update();
 				VectorDraw.Professional.vdFigures.vdRect vdRect = new VectorDraw.Professional.vdFigures.vdRect();
 				vdRect.SetUnRegisterDocument(vdScrollableControl1.BaseControl.ActiveDocument);
 				vdRect.setDocumentDefaults();
@@ -427,8 +427,8 @@ namespace AldaVio
 				vdRect.Width = num * 2.0;
 				vdRect.PenColor = new VectorDraw.Professional.vdObjects.vdColor(System.Drawing.Color.Red);
 				vdRect.PenWidth = render.PixelSize;
-				((vdFigure)vdRect).Draw(render);
-				((vdPrimary)vdRect).Update();
+				vdRect.Draw(render);
+				vdRect.Update();
 				VectorDraw.Professional.vdFigures.vdLine vdLine = new VectorDraw.Professional.vdFigures.vdLine();
 				vdLine.SetUnRegisterDocument(vdScrollableControl1.BaseControl.ActiveDocument);
 				vdLine.setDocumentDefaults();
@@ -436,8 +436,8 @@ namespace AldaVio
 				vdLine.EndPoint = new VectorDraw.Geometry.gPoint(gPoint.x + num, gPoint.y);
 				vdLine.PenColor = new VectorDraw.Professional.vdObjects.vdColor(System.Drawing.Color.Red);
 				vdLine.PenWidth = render.PixelSize;
-				((vdFigure)vdLine).Draw(render);
-				((vdPrimary)vdLine).Update();
+				vdLine.Draw(render);
+				vdLine.Update();
 				vdLine = new VectorDraw.Professional.vdFigures.vdLine();
 				vdLine.SetUnRegisterDocument(vdScrollableControl1.BaseControl.ActiveDocument);
 				vdLine.setDocumentDefaults();
@@ -445,8 +445,8 @@ namespace AldaVio
 				vdLine.EndPoint = new VectorDraw.Geometry.gPoint(gPoint.x, gPoint.y + num);
 				vdLine.PenColor = new VectorDraw.Professional.vdObjects.vdColor(System.Drawing.Color.Red);
 				vdLine.PenWidth = render.PixelSize;
-				((vdFigure)vdLine).Draw(render);
-				((vdPrimary)vdLine).Update();
+				vdLine.Draw(render);
+				vdLine.Update();
 				VectorDraw.Professional.vdFigures.vdText vdText = new VectorDraw.Professional.vdFigures.vdText();
 				vdText.SetUnRegisterDocument(vdScrollableControl1.BaseControl.ActiveDocument);
 				vdText.setDocumentDefaults();
@@ -456,9 +456,9 @@ namespace AldaVio
 				vdText.VerJustify = VdConstVerJust.VdTextVerTop;
 				vdText.PenColor = new VectorDraw.Professional.vdObjects.vdColor(System.Drawing.Color.Red);
 				vdText.PenWidth = render.PixelSize;
-				((vdFigure)vdText).Draw(render);
-				((vdPrimary)vdText).Update();
-				// Setting cancel suppresses the default snap marker while FlagE is set.
+				vdText.Draw(render);
+				vdText.Update();
+				// Setting cancel suppresses the default snap marker while PortSnapFlag is set.
 				cancel = true;
 			}
 		}
@@ -554,8 +554,8 @@ namespace AldaVio
 					TimerE.Enabled = true;
 				}
 			}
-			// A middle-button double click starts the handle search, but only while FlagG is set.
-			if (e.Button == System.Windows.Forms.MouseButtons.Middle && e.Clicks == 2 && FlagG)
+			// A middle-button double click starts the handle search only while MouseWheelDoubleClickZE is set.
+			if (e.Button == System.Windows.Forms.MouseButtons.Middle && e.Clicks == 2 && MouseWheelDoubleClickZE)
 			{
 				application.Commands.CommandRouter("HANDLESEARCH");
 			}
@@ -565,11 +565,11 @@ namespace AldaVio
 		private void AppendCommandHistory(string text)
 		{
 			application.MainForm.CommandLine.AppendHistory(text);
-			// Echoing "end" in any letter case turns FlagE off, which ends the custom snap
+			// Echoing "end" in any letter case turns PortSnapFlag off, which ends the custom snap
 			// filtering and marker.
-			if (FlagE && text.ToLower() == "end")
+			if (PortSnapFlag && text.ToLower() == "end")
 			{
-				FlagE = false;
+				PortSnapFlag = false;
 			}
 		}
 
