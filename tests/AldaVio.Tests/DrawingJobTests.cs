@@ -307,7 +307,7 @@ namespace AldaVio.Tests
             frmDraw drawing = new frmDraw(ws);
             vdDocument doc = drawing.vdScrollableControl1.BaseControl.ActiveDocument;
             ws.ActiveDrawing = doc;
-            typeof(frmDraw).GetField("j9vQImel5R", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(drawing, doc);
+            typeof(frmDraw).GetField("drawingDocument", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(drawing, doc);
             vdPolyline cable = new vdPolyline(doc, new Vertexes(new gPoints { new gPoint(0, 0), new gPoint(10, 0), new gPoint(10, 0.5), new gPoint(20, 0.5) }));
             doc.ActiveLayOut.Entities.AddItem(cable);
             doc.ActiveLayOut.Entities.AddItem(new vdPolyline(doc, new Vertexes(new gPoints { new gPoint(5, -5), new gPoint(5, 5), new gPoint(25, 5) })));
@@ -432,7 +432,7 @@ namespace AldaVio.Tests
         {
             vdDocument doc = drawing.vdScrollableControl1.BaseControl.ActiveDocument;
             ws.ActiveDrawing = doc;
-            typeof(frmDraw).GetField("j9vQImel5R", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(drawing, doc);
+            typeof(frmDraw).GetField("drawingDocument", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(drawing, doc);
             drawing.Show();
             return doc;
         }
@@ -571,7 +571,7 @@ namespace AldaVio.Tests
             TestWorkspace.Set(ws, "myMainForm", new frmMain(ws));
             TestWorkspace.Set(ws, "myCommands", new Commands(ws));
             drawing.DrawingsItem = new Drawings();
-            typeof(frmDraw).GetField("j9vQImel5R", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(drawing, doc);
+            typeof(frmDraw).GetField("drawingDocument", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(drawing, doc);
             vdSelection picked = new vdSelection();
             picked.AddItem(cable, false, vdSelection.AddItemCheck.Nochecking);
             using (System.Windows.Forms.Timer yes = new System.Windows.Forms.Timer { Interval = 200 })

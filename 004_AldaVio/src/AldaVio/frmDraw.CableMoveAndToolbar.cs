@@ -96,9 +96,9 @@ namespace AldaVio
                         {
                             // One named selection is reused across ticks and created on first use.
                             // RemoveAll clears whatever an earlier move left in it.
-                            vdSelection sel = j9vQImel5R.Selections.FindName("SELECTION1");
+                            vdSelection sel = drawingDocument.Selections.FindName("SELECTION1");
                             if (sel == null)
-                                sel = j9vQImel5R.Selections.Add("SELECTION1");
+                                sel = drawingDocument.Selections.Add("SELECTION1");
                             sel.RemoveAll();
 
                             // The source label is moved only if the first vertex actually moved
@@ -151,13 +151,13 @@ namespace AldaVio
                                             // Seven of the newest undo entries are removed, and
                                             // only after the user confirms. The project record is
                                             // then changed outside the drawing's undo history.
-                                            j9vQImel5R.UndoHistory.UndoStackCollection.Pop();
-                                            j9vQImel5R.UndoHistory.UndoStackCollection.Pop();
-                                            j9vQImel5R.UndoHistory.UndoStackCollection.Pop();
-                                            j9vQImel5R.UndoHistory.UndoStackCollection.Pop();
-                                            j9vQImel5R.UndoHistory.UndoStackCollection.Pop();
-                                            j9vQImel5R.UndoHistory.UndoStackCollection.Pop();
-                                            j9vQImel5R.UndoHistory.UndoStackCollection.Pop();
+                                            drawingDocument.UndoHistory.UndoStackCollection.Pop();
+                                            drawingDocument.UndoHistory.UndoStackCollection.Pop();
+                                            drawingDocument.UndoHistory.UndoStackCollection.Pop();
+                                            drawingDocument.UndoHistory.UndoStackCollection.Pop();
+                                            drawingDocument.UndoHistory.UndoStackCollection.Pop();
+                                            drawingDocument.UndoHistory.UndoStackCollection.Pop();
+                                            drawingDocument.UndoHistory.UndoStackCollection.Pop();
 
                                             AldaVio.ProjectFile.DAL.CablesCollection messageCol = new AldaVio.ProjectFile.DAL.CablesCollection(application.CurrentProjectConnection);
                                             // Throws FormatException if the stored reference is
@@ -243,13 +243,13 @@ namespace AldaVio
                                         {
                                             // Same seven-entry removal as in the port-missing
                                             // branch, done only after the user does not answer No.
-                                            j9vQImel5R.UndoHistory.UndoStackCollection.Pop();
-                                            j9vQImel5R.UndoHistory.UndoStackCollection.Pop();
-                                            j9vQImel5R.UndoHistory.UndoStackCollection.Pop();
-                                            j9vQImel5R.UndoHistory.UndoStackCollection.Pop();
-                                            j9vQImel5R.UndoHistory.UndoStackCollection.Pop();
-                                            j9vQImel5R.UndoHistory.UndoStackCollection.Pop();
-                                            j9vQImel5R.UndoHistory.UndoStackCollection.Pop();
+                                            drawingDocument.UndoHistory.UndoStackCollection.Pop();
+                                            drawingDocument.UndoHistory.UndoStackCollection.Pop();
+                                            drawingDocument.UndoHistory.UndoStackCollection.Pop();
+                                            drawingDocument.UndoHistory.UndoStackCollection.Pop();
+                                            drawingDocument.UndoHistory.UndoStackCollection.Pop();
+                                            drawingDocument.UndoHistory.UndoStackCollection.Pop();
+                                            drawingDocument.UndoHistory.UndoStackCollection.Pop();
 
                                             AldaVio.ProjectFile.DAL.CablesCollection messageCol = new AldaVio.ProjectFile.DAL.CablesCollection(application.CurrentProjectConnection);
                                             Guid rowGuid = new Guid(XDataFunctions.GetWCDB_REF_1(polyline));
@@ -324,20 +324,20 @@ namespace AldaVio
         private void ClearGripBlock(object sender, ItemClickEventArgs e)
         {
             // Replace mode, shown by CheckItem186 in SyncGripItemChecks.
-            j9vQImel5R.GripBlock = vdDocument.VdConstGripBlock.vdGripBlockReplace;
+            drawingDocument.GripBlock = vdDocument.VdConstGripBlock.vdGripBlockReplace;
         }
 
         private void SetGripBlockOn(object sender, ItemClickEventArgs e)
         {
             // Delete mode, shown by CheckItem187 in SyncGripItemChecks.
-            j9vQImel5R.GripBlock = vdDocument.VdConstGripBlock.vdGripBlockDelete;
+            drawingDocument.GripBlock = vdDocument.VdConstGripBlock.vdGripBlockDelete;
         }
 
         private void SyncGripItemChecks()
         {
             // CheckItem187 shows Delete mode and CheckItem186 shows Replace mode. Escape and None
             // clear both.
-            switch (j9vQImel5R.GripBlock)
+            switch (drawingDocument.GripBlock)
             {
                 case vdDocument.VdConstGripBlock.vdGripBlockDelete:
                     CheckItem187.Checked = true;

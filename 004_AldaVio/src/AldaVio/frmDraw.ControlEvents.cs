@@ -218,7 +218,7 @@ namespace AldaVio
       aDocument.Selections.Add("SELECTION_SET");
       string newDocumentname = GenerateUniqueTitle();
       this.Text = newDocumentname;
-      j9vQImel5R = vdScrollableControl1.BaseControl.ActiveDocument;
+      drawingDocument = vdScrollableControl1.BaseControl.ActiveDocument;
       application.MainForm.CommandLine.UpdatePictureBox(true);
       vdScrollableControl1.BaseControl.EnableAutoGripOn = true;
       vdScrollableControl1.BaseControl.ActiveDocument.EnableAutoFocus = true;

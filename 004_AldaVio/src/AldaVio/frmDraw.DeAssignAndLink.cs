@@ -207,10 +207,10 @@ namespace AldaVio
                             dci = new DrawCableInfo(str);
                             if (dci != null)
                             {
-                                dcf.UpdateCableTextAt(j9vQImel5R, pline, dci, xlate.TR("UNAVAILABLE"), -1, -1);
+                                dcf.UpdateCableTextAt(drawingDocument, pline, dci, xlate.TR("UNAVAILABLE"), -1, -1);
                                 if (dci.DisplayAuxText)
                                 {
-                                    dcf.UpdateAuxCableTextAt(j9vQImel5R, pline, dci, xlate.TR("UNAVAILABLE"), -1, -1);
+                                    dcf.UpdateAuxCableTextAt(drawingDocument, pline, dci, xlate.TR("UNAVAILABLE"), -1, -1);
                                 }
                             }
                         }

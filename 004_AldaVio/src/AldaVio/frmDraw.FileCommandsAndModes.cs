@@ -123,10 +123,10 @@ namespace AldaVio
         /// </summary>
         private void RefreshToggleStates()
         {
-            CheckItem131.Checked = j9vQImel5R.GridMode;
-            CheckItem132.Checked = j9vQImel5R.SnapMode;
-            CheckItem133.Checked = j9vQImel5R.PolarTrack;
-            IDErbe72Hg.Checked = j9vQImel5R.OrthoMode;
+            CheckItem131.Checked = drawingDocument.GridMode;
+            CheckItem132.Checked = drawingDocument.SnapMode;
+            CheckItem133.Checked = drawingDocument.PolarTrack;
+            IDErbe72Hg.Checked = drawingDocument.OrthoMode;
         }
 
         /// <summary>
@@ -139,8 +139,8 @@ namespace AldaVio
             BarCheckItem item = e.Item as BarCheckItem;
             if (item == null)
                 return;
-            this.j9vQImel5R.GridMode = item.Checked;
-            this.j9vQImel5R.Redraw(true);
+            this.drawingDocument.GridMode = item.Checked;
+            this.drawingDocument.Redraw(true);
         }
 
         private void OnSnapModeItemClick(object sender, ItemClickEventArgs e)
@@ -148,8 +148,8 @@ namespace AldaVio
             BarCheckItem item = e.Item as BarCheckItem;
             if (item == null)
                 return;
-            this.j9vQImel5R.SnapMode = item.Checked;
-            this.j9vQImel5R.Redraw(true);
+            this.drawingDocument.SnapMode = item.Checked;
+            this.drawingDocument.Redraw(true);
         }
 
         private void OnPolarTrackItemClick(object sender, ItemClickEventArgs e)
@@ -157,8 +157,8 @@ namespace AldaVio
             BarCheckItem item = e.Item as BarCheckItem;
             if (item == null)
                 return;
-            this.j9vQImel5R.PolarTrack = item.Checked;
-            this.j9vQImel5R.Redraw(true);
+            this.drawingDocument.PolarTrack = item.Checked;
+            this.drawingDocument.Redraw(true);
         }
 
         private void OnOrthoModeItemClick(object sender, ItemClickEventArgs e)
@@ -166,8 +166,8 @@ namespace AldaVio
             BarCheckItem item = e.Item as BarCheckItem;
             if (item == null)
                 return;
-            this.j9vQImel5R.OrthoMode = item.Checked;
-            this.j9vQImel5R.Redraw(true);
+            this.drawingDocument.OrthoMode = item.Checked;
+            this.drawingDocument.Redraw(true);
         }
 
         private void ExecuteCommand112522(object sender, ItemClickEventArgs e)

@@ -45,7 +45,7 @@ namespace AldaVio
             UpdateOsnapChecks();
             RefreshToggleStates();
             SyncGripItemChecks();
-            j9vQImel5R.OsnapModePreserve = true;
+            drawingDocument.OsnapModePreserve = true;
            this.ResumeLayout();
            TimerB.Enabled = true;
            vdScrollableControl1.SetRuleLookandFeel();

@@ -476,7 +476,7 @@ namespace AldaVio
 				handled = true;
 				return;
 			}
-			VectorDraw.Professional.vdObjects.vdDocument activeDocument = j9vQImel5R;
+			VectorDraw.Professional.vdObjects.vdDocument activeDocument = drawingDocument;
 			VectorDraw.Geometry.gPoint gPoint = activeDocument.CCS_CursorPos();
 			VectorDraw.Geometry.gPoint gPoint2 = activeDocument.World2PixelMatrix.Transform(gPoint);
 			System.Drawing.Point point = new System.Drawing.Point((int)gPoint2.x, (int)gPoint2.y);

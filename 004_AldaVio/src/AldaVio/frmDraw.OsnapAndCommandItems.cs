@@ -62,22 +62,22 @@ namespace AldaVio
             #region UpdateSnap
             // All shows checked only when every one of the twelve bits is set. Example: 4095 or
             // 12287 gives checked. 4094 (Endpoint off) does not.
-            AllOsnapsItem.Checked = ((int)j9vQImel5R.osnapMode & (int)OsnapAll) == (int)OsnapAll;
-            ApparentIntersectionItem.Checked = ((int)j9vQImel5R.osnapMode & (int)OsnapApparentIntersection) == (int)OsnapApparentIntersection;
-            CenterItem.Checked = ((int)j9vQImel5R.osnapMode & (int)OsnapCenter) == (int)OsnapCenter;
+            AllOsnapsItem.Checked = ((int)drawingDocument.osnapMode & (int)OsnapAll) == (int)OsnapAll;
+            ApparentIntersectionItem.Checked = ((int)drawingDocument.osnapMode & (int)OsnapApparentIntersection) == (int)OsnapApparentIntersection;
+            CenterItem.Checked = ((int)drawingDocument.osnapMode & (int)OsnapCenter) == (int)OsnapCenter;
             // Extension's check mark also controls which ItemsBar links are enabled in the loop
             // below.
-            CheckItem56.Checked = ((int)j9vQImel5R.osnapMode & (int)OsnapExtension) == (int)OsnapExtension;
-            CheckItem45.Checked = ((int)j9vQImel5R.osnapMode & (int)OsnapEndpoint) == (int)OsnapEndpoint;
-            CheckItem48.Checked = ((int)j9vQImel5R.osnapMode & (int)OsnapNode) == (int)OsnapNode;
-            Mi0RiroKK1.Checked = ((int)j9vQImel5R.osnapMode & (int)OsnapInsertion) == (int)OsnapInsertion;
-            CheckItem46.Checked = ((int)j9vQImel5R.osnapMode & (int)OsnapMidpoint) == (int)OsnapMidpoint;
-            CheckItem50.Checked = ((int)j9vQImel5R.osnapMode & (int)OsnapIntersection) == (int)OsnapIntersection;
-            CheckItem52.Checked = ((int)j9vQImel5R.osnapMode & (int)OsnapPerpendicular) == (int)OsnapPerpendicular;
-            HitR80bBHJ.Checked = ((int)j9vQImel5R.osnapMode & (int)OsnapNone) == (int)OsnapNone;
-            CheckItem49.Checked = ((int)j9vQImel5R.osnapMode & (int)OsnapQuadrant) == (int)OsnapQuadrant;
-            CheckItem53.Checked = ((int)j9vQImel5R.osnapMode & (int)OsnapTangent) == (int)OsnapTangent;
-            CheckItem54.Checked = ((int)j9vQImel5R.osnapMode & (int)OsnapNearest) == (int)OsnapNearest;
+            CheckItem56.Checked = ((int)drawingDocument.osnapMode & (int)OsnapExtension) == (int)OsnapExtension;
+            CheckItem45.Checked = ((int)drawingDocument.osnapMode & (int)OsnapEndpoint) == (int)OsnapEndpoint;
+            CheckItem48.Checked = ((int)drawingDocument.osnapMode & (int)OsnapNode) == (int)OsnapNode;
+            Mi0RiroKK1.Checked = ((int)drawingDocument.osnapMode & (int)OsnapInsertion) == (int)OsnapInsertion;
+            CheckItem46.Checked = ((int)drawingDocument.osnapMode & (int)OsnapMidpoint) == (int)OsnapMidpoint;
+            CheckItem50.Checked = ((int)drawingDocument.osnapMode & (int)OsnapIntersection) == (int)OsnapIntersection;
+            CheckItem52.Checked = ((int)drawingDocument.osnapMode & (int)OsnapPerpendicular) == (int)OsnapPerpendicular;
+            HitR80bBHJ.Checked = ((int)drawingDocument.osnapMode & (int)OsnapNone) == (int)OsnapNone;
+            CheckItem49.Checked = ((int)drawingDocument.osnapMode & (int)OsnapQuadrant) == (int)OsnapQuadrant;
+            CheckItem53.Checked = ((int)drawingDocument.osnapMode & (int)OsnapTangent) == (int)OsnapTangent;
+            CheckItem54.Checked = ((int)drawingDocument.osnapMode & (int)OsnapNearest) == (int)OsnapNearest;
 
             // HitR80bBHJ gets its final value here, after every other check mark has been set, so
             // the value given to it above is always replaced. It ends up checked exactly when none
@@ -125,7 +125,7 @@ namespace AldaVio
             // leaves the mode alone. UpdateOsnapChecks then checks None again, because no other
             // mode is on.
             if (c.Checked)
-                j9vQImel5R.osnapMode = OsnapNone;
+                drawingDocument.osnapMode = OsnapNone;
             UpdateOsnapChecks();
         }
 
@@ -138,9 +138,9 @@ namespace AldaVio
             // osnapMode and the bit was set. If the mark and the mode ever disagree, unchecking
             // would turn the bit on. Every single-mode handler below follows the same pattern.
             if (c.Checked)
-                j9vQImel5R.osnapMode |= OsnapEndpoint;
+                drawingDocument.osnapMode |= OsnapEndpoint;
             else
-                j9vQImel5R.osnapMode ^= OsnapEndpoint;
+                drawingDocument.osnapMode ^= OsnapEndpoint;
             UpdateOsnapChecks();
         }
 
@@ -149,9 +149,9 @@ namespace AldaVio
         {
             var c = (BarCheckItem)e.Item;
             if (c.Checked)
-                j9vQImel5R.osnapMode |= OsnapMidpoint;
+                drawingDocument.osnapMode |= OsnapMidpoint;
             else
-                j9vQImel5R.osnapMode ^= OsnapMidpoint;
+                drawingDocument.osnapMode ^= OsnapMidpoint;
             UpdateOsnapChecks();
         }
 
@@ -160,9 +160,9 @@ namespace AldaVio
         {
             var c = (BarCheckItem)e.Item;
             if (c.Checked)
-                j9vQImel5R.osnapMode |= OsnapCenter;
+                drawingDocument.osnapMode |= OsnapCenter;
             else
-                j9vQImel5R.osnapMode ^= OsnapCenter;
+                drawingDocument.osnapMode ^= OsnapCenter;
             UpdateOsnapChecks();
         }
 
@@ -171,9 +171,9 @@ namespace AldaVio
         {
             var c = (BarCheckItem)e.Item;
             if (c.Checked)
-                j9vQImel5R.osnapMode |= OsnapNode;
+                drawingDocument.osnapMode |= OsnapNode;
             else
-                j9vQImel5R.osnapMode ^= OsnapNode;
+                drawingDocument.osnapMode ^= OsnapNode;
             UpdateOsnapChecks();
         }
 
@@ -182,9 +182,9 @@ namespace AldaVio
         {
             var c = (BarCheckItem)e.Item;
             if (c.Checked)
-                j9vQImel5R.osnapMode |= OsnapQuadrant;
+                drawingDocument.osnapMode |= OsnapQuadrant;
             else
-                j9vQImel5R.osnapMode ^= OsnapQuadrant;
+                drawingDocument.osnapMode ^= OsnapQuadrant;
             UpdateOsnapChecks();
         }
 
@@ -193,9 +193,9 @@ namespace AldaVio
         {
             var c = (BarCheckItem)e.Item;
             if (c.Checked)
-                j9vQImel5R.osnapMode |= OsnapIntersection;
+                drawingDocument.osnapMode |= OsnapIntersection;
             else
-                j9vQImel5R.osnapMode ^= OsnapIntersection;
+                drawingDocument.osnapMode ^= OsnapIntersection;
             UpdateOsnapChecks();
         }
 
@@ -204,9 +204,9 @@ namespace AldaVio
         {
             var c = (BarCheckItem)e.Item;
             if (c.Checked)
-                j9vQImel5R.osnapMode |= OsnapInsertion;
+                drawingDocument.osnapMode |= OsnapInsertion;
             else
-                j9vQImel5R.osnapMode ^= OsnapInsertion;
+                drawingDocument.osnapMode ^= OsnapInsertion;
             UpdateOsnapChecks();
         }
 
@@ -215,9 +215,9 @@ namespace AldaVio
         {
             var c = (BarCheckItem)e.Item;
             if (c.Checked)
-                j9vQImel5R.osnapMode |= OsnapTangent;
+                drawingDocument.osnapMode |= OsnapTangent;
             else
-                j9vQImel5R.osnapMode ^= OsnapTangent;
+                drawingDocument.osnapMode ^= OsnapTangent;
             UpdateOsnapChecks();
         }
 
@@ -226,9 +226,9 @@ namespace AldaVio
         {
             var c = (BarCheckItem)e.Item;
             if (c.Checked)
-                j9vQImel5R.osnapMode |= OsnapPerpendicular;
+                drawingDocument.osnapMode |= OsnapPerpendicular;
             else
-                j9vQImel5R.osnapMode ^= OsnapPerpendicular;
+                drawingDocument.osnapMode ^= OsnapPerpendicular;
             UpdateOsnapChecks();
         }
 
@@ -237,9 +237,9 @@ namespace AldaVio
         {
             var c = (BarCheckItem)e.Item;
             if (c.Checked)
-                j9vQImel5R.osnapMode |= OsnapNearest;
+                drawingDocument.osnapMode |= OsnapNearest;
             else
-                j9vQImel5R.osnapMode ^= OsnapNearest;
+                drawingDocument.osnapMode ^= OsnapNearest;
             UpdateOsnapChecks();
         }
 
@@ -248,9 +248,9 @@ namespace AldaVio
         {
             var c = (BarCheckItem)e.Item;
             if (c.Checked)
-                j9vQImel5R.osnapMode |= OsnapApparentIntersection;
+                drawingDocument.osnapMode |= OsnapApparentIntersection;
             else
-                j9vQImel5R.osnapMode ^= OsnapApparentIntersection;
+                drawingDocument.osnapMode ^= OsnapApparentIntersection;
             UpdateOsnapChecks();
         }
 
@@ -259,9 +259,9 @@ namespace AldaVio
         {
             var c = (BarCheckItem)e.Item;
             if (c.Checked)
-                j9vQImel5R.osnapMode |= OsnapExtension;
+                drawingDocument.osnapMode |= OsnapExtension;
             else
-                j9vQImel5R.osnapMode ^= OsnapExtension;
+                drawingDocument.osnapMode ^= OsnapExtension;
             UpdateOsnapChecks();
         }
 
@@ -274,9 +274,9 @@ namespace AldaVio
             // Example: 12287 ^ 4095 = 8192. Checking All sets the twelve bits with OR and also
             // keeps Extension.
             if (c.Checked)
-                j9vQImel5R.osnapMode |= OsnapAll;
+                drawingDocument.osnapMode |= OsnapAll;
             else
-                j9vQImel5R.osnapMode ^= OsnapAll;
+                drawingDocument.osnapMode ^= OsnapAll;
             UpdateOsnapChecks();
         }
 
@@ -285,7 +285,7 @@ namespace AldaVio
         {
             // XOR is used here on purpose as a toggle. Calling this twice leaves the mode as it
             // was.
-            j9vQImel5R.osnapMode ^= OsnapExtension;
+            drawingDocument.osnapMode ^= OsnapExtension;
             UpdateOsnapChecks();
         }
 
@@ -358,9 +358,9 @@ namespace AldaVio
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnRegenAllClick(object sender, ItemClickEventArgs e)
         {
-            // Regenerates the whole view through j9vQImel5R's CommandAction directly, without
+            // Regenerates the whole view through drawingDocument's CommandAction directly, without
             // going through a named command.
-            j9vQImel5R.CommandAction.RegenAll();
+            drawingDocument.CommandAction.RegenAll();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -34,7 +34,7 @@ namespace AldaVio
 			// Stays null when nothing is picked; the caller gets back the cable it acted on, or
 			// null.
 			vdPolyline vdPolyline = null;
-            j9vQImel5R.Prompt(xlate.TR("Select a Cable:"));
+            drawingDocument.Prompt(xlate.TR("Select a Cable:"));
             vdSelection gripSelection = GetGripSelection(true);
 			if (gripSelection.Count > 0)
 			{
@@ -43,14 +43,14 @@ namespace AldaVio
 				if (!(gripSelection[0] is vdPolyline))
 				{
 					XtraMessageBox.Show(this, xlate.TR("Please choose a Cable."));
-					j9vQImel5R.Prompt(null);
+					drawingDocument.Prompt(null);
 					return vdPolyline;
 				}
 				vdPolyline = (vdPolyline)gripSelection[0];
 				if (vdPolyline == null)
 				{
 					XtraMessageBox.Show(this, xlate.TR("Please choose a Cable."));
-					j9vQImel5R.Prompt(null);
+					drawingDocument.Prompt(null);
 					return vdPolyline;
 				}
 			}
@@ -69,10 +69,10 @@ namespace AldaVio
 				{
 					// The lookup keys below use GetSRC at both ends, while the rewrite uses src2
 					// and dest2. Changing one pair does not change the other.
-					PortDescriptionInfo src = GetSrcDest.GetSRC(vdPolyline.VertexList[0], j9vQImel5R, utilities);
-					PortDescriptionInfo dest = GetSrcDest.GetSRC(vdPolyline.VertexList[vdPolyline.VertexList.Count - 1], j9vQImel5R, utilities);
-					PortDescriptionInfo src2 = GetSrcDest.GetSRC(vdPolyline.VertexList[0], j9vQImel5R, utilities);
-					PortDescriptionInfo dest2 = GetSrcDest.GetDest(vdPolyline.VertexList[vdPolyline.VertexList.Count - 1], j9vQImel5R, utilities);
+					PortDescriptionInfo src = GetSrcDest.GetSRC(vdPolyline.VertexList[0], drawingDocument, utilities);
+					PortDescriptionInfo dest = GetSrcDest.GetSRC(vdPolyline.VertexList[vdPolyline.VertexList.Count - 1], drawingDocument, utilities);
+					PortDescriptionInfo src2 = GetSrcDest.GetSRC(vdPolyline.VertexList[0], drawingDocument, utilities);
+					PortDescriptionInfo dest2 = GetSrcDest.GetDest(vdPolyline.VertexList[vdPolyline.VertexList.Count - 1], drawingDocument, utilities);
 					// If either end is not on a system port there is no key for the lookup, so
 					// only the drawing is reversed.
 					if (dest == null || src == null)
@@ -170,7 +170,7 @@ namespace AldaVio
 					}
 				}
 			}
-			j9vQImel5R.Prompt(null);
+			drawingDocument.Prompt(null);
 			return vdPolyline;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]

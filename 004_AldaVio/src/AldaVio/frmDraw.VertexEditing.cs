@@ -94,7 +94,7 @@ namespace AldaVio
         public vdPolyline AddVertex()
         {
             vdPolyline pline = null;
-            this.j9vQImel5R.Prompt(xlate.TR(StringTable.StringLookup.XZMojP307J9(127170)));
+            this.drawingDocument.Prompt(xlate.TR(StringTable.StringLookup.XZMojP307J9(127170)));
             vdSelection selection = this.GetGripSelection(true);
 
             if (selection.Count > 0)
@@ -102,7 +102,7 @@ namespace AldaVio
                 if (!(selection[0] is vdPolyline))
                 {
                     XtraMessageBox.Show((IWin32Window)this, xlate.TR(StringTable.StringLookup.XZMojP307J9(127216)));
-                    this.j9vQImel5R.Prompt(null);
+                    this.drawingDocument.Prompt(null);
                     return pline;
                 }
 
@@ -111,16 +111,16 @@ namespace AldaVio
                 if (null == pline)
                 {
                     XtraMessageBox.Show((IWin32Window)this, xlate.TR(StringTable.StringLookup.XZMojP307J9(127266)));
-                    this.j9vQImel5R.Prompt(null);
+                    this.drawingDocument.Prompt(null);
                     return pline;
                 }
 
-                this.j9vQImel5R.Prompt(xlate.TR(StringTable.StringLookup.XZMojP307J9(127316)));
-                VectorDraw.Geometry.gPoint gpoint = (VectorDraw.Geometry.gPoint)this.j9vQImel5R.ActionUtility.getUserPoint();
+                this.drawingDocument.Prompt(xlate.TR(StringTable.StringLookup.XZMojP307J9(127316)));
+                VectorDraw.Geometry.gPoint gpoint = (VectorDraw.Geometry.gPoint)this.drawingDocument.ActionUtility.getUserPoint();
 
                 if (gpoint == null)
                 {
-                    this.j9vQImel5R.Prompt(null);
+                    this.drawingDocument.Prompt(null);
                     return pline;
                 }
 
@@ -130,16 +130,16 @@ namespace AldaVio
                 if (-1 == n)
                 {
                     XtraMessageBox.Show((IWin32Window)this, xlate.TR(StringTable.StringLookup.XZMojP307J9(127426)));
-                    this.j9vQImel5R.Prompt(null);
+                    this.drawingDocument.Prompt(null);
                     return pline;
                 }
 
-                this.j9vQImel5R.Prompt(xlate.TR(StringTable.StringLookup.XZMojP307J9(127478)));
-                gpoint = (VectorDraw.Geometry.gPoint)this.j9vQImel5R.ActionUtility.getUserPoint();
+                this.drawingDocument.Prompt(xlate.TR(StringTable.StringLookup.XZMojP307J9(127478)));
+                gpoint = (VectorDraw.Geometry.gPoint)this.drawingDocument.ActionUtility.getUserPoint();
 
                 if (gpoint == null)
                 {
-                    this.j9vQImel5R.Prompt(null);
+                    this.drawingDocument.Prompt(null);
                     return pline;
                 }
 
@@ -148,13 +148,13 @@ namespace AldaVio
                 return this.AddVertex(pline, n, new VectorDraw.Geometry.Vertex(gpoint));
             }
 
-            this.j9vQImel5R.Prompt(xlate.TR(StringTable.StringLookup.XZMojP307J9(127548)));
+            this.drawingDocument.Prompt(xlate.TR(StringTable.StringLookup.XZMojP307J9(127548)));
 
             // This is the fallback when nothing was gripped: it asks the user to select the
             // polyline.
-            if (this.j9vQImel5R.CommandAction.CmdSelect(StringTable.StringLookup.XZMojP307J9(127594)))
+            if (this.drawingDocument.CommandAction.CmdSelect(StringTable.StringLookup.XZMojP307J9(127594)))
             {
-                selection = this.j9vQImel5R.Selections.FindName(StringTable.StringLookup.XZMojP307J9(127606));
+                selection = this.drawingDocument.Selections.FindName(StringTable.StringLookup.XZMojP307J9(127606));
                 if (null == selection)
                 {
                     return null;
@@ -165,7 +165,7 @@ namespace AldaVio
                     if (!(selection[0] is vdPolyline))
                     {
                         XtraMessageBox.Show((IWin32Window)this, xlate.TR(StringTable.StringLookup.XZMojP307J9(127652)));
-                        this.j9vQImel5R.Prompt(null);
+                        this.drawingDocument.Prompt(null);
                         return pline;
                     }
 
@@ -174,16 +174,16 @@ namespace AldaVio
                     if (null == pline)
                     {
                         XtraMessageBox.Show((IWin32Window)this, xlate.TR(StringTable.StringLookup.XZMojP307J9(127702)));
-                        this.j9vQImel5R.Prompt(null);
+                        this.drawingDocument.Prompt(null);
                         return pline;
                     }
 
-                    this.j9vQImel5R.Prompt(xlate.TR(StringTable.StringLookup.XZMojP307J9(127752)));
-                    VectorDraw.Geometry.gPoint gpoint = (VectorDraw.Geometry.gPoint)this.j9vQImel5R.ActionUtility.getUserPoint();
+                    this.drawingDocument.Prompt(xlate.TR(StringTable.StringLookup.XZMojP307J9(127752)));
+                    VectorDraw.Geometry.gPoint gpoint = (VectorDraw.Geometry.gPoint)this.drawingDocument.ActionUtility.getUserPoint();
 
                     if (gpoint == null)
                     {
-                        this.j9vQImel5R.Prompt(null);
+                        this.drawingDocument.Prompt(null);
                         return pline;
                     }
 
@@ -191,16 +191,16 @@ namespace AldaVio
                     if (-1 == n)
                     {
                         XtraMessageBox.Show((IWin32Window)this, xlate.TR(StringTable.StringLookup.XZMojP307J9(127862)));
-                        this.j9vQImel5R.Prompt(null);
+                        this.drawingDocument.Prompt(null);
                         return pline;
                     }
 
-                    this.j9vQImel5R.Prompt(xlate.TR(StringTable.StringLookup.XZMojP307J9(127914)));
-                    gpoint = (VectorDraw.Geometry.gPoint)this.j9vQImel5R.ActionUtility.getUserPoint();
+                    this.drawingDocument.Prompt(xlate.TR(StringTable.StringLookup.XZMojP307J9(127914)));
+                    gpoint = (VectorDraw.Geometry.gPoint)this.drawingDocument.ActionUtility.getUserPoint();
 
                     if (gpoint == null)
                     {
-                        this.j9vQImel5R.Prompt(null);
+                        this.drawingDocument.Prompt(null);
                         return pline;
                     }
 
@@ -208,7 +208,7 @@ namespace AldaVio
                 }
             }
 
-            this.j9vQImel5R.Prompt(null);
+            this.drawingDocument.Prompt(null);
 
             return pline;
         }
@@ -342,7 +342,7 @@ namespace AldaVio
         public vdPolyline RemoveVertex()
         {
             vdPolyline pline = null;
-            this.j9vQImel5R.Prompt(xlate.TR(StringTable.StringLookup.XZMojP307J9(128000)));
+            this.drawingDocument.Prompt(xlate.TR(StringTable.StringLookup.XZMojP307J9(128000)));
             vdSelection selection = this.GetGripSelection(true);
 
             if (selection.Count > 0)
@@ -361,8 +361,8 @@ namespace AldaVio
                     }
                     else
                     {
-                        this.j9vQImel5R.Prompt(xlate.TR(StringTable.StringLookup.XZMojP307J9(128146)));
-                        VectorDraw.Geometry.gPoint gpoint = (VectorDraw.Geometry.gPoint)this.j9vQImel5R.ActionUtility.getUserPoint();
+                        this.drawingDocument.Prompt(xlate.TR(StringTable.StringLookup.XZMojP307J9(128146)));
+                        VectorDraw.Geometry.gPoint gpoint = (VectorDraw.Geometry.gPoint)this.drawingDocument.ActionUtility.getUserPoint();
 
                         if (gpoint != null)
                         {
@@ -381,11 +381,11 @@ namespace AldaVio
             }
             else
             {
-                this.j9vQImel5R.Prompt(xlate.TR(StringTable.StringLookup.XZMojP307J9(128252)));
+                this.drawingDocument.Prompt(xlate.TR(StringTable.StringLookup.XZMojP307J9(128252)));
 
-                if (this.j9vQImel5R.CommandAction.CmdSelect(StringTable.StringLookup.XZMojP307J9(128298)))
+                if (this.drawingDocument.CommandAction.CmdSelect(StringTable.StringLookup.XZMojP307J9(128298)))
                 {
-                    selection = this.j9vQImel5R.Selections.FindName(StringTable.StringLookup.XZMojP307J9(128310));
+                    selection = this.drawingDocument.Selections.FindName(StringTable.StringLookup.XZMojP307J9(128310));
                     if (null == selection)
                     {
                         return null;
@@ -407,8 +407,8 @@ namespace AldaVio
                             }
                             else
                             {
-                                this.j9vQImel5R.Prompt(xlate.TR(StringTable.StringLookup.XZMojP307J9(128456)));
-                                VectorDraw.Geometry.gPoint gpoint = (VectorDraw.Geometry.gPoint)this.j9vQImel5R.ActionUtility.getUserPoint();
+                                this.drawingDocument.Prompt(xlate.TR(StringTable.StringLookup.XZMojP307J9(128456)));
+                                VectorDraw.Geometry.gPoint gpoint = (VectorDraw.Geometry.gPoint)this.drawingDocument.ActionUtility.getUserPoint();
 
                                 if (gpoint != null)
                                 {
@@ -430,7 +430,7 @@ namespace AldaVio
 
             // Every path except the missing named selection ends here, so the prompt is always
             // cleared.
-            this.j9vQImel5R.Prompt(null);
+            this.drawingDocument.Prompt(null);
 
             return pline;
         }
@@ -511,7 +511,7 @@ namespace AldaVio
                 {
                     // Each branch issues one Undo call before its edits and one after them. Keep
                     // them paired on every return path.
-                    this.j9vQImel5R.CommandAction.Undo(StringTable.StringLookup.XZMojP307J9(128578));
+                    this.drawingDocument.CommandAction.Undo(StringTable.StringLookup.XZMojP307J9(128578));
 
                     // The local dest only steers the loop and is never written back.
                     // RebuildPolyline re-reads the stored reference and shifts it by the net
@@ -533,11 +533,11 @@ namespace AldaVio
                     pline = RebuildPolyline(pline, vertexes_original, pline.VertexList);
                     pline.Update();
 
-                    this.j9vQImel5R.CommandAction.Undo(StringTable.StringLookup.XZMojP307J9(128592));
+                    this.drawingDocument.CommandAction.Undo(StringTable.StringLookup.XZMojP307J9(128592));
                     return;
                 }
 
-                this.j9vQImel5R.CommandAction.Undo(StringTable.StringLookup.XZMojP307J9(128602));
+                this.drawingDocument.CommandAction.Undo(StringTable.StringLookup.XZMojP307J9(128602));
 
                 // The bound is the original vertex count minus one and does not grow, so vertices
                 // added by fillets past that point are not reached.
@@ -550,11 +550,11 @@ namespace AldaVio
                 pline = RebuildPolyline(pline, vertexes_original, pline.VertexList);
                 pline.Update();
 
-                this.j9vQImel5R.CommandAction.Undo(StringTable.StringLookup.XZMojP307J9(128616));
+                this.drawingDocument.CommandAction.Undo(StringTable.StringLookup.XZMojP307J9(128616));
             }
             else
             {
-                this.j9vQImel5R.CommandAction.Undo(StringTable.StringLookup.XZMojP307J9(128626));
+                this.drawingDocument.CommandAction.Undo(StringTable.StringLookup.XZMojP307J9(128626));
 
                 // Without a cable reference, the bound is re-read each pass, so it grows as
                 // fillets add vertices. RebuildPolyline then only reassigns the list, because
@@ -567,7 +567,7 @@ namespace AldaVio
                 pline = RebuildPolyline(pline, vertexes_original, pline.VertexList);
                 pline.Update();
 
-                this.j9vQImel5R.CommandAction.Undo(StringTable.StringLookup.XZMojP307J9(128640));
+                this.drawingDocument.CommandAction.Undo(StringTable.StringLookup.XZMojP307J9(128640));
             }
         }
 
@@ -579,7 +579,7 @@ namespace AldaVio
             Vertexes vertexes_original = (VectorDraw.Geometry.Vertexes)pline.VertexList.Clone();
             if (pline.HasBulges())
             {
-                this.j9vQImel5R.CommandAction.Undo(StringTable.StringLookup.XZMojP307J9(128650));
+                this.drawingDocument.CommandAction.Undo(StringTable.StringLookup.XZMojP307J9(128650));
                 Vertex vertex = null;
                 // Vertices are walked from last to first. A fillet's arc runs from a vertex with a
                 // nonzero bulge to the next one, and its ends leave it along the straight segments it
@@ -594,12 +594,12 @@ namespace AldaVio
                         double half = 2.0 * Math.Atan(vertex.Bulge);
 
                         vdLine Line1 = new vdLine();
-                        Line1.SetUnRegisterDocument(this.j9vQImel5R);
+                        Line1.SetUnRegisterDocument(this.drawingDocument);
                         Line1.StartPoint = pline.VertexList[i];
                         Line1.EndPoint = pline.VertexList[i].Polar(chord - half, 1.0);
 
                         vdLine Line2 = new vdLine();
-                        Line2.SetUnRegisterDocument(this.j9vQImel5R);
+                        Line2.SetUnRegisterDocument(this.drawingDocument);
                         Line2.StartPoint = pline.VertexList[i + 1];
                         Line2.EndPoint = pline.VertexList[i + 1].Polar(chord + half, 1.0);
 
@@ -616,7 +616,7 @@ namespace AldaVio
                 pline = RebuildPolyline(pline, vertexes_original, pline.VertexList);
                 pline.Update();
                 pline.Invalidate();
-                this.j9vQImel5R.CommandAction.Undo(StringTable.StringLookup.XZMojP307J9(128664));
+                this.drawingDocument.CommandAction.Undo(StringTable.StringLookup.XZMojP307J9(128664));
             }
         }
 

@@ -51,7 +51,7 @@ namespace AldaVio
         /// </summary>
         protected internal Workspace application;
 
-        private vdDocument j9vQImel5R;
+        private vdDocument drawingDocument;
 
         private string BarStatesPath;
 
