@@ -391,9 +391,9 @@ namespace AldaVio.ImportTools
 
         #endregion
 
-        private void RunSelectedImport()
+        private void CheckSelectedChoice()
         {
-            // Only one import runs. The checks are tested in this order, and the first checked one
+            // Only one check runs. The boxes are tested in this order, and the first checked one
             // wins.
             if (ImportSystemsCheck.Checked)
             {

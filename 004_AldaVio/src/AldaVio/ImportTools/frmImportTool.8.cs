@@ -167,13 +167,13 @@ namespace AldaVio.ImportTools
         }
 
         /// <summary>
-        /// The timer is switched off before the work so the import runs once per start rather than
+        /// The timer is switched off before the work so the check runs once per start rather than
         /// on every interval.
         /// </summary>
         private void OnInitTimerTick(object a, EventArgs b)
         {
             initTimer.Enabled = false;
-            RunSelectedImport();
+            CheckSelectedChoice();
         }
 
         /// <summary>
