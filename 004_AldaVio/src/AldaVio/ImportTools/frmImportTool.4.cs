@@ -397,7 +397,7 @@ namespace AldaVio.ImportTools
             // wins.
             if (ImportSystemsCheck.Checked)
             {
-                RunCableImport();
+                CheckCablesAndSystems();
                 return;
             }
             if (ImportCablesCheck.Checked)

@@ -17,7 +17,7 @@ namespace AldaVio.ImportTools
         /// early, without looking at any row, when the selected system-name or cable-number format
         /// is missing or yields an empty mask.
         /// </summary>
-        private void RunCableImport()
+        private void CheckCablesAndSystems()
         {
             EquipmentCollection equipments = new EquipmentCollection();
             ManufacturersCollection mans = new ManufacturersCollection();
