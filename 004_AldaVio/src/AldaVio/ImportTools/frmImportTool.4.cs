@@ -402,7 +402,7 @@ namespace AldaVio.ImportTools
             }
             if (ImportCablesCheck.Checked)
             {
-                ImportRows();
+                CheckSystemRows();
                 return;
             }
             if (ImportEquipmentCheck.Checked)

@@ -18,7 +18,7 @@ namespace AldaVio.ImportTools
         /// Checks every imported row against the selected system name format, the project's systems
         /// and the shared catalogue, and lists each problem in lstDxfMsg.
         /// </summary>
-        private void ImportRows()
+        private void CheckSystemRows()
         {
             EquipmentCollection equipmentCollection = new EquipmentCollection();
             ManufacturersCollection manufacturersCollection = new ManufacturersCollection();
