@@ -23,7 +23,7 @@ namespace AldaVio.ImportTools
         /// or cable number format is selected, the selected mask is blank, or a required column is
         /// missing.
         /// </summary>
-        private void RunImport()
+        private void CheckCablesAndEquipment()
         {
             EquipmentCollection equipCol = new EquipmentCollection();
             EquipmentQuery equipQ = new EquipmentQuery();

@@ -407,7 +407,7 @@ namespace AldaVio.ImportTools
             }
             if (ImportEquipmentCheck.Checked)
             {
-                RunImport();
+                CheckCablesAndEquipment();
             }
         }
 
