@@ -23,7 +23,7 @@ namespace AldaVio.ImportTools
 {
     public partial class frmImportTool : XtraForm
     {
-        private void ImportCableData()
+        private void ImportCablesAndEquipment()
         {
             // isV7 is true when the split-location box is unchecked. In that case location cells
             // are kept whole and no elevation is split off them.

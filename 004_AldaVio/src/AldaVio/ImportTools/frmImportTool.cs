@@ -444,7 +444,7 @@ namespace AldaVio.ImportTools
             }
             else if (ImportEquipmentCheck.Checked)
             {
-                ImportCableData();
+                ImportCablesAndEquipment();
             }
             importWizard.Controls[2].Enabled = true;
         }
