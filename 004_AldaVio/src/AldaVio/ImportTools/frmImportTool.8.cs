@@ -177,12 +177,12 @@ namespace AldaVio.ImportTools
         }
 
         /// <summary>
-        /// Same one-shot pattern: stop the timer first, then reload the source.
+        /// Same one-shot pattern: stop the timer first, then run the chosen import.
         /// </summary>
         private void OnReloadTimerTick(object a, EventArgs b)
         {
             importTimer.Enabled = false;
-            LoadSelectedSource();
+            ImportSelectedChoice();
         }
 
         /// <summary>

@@ -429,7 +429,7 @@ namespace AldaVio.ImportTools
         }
         #endregion
 
-        private void LoadSelectedSource()
+        private void ImportSelectedChoice()
         {
             // The wizard child at index 2 is picked by position, so reordering the wizard's child
             // controls changes which control is disabled while the import runs.
