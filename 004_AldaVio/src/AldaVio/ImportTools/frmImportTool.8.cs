@@ -179,7 +179,7 @@ namespace AldaVio.ImportTools
         /// <summary>
         /// Same one-shot pattern: stop the timer first, then run the chosen import.
         /// </summary>
-        private void OnReloadTimerTick(object a, EventArgs b)
+        private void OnImportTimerTick(object a, EventArgs b)
         {
             importTimer.Enabled = false;
             ImportSelectedChoice();

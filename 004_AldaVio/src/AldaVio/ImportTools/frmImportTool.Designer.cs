@@ -768,7 +768,7 @@ namespace AldaVio.ImportTools
             this.initTimer.Interval = 300;
             this.initTimer.Tick += new EventHandler(this.OnInitTimerTick);
             this.importTimer.Interval = 300;
-            this.importTimer.Tick += new EventHandler(this.OnReloadTimerTick);
+            this.importTimer.Tick += new EventHandler(this.OnImportTimerTick);
             ((DevExpress.XtraEditors.BaseEdit) this.SplitLocationCheck).EditValue = true;
             this.SplitLocationCheck.Location = new System.Drawing.Point(12, 218);
             this.SplitLocationCheck.Name = "chkContinueExistingProj";
