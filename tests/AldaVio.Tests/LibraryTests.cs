@@ -713,7 +713,7 @@ namespace AldaVio.Tests
                 tool.Show();
                 Application.DoEvents();
                 // A click on the first choice, chosen when the tool opens, as its box gets it.
-                DevExpress.XtraEditors.CheckEdit first = Field<DevExpress.XtraEditors.CheckEdit>(tool, "ImportCablesCheck");
+                DevExpress.XtraEditors.CheckEdit first = Field<DevExpress.XtraEditors.CheckEdit>(tool, "ImportSystemRowsCheck");
                 typeof(CheckBox).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(first.Controls.OfType<CheckBox>().Single(), new object[] { EventArgs.Empty });
                 Assert.True(first.Checked);
                 DevExpress.XtraWizard.WizardControl wizard = Field<DevExpress.XtraWizard.WizardControl>(tool, "importWizard");

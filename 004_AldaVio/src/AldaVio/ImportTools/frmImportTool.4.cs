@@ -400,7 +400,7 @@ namespace AldaVio.ImportTools
                 CheckCablesAndSystems();
                 return;
             }
-            if (ImportCablesCheck.Checked)
+            if (ImportSystemRowsCheck.Checked)
             {
                 CheckSystemRows();
                 return;

@@ -102,7 +102,7 @@ namespace AldaVio.ImportTools
             {
                 crit = secondListCombo.Items;
             }
-            else if (ImportCablesCheck.Checked)
+            else if (ImportSystemRowsCheck.Checked)
             {
                 crit = excelColumnEditor.Items;
             }
@@ -239,7 +239,7 @@ namespace AldaVio.ImportTools
         /// </summary>
         private void UpdatePreviewImage(object a, EventArgs b)
         {
-            if (ImportCablesCheck.Checked)
+            if (ImportSystemRowsCheck.Checked)
             {
                 PictureBox1.Image = AldaVio.Properties.Resources.YoRoLomlmL0;
             }

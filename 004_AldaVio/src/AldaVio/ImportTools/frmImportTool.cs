@@ -41,7 +41,7 @@ namespace AldaVio.ImportTools
         LayoutControl LayoutControl3;
         CheckEdit ImportEquipmentCheck;
         CheckEdit ImportSystemsCheck;
-        CheckEdit ImportCablesCheck;
+        CheckEdit ImportSystemRowsCheck;
         LayoutControlGroup formatGroup;
         LayoutControlItem csvOptionItem;
         LayoutControlItem LayoutControlItem2;
@@ -328,7 +328,7 @@ namespace AldaVio.ImportTools
             {
                 previewView.Columns[1].ColumnEdit = RepositoryItemComboBox1;
             }
-            else if (ImportCablesCheck.Checked)
+            else if (ImportSystemRowsCheck.Checked)
             {
                 previewView.Columns[1].ColumnEdit = excelColumnEditor;
             }
@@ -389,7 +389,7 @@ namespace AldaVio.ImportTools
             {
                 previewView.Columns[1].ColumnEdit = RepositoryItemComboBox1; 
             }
-            else if (ImportCablesCheck.Checked)
+            else if (ImportSystemRowsCheck.Checked)
             {
                 previewView.Columns[1].ColumnEdit = excelColumnEditor; 
             }
@@ -438,7 +438,7 @@ namespace AldaVio.ImportTools
             {
                 ImportCablesAndSystems();
             }
-            else if (ImportCablesCheck.Checked)
+            else if (ImportSystemRowsCheck.Checked)
             {
                 ImportSystemRows();
             }
