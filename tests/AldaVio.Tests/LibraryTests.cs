@@ -742,7 +742,7 @@ namespace AldaVio.Tests
             {
                 tool.Show();
                 Application.DoEvents();
-                Field<DevExpress.XtraEditors.CheckEdit>(tool, "ImportSystemsCheck").Checked = true;
+                Field<DevExpress.XtraEditors.CheckEdit>(tool, "ImportCablesAndSystemsCheck").Checked = true;
                 DevExpress.XtraWizard.WizardControl wizard = Field<DevExpress.XtraWizard.WizardControl>(tool, "importWizard");
                 Assert.True(wizard.SetNextPage());
                 Field<DevExpress.XtraEditors.ButtonEdit>(tool, "filePathEdit").Text = csv;

@@ -395,7 +395,7 @@ namespace AldaVio.ImportTools
         {
             // Only one check runs. The boxes are tested in this order, and the first checked one
             // wins.
-            if (ImportSystemsCheck.Checked)
+            if (ImportCablesAndSystemsCheck.Checked)
             {
                 CheckCablesAndSystems();
                 return;

@@ -94,7 +94,7 @@ namespace AldaVio.ImportTools
         private void ApplySelectionToRows(object a, EventArgs b)
         {
             ComboBoxItemCollection crit = null;
-            if (ImportSystemsCheck.Checked)
+            if (ImportCablesAndSystemsCheck.Checked)
             {
                 crit = RepositoryItemComboBox1.Items;
             }
@@ -243,7 +243,7 @@ namespace AldaVio.ImportTools
             {
                 PictureBox1.Image = AldaVio.Properties.Resources.YoRoLomlmL0;
             }
-            else if (ImportSystemsCheck.Checked)
+            else if (ImportCablesAndSystemsCheck.Checked)
             {
                 PictureBox1.Image = AldaVio.Properties.Resources.YwIoLpflYID;
             }

@@ -40,7 +40,7 @@ namespace AldaVio.ImportTools
         CompletionWizardPage completionPage;
         LayoutControl LayoutControl3;
         CheckEdit ImportEquipmentCheck;
-        CheckEdit ImportSystemsCheck;
+        CheckEdit ImportCablesAndSystemsCheck;
         CheckEdit ImportSystemRowsCheck;
         LayoutControlGroup formatGroup;
         LayoutControlItem csvOptionItem;
@@ -324,7 +324,7 @@ namespace AldaVio.ImportTools
             previewView.Columns[1].OptionsColumn.AllowSort = DefaultBoolean.True;
             // Each import type gets its own list of target names. If no option is checked, the
             // column keeps whatever editor it had before.
-            if (ImportSystemsCheck.Checked)
+            if (ImportCablesAndSystemsCheck.Checked)
             {
                 previewView.Columns[1].ColumnEdit = RepositoryItemComboBox1;
             }
@@ -385,7 +385,7 @@ namespace AldaVio.ImportTools
             previewView.Columns[0].OptionsColumn.AllowEdit = false;
             previewView.Columns[0].OptionsColumn.AllowSort = DefaultBoolean.True;
             previewView.Columns[1].OptionsColumn.AllowSort = DefaultBoolean.True;
-            if (ImportSystemsCheck.Checked)
+            if (ImportCablesAndSystemsCheck.Checked)
             {
                 previewView.Columns[1].ColumnEdit = RepositoryItemComboBox1; 
             }
@@ -434,7 +434,7 @@ namespace AldaVio.ImportTools
             // The wizard child at index 2 is picked by position, so reordering the wizard's child
             // controls changes which control is disabled while the import runs.
             importWizard.Controls[2].Enabled = false;
-            if (ImportSystemsCheck.Checked)
+            if (ImportCablesAndSystemsCheck.Checked)
             {
                 ImportCablesAndSystems();
             }
