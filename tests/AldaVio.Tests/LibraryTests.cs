@@ -791,7 +791,7 @@ namespace AldaVio.Tests
                 // The choice's reminder about the log is closed as a person would.
                 ok.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
                 ok.Start();
-                Field<DevExpress.XtraEditors.CheckEdit>(tool, "ImportEquipmentCheck").Checked = true;
+                Field<DevExpress.XtraEditors.CheckEdit>(tool, "ImportCablesAndEquipmentCheck").Checked = true;
             }
             DevExpress.XtraWizard.WizardControl wizard = Field<DevExpress.XtraWizard.WizardControl>(tool, "importWizard");
             Assert.True(wizard.SetNextPage());

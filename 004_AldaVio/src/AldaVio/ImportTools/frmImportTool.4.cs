@@ -405,7 +405,7 @@ namespace AldaVio.ImportTools
                 CheckSystemRows();
                 return;
             }
-            if (ImportEquipmentCheck.Checked)
+            if (ImportCablesAndEquipmentCheck.Checked)
             {
                 CheckCablesAndEquipment();
             }

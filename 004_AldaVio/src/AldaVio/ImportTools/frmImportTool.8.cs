@@ -87,9 +87,9 @@ namespace AldaVio.ImportTools
         }
 
         /// <summary>
-        /// Picks the name list for the checked import kind, with systems before equipment and
-        /// equipment before cables. Column 0 holds the imported name; column 1 receives the
-        /// mapping.
+        /// Picks the name list for the checked import kind, with cables and systems before cables
+        /// and equipment, and those before systems. Column 0 holds the imported name; column 1
+        /// receives the mapping.
         /// </summary>
         private void ApplySelectionToRows(object a, EventArgs b)
         {
@@ -98,7 +98,7 @@ namespace AldaVio.ImportTools
             {
                 crit = RepositoryItemComboBox1.Items;
             }
-            else if (ImportEquipmentCheck.Checked)
+            else if (ImportCablesAndEquipmentCheck.Checked)
             {
                 crit = secondListCombo.Items;
             }
@@ -234,8 +234,8 @@ namespace AldaVio.ImportTools
         }
 
         /// <summary>
-        /// The check order here is cables, systems, then equipment. Only the equipment choice also
-        /// shows a reminder about log warnings.
+        /// The check order here is systems, cables and systems, then cables and equipment. Only the
+        /// cables and equipment choice also shows a reminder about log warnings.
         /// </summary>
         private void UpdatePreviewImage(object a, EventArgs b)
         {
@@ -247,7 +247,7 @@ namespace AldaVio.ImportTools
             {
                 PictureBox1.Image = AldaVio.Properties.Resources.YwIoLpflYID;
             }
-            else if (ImportEquipmentCheck.Checked)
+            else if (ImportCablesAndEquipmentCheck.Checked)
             {
                 PictureBox1.Image = AldaVio.Properties.Resources.ImfoLbb4teX;
                 XtraMessageBox.Show("Please make sure that you scrolled through the log window so that possible log warning are displayed");

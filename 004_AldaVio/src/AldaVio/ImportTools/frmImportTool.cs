@@ -39,7 +39,7 @@ namespace AldaVio.ImportTools
         WizardPage formatPage;
         CompletionWizardPage completionPage;
         LayoutControl LayoutControl3;
-        CheckEdit ImportEquipmentCheck;
+        CheckEdit ImportCablesAndEquipmentCheck;
         CheckEdit ImportCablesAndSystemsCheck;
         CheckEdit ImportSystemRowsCheck;
         LayoutControlGroup formatGroup;
@@ -332,7 +332,7 @@ namespace AldaVio.ImportTools
             {
                 previewView.Columns[1].ColumnEdit = excelColumnEditor;
             }
-            else if (ImportEquipmentCheck.Checked)
+            else if (ImportCablesAndEquipmentCheck.Checked)
             {
                 previewView.Columns[1].ColumnEdit = secondListCombo;
             }
@@ -393,7 +393,7 @@ namespace AldaVio.ImportTools
             {
                 previewView.Columns[1].ColumnEdit = excelColumnEditor; 
             }
-            else if (ImportEquipmentCheck.Checked)
+            else if (ImportCablesAndEquipmentCheck.Checked)
             {
                 previewView.Columns[1].ColumnEdit = secondListCombo;
             }
@@ -442,7 +442,7 @@ namespace AldaVio.ImportTools
             {
                 ImportSystemRows();
             }
-            else if (ImportEquipmentCheck.Checked)
+            else if (ImportCablesAndEquipmentCheck.Checked)
             {
                 ImportCablesAndEquipment();
             }
