@@ -172,7 +172,7 @@ namespace AldaVio.ImportTools
         /// </summary>
         private void OnInitTimerTick(object a, EventArgs b)
         {
-            initTimer.Enabled = false;
+            checkTimer.Enabled = false;
             CheckSelectedChoice();
         }
 

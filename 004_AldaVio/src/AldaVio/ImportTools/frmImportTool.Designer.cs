@@ -99,7 +99,7 @@ namespace AldaVio.ImportTools
             this.finishLabelItem = new LayoutControlItem();
             this.finishSpacer = new EmptySpaceItem();
             this.fileHintLabel = new SimpleLabelItem();
-            this.initTimer = new Timer(this.components);
+            this.checkTimer = new Timer(this.components);
             this.importTimer = new Timer(this.components);
             this.SplitLocationCheck = new CheckEdit();
             this.confirmItem = new LayoutControlItem();
@@ -765,8 +765,8 @@ namespace AldaVio.ImportTools
             this.fileHintLabel.Size = new System.Drawing.Size(774, 17);
             this.fileHintLabel.Text = "ImportTool Wizard is done!  Click Finish to exit";
             this.fileHintLabel.TextSize = new System.Drawing.Size(291, 13);
-            this.initTimer.Interval = 300;
-            this.initTimer.Tick += new EventHandler(this.OnInitTimerTick);
+            this.checkTimer.Interval = 300;
+            this.checkTimer.Tick += new EventHandler(this.OnInitTimerTick);
             this.importTimer.Interval = 300;
             this.importTimer.Tick += new EventHandler(this.OnImportTimerTick);
             ((DevExpress.XtraEditors.BaseEdit) this.SplitLocationCheck).EditValue = true;

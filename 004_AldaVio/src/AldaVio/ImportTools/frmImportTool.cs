@@ -86,7 +86,7 @@ namespace AldaVio.ImportTools
         LayoutControlItem exportButtonItem;
         ListBoxControl lstDxfMsg;
         LayoutControlItem columnListItem;
-        System.Windows.Forms.Timer initTimer;
+        System.Windows.Forms.Timer checkTimer;
         ListBoxControl LogList;
         LayoutControlItem LayoutControlItem16;
         System.Windows.Forms.Timer importTimer;
@@ -177,7 +177,7 @@ namespace AldaVio.ImportTools
 
                 // Enabling the timer runs its work after this handler returns, on the UI thread,
                 // instead of inside the page change.
-                initTimer.Enabled = true;
+                checkTimer.Enabled = true;
             }
             else if (((DevExpress.XtraWizard.WizardPageChangedEventArgs)e).PrevPage.Name == "PageDataView")
             {
