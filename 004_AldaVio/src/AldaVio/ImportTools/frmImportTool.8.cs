@@ -170,7 +170,7 @@ namespace AldaVio.ImportTools
         /// The timer is switched off before the work so the check runs once per start rather than
         /// on every interval.
         /// </summary>
-        private void OnInitTimerTick(object a, EventArgs b)
+        private void OnCheckTimerTick(object a, EventArgs b)
         {
             checkTimer.Enabled = false;
             CheckSelectedChoice();

@@ -766,7 +766,7 @@ namespace AldaVio.ImportTools
             this.fileHintLabel.Text = "ImportTool Wizard is done!  Click Finish to exit";
             this.fileHintLabel.TextSize = new System.Drawing.Size(291, 13);
             this.checkTimer.Interval = 300;
-            this.checkTimer.Tick += new EventHandler(this.OnInitTimerTick);
+            this.checkTimer.Tick += new EventHandler(this.OnCheckTimerTick);
             this.importTimer.Interval = 300;
             this.importTimer.Tick += new EventHandler(this.OnImportTimerTick);
             ((DevExpress.XtraEditors.BaseEdit) this.SplitLocationCheck).EditValue = true;
