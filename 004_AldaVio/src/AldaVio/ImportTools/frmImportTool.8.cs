@@ -156,7 +156,7 @@ namespace AldaVio.ImportTools
         /// Empties only the mapping column; the imported names in column 0 stay. Detach and
         /// reattach as in ApplySelectionToRows.
         /// </summary>
-        private void ClearStatusColumn(object a, EventArgs b)
+        private void ClearMappingColumn(object a, EventArgs b)
         {
             dataGrid.DataSource = null;
             foreach (DataRow row in FieldMap.Rows)

@@ -519,7 +519,7 @@ namespace AldaVio.ImportTools
             ((DevExpress.XtraEditors.BaseControl) this.exportButton).StyleController = this.previewLayout;
             this.exportButton.TabIndex = 9;
             this.exportButton.Text = "Save Map Rules to File";
-            this.exportButton.Click += new EventHandler(this.ClearStatusColumn);
+            this.exportButton.Click += new EventHandler(this.ClearMappingColumn);
             this.clearButton.Location = new System.Drawing.Point(12, 0x12b);
             this.clearButton.Name = "btnFilter";
             this.clearButton.Size = new System.Drawing.Size(0xa5, 0x16);
