@@ -713,7 +713,7 @@ namespace AldaVio.Tests
                 tool.Show();
                 Application.DoEvents();
                 // A click on the first choice, chosen when the tool opens, as its box gets it.
-                DevExpress.XtraEditors.CheckEdit first = Field<DevExpress.XtraEditors.CheckEdit>(tool, "ImportCablesCheck");
+                DevExpress.XtraEditors.CheckEdit first = Field<DevExpress.XtraEditors.CheckEdit>(tool, "ImportSystemRowsCheck");
                 typeof(CheckBox).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(first.Controls.OfType<CheckBox>().Single(), new object[] { EventArgs.Empty });
                 Assert.True(first.Checked);
                 DevExpress.XtraWizard.WizardControl wizard = Field<DevExpress.XtraWizard.WizardControl>(tool, "importWizard");
@@ -742,7 +742,7 @@ namespace AldaVio.Tests
             {
                 tool.Show();
                 Application.DoEvents();
-                Field<DevExpress.XtraEditors.CheckEdit>(tool, "ImportSystemsCheck").Checked = true;
+                Field<DevExpress.XtraEditors.CheckEdit>(tool, "ImportCablesAndSystemsCheck").Checked = true;
                 DevExpress.XtraWizard.WizardControl wizard = Field<DevExpress.XtraWizard.WizardControl>(tool, "importWizard");
                 Assert.True(wizard.SetNextPage());
                 Field<DevExpress.XtraEditors.ButtonEdit>(tool, "filePathEdit").Text = csv;
@@ -791,7 +791,7 @@ namespace AldaVio.Tests
                 // The choice's reminder about the log is closed as a person would.
                 ok.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
                 ok.Start();
-                Field<DevExpress.XtraEditors.CheckEdit>(tool, "ImportEquipmentCheck").Checked = true;
+                Field<DevExpress.XtraEditors.CheckEdit>(tool, "ImportCablesAndEquipmentCheck").Checked = true;
             }
             DevExpress.XtraWizard.WizardControl wizard = Field<DevExpress.XtraWizard.WizardControl>(tool, "importWizard");
             Assert.True(wizard.SetNextPage());

@@ -391,23 +391,23 @@ namespace AldaVio.ImportTools
 
         #endregion
 
-        private void RunSelectedImport()
+        private void CheckSelectedChoice()
         {
-            // Only one import runs. The checks are tested in this order, and the first checked one
+            // Only one check runs. The boxes are tested in this order, and the first checked one
             // wins.
-            if (ImportSystemsCheck.Checked)
+            if (ImportCablesAndSystemsCheck.Checked)
             {
-                RunCableImport();
+                CheckCablesAndSystems();
                 return;
             }
-            if (ImportCablesCheck.Checked)
+            if (ImportSystemRowsCheck.Checked)
             {
-                ImportRows();
+                CheckSystemRows();
                 return;
             }
-            if (ImportEquipmentCheck.Checked)
+            if (ImportCablesAndEquipmentCheck.Checked)
             {
-                RunImport();
+                CheckCablesAndEquipment();
             }
         }
 
