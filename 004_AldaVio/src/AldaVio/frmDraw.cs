@@ -21,7 +21,7 @@ namespace AldaVio
 
         private string TextSettingB;
 
-        private bool FlagA;
+        private bool LoadedFlag;
         private bool ReadOnlyFlag;
 
         /// <summary>
@@ -30,7 +30,7 @@ namespace AldaVio
         /// </summary>
         internal Utilities utilities;
 
-        private bool FASQ5h5rwU;
+        private bool SelectionHighlightAllowed;
 
         private frmMain mainForm;
 
@@ -51,17 +51,17 @@ namespace AldaVio
         /// </summary>
         protected internal Workspace application;
 
-        private vdDocument j9vQImel5R;
+        private vdDocument drawingDocument;
 
-        private string TextSettingC;
+        private string BarStatesPath;
 
-        internal bool FlagC;
+        internal bool EnsuringDefaultsFlag;
 
-        private bool FlagD;
+        private bool ControlKeyCancelsDeleteValidation;
         private bool ForceDeletionFlag;
-        private string TextSettingD;
-        private string TextSettingE;
-        internal bool FlagE;
+        private string StartingCableNumber;
+        private string LeadingZeros;
+        internal bool PortSnapFlag;
         private bool FlagF;
         private bool IgnoreGripFlag;
         /// <summary>
@@ -81,8 +81,8 @@ namespace AldaVio
 
         public bool QuickQuit;
 
-        private bool FlagG;
-        private string TextSettingF;
+        private bool MouseWheelDoubleClickZE;
+        private string EditingStatusText;
 
         private System.ComponentModel.IContainer Components;
         private Bar MainBar;
@@ -315,10 +315,10 @@ namespace AldaVio
         private BarButtonItem ButtonItem193;
         /// <summary>
         /// Both default to false and DialogResult.None until assigned. A caller can therefore tell
-        /// "no decision yet" from an explicit answer only through DialogResultA.
+        /// "no decision yet" from an explicit answer only through ValidateDeletionResult.
         /// </summary>
-        internal bool ApplyToAllDecision;
-        internal System.Windows.Forms.DialogResult DialogResultA;
+        internal bool ApplyToAll;
+        internal System.Windows.Forms.DialogResult ValidateDeletionResult;
         /// <summary>
         /// Backing field for DrawingsItem.
         /// </summary>

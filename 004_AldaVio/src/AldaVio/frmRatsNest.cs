@@ -171,15 +171,15 @@ namespace AldaVio
                 // This cast assumes the active drawing's control is hosted on a frmDraw form. While
                 // the cables are cleared, its deletion prompt is answered No for all of them.
                 frmDraw parentForm = (frmDraw)ws.ActiveDrawing.ActionControl.FindForm();
-                parentForm.ApplyToAllDecision = true;
-                parentForm.DialogResultA = DialogResult.No;
+                parentForm.ApplyToAll = true;
+                parentForm.ValidateDeletionResult = DialogResult.No;
 
                 this.pBar.Caption = AldaVio.Translation.xlate.TR("Clearing cables ...");
                 utils.ClearAllCables(ws.ActiveDrawing);
                 ws.ActiveDrawing.CommandAction.RegenAll();
                 this.pBar.Caption = AldaVio.Translation.xlate.TR("Completed");
 
-                parentForm.ApplyToAllDecision = false;
+                parentForm.ApplyToAll = false;
             }
             finally
             {

@@ -39,9 +39,9 @@ namespace AldaVio.ImportTools
         WizardPage formatPage;
         CompletionWizardPage completionPage;
         LayoutControl LayoutControl3;
-        CheckEdit ImportEquipmentCheck;
-        CheckEdit ImportSystemsCheck;
-        CheckEdit ImportCablesCheck;
+        CheckEdit ImportCablesAndEquipmentCheck;
+        CheckEdit ImportCablesAndSystemsCheck;
+        CheckEdit ImportSystemRowsCheck;
         LayoutControlGroup formatGroup;
         LayoutControlItem csvOptionItem;
         LayoutControlItem LayoutControlItem2;
@@ -86,7 +86,7 @@ namespace AldaVio.ImportTools
         LayoutControlItem exportButtonItem;
         ListBoxControl lstDxfMsg;
         LayoutControlItem columnListItem;
-        System.Windows.Forms.Timer initTimer;
+        System.Windows.Forms.Timer checkTimer;
         ListBoxControl LogList;
         LayoutControlItem LayoutControlItem16;
         System.Windows.Forms.Timer importTimer;
@@ -177,7 +177,7 @@ namespace AldaVio.ImportTools
 
                 // Enabling the timer runs its work after this handler returns, on the UI thread,
                 // instead of inside the page change.
-                initTimer.Enabled = true;
+                checkTimer.Enabled = true;
             }
             else if (((DevExpress.XtraWizard.WizardPageChangedEventArgs)e).PrevPage.Name == "PageDataView")
             {
@@ -324,15 +324,15 @@ namespace AldaVio.ImportTools
             previewView.Columns[1].OptionsColumn.AllowSort = DefaultBoolean.True;
             // Each import type gets its own list of target names. If no option is checked, the
             // column keeps whatever editor it had before.
-            if (ImportSystemsCheck.Checked)
+            if (ImportCablesAndSystemsCheck.Checked)
             {
                 previewView.Columns[1].ColumnEdit = RepositoryItemComboBox1;
             }
-            else if (ImportCablesCheck.Checked)
+            else if (ImportSystemRowsCheck.Checked)
             {
                 previewView.Columns[1].ColumnEdit = excelColumnEditor;
             }
-            else if (ImportEquipmentCheck.Checked)
+            else if (ImportCablesAndEquipmentCheck.Checked)
             {
                 previewView.Columns[1].ColumnEdit = secondListCombo;
             }
@@ -385,15 +385,15 @@ namespace AldaVio.ImportTools
             previewView.Columns[0].OptionsColumn.AllowEdit = false;
             previewView.Columns[0].OptionsColumn.AllowSort = DefaultBoolean.True;
             previewView.Columns[1].OptionsColumn.AllowSort = DefaultBoolean.True;
-            if (ImportSystemsCheck.Checked)
+            if (ImportCablesAndSystemsCheck.Checked)
             {
                 previewView.Columns[1].ColumnEdit = RepositoryItemComboBox1; 
             }
-            else if (ImportCablesCheck.Checked)
+            else if (ImportSystemRowsCheck.Checked)
             {
                 previewView.Columns[1].ColumnEdit = excelColumnEditor; 
             }
-            else if (ImportEquipmentCheck.Checked)
+            else if (ImportCablesAndEquipmentCheck.Checked)
             {
                 previewView.Columns[1].ColumnEdit = secondListCombo;
             }
@@ -429,22 +429,22 @@ namespace AldaVio.ImportTools
         }
         #endregion
 
-        private void LoadSelectedSource()
+        private void ImportSelectedChoice()
         {
             // The wizard child at index 2 is picked by position, so reordering the wizard's child
             // controls changes which control is disabled while the import runs.
             importWizard.Controls[2].Enabled = false;
-            if (ImportSystemsCheck.Checked)
+            if (ImportCablesAndSystemsCheck.Checked)
             {
                 ImportCablesAndSystems();
             }
-            else if (ImportCablesCheck.Checked)
+            else if (ImportSystemRowsCheck.Checked)
             {
                 ImportSystemRows();
             }
-            else if (ImportEquipmentCheck.Checked)
+            else if (ImportCablesAndEquipmentCheck.Checked)
             {
-                ImportCableData();
+                ImportCablesAndEquipment();
             }
             importWizard.Controls[2].Enabled = true;
         }

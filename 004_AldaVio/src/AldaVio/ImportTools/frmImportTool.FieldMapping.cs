@@ -87,22 +87,22 @@ namespace AldaVio.ImportTools
         }
 
         /// <summary>
-        /// Picks the name list for the checked import kind, with systems before equipment and
-        /// equipment before cables. Column 0 holds the imported name; column 1 receives the
-        /// mapping.
+        /// Picks the name list for the checked import kind, with cables and systems before cables
+        /// and equipment, and those before systems. Column 0 holds the imported name; column 1
+        /// receives the mapping.
         /// </summary>
         private void ApplySelectionToRows(object a, EventArgs b)
         {
             ComboBoxItemCollection crit = null;
-            if (ImportSystemsCheck.Checked)
+            if (ImportCablesAndSystemsCheck.Checked)
             {
                 crit = RepositoryItemComboBox1.Items;
             }
-            else if (ImportEquipmentCheck.Checked)
+            else if (ImportCablesAndEquipmentCheck.Checked)
             {
                 crit = secondListCombo.Items;
             }
-            else if (ImportCablesCheck.Checked)
+            else if (ImportSystemRowsCheck.Checked)
             {
                 crit = excelColumnEditor.Items;
             }
@@ -156,7 +156,7 @@ namespace AldaVio.ImportTools
         /// Empties only the mapping column; the imported names in column 0 stay. Detach and
         /// reattach as in ApplySelectionToRows.
         /// </summary>
-        private void ClearStatusColumn(object a, EventArgs b)
+        private void ClearMappingColumn(object a, EventArgs b)
         {
             dataGrid.DataSource = null;
             foreach (DataRow row in FieldMap.Rows)
@@ -167,22 +167,22 @@ namespace AldaVio.ImportTools
         }
 
         /// <summary>
-        /// The timer is switched off before the work so the import runs once per start rather than
+        /// The timer is switched off before the work so the check runs once per start rather than
         /// on every interval.
         /// </summary>
-        private void OnInitTimerTick(object a, EventArgs b)
+        private void OnCheckTimerTick(object a, EventArgs b)
         {
-            initTimer.Enabled = false;
-            RunSelectedImport();
+            checkTimer.Enabled = false;
+            CheckSelectedChoice();
         }
 
         /// <summary>
-        /// Same one-shot pattern: stop the timer first, then reload the source.
+        /// Same one-shot pattern: stop the timer first, then run the chosen import.
         /// </summary>
-        private void OnReloadTimerTick(object a, EventArgs b)
+        private void OnImportTimerTick(object a, EventArgs b)
         {
             importTimer.Enabled = false;
-            LoadSelectedSource();
+            ImportSelectedChoice();
         }
 
         /// <summary>
@@ -234,20 +234,20 @@ namespace AldaVio.ImportTools
         }
 
         /// <summary>
-        /// The check order here is cables, systems, then equipment. Only the equipment choice also
-        /// shows a reminder about log warnings.
+        /// The check order here is systems, cables and systems, then cables and equipment. Only the
+        /// cables and equipment choice also shows a reminder about log warnings.
         /// </summary>
         private void UpdatePreviewImage(object a, EventArgs b)
         {
-            if (ImportCablesCheck.Checked)
+            if (ImportSystemRowsCheck.Checked)
             {
                 PictureBox1.Image = AldaVio.Properties.Resources.YoRoLomlmL0;
             }
-            else if (ImportSystemsCheck.Checked)
+            else if (ImportCablesAndSystemsCheck.Checked)
             {
                 PictureBox1.Image = AldaVio.Properties.Resources.YwIoLpflYID;
             }
-            else if (ImportEquipmentCheck.Checked)
+            else if (ImportCablesAndEquipmentCheck.Checked)
             {
                 PictureBox1.Image = AldaVio.Properties.Resources.ImfoLbb4teX;
                 XtraMessageBox.Show("Please make sure that you scrolled through the log window so that possible log warning are displayed");
