@@ -74,9 +74,9 @@ namespace AldaVio.AllBlockExtractor
                     if (vdBlk.IsXref == false && vdBlk.Deleted == false && vdBlk.Name.ToLower().StartsWith("vdclip") == false)
                     {
                         Box bb = vdBlk.Entities.GetBoundingBox(true, false);
-                        // The point uses only the box's width and height halves. For a 10 by 4 box
-                        // it is (5, 2), whatever the box's position.
-                        gPoint bCenter = new gPoint(bb.Width / 2, bb.Height / 2);
+                        // The point is the centre of the box. For a 10 by 4 box with its lower-left
+                        // corner at the origin it is (5, 2).
+                        gPoint bCenter = new gPoint((bb.Min.x + bb.Max.x) / 2, (bb.Min.y + bb.Max.y) / 2);
                         // Each file is named after its block, so the block name must be usable as
                         // a file name.
                         ws.ActiveDrawing.CommandAction.CmdWriteBlock(vdBlk.Name,bCenter,Path.Combine(sFilePath , vdBlk.Name + ".dwg"));
