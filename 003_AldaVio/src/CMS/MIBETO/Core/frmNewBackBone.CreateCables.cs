@@ -178,6 +178,12 @@ namespace AldaVio.CMS.MIBETO.Core
                 }
             }
 
+            if (fromRowNum == -1 || toRowNum == -1)
+            {
+                XtraMessageBox.Show("Please select a valid start connector for both panels");
+                return false;
+            }
+
             // Orders the cable type's cores by PairNumber before the loop walks them.
             if (cableTypes != null)
             {
