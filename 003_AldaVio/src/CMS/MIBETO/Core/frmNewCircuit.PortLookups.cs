@@ -29,7 +29,7 @@ namespace AldaVio.CMS.MIBETO.Core
                 return null;
 
             EquipmentQuery e = new EquipmentQuery();
-            e.Where(e.EquipmentName == sys.EquipmentName);
+            e.Where(e.EquipmentName == sys.EquipmentName, e.ManufacturerID == mCol[0].ManufacturerID);
             if (!mCol[0].EquipmentCollectionByFKManufacturer.Load(e))
                 return null;
 
