@@ -126,7 +126,7 @@ namespace AldaVio.CMS.MIBETO.Core
                     cable.CktOrdinal = navCurrent - 1;
                     if (!fakeCablesCol.Contains(cable))
                     {
-                        if (fakeCablesCol.Count > (fakeCablesCol.Count - amount))
+                        if ((fakeCablesCol.Count - amount) >= 0 && fakeCablesCol.Count > (fakeCablesCol.Count - amount))
                         {
                             fakeCablesCol[fakeCablesCol.Count - amount].FiberMode = cable.FiberMode;
                         }
