@@ -285,7 +285,7 @@ namespace AldaVio.CMS.MIBETO.Core
                                 }
                                 else
                                 {
-                                    dest = systemsFrom2[0];
+                                    dest = (systemsFrom2 == null) ? null : systemsFrom2[0];
                                 }
                                 if (dest == null)
                                 {
@@ -515,12 +515,12 @@ namespace AldaVio.CMS.MIBETO.Core
                         }
                         else
                         {
-                            finalFrom = systemsFrom[0];
+                            finalFrom = (systemsFrom == null) ? null : systemsFrom[0];
                         }
                     }
                     else
                     {
-                        finalFrom = systemsFrom[0];
+                        finalFrom = (systemsFrom == null) ? null : systemsFrom[0];
                     }
 
                     if (finalFrom == null)
@@ -569,7 +569,7 @@ namespace AldaVio.CMS.MIBETO.Core
                             }
                             else
                             {
-                                finalFrom = systemsFrom[0];
+                                finalFrom = (systemsFrom == null) ? null : systemsFrom[0];
                             }
 
                             if (finalFrom == null)
