@@ -353,9 +353,10 @@ namespace AldaVio.CMS.MIBETO.Core {
                 col.Query.es.DefaultConjunction = EntitySpaces.DynamicQuery.esConjunction.And;
                 col.Query.Where(col.Query.SettingName == "IT_SYSTEM");
                 col.Query.Where(col.Query.SettingValue == cboITSystem.Text);
-                // Throws when no row matches the shown text.
+                // Shows a message when no row matches the shown text.
                 if (!col.Query.Load()) {
-                    throw new NullReferenceException("Cannot find item to delete");
+                    DevExpress.XtraEditors.XtraMessageBox.Show("Cannot find item to delete");
+                    return;
                 }
                 else {
                     col.MarkAllAsDeleted();
