@@ -138,6 +138,7 @@ namespace AldaVio.CMS.MIBETO.Core
                     XtraMessageBox.Show(this, "Please select a default SysName Format");
                     frmFormatCableNumbers sysnameformat = new frmFormatCableNumbers(workSpace, AldaVio.Enums.FormatModes.SysNames);
                     if (sysnameformat.ShowDialog() != DialogResult.Cancel) { continue; }
+                    ReleaseSysLock(lscoll);
                     return;
                 }
 
@@ -145,7 +146,7 @@ namespace AldaVio.CMS.MIBETO.Core
                 {
                     XtraMessageBox.Show(this, "Please select a default SysName Format with detail");
                     frmFormatCableNumbers sysnameformat = new frmFormatCableNumbers(workSpace, AldaVio.Enums.FormatModes.SysNames);
-                    if (sysnameformat.ShowDialog() == DialogResult.Cancel) { return; }
+                    if (sysnameformat.ShowDialog() == DialogResult.Cancel) { ReleaseSysLock(lscoll); return; }
                     continue;
                 }
                 break;
@@ -154,6 +155,14 @@ namespace AldaVio.CMS.MIBETO.Core
             frmAssignSysNamesEx asn = new frmAssignSysNamesEx(workSpace);
             asn.InitNew(null, null);
             asn.ShowDialog();
+            ReleaseSysLock(lscoll);
+        }
+
+        private void ReleaseSysLock(LockSysCollection lscoll)
+        {
+            lscoll[0].LockSystems = false;
+            lscoll[0].LockedBy = null;
+            lscoll.Save();
         }
 
         private void frmNewCircuit_FormClosing(object sender, FormClosingEventArgs e)
