@@ -408,8 +408,10 @@ namespace AldaVio.CMS.MIBETO.Core {
                 this.butCommit.Text = "Update";
             }
 
-            // Always default customer as environment's username
-            lueCustomer.Text = System.Environment.UserName;
+            // Default customer as environment's username unless editing an existing circuit
+            if (FormMode != FormModes.Edit) {
+                lueCustomer.Text = System.Environment.UserName;
+            }
         }
         #endregion
 
