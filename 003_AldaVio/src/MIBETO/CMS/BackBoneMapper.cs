@@ -342,6 +342,7 @@ namespace AldaVio.MIBETO.CMS
 
                     // Each cable runs one query for its fibre modes and three more per mode. 20
                     // cables with 2 modes each cost 140 queries.
+                    backBoneStatsList.Remove(cbl.CableNoPrefix);
                     CablesCollection singleStrips = new CablesCollection(workSpace.CurrentProjectConnection);
                     singleStrips.Query.es.Distinct = true;
                     singleStrips.Query.Select(singleStrips.Query.FiberMode);
