@@ -293,7 +293,7 @@ namespace AldaVio.MIBETO.CMS
                     {
                         // TitleBlockVar is passed as the whole format-argument array, so {0} shows
                         // its first element.
-                        Progress(this, new ProgressEventArgs(totalSegments - 1, i, string.Format("Building circuit {0} blocks",TitleBlockVar)));
+                        Progress(this, new ProgressEventArgs(totalSegments - 1, i, string.Format("Building circuit {0} blocks",TitleBlockVar ?? new string[2])));
                     }
                     if (i == 0)
                     {
@@ -699,7 +699,7 @@ namespace AldaVio.MIBETO.CMS
                         bc.MergeAndCenter = cmsSettings.ProjectLevelSettings.cmscktMergeAndCenter;
                         insert = bc.CreateBlockInDrawing(true, new gPoint(x, -y), "", true, piMid, sys, eq, InputList, outputList);
 
-                        XDataFunctions.SetWCDB_REF_2(insert, SysCol[0].SysNameGUID.ToString());
+                        XDataFunctions.SetWCDB_REF_2(insert, sys.SysNameGUID.ToString());
                         vdXProperty xprop = insert.XProperties.Add("CKT_NO");
                         xprop.PropValue = cktNo;
 
@@ -1005,7 +1005,7 @@ namespace AldaVio.MIBETO.CMS
             {
                 if (Progress != null)
                 {
-                    Progress(this, new ProgressEventArgs(col.Count - 1, i, string.Format("Wiring circuit {0}",TitleBlockVar)));
+                    Progress(this, new ProgressEventArgs(col.Count - 1, i, string.Format("Wiring circuit {0}",TitleBlockVar ?? new string[2])));
                 }
                 // "-1" is used for a missing strand or ordinal, the same value FillPtsLookUp
                 // stores for a pin without them, so both sides still match.
