@@ -169,6 +169,12 @@ namespace AldaVio.MIBETO.CMS
 
                 PossibleCircuitItem current = list[i];
                 PossibleCircuitItem next = list[i + 1];
+                // Each pass starts numbering and location tracking afresh.
+                if (i == 0 || list[i - 1].PassNumber != current.PassNumber)
+                {
+                    ord = startingOrdinal;
+                    loc = FirstSysName.Location;
+                }
                 //At this point, we have two adjoining nodes of the same pass that
                 //need a jumper. 
                 
