@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using VectorDraw.Geometry;
 using System.Drawing;
 
@@ -101,15 +102,15 @@ namespace AldaVio.MIBETO.CMS.GeometryHelpers
             // or a non-numeric part throws.
             if (substr.Length == 2)
             {
-                p.x = Convert.ToDouble(substr[0]);
-                p.y = Convert.ToDouble(substr[1]);
+                p.x = Convert.ToDouble(substr[0], CultureInfo.InvariantCulture);
+                p.y = Convert.ToDouble(substr[1], CultureInfo.InvariantCulture);
             }
 
             if (substr.Length == 3)
             {
-                p.x = Convert.ToDouble(substr[0]);
-                p.y = Convert.ToDouble(substr[1]);
-                p.z = Convert.ToDouble(substr[2]);
+                p.x = Convert.ToDouble(substr[0], CultureInfo.InvariantCulture);
+                p.y = Convert.ToDouble(substr[1], CultureInfo.InvariantCulture);
+                p.z = Convert.ToDouble(substr[2], CultureInfo.InvariantCulture);
             }
 
             return p;
