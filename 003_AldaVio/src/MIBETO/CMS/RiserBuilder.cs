@@ -226,11 +226,14 @@ namespace AldaVio.MIBETO.CMS
                 // column 0.
                 int column = -1;
                 SystemsCollection systemCollection = new SystemsCollection(workSpace.CurrentProjectConnection);
-                // Matches every system whose Location starts with "Campus.Building.Floor". For
-                // example "Main.B1.2%".
-                string whereLocationLike = string.Format("{0}.{1}.{2}%",
+                // Matches every system whose Location is "Campus.Building.Floor" or starts with
+                // "Campus.Building.Floor.". For example "Main.B1.2.%".
+                string whereLocationLike = string.Format("{0}.{1}.{2}.%",
                     campusName, buildingName, curFloor);
-                systemCollection.Query.Where(systemCollection.Query.Location.Like (whereLocationLike));
+                string whereLocationExact = string.Format("{0}.{1}.{2}",
+                    campusName, buildingName, curFloor);
+                systemCollection.Query.Where(systemCollection.Query.Location.Like (whereLocationLike) ||
+                    systemCollection.Query.Location == whereLocationExact);
                 systemCollection.Query.OrderBy(systemCollection.Query.Sysname.Ascending);
                 
                 if (systemCollection.Query.Load())
