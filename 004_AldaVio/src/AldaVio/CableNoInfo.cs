@@ -98,5 +98,10 @@ namespace AldaVio
             }
             return false;
         }
+
+        public override int GetHashCode()
+        {
+            return m_strCableNo == null ? 0 : m_strCableNo.ToLower().GetHashCode();
+        }
     }
 }
