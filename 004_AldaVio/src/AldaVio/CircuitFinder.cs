@@ -32,6 +32,10 @@ namespace AldaVio
         /// ever raised, so it carries over between calls on the same instance.
         /// </summary>
         private int _iMaxMeshCount = 1;
+        private HashSet<string> _hsTracedForward = null;
+        private int _iForwardDepth = 0;
+        private HashSet<string> _hsTracedMesh = null;
+        private int _iMeshDepth = 0;
 
         #endregion VARIABLES
 
@@ -308,8 +312,16 @@ namespace AldaVio
 
         internal int DrawCablesForward(CablesCollection col, vdDocument doc, string sIOB_Binding, Utilities.SnapshotRecursionModes RecursionMode)
         {
+            if (_iForwardDepth == 0)
+            {
+                _hsTracedForward = new HashSet<string>();
+            }
             foreach (Cables c in col)
             {
+                if (_hsTracedForward.Add(c.CableNo + "|" + c.SRCSys + "|" + c.SRCPin + "|" + c.DestSys + "|" + c.DestPin) == false)
+                {
+                    continue;
+                }
                 // Lets the form repaint and show the status message during long traces. This
                 // includes the recursive calls below.
                 System.Windows.Forms.Application.DoEvents();
@@ -367,7 +379,15 @@ namespace AldaVio
                     // recursion mode allows it.
                     if (colOtherCbls != null && RecursionMode != Utilities.SnapshotRecursionModes.None)
                     {
-                        DrawCablesForward(colOtherCbls, doc, sIOB_Binding, RecursionMode);
+                        _iForwardDepth++;
+                        try
+                        {
+                            DrawCablesForward(colOtherCbls, doc, sIOB_Binding, RecursionMode);
+                        }
+                        finally
+                        {
+                            _iForwardDepth--;
+                        }
                     }
                 }
             }
@@ -476,8 +496,8 @@ namespace AldaVio
         /// </summary>
         private void InsertSymbolIfNeeded(PortDescriptionInfo pdiOrg, PortDescriptionInfo pdiMatch, VectorDraw.Geometry.gPoint pt, string sIOB_Binding, vdDocument doc, bool isInput)
         {
-            // The existing-symbol check always looks for an input point, whatever isInput is.
-            if (DoesMatchInclude(pdiOrg, doc, true) == true)
+            // The existing-symbol check looks for a point on the side that isInput selects.
+            if (DoesMatchInclude(pdiOrg, doc, isInput) == true)
             {
                 return;
             }
@@ -512,8 +532,8 @@ namespace AldaVio
 
             doc.CommandAction.CmdInsert(sBlocksPath, pt, (double)1, (double)1, (double)0);
 
-            // The inserted symbol is taken from the first item of a select-all in the "SNAPSHOT"
-            // selection, so this relies on the new insert coming first.
+            // The inserted symbol is taken as the last entity of the active layout and placed
+            // alone in the "SNAPSHOT" selection.
             vdSelection s = doc.Selections.FindName("SNAPSHOT");
 
             if (s == null)
@@ -522,7 +542,8 @@ namespace AldaVio
             }
 
             s.RemoveAll();
-            s.Select(VectorDraw.Render.RenderSelect.SelectingMode.All, null);
+            vdFigure figNew = doc.ActiveLayOut.Entities[doc.ActiveLayOut.Entities.Count - 1];
+            s.AddItem(figNew, true, vdSelection.AddItemCheck.Nochecking);
             vdInsert ins = null;
             if (s[0] is vdInsert)
             {
@@ -686,8 +707,16 @@ namespace AldaVio
         /// </summary>
         public int GetMaxBranchDepthDownstream(CablesCollection col)
         {
+            if (_iMeshDepth == 0)
+            {
+                _hsTracedMesh = new HashSet<string>();
+            }
             foreach (Cables c in col)
             {
+                if (_hsTracedMesh.Add(c.CableNo + "|" + c.SRCSys + "|" + c.SRCPin + "|" + c.DestSys + "|" + c.DestPin) == false)
+                {
+                    continue;
+                }
                 SystemsCollection colSys = new SystemsCollection(_ws.CurrentProjectConnection, _ws.Settings.ProjectSettings.LocationDelimeter);
 
                 colSys.LoadAll();
@@ -716,7 +745,15 @@ namespace AldaVio
                             {
                                 _iMaxMeshCount = colOtherCbls.Count;
                             }
-                            GetMaxBranchDepthDownstream(colOtherCbls);
+                            _iMeshDepth++;
+                            try
+                            {
+                                GetMaxBranchDepthDownstream(colOtherCbls);
+                            }
+                            finally
+                            {
+                                _iMeshDepth--;
+                            }
                         }
 
                        
