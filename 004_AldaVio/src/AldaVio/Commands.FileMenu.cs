@@ -46,6 +46,9 @@ namespace AldaVio
 
             string plugPath = String.Format(@"{0}\CommandMap.csv",Paths.GetUserDataDir());
 
+            if (!File.Exists(plugPath))
+                return false;
+
             using (StreamReader sr = new StreamReader(plugPath))
             {
                 string line = null;
