@@ -135,7 +135,7 @@ namespace AldaVio
                     {
                         tw.WriteLine(string.Format("             [CommandInfoAttribute({0})]", item.MethodName));
                         tw.WriteLine("             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]");
-                        tw.WriteLine("             static double[] GetCableTrayFarFieldAngleArray()");
+                        tw.WriteLine(string.Format("             static double[] {0}()", item.MethodName));
                     }
 
                     tw.WriteLine("");
