@@ -500,7 +500,7 @@ namespace AldaVio
                 // The prompt path applies the same type filter that was applied to the
                 // preselection.
                 Sel.ApplyFilter(fobj);
-                if (Sel[0] is vdInsert)
+                if (Sel.Count > 0 && Sel[0] is vdInsert)
                 {
                     fdraw.AssignSysNameToTerminal(Sel);
                 }
