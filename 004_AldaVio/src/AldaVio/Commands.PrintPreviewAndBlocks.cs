@@ -288,7 +288,7 @@ namespace AldaVio
                 // false. Each pass places one more copy, and all of them share one undo group. A
                 // failure on the first pass means nothing was copied.
                 goOn = drawing.CommandAction.CmdCopy(sel, p2, "");
-                if ((count == 0) && !goOn) { drawing.Prompt(""); return; }
+                if ((count == 0) && !goOn) { drawing.UndoHistory.StoreUndoGroup(false, AldaVio.Translation.xlate.TR("Copy")); drawing.Prompt(""); return; }
                 count++;
             }
             drawing.UndoHistory.StoreUndoGroup(false, AldaVio.Translation.xlate.TR("Copy"));
@@ -345,7 +345,7 @@ namespace AldaVio
                     {
                         if (lay.Entities.FindItem(ins))
                         {
-                            ws.ActiveDrawing.Model.Entities.RemoveItem(ins);
+                            lay.Entities.RemoveItem(ins);
                             sel.RemoveAll();
                             // The insert is recreated with the old point, scales and rotation so
                             // it picks up the current block definition. The new insert is then
