@@ -31,6 +31,8 @@ namespace AldaVio
         internal void OpenSdaDocument(Workspace ws, string strToOpen)
         {
             string sPathToSDA = Path.Combine( ws.GetApplicationDataDirectory(), "zda.exe");
+            if (!File.Exists(sPathToSDA) && !string.IsNullOrEmpty(ws.Settings.ApplicationSettings.SDAPath))
+                sPathToSDA = ws.Settings.ApplicationSettings.SDAPath;
 
             bool bFileExists = false;
             if ((!(string.IsNullOrEmpty(sPathToSDA))) && File.Exists(sPathToSDA))
@@ -56,7 +58,7 @@ namespace AldaVio
                     {
                         ws.Settings.ApplicationSettings.SDAPath = dlg.FileName;
                         ws.Settings.SaveApplicationSettings();
-                        Process.Start(dlg.FileName);
+                        Process.Start(dlg.FileName, strToOpen);
                     }
 
                 }
@@ -228,7 +230,6 @@ namespace AldaVio
                 string sPath = ws.CurrentProjectLocation.ProjectPath;
             }
 
-            ws.CurrentProjectLocation = plf;
             string sConnString = string.Empty;
             esConnectionElement e = new esConnectionElement();
             if (plf.UseFileBasedDatabase)
@@ -274,6 +275,7 @@ namespace AldaVio
                 return;
             }
             
+            ws.CurrentProjectLocation = plf;
             ws.CurrentProjectConnection = e;
             ws.Commands.LoadRelatedProjects(ws);
             // Collections must be pointed at the new connection before ProjectDataLoadAll, or they
@@ -357,6 +359,7 @@ namespace AldaVio
                         if (string.IsNullOrEmpty(verCollection[0].Version) || !verCollection[0].Version.StartsWith("1.3.3."))
                         {
                             verCollection[0].Version = "7.1.009";
+                            verCollection.Save();
                         }
                     }
                     else
