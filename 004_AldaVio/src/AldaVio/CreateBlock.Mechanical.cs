@@ -73,6 +73,11 @@ namespace AldaVio
                 selDraw = si.BuildTerminalTwoBox(Convert.ToInt32(eq.EquipmentHeight), Convert.ToDouble(eq.EquipmentWidth), Convert.ToDouble(eq.EquipmentDepth), maxX);
             }
 
+            if (selDraw == null)
+            {
+                lastError = xlate.TR("Unable to create mechanical symbol, the stencil method is not known");
+                return null;
+            }
             block = doc.Blocks.Add(blockName);
             // copy selection to block
             vdFigure ww = null;
@@ -204,11 +209,14 @@ namespace AldaVio
                     xx.Select(VectorDraw.Render.RenderSelect.SelectingMode.AcVisibleMove, null);
 
 
-                    // Only the first selected item is looked at, and it must be a vdInsert before
-                    // any attribute is written.
-                    if (xx[0] is vdInsert)
+                    // The last selected vdInsert of block bn is looked at, and it must be found
+                    // before any attribute is written.
+                    for (int i = xx.Count - 1; i >= 0 && minsert == null; i--)
                     {
-                        minsert = (vdInsert)xx[0];
+                        if (xx[i] is vdInsert && ((vdInsert)xx[i]).Block.Name.ToLower() == bn.ToLower())
+                        {
+                            minsert = (vdInsert)xx[i];
+                        }
                     }
 
                     if (minsert == null)
