@@ -45,7 +45,7 @@ namespace AldaVio
             var selection = Document.Selections.FindName(StringTable.StringLookup.XZMojP307J9(147518));
             if (selection == null)
             {
-                Document.Selections.Add(StringTable.StringLookup.XZMojP307J9(147532));
+                selection = Document.Selections.Add(StringTable.StringLookup.XZMojP307J9(147532));
             }
             var list = new List<Inputs>();
             var list2 = new List<Outputs>();
@@ -116,7 +116,7 @@ namespace AldaVio
                                 }
                             }
                         }
-                        var num = 1;
+                        var num = 0;
                         var column = 0;
                         var num2 = 0;
                         if (flag)
@@ -137,13 +137,13 @@ namespace AldaVio
                                     row--;
                                     Document.CommandAction.CmdInsert(nameWithoutExtension, new gPoint((double)column, MathEx.DivideByOneHundred(ConfigInsertInfo.PinSpacing) * row), 1.0, 1.0, 0.0);
                                     selection.RemoveAll();
-                                    // The new symbol is taken as the first entry of a fresh
+                                    // The new symbol is taken as the last entry of a fresh
                                     // select-all. RemoveAll comes first so rows from earlier
                                     // passes do not stay in the selection.
                                     selection.Select(RenderSelect.SelectingMode.All, null);
-                                    if (selection[0] is vdInsert)
+                                    if (selection[selection.Count - 1] is vdInsert)
                                     {
-                                        insertion = (vdInsert)selection[0];
+                                        insertion = (vdInsert)selection[selection.Count - 1];
                                     }
                                     if (insertion == null)
                                     {
@@ -177,6 +177,7 @@ namespace AldaVio
                                         insertion.Deleted = true;
                                         insertion.Invalidate();
                                         inputsAborted = true;
+                                        flag = false;
                                         break;
                                     }
                                     // Merging needs outputs to exist, the row symbol to carry the
@@ -262,9 +263,9 @@ namespace AldaVio
                                             Document.CommandAction.CmdInsert(nameWithoutExtension, new gPoint((double)column, MathEx.DivideByOneHundred(ConfigInsertInfo.PinSpacing) * num3), 1.0, 1.0, 0.0);
                                             selection.RemoveAll();
                                             selection.Select(RenderSelect.SelectingMode.All, null);
-                                            if (selection[0] is vdInsert)
+                                            if (selection[selection.Count - 1] is vdInsert)
                                             {
-                                                insertion = (vdInsert)selection[0];
+                                                insertion = (vdInsert)selection[selection.Count - 1];
                                             }
                                             if (insertion == null)
                                             {
