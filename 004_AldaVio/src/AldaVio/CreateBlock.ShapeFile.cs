@@ -416,9 +416,9 @@ namespace AldaVio
                         {
                             continue;
                         }
-                        // Entities tagged BottDesc go into td, which is repeated beside every
+                        // Entities tagged TopDesc go into td, which is repeated beside every
                         // input row.
-                        if (GetXPropertyValue(ent, "Inpt|TitleBlk|Desc|Outpt") == "BottDesc")
+                        if (GetXPropertyValue(ent, "Inpt|TitleBlk|Desc|Outpt") == "TopDesc")
                         {
                             bound = ent.BoundingBox;
                             fig = ((vdPrimary)ent).Clone(Document) as vdFigure;
@@ -471,7 +471,7 @@ namespace AldaVio
                         }
                         else if (GetXPropertyValue(ent, "Inpt|TitleBlk|Desc|Outpt") == "TitleBlk")
                         {
-                            if (GetXPropertyValue(ent, "Inpt|TitleBlk|Desc|Outpt") == "CenPin")
+                            if (((vdPrimary)ent).XProperties.FindName("TitleBlk").PropValue.ToString() == "CenPin")
                             {
                                 fig = ((vdPrimary)ent).Clone(Document) as vdFigure;
                                 bound = fig.BoundingBox;
@@ -608,8 +608,8 @@ namespace AldaVio
 
                                 inpt = outCol[X].Name + "|" + "Outpt" + "|" + outCol[X].Conn + "|" + "Type" + "|"
                                     + outCol[X].Type;
-                                blkAtt = CreateAttrib(true, "Inpt" + X.ToString(), inpt, new gPoint(outPt.x,
-                                            (ypos + outPt.y)), MathEx.DivideByOneHundred(info.TextHeight), "Input");
+                                blkAtt = CreateAttrib(true, "Output" + X.ToString(), inpt, new gPoint(outPt.x,
+                                            (ypos + outPt.y)), MathEx.DivideByOneHundred(info.TextHeight), "Output");
 
                                 matr = null; matr = new Matrix();
                                 // The attribute is first placed at the template anchor, then
