@@ -147,7 +147,7 @@ namespace AldaVio
                     Digit = CollatedName.Substring(CollatedName.Length - 2).ToString();
                     Version = short.Parse(Digit) + 1;
                 }
-                else if (CollatedName.Substring(CollatedName.Length - 4).ToString() == "_...")
+                else if (Regex.IsMatch(CollatedName.Substring(CollatedName.Length - 4), "_..."))
                 {
                     Digit = CollatedName.Substring(CollatedName.Length - 3).ToString();
                     Version = short.Parse(Digit) + 1;
