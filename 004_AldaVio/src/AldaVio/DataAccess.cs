@@ -670,7 +670,7 @@ namespace AldaVio
                         // returned and the one just built is discarded. Host or credential changes
                         // made after the first call therefore do not reach the permissions
                         // connection until the registry is rebuilt.
-                        connectionString = BuildSqlTcpConnectionStringWithPort(strHostName, strUsername, strPassword, isUr, "Permissions");
+                        connectionString = BuildSqlTcpConnectionString(strHostName, strUsername, strPassword, isUr).Replace("Initial Catalog=Global", "Initial Catalog=Permissions");
                         permCon.Name = "aldaVio_permissions_TCP";
                         permCon.ConnectionString = connectionString;
                         permCon.Provider = "EntitySpaces.Provider.Sql";
@@ -990,6 +990,7 @@ namespace AldaVio
                 CablesCollection.LoadAll();
                 ChasesCollection.LoadAll();
                 CircuitsCollection.LoadAll();
+                DefaultDisplaySettingsCollection.LoadAll();
                 DiscrepancyReportCollection.LoadAll();
                 DrawingRevisionsCollection.LoadAll();
                 // Drawings are rebuilt on application.CurrentProjectConnection instead of keeping
