@@ -56,9 +56,10 @@ namespace AldaVio
 
             // A string with no ';' splits into a single element. So the empty string, or a single
             // pair without a trailing ';', returns here with only the defaults above. This path
-            // also skips the version upgrade and leaves Version null.
+            // also skips the version upgrade and stamps the current Version.
             if(strDisplayProperty.Length == 1)
             {
+                this.Version = "7.0.0.1";
                 return;
             }
 
