@@ -302,7 +302,13 @@ namespace AldaVio
 
                         // If either port was not recorded when the grip was picked, nothing can be
                         // compared, so the commit stops here.
-                        if (OldPdiSrc == null || OldPdiDst == null) return false;
+                        if (OldPdiSrc == null || OldPdiDst == null)
+                        {
+                            MoveEnt.HighLight = false;
+                            Document.CommandAction.RegenAll();
+                            IsGripEditActive = false;
+                            return false;
+                        }
 
                         #region Update CABLES db if the ports are different than old ones
 
@@ -314,14 +320,15 @@ namespace AldaVio
                         {
                             if (Commands.IsActiveProject(m_Parent.application, false) == true)
                             {
-                                if (pdiSRC == null || pdiDST == null)
-                                {
-                                    DevExpress.XtraEditors.XtraMessageBox.Show(
+                                if ((pdiSRC == null || pdiDST == null) &&
+                                    DialogResult.Yes != DevExpress.XtraEditors.XtraMessageBox.Show(
                                         "Src or Dest port is not a known type. Do you want to update the Projects database anyways?",
                                         "Insert is not a port insert",
-                                         MessageBoxButtons.YesNo);
+                                         MessageBoxButtons.YesNo))
+                                {
+                                    // The user declined; the database is left as it was.
                                 }
-                                else if (DialogResult.No != DevExpress.XtraEditors.XtraMessageBox.Show(
+                                else if ((pdiSRC == null || pdiDST == null) || DialogResult.No != DevExpress.XtraEditors.XtraMessageBox.Show(
                                         "Do you want to update the cable data in the Projects Database ?",
                                         "Cable is Moved",
                                          MessageBoxButtons.YesNo))
@@ -336,20 +343,26 @@ namespace AldaVio
                                     {
                                         Cables cbl = coll[0];
 
-                                        cbl.SRCSys = pdiSRC.SystemRecord.Sysname;
-                                        cbl.SRCLoc = pdiSRC.SystemRecord.Location;
-                                        cbl.SRCEl = pdiSRC.SystemRecord.Elevation;
-                                        cbl.SRCPin = pdiSRC.Name;
-                                        cbl.SRCConn = pdiSRC.Conn;
-                                        // The signal type always follows the source port. The
-                                        // destination port's type is not stored.
-                                        cbl.SignalType = pdiSRC.Type;
+                                        if (pdiSRC != null)
+                                        {
+                                            cbl.SRCSys = pdiSRC.SystemRecord.Sysname;
+                                            cbl.SRCLoc = pdiSRC.SystemRecord.Location;
+                                            cbl.SRCEl = pdiSRC.SystemRecord.Elevation;
+                                            cbl.SRCPin = pdiSRC.Name;
+                                            cbl.SRCConn = pdiSRC.Conn;
+                                            // The signal type always follows the source port. The
+                                            // destination port's type is not stored.
+                                            cbl.SignalType = pdiSRC.Type;
+                                        }
 
-                                        cbl.DestSys = pdiDST.SystemRecord.Sysname;
-                                        cbl.DestLoc = pdiDST.SystemRecord.Location;
-                                        cbl.DestEl = pdiDST.SystemRecord.Elevation;
-                                        cbl.DestPin = pdiDST.Name;
-                                        cbl.DestConn = pdiDST.Conn;
+                                        if (pdiDST != null)
+                                        {
+                                            cbl.DestSys = pdiDST.SystemRecord.Sysname;
+                                            cbl.DestLoc = pdiDST.SystemRecord.Location;
+                                            cbl.DestEl = pdiDST.SystemRecord.Elevation;
+                                            cbl.DestPin = pdiDST.Name;
+                                            cbl.DestConn = pdiDST.Conn;
+                                        }
 
                                         coll.Save();
                                     }
@@ -430,7 +443,13 @@ namespace AldaVio
                         {
                             Systems tmpmechWC = m_utils.GetSystemFromInsert(insParent, Document);
                             
-                            if (tmpmechWC == null) return false;
+                            if (tmpmechWC == null)
+                            {
+                                MoveEnt.HighLight = false;
+                                Document.CommandAction.RegenAll();
+                                IsGripEditActive = false;
+                                return false;
+                            }
 
                             #region Update System in Project DB and get new One
 
@@ -452,19 +471,20 @@ namespace AldaVio
                                             "This will update all cables that are connected to that system.\n Current location : {1} \nCurrent elevation : {2}.\n\nDo you want to update the database ?"),
                                                                     tmpmechWC.Sysname, tmpmechWC.Location, tmpmechWC.Elevation);
 
-                                        DevExpress.XtraEditors.XtraMessageBox.Show(this.m_Parent, str);
+                                        if (DevExpress.XtraEditors.XtraMessageBox.Show(this.m_Parent, str, string.Empty, MessageBoxButtons.YesNo) == DialogResult.Yes)
+                                        {
+                                            // Update System Entry
+                                            m_utils.UpdateSystemInSystemsDB(tmpmechWC, false);
 
-                                        // Update System Entry
-                                        m_utils.UpdateSystemInSystemsDB(tmpmechWC, false);
+                                            // Update Cable connected to this system
+                                            m_utils.UpdateSystemInCablesDB(tmpmechWC,  false, null);
 
-                                        // Update Cable connected to this system
-                                        m_utils.UpdateSystemInCablesDB(tmpmechWC,  false, null);
+                                            // Attach new system to systems collection
+                                            systemsCollection.AttachEntity(tmpmechWC);
 
-                                        // Attach new system to systems collection
-                                        systemsCollection.AttachEntity(tmpmechWC);
-
-                                        // Clear cached Systems
-                                        m_CachedAldaVioSystem = null;
+                                            // Clear cached Systems
+                                            m_CachedAldaVioSystem = null;
+                                        }
                                     }
                                 }
                             }
