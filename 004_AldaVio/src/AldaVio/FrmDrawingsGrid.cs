@@ -148,6 +148,7 @@ namespace AldaVio
                     noteView[i].Columns["LinkGuid"].Caption = "Link";
 
                     GridColumn gridColumn3 = noteView[i].Columns["DrawingGuid"];
+                    gridColumn3.VisibleIndex = 5;
                     gridColumn3.Caption = "Open File";
                     gridColumn3.ColumnEdit = this.buttonRepositoryItem;
 
@@ -185,6 +186,7 @@ namespace AldaVio
                     noteView[i].Columns.AddField("DrawingGuid").VisibleIndex = -1;
 
                     GridColumn gridColumn4 = noteView[i].Columns["DrawingGuid"];
+                    gridColumn4.VisibleIndex = 6;
                     gridColumn4.Caption = "Open File";
                     gridColumn4.ColumnEdit = this.buttonRepositoryItem;
 
@@ -252,8 +254,6 @@ namespace AldaVio
             }
             string DrawingPath = (string)focusedView.GetFocusedRowCellValue(drawingPathColumn);
 
-            if (string.IsNullOrEmpty(DrawingPath)) return;
-            else
             {
                 DrawingsCollection Col = new DrawingsCollection();
                 Col.es.Connection.Name = WS.CurrentProjectConnection.Name;
@@ -261,6 +261,8 @@ namespace AldaVio
                 // Load returns false when no drawing matches, so Col[0] is only read when at least
                 // one row was loaded.
                 if (!Col.Query.Load()) return;
+                if (string.IsNullOrEmpty(DrawingPath)) DrawingPath = Col[0].DrawingPath;
+                if (string.IsNullOrEmpty(DrawingPath)) return;
 
                 Utils.ZoomShowWCEntity(DrawingPath, Col[0]);
 
