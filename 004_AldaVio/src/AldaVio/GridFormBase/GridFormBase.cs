@@ -923,7 +923,7 @@ namespace AldaVio.GridFormBase
                 {
                     if (cell2.Column == gc)
                     {
-                        if (string.IsNullOrEmpty(strSuffix))
+                        if (strSuffix == null)
                         {
                             // Without a usable prefix the full source text is kept. "Pipe" gives
                             // Pipe01, Pipe02. PadLeft only sets a minimum width, so 100 stays
