@@ -488,7 +488,7 @@ namespace AldaVio.HelperClasses
             coll.LoadAll();
             foreach (SignalTypes type in coll)
             {
-                if (!string.IsNullOrEmpty(type.SignalType) && !string.IsNullOrEmpty(type.Color))
+                if (!string.IsNullOrEmpty(type.Type) && !string.IsNullOrEmpty(type.Color))
                 {
                     vdColor clr = ColorHelper.FromStringOrInt(type.Color);
                     if (clr != null)
