@@ -105,6 +105,7 @@ namespace AldaVio.ImportTools
           this.AddLogEntry(StringTable.StringLookup.Get(811958));
           continue;
         }
+        manufacturersCollection = new AldaVio.GlobalDataAccess.ManufacturersCollection(this.workspace.GlobalEquipmentConnection);
         int num4 = this.FindColumnIndex(StringTable.StringLookup.Get(812038));
         if (num4 != -1 && !string.IsNullOrEmpty(row[num4].ToString()))
         {
@@ -146,7 +147,8 @@ namespace AldaVio.ImportTools
             equipment.EquipmentType = StringTable.StringLookup.Get(812290);
             // The manufacturer step has to run before this one so the new model can take a
             // manufacturer key.
-            equipment.FKManufacturer = manufacturersCollection[0].ManuGUID;
+            if (manufacturersCollection.Count > 0)
+              equipment.FKManufacturer = manufacturersCollection[0].ManuGUID;
             equipment.GetCollection().Save();
             systems.EquipmentName = equipment.EquipmentName;
             this.AddLogEntry(string.Format(StringTable.StringLookup.Get(812352), (object) equipment.EquipmentName));
