@@ -203,6 +203,11 @@ namespace AldaVio.ImportTools
                     {
                         AddError($"Location column not found in the file");
                     }
+                    else if (row[locationIndex].ToString().LastIndexOf(delimeter) == -1)
+                    {
+                        AddError(
+                            $"Delimeter '{row[locationIndex].ToString()}' doesn't match the configured value '{delimeter}', check valid values in row {i}");
+                    }
                 }
             }
 
