@@ -310,6 +310,11 @@ namespace AldaVio.ImportTools
                     break;
                 }
             }
+            if (strArray == null)
+            {
+                XtraMessageBox.Show("Invlid File: No colomn found");
+                return false;
+            }
             for (int i = 0; i < strArray.Length; i++)
             {
                 FieldMap.Rows.Add(new object[] { strArray[i], string.Empty });
