@@ -52,6 +52,7 @@ namespace AldaVio
 		        if (PLine2.VertexList[PLine2.VertexList.Count - 1].AreEqual(pline.VertexList[pline.VertexList.Count - 1]))
 		            continue;
 
+		        iPts = new gPoints();
 		        if (!((vdFigure) pline).IntersectWith(PLine2, VdConstInters.VdIntOnBothOperands, iPts)) continue;
 
 		        foreach (gPoint Pt in iPts)
@@ -84,7 +85,7 @@ namespace AldaVio
 		            if (bPositiveBulge)
 		            {
 		                // The arc needs room before the next vertex. For a crossing at x=3,
-		                // vertices go at 2.875 and 3.125, and the second one carries the bulge of
+		                // vertices go at 2.875 and 3.125, and the first one carries the bulge of
 		                // magnitude 1, a half circle.
 		                if ((Pt.x + Should6Be) >= ((gPoint) pline.VertexList[iIndex + 1]).x) continue;
 
