@@ -344,10 +344,11 @@ namespace AldaVio
             
             BoundingBox = pickSet.GetBoundingBox();
             // Grid size comes from the selection's bounding box, not from the expanded scan
-            // window, and Convert.ToInt32 rounds half to even, so a width of 12.5 gives 12 columns
+            // window, and a fractional size is rounded up, so a width of 12.5 gives 13 columns
             // and 13.5 gives 14.
-            Width = Convert.ToInt32(pickSet.GetBoundingBox().Width);
-            Height = Convert.ToInt32(pickSet.GetBoundingBox().Height);
+            Width = Convert.ToInt32(Math.Ceiling(pickSet.GetBoundingBox().Width));
+            Height = Convert.ToInt32(Math.Ceiling(pickSet.GetBoundingBox().Height));
+            pickSet.RemoveItem(mline);
 
             int jMax = Height * StepDivisor;
             int iMax = Width * StepDivisor;
@@ -365,7 +366,7 @@ namespace AldaVio
                 {
                     double d = Convert.ToDouble(i) / StepDivisor;
                     double ds = Convert.ToDouble(j) / StepDivisor;
-                    gPoint p = new gPoint((d) + pickSet.GetBoundingBox().Left, (ds) + pickSet.GetBoundingBox().Bottom);
+                    gPoint p = new gPoint((d) + BoundingBox.Left, (ds) + BoundingBox.Bottom);
                     
                     Squares[i, j].gPoint = p;
 
