@@ -396,9 +396,8 @@ namespace AldaVio
 
                 try
                 {
-                    // This file name is used as-is, while GetUserDrawingSettings passes its name
-                    // through xlate.TR.
-                    string drwUserFile = Path.Combine(CommonPaths.Paths.GetUserDataDir(), "drawingSettings.config");
+                    // This file name passes through xlate.TR, as in GetUserDrawingSettings.
+                    string drwUserFile = Path.Combine(CommonPaths.Paths.GetUserDataDir(), xlate.TR("drawingSettings.config"));
 
                     dt.ReadXml(drwUserFile);
 
@@ -435,7 +434,7 @@ namespace AldaVio
             {
                 try
                 {
-                    string path = Path.Combine(CommonPaths.Paths.GetUserDataDir(), "drawingSettings.config");
+                    string path = Path.Combine(CommonPaths.Paths.GetUserDataDir(), xlate.TR("drawingSettings.config"));
 
                     dt.WriteXml(path, XmlWriteMode.WriteSchema);
 
