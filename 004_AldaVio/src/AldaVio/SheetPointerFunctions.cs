@@ -168,11 +168,6 @@ namespace AldaVio
             {
 
 
-                // Each pointer stores the other's handle. GetOtherSide, GetOtherCable,
-                // GetOtherInsert and GetOtherInsertHandleString read it back to find the partner.
-                XDataFunctions.SetWCASSOC(p1, p2.Handle.ToStringValue());
-                XDataFunctions.SetWCASSOC(p2, p1.Handle.ToStringValue());
-
                 string Doc1Name = null;
                 string Doc2Name = null;
 
@@ -278,6 +273,14 @@ namespace AldaVio
                     p1.SetAttribValue("WCTOLOC", "");
                     p2.SetAttribValue("WCTOLOC", "");
                     ret = true;
+                }
+
+                if (ret)
+                {
+                    // Each pointer stores the other's handle. GetOtherSide, GetOtherCable,
+                    // GetOtherInsert and GetOtherInsertHandleString read it back to find the partner.
+                    XDataFunctions.SetWCASSOC(p1, p2.Handle.ToStringValue());
+                    XDataFunctions.SetWCASSOC(p2, p1.Handle.ToStringValue());
                 }
             }
 
