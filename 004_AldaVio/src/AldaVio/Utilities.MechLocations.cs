@@ -173,6 +173,7 @@ namespace AldaVio
                                     vd = null;
                                 }
                                 select.RemoveAll();
+                                cs = new gPoints();
                                 cs.Add(new gPoint(pt.x + .4, block_parameters.Point.y - 0.1));
                                 cs.Add(new gPoint(pt.x - (slot * (Slot) + 0.8), block_parameters.Point.y + 0.1));
                                 select.Select(RenderSelect.SelectingMode.ModeWindowIn, cs);
