@@ -221,7 +221,7 @@ namespace AldaVio
             layout = VD.LayOuts.FindName("Model");
             ioPointCache.Clear();
             VD.ActiveLayOut = layout;
-            filterObject.Types.AddItem("vdBlock");
+            filterObject.Types.AddItem("vdInsert");
             VectorDraw.Professional.vdCollections.vdSelection selection = VD.Selections.FindName("WuyDyWU4FEivB9NaZs6");
             if (selection == null)
             {
