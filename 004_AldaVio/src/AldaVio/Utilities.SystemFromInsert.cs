@@ -426,6 +426,8 @@ namespace AldaVio
                     cf.DrawCablesForward(cblCol_Source, VD, terminalPath, recursionMode);
 
                     cf.DrawCablesBackward(cblCol_Dest, VD, terminalPath, recursionMode);
+
+                    bReturn = true;
                 }
             }
 
