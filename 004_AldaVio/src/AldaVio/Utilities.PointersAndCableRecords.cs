@@ -68,6 +68,7 @@ namespace AldaVio
                                     // Paths are compared case-insensitively.
                                     if (frm.vdScrollableControl1.BaseControl.ActiveDocument.FileName.ToLower() == drw.DrawingPath.ToLower())
                                         break;
+                                    frm = null;
                                 }
                             }
                         }
@@ -145,7 +146,7 @@ namespace AldaVio
 
             foreach (AldaVio.ProjectFile.DAL.Systems enty in coll)
             {
-                if (enty.EntityType == "INSERT")
+                if (enty.EntityType.ToLower() == "runjumpinsert" || enty.EntityType.ToLower() == "calloutspecinsert")
                 {
                     ins = (vdInsert)VD.FindFromHandle(new vdHandle(enty.Handle), typeof(vdFigure));
                     if (ins != null)
