@@ -208,8 +208,18 @@ namespace AldaVio
                             }
                         }
 
-                        // Existing links are not cleared in this method, so each match adds a new
-                        // link row.
+                        // Existing links for this drawing are cleared first, so each match adds a
+                        // new link row without duplicating earlier ones.
+                        foreach ( Systems sysRow in sysCol )
+                        {
+                            foreach ( SysnamesDrawingsSysnames oldLink in sysRow.SysnamesDrawingsSysnamesCollectionBySysNameID.Cast<SysnamesDrawingsSysnames>().ToList() )
+                            {
+                                if ( oldLink.DrawingID == drawingRow.DrawingGUID )
+                                    oldLink.MarkAsDeleted();
+                            }
+                        }
+                        sysCol.Save();
+
                         foreach ( Systems sysRow in sysCol )
                         {
                             if ( progressHandler != null )
