@@ -179,8 +179,8 @@ namespace AldaVio
                                 {
                                     item.SysNameMask = sysNameMask;
 
-                                    // The new system is saved at once so that FindBySysName below
-                                    // can return it with its SysNameGUID and the drawing link can
+                                    // The new system is saved at once so that FindSysNameLocationPair
+                                    // below can return it with its SysNameGUID and the drawing link can
                                     // point at it.
                                     database.AttachEntity(item); // Save The New Information To The Data base
                                     database.Save();                                       
@@ -189,17 +189,17 @@ namespace AldaVio
                                     workspace.MainForm.CommandLine.AppendHistory(string.Format(AldaVio.Translation.xlate.TR(AldaVio.Core.StringsRepository.ItemWasAddedToSystemsProjectDatabaseDueTo),item.Sysname));
                                     #endregion
                                     //Re Loop To Set dbVersion
-                                    AldaVio.ProjectFile.DAL.SystemsCollection sysNameMatches = database.FindBySysName(item.Sysname);
+                                    AldaVio.ProjectFile.DAL.Systems sysNameMatch = database.FindSysNameLocationPair(item.Sysname, item.Location);
 
-                                    if (sysNameMatches != null && !string.IsNullOrEmpty(item.Handle))
+                                    if (sysNameMatch != null && !string.IsNullOrEmpty(item.Handle))
                                     {
                                         // For a null GUID this string is empty, so the check
                                         // guards the Guid cast below.
-                                        if (!string.IsNullOrEmpty(sysNameMatches[0].SysNameGUID.ToString()))
+                                        if (!string.IsNullOrEmpty(sysNameMatch.SysNameGUID.ToString()))
                                         {
                                             AldaVio.ProjectFile.DAL.SysnamesDrawingsSysnames sysnamesDrawingsSysnames = drawing.SysnamesDrawingsSysnamesCollectionByDrawingID.AddNew();
                                             sysnamesDrawingsSysnames.DrawingID = (Guid)drawing.DrawingGUID;
-                                            sysnamesDrawingsSysnames.SysNameID = (Guid)sysNameMatches[0].SysNameGUID;
+                                            sysnamesDrawingsSysnames.SysNameID = (Guid)sysNameMatch.SysNameGUID;
                                             sysnamesDrawingsSysnames.FigureHandle = item.Handle;
                                             sysnamesDrawingsSysnames.DrawingName = drawing.DrawingName;
                                             sysnamesDrawingsSysnames.SysName = item.Sysname;
@@ -221,6 +221,7 @@ namespace AldaVio
                                             // Counts links already held for this exact figure
                                             // handle and system. A link is added only when none
                                             // exists, which avoids duplicates on repeated scans.
+                                            drawing.SysnamesDrawingsSysnamesCollectionByDrawingID.Filter = null;
                                             drawing.SysnamesDrawingsSysnamesCollectionByDrawingID.Filter = drawing.SysnamesDrawingsSysnamesCollectionByDrawingID.AsQueryable().Where(snds => snds.FigureHandle == item.Handle).Where(snds => snds.SysNameID == dbVersion.SysNameGUID);
 
                                             if(drawing.SysnamesDrawingsSysnamesCollectionByDrawingID.Count == 0)
