@@ -100,13 +100,13 @@ namespace AldaVio
                         if (workspace.Settings.ProjectSettings.UseV7Locations == true)
                         {
                             //When V7 Locatins are active we also need to use the Locations
-                            applyCableChange = (drawCable.SRCSys == updateCable.OldSrcSys && drawCable.SRCPin == updateCable.OldSrcPin && drawCable.SRCLoc == updateCable.SRCLoc
-                            && drawCable.DestSys == updateCable.DestSys && drawCable.DestPin == updateCable.DestPin && drawCable.DestLoc == updateCable.DestLoc);
+                            applyCableChange = (drawCable.SRCSys == updateCable.OldSrcSys && drawCable.SRCPin == updateCable.OldSrcPin && drawCable.SRCLoc == updateCable.OldSrcLoc
+                            && drawCable.DestSys == updateCable.OldDestSys && drawCable.DestPin == updateCable.OldDestPin && drawCable.DestLoc == updateCable.OldDestLoc);
                         }
                         else
                         {
                             applyCableChange = (drawCable.SRCSys == updateCable.OldSrcSys && drawCable.SRCPin == updateCable.OldSrcPin
-                            && drawCable.DestSys == updateCable.DestSys && drawCable.DestPin == updateCable.DestPin);
+                            && drawCable.DestSys == updateCable.OldDestSys && drawCable.DestPin == updateCable.OldDestPin);
                         }
 
                         if (applyCableChange)
@@ -150,6 +150,7 @@ namespace AldaVio
                         vdInsert equip = (vdInsert)doc.FindFromHandle(new vdHandle(s.Handle), typeof(vdInsert));
                         if (equip != null)
                         {
+                            oldValueString = null;
                             foreach (vdAttrib att in equip.Attributes)
                             {
                                 if (att.TagString.StartsWith("SRC-TERMPIN-") || att.TagString.StartsWith("SRC-TERMPINCON-") || att.TagString.StartsWith("SRC-CONNECTOR-"))
