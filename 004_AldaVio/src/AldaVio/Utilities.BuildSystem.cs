@@ -133,13 +133,12 @@ namespace AldaVio
                     active_outputs.Add(O);
                 }
             }
+            vdEntities layoutEntities = VD.ActiveLayOut.Entities;
+            int entitiesBefore = layoutEntities.Count;
             cb.CreateBlockInDrawing(true, Location, (string)null, false, pi, sys, equip, active_inputs, active_outputs);
 
-            // The new block is found through the selection named by _DrawingName, and its first
-            // entity is taken as the block.
-            selSet = VD.Selections.FindName(_DrawingName);
-            selSet.Select(RenderSelect.SelectingMode.All, null);
-            if (selSet.Count == 0)
+            // The new block is the last entity added to the active layout by the call above.
+            if (layoutEntities.Count <= entitiesBefore)
             {
                 if (this.errorHandler != null)
                 {
@@ -151,9 +150,9 @@ namespace AldaVio
             else
             {
                 // Sets the WCDB_REF_2 xdata of the new block to an empty string.
-                XDataFunctions.SetWCDB_REF_2(selSet[0], "");
+                XDataFunctions.SetWCDB_REF_2(layoutEntities[layoutEntities.Count - 1], "");
             }
-            objcell = selSet[0];
+            objcell = layoutEntities[layoutEntities.Count - 1];
             if (objcell != null) boundingBox = objcell.BoundingBox;
 
             if (boundingBox.Height > GridSpacing && boundingBox.Height + 5d > intHeight) { intHeight = (int)boundingBox.Height + 5; }
