@@ -187,7 +187,6 @@ namespace AldaVio
                         if (eqp != null)
                         {
 
-                            if (LimitToTheseSignalTypes != null)
                             {
 
 
@@ -214,7 +213,8 @@ namespace AldaVio
                                     inp.IsSelected = true;
 
 
-                                    bool SigTypeFlag = false;
+                                    bool SigTypeFlag = LimitToTheseSignalTypes == null;
+                                    if (LimitToTheseSignalTypes != null)
                                     foreach (var st in LimitToTheseSignalTypes)
                                     {
                                         if (inp.Type == st.Type)
@@ -237,7 +237,8 @@ namespace AldaVio
                                 {
                                     otp.IsSelected = true;
                                  
-                                    bool SigTypeFlag = false;
+                                    bool SigTypeFlag = LimitToTheseSignalTypes == null;
+                                    if (LimitToTheseSignalTypes != null)
                                     foreach (var st in LimitToTheseSignalTypes)
                                     {
                                         if (otp.Type == st.Type)
