@@ -180,7 +180,7 @@ namespace AldaVio
                                     if (UpdateSystemInDrawing(vd.Document, system) == true)
                                     {
                                         //write to log
-                                        if (drawingsCol[i].CheckedOut.Value == false)
+                                        if (drawingsCol[i].CheckedOut != true)
                                         {
                                             sb.AppendLine(StringLookup.StringTable.XZMojP307J9(779312));
                                             sb.AppendLine(string.Format(xlate.TR(StringLookup.StringTable.XZMojP307J9(779384)), system.Sysname, system.Handle, system.QualifiedLocation));
