@@ -51,5 +51,5 @@ namespace VectorDraw.Professional.Constants
     [System.Flags]
     public enum VdConstImg { None = 0, Show = 1, ShowUnAligned = 2, Clip = 4, Transparent = 8, Default = 17 }
 
-    public enum vdConstObject { VdObj_Polyline4 = 4 }
+    public enum vdConstObject { VdObj_Text = 1, VdObj_Polyline4 = 4 }
 }

@@ -73,9 +73,8 @@ namespace AldaVio
 
             foreach (Cables _Cable_Temp in _CablesCollection_Local)
             {
-                // Available is nullable, so a record with no value here makes .Value throw and
-                // ends the read.
-                if (!_Cable_Temp.Available.Value)
+                // Available is nullable; only a record explicitly marked unavailable is listed.
+                if (_Cable_Temp.Available == false)
                 {
                     NotavailableCables.Add(_Cable_Temp.CableNo);
                 }
@@ -106,6 +105,8 @@ namespace AldaVio
                         {
                             // Get WCXD_DBREF4 string.
                             cDBREF4 = XDataFunctions.GetWCDB_REF_4(_Selection[i]);                            
+                            CableNo = null;
+                            _DrwCabableInfo = null;
                             // Upper-casing makes the entity type match regardless of case.
                             if (Composite_Type.ToUpper() == "CABLE")
                             {
@@ -274,6 +275,8 @@ namespace AldaVio
                                     // by both grips, so it is emptied before each search.
                                     // Otherwise hits from an earlier search would still be in it.
                                     TextSel.RemoveAll();
+                                    vdFilterObject TextFilter = new vdFilterObject();
+                                    TextFilter.Types.AddItem(vdConstObject.VdObj_Text);
                                     gPoints _SelectionPoints = new gPoints();
                                     _SelectionPoints.RemoveAll();
 
@@ -295,7 +298,7 @@ namespace AldaVio
                                         _SelectionPoints.Add(GRIP1.x - 0.5, GRIP1.y, 0);
                                         _SelectionPoints.Add(GRIP1.x + 0.5, GRIP1.y + 0.5, 0);
                                         TextSel.Select(RenderSelect.SelectingMode.CrossingWindowRectangle, _SelectionPoints);
-                                        TextSel.ApplyFilter(Filter);
+                                        TextSel.ApplyFilter(TextFilter);
                                         if (TextSel.Count > 0 && TextSel[0] is vdText)
                                         {
                                             _Temp1 = (vdText)TextSel[0];
