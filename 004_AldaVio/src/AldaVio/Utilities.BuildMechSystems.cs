@@ -49,11 +49,11 @@ namespace AldaVio
             // add locations and generated names
             foreach (Systems sys in sysCol)
             {
-                // Only systems with no Sysname contribute their Location. The same location can be
-                // cached more than once, from several systems or from Locations. Each copy gets a
+                // Only systems with no Sysname contribute their Location, once per location. The
+                // Locations list can still cache a location again. Each copy gets a
                 // label, generated copies take their own column, and placement below uses the
                 // first match.
-                if (string.IsNullOrEmpty(sys.Sysname)) //Systems without a user assigned 4 wire name (Generated)
+                if (string.IsNullOrEmpty(sys.Sysname) && !cachedEntries.Any(c => string.Equals(c.Label, sys.Location, StringComparison.OrdinalIgnoreCase))) //Systems without a user assigned 4 wire name (Generated)
                 {
                     TmpBasePoint = GetLocationBasePtFromDWG(sys.Location, VD);
                     if (TmpBasePoint == null)
@@ -173,12 +173,14 @@ namespace AldaVio
                     }
 
                     //find base point for current system
+                    HorPt = 0;
+                    VerPt = 0;
                     foreach (CachedEntry Ct in cachedEntries)
                     {
                         if (bCancelCurrentOperation) goto BreakLoop;
 
                         // Case-insensitive match where the first matching entry wins. Without a
-                        // match, VerPt keeps the previous system's value.
+                        // match, HorPt and VerPt stay 0.
                         if (sys.Location.ToUpper() == Ct.Label.ToUpper())
                         {
                             HorPt = Ct.Point.x;
@@ -223,16 +225,16 @@ namespace AldaVio
                             }
 
 
-                            // Vertical position comes from InsertionPoint.y, not the location's
-                            // base point. Top-down counts RUs from the top: with 42 RU, RU 1 gives
+                            // Vertical position comes from the location's base point (VerPt).
+                            // Top-down counts RUs from the top: with 42 RU, RU 1 gives
                             // y + 71.75. Bottom-up RU 1 gives y + 0 and RU 3 gives y + 3.5.
                             if (TopDown)
                             {
-                                insy2Result = InsertionPoint.y + (HeightInRackUnits - SysElevatioTemp) * 1.75;
+                                insy2Result = VerPt + (HeightInRackUnits - SysElevatioTemp) * 1.75;
                             }
                             else
                             {
-                                insy2Result = InsertionPoint.y + (SysElevatioTemp - 1) * 1.75;
+                                insy2Result = VerPt + (SysElevatioTemp - 1) * 1.75;
                             }
 
                             // Rule 0 needs the block file. Without it, a marker text and a summary
@@ -311,11 +313,11 @@ namespace AldaVio
 
                                 if (TopDown)
                                 {
-                                    TempInsY = InsertionPoint.y + (HeightInRackUnits - SlotInfoTemp) * 1.75;
+                                    TempInsY = VerPt + (HeightInRackUnits - SlotInfoTemp) * 1.75;
                                 }
                                 else
                                 {
-                                    TempInsY = InsertionPoint.y + (SlotInfoTemp - 1) * 1.75;
+                                    TempInsY = VerPt + (SlotInfoTemp - 1) * 1.75;
                                 }
 
                                 if (viewRule == 0 && !System.IO.File.Exists(D.BlockReferecePath))
