@@ -122,8 +122,8 @@ namespace AldaVio
             // until set.
             this.gridSpacing = 25;
 
-            // A null workspace, or one with a CurrentProjectLocation, falls back to "/".
-            if ((ws != null) && (ws.CurrentProjectLocation == null))
+            // A null workspace, or one without a CurrentProjectLocation, falls back to "/".
+            if ((ws != null) && (ws.CurrentProjectLocation != null))
                 this.SlotDelimiter = ws.Settings.ProjectSettings.ElevationSlotDelimeter;
             else
                 this.SlotDelimiter = "/";
@@ -348,9 +348,9 @@ namespace AldaVio
                 oFil.Layers.AddItem(orLay.Name);
             }
 
-            // Unlike FillPtsLookUp, this does not create "POINT_SEL". The selection must already
-            // exist, or FilterSelect is called on null.
+            // Like FillPtsLookUp, this creates "POINT_SEL" when it does not exist yet.
             oSel = VD.Selections.FindName("POINT_SEL");
+            if (oSel == null) oSel = VD.Selections.Add("POINT_SEL");
             oSel.FilterSelect(oFil);
             for (int i = 0; i <= (oSel.Count - 1); i++)
             {
