@@ -64,6 +64,11 @@ namespace AldaVio
 
             if ((p.SysName.ToLower() == SysName.ToLower() && p.Loc.ToLower()==Loc.ToLower())) return true; else return false;
         }
+
+        public override int GetHashCode()
+        {
+            return (_sys == null ? 0 : _sys.ToLower().GetHashCode()) ^ (_loc == null ? 0 : _loc.ToLower().GetHashCode());
+        }
         /// <summary>
         /// Orders by SysName alone and case-sensitively, so entries with different Loc can compare
         /// as 0 and entries equal under Equals can sort apart. A null argument sorts before this
