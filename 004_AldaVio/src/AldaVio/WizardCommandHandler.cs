@@ -60,10 +60,10 @@ namespace AldaVio
 
             IDesignerHost host = (IDesignerHost)_panel.Report.Site.GetService(typeof(IDesignerHost));
             ComponentDesigner designer = (ComponentDesigner)host.GetDesigner(_panel.Report);
-            // The match is exact and case-sensitive. Without such a verb, handled is false and the
-            // designer opens the file itself.
+            // The match is exact and case-sensitive. An open leaves handled false, so the designer
+            // opens the file itself.
             DesignerVerb v = FindVerb(designer.Verbs, "New with Report Wizard...");
-            if (v != null)
+            if (v != null && command != ReportCommand.OpenFile)
             {
                 _parentForm.NewWithWizard();
                 handled = true;
