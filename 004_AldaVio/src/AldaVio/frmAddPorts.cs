@@ -107,7 +107,7 @@ namespace AldaVio
             xlate.xLateForm(this);
             
             // Permissions are set here on both port collections for the user's group. The
-            // three-argument constructor does not set them.
+            // three-argument constructor sets them too.
             ws.DataAccess.PermissionsFunctions.SetPermissionsOnCollection(WorkspaceManager.Identity.MyGroup, _inputsColl);
             ws.DataAccess.PermissionsFunctions.SetPermissionsOnCollection(WorkspaceManager.Identity.MyGroup, _outputsColl);
         }
@@ -130,6 +130,9 @@ namespace AldaVio
             _EquipmentPK = EquipmentPK;
             frmEquipment = frm;
             xlate.xLateForm(this);
+
+            ws.DataAccess.PermissionsFunctions.SetPermissionsOnCollection(WorkspaceManager.Identity.MyGroup, _inputsColl);
+            ws.DataAccess.PermissionsFunctions.SetPermissionsOnCollection(WorkspaceManager.Identity.MyGroup, _outputsColl);
         }
         /// <summary>
         /// Event fires when the form is loaded for its first time 
