@@ -417,7 +417,10 @@ namespace AldaVio
             }
             // Every occurrence of the CREATEDATABASE text is removed from script2 before it runs.
             script2 = script2.Replace(LanguageTextData1.CREATEDATABASE, "");
-            ExecuteScript(script2, conn);
+            if (!ExecuteScript(script2, conn))
+            {
+                return;
+            }
             // Settings are saved before the permissions connection is fetched and set on the next
             // line.
             this.SaveSettings();
@@ -444,6 +447,7 @@ namespace AldaVio
             else
             {
                 u[0].Group = LanguageTextData1.Administrator;
+                u.Save();
                 MainWorkspace.IsAdministrator = true;
                 MainWorkspace.Identity.MyGroup = u[0].Group;
                 MainWorkspace.Identity.MyUser = u[0].UserName;
@@ -505,6 +509,7 @@ namespace AldaVio
                 else
                 {
                     u[0].Group = LanguageTextData1.Administrator;
+                    u.Save();
                     MainWorkspace.IsAdministrator = true;
                     MainWorkspace.Identity.MyGroup = u[0].Group;
                     MainWorkspace.Identity.MyUser = u[0].UserName;
