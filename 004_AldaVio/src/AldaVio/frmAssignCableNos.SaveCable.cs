@@ -184,8 +184,10 @@ namespace AldaVio
                 }
                 if (IsPointed)
                 {
-                    // Reuses the same collection with a new filter for the linked figure on the
+                    // Uses a new collection with its own filter for the linked figure on the
                     // pointer drawing.
+                    unassigned = new UnassignedCablesCollection();
+                    unassigned.es.Connection.Name = workspace.CurrentProjectConnection.Name;
                     unassigned.Query.Where(unassigned.Query.FKDrawing == otherDrawing.DrawingGUID, unassigned.Query.Handle == otherCable.Handle.ToStringValue());
                     if (unassigned.Query.Load())
                     {
