@@ -214,7 +214,7 @@ namespace AldaVio
 
                     // A null counter is passed here. Only the type handlers pass a padded counter.
                     NewNumber = helper.BuildCableNoString(cable, cableNoFormatMasters[0], null,
-                        cableNoPrefix, cableNoSuffix, signalTypes[0]);
+                        cableNoPrefix, cableNoSuffix, signalTypes.Count > 0 ? signalTypes[0] : null);
 
                     // Each rebuilt number is added to cableNoInfos as WaitingForResult, so entries
                     // build up with every change.
