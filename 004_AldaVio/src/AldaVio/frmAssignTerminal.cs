@@ -39,6 +39,7 @@ namespace AldaVio
     private vdDocument m_doc = null;
     private vdInsert m_insert;
     vdSelection m_sel = null;
+    private bool m_assignAborted = false;
     
     public frmAssignTerminal(Workspace ws)
       : base()
@@ -373,8 +374,8 @@ namespace AldaVio
             this.lookUpSystem.Text = wsCollection.Sysname;
           }
         }
-        else
-      lookUpSystem.EditValue = systemsBindingSource.Current;
+        else if (systemsBindingSource.Current != null)
+      lookUpSystem.EditValue = ((Systems)systemsBindingSource.Current).SysNameGUID;
       }
       this.checkBox1.Checked = m_ws.Settings.ProjectSettings.TerminalSelectionTracks;
       UpdateWiresFromSysname();
@@ -388,6 +389,7 @@ namespace AldaVio
     {
       btnOK.Enabled = false;
       btnCancel.Enabled = false;
+      m_assignAborted = false;
       if (m_sel != null)
       {
         bool DoInput = myInputAttribute != null;
@@ -396,10 +398,10 @@ namespace AldaVio
         // The first selected row in each grid is the base, and insert i in the selection gets row
         // base + i. For example, base row 3 and four inserts use rows 3, 4, 5 and 6. The offset
         // follows the position in m_sel, so a non-insert figure still takes up a row.
-        int iSelectedRowI = (DoInput) ? grdInputView.GetSelectedRows()[0] : 0;
-        int iSelectedRowO = (DoOutput) ? grdOutputView.GetSelectedRows()[0] : 0;
+        int iSelectedRowI = (DoInput && grdInputView.SelectedRowsCount > 0) ? grdInputView.GetSelectedRows()[0] : 0;
+        int iSelectedRowO = (DoOutput && grdOutputView.SelectedRowsCount > 0) ? grdOutputView.GetSelectedRows()[0] : 0;
         
-       for (int i = 0; i <= m_sel.Count -1; i++)
+       for (int i = 0; i <= m_sel.Count -1 && !m_assignAborted; i++)
        {
          Inputs TheInput = null;
          Outputs TheOutput = null;
@@ -430,6 +432,12 @@ namespace AldaVio
       {
         // When opened for a single insert, the binding sources' current rows are the chosen ports.
         SafeAssignPortsUsingSysname(m_insert, (Inputs)InputsCollectionBindingSource.Current, (Outputs)OutputsCollectionBindingSource.Current);
+      }
+      if (m_assignAborted)
+      {
+        btnOK.Enabled = true;
+        btnCancel.Enabled = true;
+        return;
       }
 
       //Save persist
@@ -475,6 +483,7 @@ namespace AldaVio
         if (grdInputView.SelectedRowsCount < 1)
         {
           DevExpress .XtraEditors .XtraMessageBox .Show(this, xlate.TR("Please select at least one Input port in order to complete the assignment" ));
+          m_assignAborted = true;
           return;
         }
       }
@@ -484,6 +493,7 @@ namespace AldaVio
         if (grdOutputView.SelectedRowsCount < 1)
         {
           DevExpress .XtraEditors .XtraMessageBox .Show(this, xlate.TR("Please select at least one Output port in order to complete the assignment" ));
+          m_assignAborted = true;
           return;
         }
       }
@@ -681,6 +691,8 @@ namespace AldaVio
           unassignedCablesCollection.Filter = null;
         }
  
+      }
+
         //And Bind....
         SysnamesDrawingsSysnamesCollection sysNamesCollection = new SysnamesDrawingsSysnamesCollection();
         sysNamesCollection.es.Connection.Name = m_ws.CurrentProjectConnection.Name;
@@ -702,7 +714,6 @@ namespace AldaVio
           unAssignedSystemCollection.Save();
         }
         DisplayToolbarMessage(xlate.TR("Updated Relational Data"));
-      }
     }
 
     private void lookUpSystem_EditValueChanged(object sender, EventArgs e)
@@ -727,6 +738,8 @@ namespace AldaVio
           UpdateWiresFromSysname();
           return;
         }
+        if (systemsBindingSource.Position >= systemsBindingSource.Count - 1)
+          return;
         systemsBindingSource.MoveNext();
       } while (systemsBindingSource.Position < systemsBindingSource.Count);
 
@@ -825,6 +838,8 @@ namespace AldaVio
         else
           DevExpress.XtraEditors.XtraMessageBox.Show(this, AldaVio.Translation.xlate.TR("Not enough 'Input' ports to assign to selected group."));
       }
+      else
+        grdInputView.SelectRow(grdInputView.FocusedRowHandle);
 
       // Tracking runs only after a range was selected, so it never happens when the form was
       // opened for a single insert.
