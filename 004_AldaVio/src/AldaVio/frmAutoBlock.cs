@@ -498,10 +498,10 @@ namespace AldaVio
                 return null;
 
             bool bisAnd = false;
-            // Groups are split only when the filter text contains a lowercase "and". Otherwise the
-            // whole string is parsed as one clause, so any text after its first three words is not
-            // used.
-            bisAnd = strFilter.Contains("and");
+            // Groups are split only when the filter text contains "and" in any letter case.
+            // Otherwise the whole string is parsed as one clause, so any text after its first three
+            // words is not used.
+            bisAnd = strFilter.IndexOf("and", StringComparison.OrdinalIgnoreCase) >= 0;
 
             string[] strGrps;
             if (bisAnd)
@@ -592,7 +592,7 @@ namespace AldaVio
                 return null;
 
             bool bisAnd = false;
-            bisAnd = strFilter.Contains("and");
+            bisAnd = strFilter.IndexOf("and", StringComparison.OrdinalIgnoreCase) >= 0;
 
             string[] strGrps;
             if (bisAnd)
