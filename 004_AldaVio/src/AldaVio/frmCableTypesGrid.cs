@@ -227,8 +227,8 @@ namespace AldaVio
 
         private void LoadData()
         {
-            // Load calls this after its own detail-page setup, so two more level nodes are added,
-            // and ColumnAutoWidth here overrides the false value set in Load.
+            // Load calls this after its own detail-page setup, so the Documents level added there is
+            // replaced here, and ColumnAutoWidth here overrides the false value set in Load.
             DevExpress.XtraGrid.Views.Grid.GridView[] views = new DevExpress.XtraGrid.Views.Grid.GridView[2];
 
             this.mainGridView.OptionsView.ColumnAutoWidth = true;
@@ -241,6 +241,9 @@ namespace AldaVio
                 views[i].OptionsDetail.EnableDetailToolTip = true;
                 views[i].OptionsView.ShowGroupPanel = false;
                 views[i].PopulateColumns();
+                for (int n = this.grid.LevelTree.Nodes.Count - 1; n >= 0; n--)
+                    if (this.grid.LevelTree.Nodes[n].RelationName == pageName[i])
+                        this.grid.LevelTree.Nodes.RemoveAt(n);
                 this.grid.LevelTree.Nodes.Add(pageName[i], views[i]);
 
                 if (i == 0)
