@@ -219,6 +219,11 @@ namespace AldaVio
 
         void client_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
+            if (e.Cancelled || e.Error != null)
+            {
+                ws.Commands.SetStatusBarText(e.Error != null ? e.Error.Message : xlate.TR("Download cancelled."));
+                return;
+            }
             DownloadComplente();
         }
 
