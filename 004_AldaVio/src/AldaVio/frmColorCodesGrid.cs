@@ -79,7 +79,7 @@ namespace AldaVio
 
             coll.LoadAll();
 
-            for (int i = 0; i <= count; i++)
+            for (int i = 1; i <= count; i++)
             {
                 ColorCodes newCc = coll.AddNew();
                 newCc.CCDescription = ccDescription;
