@@ -121,6 +121,8 @@ namespace AldaVio
 				}
 			}
 
+			try
+			{
 			// This records whether the drawing gave the block a rack location. It is passed on as
 			// frmEquipment.IsRack.
 			bool BoolHoldForConvert = false;
@@ -309,12 +311,16 @@ namespace AldaVio
 				frmEquipment.helper.RevertNextNumber( frmEquipment.helper.TheSeqenceKey, frmEquipment.helper.RevertToThis );
 			}
 
-			// This frees the single lock row by clearing its owner and flag.
-			if (lsc.Count > 0)
+			}
+			finally
 			{
-				lsc[0].LockedBy = null;
-				lsc[0].LockSystems = false;
-				lsc.Save();
+				// This frees the single lock row, when this user holds it, by clearing its owner and flag.
+				if (lsc.Count > 0 && lsc[0].LockedBy == CheckOutInfo)
+				{
+					lsc[0].LockedBy = null;
+					lsc[0].LockSystems = false;
+					lsc.Save();
+				}
 			}
 		}
 	}
