@@ -82,6 +82,7 @@ namespace AldaVio
             AldaVio.ProjectFile.DAL.LockCablesCollection lockTable = new AldaVio.ProjectFile.DAL.LockCablesCollection();
             lockTable.es.Connection.Name = application.CurrentProjectConnection.Name;
 
+            bool ownsLock = true;
             // Loops until the lock is taken or the user gives up. Each Retry reloads the table,
             // and only row [0] is ever consulted.
             while(true)
@@ -117,6 +118,7 @@ namespace AldaVio
                                     case DialogResult.Ignore:
                                         if (DialogResult.No == XtraMessageBox.Show("Ignoring this lock may result in unexpected results. Are you sure?", "Are you sure?", MessageBoxButtons.YesNo))
                                             return;
+                                        ownsLock = false;
                                         break;
                                 }
                                 // You can break here after getting result
@@ -176,9 +178,12 @@ namespace AldaVio
             {
                 XtraMessageBox.Show(this, pfm);
                 // This return comes after the lock was taken, so the lock is released here first.
+                if (ownsLock)
+                {
                 lockTable[0].LockedBy = null;
                 lockTable[0].LockCables = false;
                 lockTable.Save();
+                }
                 return;
             }
 
@@ -248,7 +253,7 @@ namespace AldaVio
                             // GetAsyncKeyState is negative while the key is held. Holding Ctrl, or
                             // the user setting, makes a many-to-many cable take the whole polyline
                             // instead of the clicked segment.
-                            if (probablyShouldForceSelectAll || GetAsyncKeyState(Keys.ControlKey) < 0)
+                            if (probablyShouldForceSelectAll || GetAsyncKeyState(Keys.ControlKey) < 0 || beginIndex == -1 || endIndex == -1)
                             {
                                 startPoint = cable.VertexList[0];
                                 endPoint = cable.VertexList[cable.VertexList.Count - 1];
@@ -400,19 +405,18 @@ namespace AldaVio
                     }
 
                     // a cable cannot go to a cable
-                    if (sDesc.SystemRecord.EntityType.ToUpper() == "CABLE")
+                    if (sDesc.SystemRecord != null && sDesc.SystemRecord.EntityType.ToUpper() == "CABLE")
                     {
                         // With several polylines selected, a cable-to-cable entry is skipped
-                        // silently. With one selected, the message is shown and processing carries
-                        // on.
+                        // silently. With one selected, the message is shown and the entry is
+                        // skipped.
                         if (polys.Count == 1)
                             XtraMessageBox.Show(this, xlate.TR("A cable may not attach directly to another cable. Try attaching to a different symbol, pull box, etc."));
-                        else
-                            continue;
+                        continue;
                     }
 
                     // is the destination a sheet pointer?
-                    if (eDest.SystemRecord.EntityType.ToUpper() == "INSERT")
+                    if (eDest.SystemRecord != null && eDest.SystemRecord.EntityType.ToUpper() == "INSERT")
                     {
                         // Kept before eDest is replaced by the far side, so the dialog still knows
                         // the pointer on this sheet.
@@ -632,11 +636,14 @@ namespace AldaVio
 
             // let everyone know cables are available to be edited
             
+            if (ownsLock)
+            {
             lockTable[0].LockedBy = null;
             // Reached on normal completion and after any cancel, but not by the early returns
             // before the loop.
             lockTable[0].LockCables = false;
             lockTable.Save();
+            }
             
             // Lets pending UI messages run before the save and refresh below.
             Application.DoEvents();
