@@ -54,6 +54,11 @@ namespace AldaVio
 					return vdPolyline;
 				}
 			}
+			if (vdPolyline == null)
+			{
+				drawingDocument.Prompt(null);
+				return vdPolyline;
+			}
 			string wcEntityType = XDataFunctions.GetWCEntity_Type(vdPolyline);
 	
 			// A polyline with no entity type is plain geometry with no database record, so only
@@ -61,7 +66,7 @@ namespace AldaVio
 			if (string.IsNullOrEmpty(wcEntityType))
 			{
 				vdPolyline.VertexList.Reverse();
-				application.MainForm.CommandLine.AppendHistory(string.Format("{0} does not have a DWCType. Reversing vertexes.", new object[0]));
+				application.MainForm.CommandLine.AppendHistory(string.Format("{0} does not have a DWCType. Reversing vertexes.", new object[] { vdPolyline.Handle }));
 			}
 			else
 			{
