@@ -103,6 +103,8 @@ namespace AldaVio
       // else branch and hide it.
       if (aDelSelection.Count == 1)
       {
+        ButtonItem165.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+        this.ButtonItem165.DropDownControl = null;
 
         if (aDelSelection[0] is vdPolyline)
         {
@@ -148,6 +150,7 @@ namespace AldaVio
 
           ButtonItem165.Caption = AldaVio.Translation.xlate.TR("Cable Path");
           this.ButtonItem165.DropDownControl = this.popAldaVioCable;
+          ButtonItem165.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
         }
 
         if (aDelSelection[0] is vdInsert)
@@ -162,6 +165,7 @@ namespace AldaVio
             {
               ButtonItem165.Caption = AldaVio.Translation.xlate.TR("Insert Item");
               this.ButtonItem165.DropDownControl = this.popAldaVioInsert;
+              ButtonItem165.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
             }
           }
           else
@@ -252,7 +256,7 @@ namespace AldaVio
           Test = MDIDraw.Text.Substring(0, MDIDraw.Text.Length - 1); //Remove the *
         else
           Test = MDIDraw.Text;
-        if (String.Compare(Test, fileName2Check, true) == 0)
+        if (String.Compare(Test, fileName2Check.TrimEnd('*'), true) == 0)
           return true;
       }
 
