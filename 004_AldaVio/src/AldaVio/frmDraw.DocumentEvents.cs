@@ -178,8 +178,8 @@ namespace AldaVio
             vdScrollableControl1.BaseControl.ActiveDocument.OnNoFileFind += HandleNoFileFind;
 
             string supportPath = Paths.GetUserDataDir();
-            // The assembly path is appended directly after "\Support", with no separator inserted.
-            supportPath = supportPath + @"\Support" + ApplicationPaths.GetAssemblyPath();
+            // The assembly path follows "\Support" as a separate ";"-delimited entry.
+            supportPath = supportPath + @"\Support;" + ApplicationPaths.GetAssemblyPath();
             // The Contains check keeps repeated wiring from adding the same folder twice.
             if (!vdScrollableControl1.BaseControl.ActiveDocument.SupportPath.Contains(supportPath))
             {
