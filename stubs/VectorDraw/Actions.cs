@@ -35,6 +35,16 @@ namespace VectorDraw.Actions
         public vdDocument Document { get; private set; }
         public string Name { get; private set; }
         public ActionKind Kind { get; private set; }
+        /// <summary>The kind of value the action waits for.</summary>
+        public valueType ValueTypeProp
+        {
+            get
+            {
+                return Kind == ActionKind.Point ? valueType.POINT : Kind == ActionKind.Entity ? valueType.ENTITY
+                    : Kind == ActionKind.Selection ? valueType.SELECTION : Kind == ActionKind.Distance ? valueType.DISTANCE
+                    : Kind == ActionKind.Text ? valueType.STRING : Kind == ActionKind.Rect ? valueType.RECT : valueType.NONE;
+            }
+        }
         public object Value { get; set; }
         public bool Cancelled { get; private set; }
         public bool Finished { get; private set; }

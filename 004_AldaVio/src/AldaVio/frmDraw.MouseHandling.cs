@@ -70,7 +70,7 @@ namespace AldaVio
 			{
 				return;
 			}
-			if (action.Value.GetType().Equals((VectorDraw.Actions.BaseAction.valueType)128))
+			if (action.ValueTypeProp == (VectorDraw.Actions.BaseAction.valueType)128)
 			{
 				VectorDraw.Professional.vdObjects.vdDocument document = sender as VectorDraw.Professional.vdObjects.vdDocument;
 				bool sent = document.SendCommandActionString(StringLookup.StringTable.XZMojP307J9(48046));
