@@ -246,7 +246,7 @@ namespace AldaVio
             if (e.CloseReason == CloseReason.ApplicationExitCall || e.CloseReason == CloseReason.TaskManagerClosing || e.CloseReason == CloseReason.WindowsShutDown)
             {
                 CheckinDrawing();
-                if (!string.IsNullOrEmpty(vdScrollableControl1.BaseControl.ActiveDocument.FileName))
+                if (string.IsNullOrEmpty(vdScrollableControl1.BaseControl.ActiveDocument.FileName))
                 {
                     return;
                 }
@@ -312,6 +312,7 @@ namespace AldaVio
                             {
                                 MessageBox.Show(String.Format(xlate.TR("The {0} drawing cannot be saved because : {1}"), Text, error), MdiParent.Text);
                                 e.Cancel = true;
+                                checkIn = false;
                             }
                             else
                             {
@@ -334,6 +335,7 @@ namespace AldaVio
                                 {
                                     MessageBox.Show(String.Format(xlate.TR("The {0} drawing cannot be saved because : {1}"), Text, save), MdiParent.Text);
                                     e.Cancel = true;
+                                    checkIn = false;
                                 }
                             }
                         }
@@ -353,6 +355,7 @@ namespace AldaVio
                     {
                         MessageBox.Show(String.Format(xlate.TR("The {0} drawing cannot be saved because : {1}"), Text, error), MdiParent.Text);
                         e.Cancel = true;
+                        checkIn = false;
                     }
                     else
                     {
@@ -374,6 +377,7 @@ namespace AldaVio
                         {
                             MessageBox.Show(String.Format(xlate.TR("The {0} drawing cannot be saved because : {1}"), Text, save), MdiParent.Text);
                             e.Cancel = true;
+                            checkIn = false;
                         }
                     }
                 }
