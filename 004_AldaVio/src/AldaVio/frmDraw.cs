@@ -295,8 +295,8 @@ namespace AldaVio
         private BarButtonItem ButtonItem179;
         private BarButtonItem ButtonItem180;
         /// <summary>
-        /// Public so other forms can reach the drawing control. The finalizer dereferences it and
-        /// its BaseControl without a null check.
+        /// Public so other forms can reach the drawing control. The finalizer checks it and its
+        /// BaseControl for null before dereferencing them.
         /// </summary>
         public wcControls.wcScrollableControl vdScrollableControl1;
         private BarButtonItem ButtonItem181;
@@ -410,12 +410,16 @@ namespace AldaVio
         /// <summary>
         /// Runs on the GC finalizer thread, not the UI thread, at a time the collector chooses.
         /// Each -= builds a new delegate, and removal still finds the subscribed one because
-        /// delegates compare equal by target object and method. Every access below assumes
-        /// vdScrollableControl1, its BaseControl, utilities and dynamicDrawHelper are still
-        /// non-null.
+        /// delegates compare equal by target object and method. The body runs only when
+        /// vdScrollableControl1, its BaseControl, utilities and dynamicDrawHelper are non-null
+        /// and the control does not belong to another thread.
         /// </summary>
         ~frmDraw()
         {
+            if (vdScrollableControl1 == null || vdScrollableControl1.InvokeRequired || vdScrollableControl1.BaseControl == null || utilities == null || dynamicDrawHelper == null)
+            {
+                return;
+            }
             vdScrollableControl1.BaseControl.GripSelectionModified -= new GripSelectionModifiedEventHandler(HandleSelectionHighlight);
             vdScrollableControl1.BaseControl.vdKeyDown -= new KeyDownEventHandler(ForwardKeyToCommandLine);
             vdScrollableControl1.BaseControl.AfterOpenDocument -= new AfterOpenDocumentEventHandler(OnAfterOpenDocument);
