@@ -133,7 +133,10 @@ namespace AldaVio
                 manuID = this.nameTextEdit.Text + strings.SEARCH_PERCENT_SIGN;
 
             var query = BuildEquipmentQuery(manuID);
-            allEquipment = NavigatePage(allEquipment, query, NavDirection.Forward);
+            NavDirection direction = (e.Button.ButtonType == NavigatorButtonType.Prev) ? NavDirection.Backward : NavDirection.Forward;
+            if (e.Button.ButtonType == NavigatorButtonType.First)
+                pageIndex = 0;
+            allEquipment = NavigatePage(allEquipment, query, direction);
 
             this.equipmentBindingSource.DataSource = null;
             this.equipmentBindingSource.DataSource = allEquipment;
