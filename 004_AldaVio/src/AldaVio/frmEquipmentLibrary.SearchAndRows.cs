@@ -126,15 +126,15 @@ namespace AldaVio
         private EquipmentCollection NavigatePage(EquipmentCollection aEquipList, EquipmentQuery aEquipListQuery, NavDirection aDirection) {
             ((esDynamicQuerySerializable)aEquipListQuery).es.PageSize = workspace.Settings.UserSettings.LibraryCommunityPageSize;
 
-            // Backward never goes below 0. Forward has no upper bound here.
+            // Backward never goes below 1. Forward has no upper bound here.
             switch (aDirection) {
                 case NavDirection.Forward:
                     pageIndex += 1;
                     break;
                 case NavDirection.Backward:
                     pageIndex -= 1;
-                    if (pageIndex <= 0)
-                        pageIndex = 0;
+                    if (pageIndex < 1)
+                        pageIndex = 1;
                     break;
             }
 
@@ -379,7 +379,7 @@ namespace AldaVio
 
                 foreach (GridCell myCell in aGrid.GetSelectedCells()) {
                     if (myCell.Column == workColumn) {
-                        if (string.IsNullOrEmpty(valname))
+                        if (valname == null)
                             aGrid.SetRowCellValue(myCell.RowHandle, myCell.Column, val + (start++).ToString().PadLeft(2, '0'));
                         else
                             aGrid.SetRowCellValue(myCell.RowHandle, myCell.Column, valname + (start++).ToString().PadLeft(2, '0'));
