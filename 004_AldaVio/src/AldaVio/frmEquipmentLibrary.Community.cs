@@ -269,7 +269,7 @@ namespace AldaVio
                 // Duplicates are rejected twice: first by name under the same manufacturer key,
                 // then by GUID alone.
                 equipmentQuery.Where(equipmentQuery.EquipmentName == equipment.EquipmentName
-                    && equipmentQuery.FKManufacturer == equipment.FKManufacturer);
+                    && equipmentQuery.FKManufacturer == manufacturersCollection[0].ManuGUID);
 
                 // validate equipment
                 if (equipmentCollection.Load(equipmentQuery))
@@ -430,6 +430,11 @@ namespace AldaVio
                     return;
 
                 Manufacturers manufacturers = equip.UpToManufacturersByFKManufacturer;
+                if (manufacturers == null)
+                {
+                    SetStatusMessage(xlate.TR("This equipment don't have a manufacturer! Download avorted!"), 3000);
+                    return;
+                }
                 ManufacturersCollection manufacturersCollection = new ManufacturersCollection();
                 // Unlike the community copy, the manufacturer is looked up and created through
                 // GlobalEquipmentConnection.
