@@ -74,10 +74,10 @@ namespace AldaVio
             {
                 CollectLibraryShapes(subDirectory.FullName);
             }
-            // Only folders whose lowercased name equals one of the two translated names add files.
+            // Only folders whose name equals one of the two translated names, ignoring case, add files.
             // Other folders are only walked through.
-            if (directory.Name.ToLower() != xlate.TR("EQUIPMENT DB BLOCS")
-                && directory.Name.ToLower() != xlate.TR("Equipment Database Library"))
+            if (directory.Name.ToLower() != xlate.TR("EQUIPMENT DB BLOCS").ToLower()
+                && directory.Name.ToLower() != xlate.TR("Equipment Database Library").ToLower())
             {
                 return;
             }
