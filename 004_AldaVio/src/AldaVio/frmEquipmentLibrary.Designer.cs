@@ -48,7 +48,7 @@ namespace AldaVio
 			{
 				return;
 			}
-			((Control)this).Text = string.Format(xlate.TR("Equipment library manager [{0}] [{1}] - [{2}]"), ((esManufacturers)equipment.UpToManufacturersByFKManufacturer).ManufacturerName, ((esEquipment)equipment).EquipmentName, ((esEntity)equipment).es.Connection.Name);
+			((Control)this).Text = string.Format(xlate.TR("Equipment library manager [{0}] [{1}] - [{2}]"), (equipment.UpToManufacturersByFKManufacturer != null) ? ((esManufacturers)equipment.UpToManufacturersByFKManufacturer).ManufacturerName : string.Empty, ((esEquipment)equipment).EquipmentName, ((esEntity)equipment).es.Connection.Name);
 			DisplayPropertyInfo deviceSettings = null;
 			DisplayPropertyInfo activeSettings = null;
 			bool fromUserDefaults = false;
