@@ -298,7 +298,7 @@ namespace AldaVio
         {
             // Each Invoke below is synchronous, so the steps run one after another on the UI
             // thread, and previews stay suppressed until the last one finishes. If a step throws,
-            // the reset at the end is never reached.
+            // OnLoadWorkerCompleted resets it.
             suppressPreview = true;
             base.Invoke(new MethodInvoker(BindGridSources));
             base.Invoke(new MethodInvoker(BuildModeTree));
@@ -345,6 +345,7 @@ namespace AldaVio
 
         private void OnLoadWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            suppressPreview = false;
 
 
         }
