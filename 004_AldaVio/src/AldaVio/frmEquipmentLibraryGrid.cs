@@ -168,7 +168,7 @@ namespace AldaVio {
                 // The whole file is read into memory and stored as one blob, so very large files
                 // cost their full size in RAM. FileMode.Open throws if the chosen file no longer
                 // exists.
-                using (FileStream fileStream = new FileStream(f.FileName, FileMode.Open)) {
+                using (FileStream fileStream = new FileStream(f.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)) {
                     Byte[] arr = new byte[fileStream.Length];
                     fileStream.Read(arr, 0, arr.Length);
                     newDocument.DocumentBlob = arr;
