@@ -37,8 +37,7 @@ namespace AldaVio
   {
     /// <summary>
     /// Moves every selected row one place up (direction true) or down (false) by swapping "Order"
-    /// values with the neighbour and re-sorting on "Order". This assumes each row's Order equals
-    /// its visible row handle, 0-based.
+    /// values with the neighbour and re-sorting on "Order".
     /// </summary>
     private void MoveSelectedRows(GridView gv, bool direction)
     {
@@ -65,10 +64,11 @@ namespace AldaVio
 
           if (gv.IsRowSelected(i) == true)
           {
-            // Example: with row 3 selected, row 3 gets Order 2 and row 2 gets Order 3, so the
+            // Example: with row 3 selected, rows 3 and 2 swap their Order values, so the
             // ascending sort swaps them.
-            gv.SetRowCellValue(i, "Order", i - 1);
-            gv.SetRowCellValue(i - 1, "Order", i);
+            object order = gv.GetRowCellValue(i - 1, "Order");
+            gv.SetRowCellValue(i - 1, "Order", gv.GetRowCellValue(i, "Order"));
+            gv.SetRowCellValue(i, "Order", order);
           }
         }
 
@@ -93,21 +93,25 @@ namespace AldaVio
       {
         for (int i = 0; i <= gv.RowCount - 1; i++)
         {
+          if (i == gv.RowCount - 1 && gv.IsRowSelected(i))
+            return; //last row selected
+
           if (gv.IsRowSelected(i) == true)
             SelectedRowsHandles.Add(i);
         }
 
         for (int i = 0; i <= gv.RowCount - 1; i++)
         {
-          // If the last row is selected, moving down is refused. Rows before it may already have
-          // been swapped when this returns.
+          // If the last row is selected, moving down is refused. The loop above already refuses it
+          // before any Order value changes.
           if (i == gv.RowCount - 1 && gv.IsRowSelected(i))
             return; //last row selected
 
           if (gv.IsRowSelected(i) == true)
           {
-            gv.SetRowCellValue(i, "Order", i + 1);
-            gv.SetRowCellValue(i + 1, "Order", i);
+            object order = gv.GetRowCellValue(i + 1, "Order");
+            gv.SetRowCellValue(i + 1, "Order", gv.GetRowCellValue(i, "Order"));
+            gv.SetRowCellValue(i, "Order", order);
           }
         }
 
@@ -325,6 +329,9 @@ namespace AldaVio
       }
       else
       {
+        if (formatLookUp.EditValue == null)
+          return;
+
         SysNameFormatMaster sysNameformat = sysNameFormats.FindByPrimaryKey((Guid)formatLookUp.EditValue);
         if (sysNameformat == null)
           throw new System.ArgumentException("Masterobject should not be null !");
