@@ -244,6 +244,7 @@ namespace AldaVio
 
 				// Discards pending edits on the chosen format and then on the whole collection.
 				// The grid is refreshed below so the reverted values show.
+				cableNoFormat.CableNoFormatDetailCollectionByFKCableFormatMaster.RejectChanges();
 				cableNoFormat.RejectChanges();
 				cableNoFormats.RejectChanges();
 			}
@@ -356,7 +357,7 @@ namespace AldaVio
 
 			#region Cable No Formats Import/Update
 			CableNoFormatMasterCollection cfmcImport = new CableNoFormatMasterCollection();
-			cfmcImport.es.Connection.Name = "CINConnection";
+			cfmcImport.es.Connection.Name = import.Name;
 			cfmcImport.LoadAll();
 
 			CableNoFormatDetailCollection cfdcImport = new CableNoFormatDetailCollection();
@@ -376,12 +377,12 @@ namespace AldaVio
 
 			StringBuilder sb = new StringBuilder();
 			sb.AppendLine(string.Format(AldaVio.Translation.xlate.TR("Cable Numbering Added: {0}.  Cable Numbering Updated: {1}."),
-				formatSync.RecordsAddedHere.ToString(),
-				formatDetailSync.RecordsAddedHere.ToString()));
-			sb.AppendLine();
-			sb.AppendLine(string.Format(AldaVio.Translation.xlate.TR("Naming Schemes Added: {0}.  Naming Schemes Updated: {1}."),
 				cableFormatSync.RecordsAddedHere.ToString(),
 				cableFormatDetailSync.RecordsAddedHere.ToString()));
+			sb.AppendLine();
+			sb.AppendLine(string.Format(AldaVio.Translation.xlate.TR("Naming Schemes Added: {0}.  Naming Schemes Updated: {1}."),
+				formatSync.RecordsAddedHere.ToString(),
+				formatDetailSync.RecordsAddedHere.ToString()));
 			sb.AppendLine();
 			sb.Append(AldaVio.Translation.xlate.TR("Click OK to Continue."));
 
