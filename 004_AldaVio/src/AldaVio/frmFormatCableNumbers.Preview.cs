@@ -53,6 +53,8 @@ namespace AldaVio
 
                 foreach (SysNameFormatDetail child in parent.SysNameFormatDetailCollectionByFKSysNameFormatDetail)
                 {
+                    if (string.IsNullOrEmpty(child.Field))
+                        continue;
                     // For the device name, the format text itself is used as the sample value.
                     if (child.Field.ToUpper() == "DEVICENAME")
                         fieldFormats[child.Field] = child.Format;
@@ -60,6 +62,8 @@ namespace AldaVio
                     if (!fieldFormats.ContainsKey(child.Field))
                         continue;
                     sbSentence.Append(fieldFormats[child.Field]);
+                    if (string.IsNullOrEmpty(child.Format))
+                        continue;
                     Regex regex = new Regex(child.Format);
                     // A sample that doesn't match gives an empty string, so that field adds
                     // nothing to the matched text.
