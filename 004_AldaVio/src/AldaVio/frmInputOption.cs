@@ -44,11 +44,19 @@ namespace AldaVio
             InitializeComponent();
             Message = message;
             Caption = caption;
+            MessageBoxButtons = buttons;
+            ItemStrings = items;
+            SetButtons();
+            if (items != null)
+            {
+                InitializeItems();
+            }
         }
 
         /// <summary>
-        /// Call this overload rather than the base ShowDialog. It is the only path that applies the
-        /// buttons and fills the radio group before the form opens. After it returns, read
+        /// Call this overload rather than the base ShowDialog, unless the constructor with buttons
+        /// and items made the form. It applies the buttons and fills the radio group before the
+        /// form opens. After it returns, read
         /// SelectedItemStringsIndex for the chosen item.
         /// </summary>
         public DialogResult ShowDialog(string message, string caption, MessageBoxButtons buttons, string[] items)
