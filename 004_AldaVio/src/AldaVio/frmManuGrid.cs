@@ -433,7 +433,7 @@ namespace AldaVio
             
             foreach (Manufacturers manu in manuColl)
             {
-                if (manu.ManufacturerID == soughtManu)
+                if (manu.ManufacturerName == soughtManu)
                 {
                     DuplicateManuNames.Add(manu.ManufacturerName);
                 }
