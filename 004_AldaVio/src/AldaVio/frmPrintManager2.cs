@@ -559,8 +559,7 @@ namespace AldaVio
 						{
 							num3 = 100.0;
 						}
-						num = Convert.ToInt32(LUnits.DefaultTypeConverter.LengthFromString(spinPaperWidth.Text));
-						num = Convert.ToInt32((double)num * num3 + 0.5);
+						num = Convert.ToInt32(LUnits.DefaultTypeConverter.LengthFromString(spinPaperWidth.Text) * num3 + 0.5);
 					}
 					catch
 					{
@@ -573,8 +572,7 @@ namespace AldaVio
 						{
 							num4 = 100.0;
 						}
-						num2 = Convert.ToInt32(LUnits.DefaultTypeConverter.LengthFromString(spinPaperHeight.Text));
-						num2 = Convert.ToInt32((double)num2 * num4 + 0.5);
+						num2 = Convert.ToInt32(LUnits.DefaultTypeConverter.LengthFromString(spinPaperHeight.Text) * num4 + 0.5);
 					}
 					catch
 					{
@@ -604,8 +602,7 @@ namespace AldaVio
 					{
 						num5 = 100.0;
 					}
-					mARGINS.Left = Convert.ToInt32(LUnits.DefaultTypeConverter.LengthFromString(spinLeftMargin.Text));
-					mARGINS.Left = Convert.ToInt32((double)mARGINS.Left * num5 + 0.49);
+					mARGINS.Left = Convert.ToInt32(LUnits.DefaultTypeConverter.LengthFromString(spinLeftMargin.Text) * num5 + 0.49);
 				}
 				catch
 				{
@@ -618,8 +615,7 @@ namespace AldaVio
 					{
 						num6 = 100.0;
 					}
-					mARGINS.Right = Convert.ToInt32(LUnits.DefaultTypeConverter.LengthFromString(spinRightMargin.Text));
-					mARGINS.Right = Convert.ToInt32((double)mARGINS.Right * num6 + 0.49);
+					mARGINS.Right = Convert.ToInt32(LUnits.DefaultTypeConverter.LengthFromString(spinRightMargin.Text) * num6 + 0.49);
 				}
 				catch
 				{
@@ -632,8 +628,7 @@ namespace AldaVio
 					{
 						num7 = 100.0;
 					}
-					mARGINS.Top = Convert.ToInt32(LUnits.DefaultTypeConverter.LengthFromString(spinTopMargin.Text));
-					mARGINS.Top = Convert.ToInt32((double)mARGINS.Top * num7 + 0.49);
+					mARGINS.Top = Convert.ToInt32(LUnits.DefaultTypeConverter.LengthFromString(spinTopMargin.Text) * num7 + 0.49);
 				}
 				catch
 				{
@@ -646,8 +641,7 @@ namespace AldaVio
 					{
 						num8 = 100.0;
 					}
-					mARGINS.Bottom = Convert.ToInt32(LUnits.DefaultTypeConverter.LengthFromString(spinBottomMargin.Text));
-					mARGINS.Bottom = Convert.ToInt32((double)mARGINS.Bottom * num8 + 0.49);
+					mARGINS.Bottom = Convert.ToInt32(LUnits.DefaultTypeConverter.LengthFromString(spinBottomMargin.Text) * num8 + 0.49);
 				}
 				catch
 				{
