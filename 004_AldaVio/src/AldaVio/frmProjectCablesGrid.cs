@@ -187,6 +187,7 @@ namespace AldaVio
 						cableCollection.SetOlds();
 						cableCollection.Filter = cableCollection.AsQueryable().OrderBy(c => c.CableNo);
 						this.Collection = cableCollection;	
+						newItem.ItemClick -= new ItemClickEventHandler(NewItemHandler);
 						newItem.ItemClick += new ItemClickEventHandler(NewItemHandler);
 						gridView1.OptionsView.ShowAutoFilterRow = true;
 						FillNamedPathsCollection();
@@ -375,7 +376,7 @@ namespace AldaVio
 			// Distinct (system, location) pairs mean each pair is considered once per pass. Rows
 			// missing either value are skipped.
 			cQuery.es.Distinct = true;
-			cQuery.Select(cQuery.SRCSys, cQuery.SRCLoc);
+			cQuery.Select(cQuery.SRCSys, cQuery.SRCLoc, cQuery.SRCEl, cQuery.SRCAlias);
 			int nCreated = 0;
 			if (cin.Load(cQuery))
 			{
@@ -405,7 +406,7 @@ namespace AldaVio
 				Application.Settings.ProjectSettings.LocationDelimeter);
 			cQuery = new CablesQuery();
 			cQuery.es.Distinct = true;
-			cQuery.Select(cQuery.DestSys, cQuery.DestLoc);
+			cQuery.Select(cQuery.DestSys, cQuery.DestLoc, cQuery.DestEl, cQuery.DSTAlias);
 			if (cin.Load(cQuery))
 			{
 				foreach (Cables ent in cin)
@@ -457,9 +458,9 @@ namespace AldaVio
 
 		void gridView1_CellValueChanged(object sender, CellValueChangedEventArgs e)
 		{
-			// Only an edit to the cable-number column triggers a length update. The new value is
+			// Only an edit to the named-path column triggers a length update. The new value is
 			// looked up as a NamedPath name, and the first matching path supplies the figures.
-			if (e.Column.Name.ToLower() == "cableno")
+			if (e.Column.FieldName == cableCollection.Query.NamedPath.ToString())
 			{
 				object val = gridView1.GetRowCellValue(e.RowHandle, e.Column);
 				if (val == null) return;
@@ -823,6 +824,10 @@ namespace AldaVio
 			TheDoc.ClearEraseItems();
 			System.Windows.Forms.Application.DoEvents();
 			TheDoc.Redraw(true);
+			if (ucSettings == null)
+			{
+				return;
+			}
 			// Redraw stays off while the digraph is built and is turned back on only after zooming
 			// to the extents.
 			TheDoc.DisableRedraw = true;
@@ -921,7 +926,7 @@ namespace AldaVio
 			caption[1] = "Searchable Data";
 			caption[2] = "Physical Data";
 			caption[3] = "Documentation";
-			for (int i = 0; i < 3; i++)
+			for (int i = 0; i < 4; i++)
 			{
 				viewArray[i] = new GridView(gridControl);
 				viewArray[i].OptionsDetail.ShowDetailTabs = true;
