@@ -55,6 +55,13 @@ namespace AldaVio
 
 		void bbiView_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
+			// Pending edits are saved first, because Start replaces the collection.
+			if(this.Collection != null && this.Collection.IsDirty)
+			{
+				Save();
+				if(this.Collection.IsDirty) return;
+			}
+			
 			frmAddLocation frm = new frmAddLocation(m_WS);
 			frm.ShowDialog();
 			
