@@ -1399,7 +1399,7 @@ namespace AldaVio
                     HourGlass glass1 = new HourGlass();
                     try
                     {
-                        FileStream stream1 = new FileStream(document1.FileName, FileMode.Open);
+                        FileStream stream1 = new FileStream(document1.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                         try
                         {
                             byte[] buffer1 = new byte[stream1.Length];
