@@ -448,6 +448,7 @@ namespace AldaVio
             colRemove.Caption = "Print";
             colRemove.Name = "colRemove";
             colRemove.UnboundType = DevExpress.Data.UnboundColumnType.Boolean;
+            colRemove.FieldName = "colRemove";
 
             FindBandedView.OptionsView.ColumnAutoWidth = false;
 
@@ -491,7 +492,7 @@ namespace AldaVio
 
         private bool UpdateResultCable()
         {
-            CablesCollection resultCollection = null;
+            CablesCollection resultCollection = new CablesCollection();
 
             if (WorkingCollection.es.Source == "DataAccess")
             {
