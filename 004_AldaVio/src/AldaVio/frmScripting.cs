@@ -420,6 +420,7 @@ namespace AldaVio
 
         private void tbFormat_Click(object sender, ItemClickEventArgs e)
         {
+            syntaxEdit.Undo();
             InitFormat();
         }
 
@@ -500,8 +501,8 @@ namespace AldaVio
 
 
         /// <summary>
-        /// Returns false only for Cancel. No continues without saving. Yes always goes through Save
-        /// As, even for a named file, and then continues whether or not a file was written.
+        /// Returns false for Cancel. No continues without saving. Yes saves a named file in place
+        /// and sends other documents to Save As, and continues only if the document was saved.
         /// </summary>
         protected bool SaveQuestion()
         {
@@ -517,8 +518,11 @@ namespace AldaVio
                         }
                     case DialogResult.Yes:
                         {
-                            tbFileSaveAs_Click(null, null);
-                            break;
+                            if (string.IsNullOrEmpty(DocName))
+                                tbFileSaveAs_Click(null, null);
+                            else
+                                tbFileSave_Click(null, null);
+                            return !syntaxEdit.Modified;
                         }
                 }
             }
