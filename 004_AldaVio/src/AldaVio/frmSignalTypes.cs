@@ -104,7 +104,10 @@ namespace AldaVio
             Color.Palette = new vdPalette();
             frmColor frmColorPic = new frmColor(Color, false, false);
             frmColorPic.ControlBox = false;
-            frmColorPic.ShowDialog();
+            if (frmColorPic.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
+            {
+                return;
+            }
 
             // Stores the colour as the vdColor's string form. The draw code reads it back through
             // ColorHelper.FromStringOrInt.
