@@ -67,6 +67,7 @@ namespace AldaVio
         void _backgroundThread_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             _updatecompleted= true;
+            populatenews(Path.Combine(Paths.GetAppDataDir(), @"hoverOptions.gif"));
         }
         /// <summary>
         /// Runs on the worker thread and must not touch controls. It fills _linkNames, which
@@ -246,10 +247,9 @@ namespace AldaVio
         /// </summary>
         void populatenews(string imagesPath)
         {
-            do
-            {
-                // wait.
-            } while (!_updatecompleted);
+            // Until the worker finishes, nothing is shown; the worker's completion calls this again.
+            if (!_updatecompleted)
+                return;
             groupNews.ItemLinks.Clear();
             NavBarItemLink item = groupNews.AddItem();
             item.Item.Caption = "Loading News";
@@ -400,9 +400,9 @@ namespace AldaVio
                 return;
 
             if (_ws.CurrentProjectConnection.ProviderMetadataKey.ToLower()=="access")
-                this.txtProjType.Text = _ws.CurrentProjectConnection.ProviderMetadataKey;
-            else
                 this.txtProjType.Text = "Access Database";
+            else
+                this.txtProjType.Text = _ws.CurrentProjectConnection.ProviderMetadataKey;
             _ws.DataAccess.ProjectDataLoadAll();
             this.txtProjPath.Text = _ws.CurrentProjectLocation.ProjectPath;
             this.txtdescription.Text = _ws.CurrentProjectLocation.ProjectName;
