@@ -88,7 +88,7 @@ namespace AldaVio
 			m_Utilities.SafeSetAttributeValue(m_Insert, "Contact Ident", txtContactIdent.Text);
 			m_Utilities.SafeSetAttributeValue(m_Insert, "Part Number", txtPartNumber.Text);
 			m_Utilities.SafeSetAttributeValue(m_Insert, "Pin Number", txtPinNumber.Text);
-			m_Utilities.SafeSetAttributeValue(m_Insert, "Terminal Number", null);
+			m_Utilities.SafeSetAttributeValue(m_Insert, "Terminal Number", txtTerminalNumber.Text);
 			m_Utilities.SafeSetAttributeValue(m_Insert, "Catalog No", txtTerminalNumber.Text);
 			m_Utilities.SafeSetAttributeValue(m_Insert, "Size", "");
 
