@@ -347,7 +347,7 @@ namespace AldaVio
 			#region verificare date de intrare
 			// When the check fails, the dialog stays open and returnString keeps its previous
 			// value.
-			if (!CheckHeightAndWidth(numWidthRight))
+			if (!CheckHeightAndWidth(numWidthRight) | !CheckHeightAndWidth(numWidthLeft))
 			{
 				return;
 			}
