@@ -50,6 +50,11 @@ namespace AldaVio
       // would repeat.
       this.previewListView.Groups.Clear();
       this.cableListView.Groups.Clear();
+      this.previewListView.Items.Clear();
+      this.cableListView.Items.Clear();
+      this.imageList.Images.Clear();
+      this.iconImageList.Images.Clear();
+      this.cableFileComboBox.Properties.Items.Clear();
       this.LoadCableFiles((string) null);
       this.ClearPlaceholderState();
       this.ApplyYPointPosition((object) null,(EventArgs) null);
@@ -181,19 +186,28 @@ namespace AldaVio
           selection.RemoveAll();
           selection.Select((VectorDraw.Render.RenderSelect.SelectingMode) 7,(gPoints) null);
           if (selection.Count == 0)
+          {
+            this.workspace.ActiveDrawing.UndoHistory.StoreUndoGroup(false,"DrawCable");
             break;
+          }
           string cableListSignal = AttributeLookup.GetCapturedValue();
           string stringIndex = AttributeLookup.SplitTextPart(cableListSignal,AttributeLookup.TextPart.End);
           // The polyline type and a non-empty vertex list are checked because later steps index
           // VertexList[0] and VertexList[Count - 1].
           if (!(selection[0] is vdPolyline))
+          {
+            this.workspace.ActiveDrawing.UndoHistory.StoreUndoGroup(false,"DrawCable");
             break;
+          }
           vdPolyline vdPolyline = (vdPolyline) selection[0];
           if (vdPolyline == null)
             break;
           this.cableInfo.CableBubbleDrawMode = DrawCableInfo.CableBubbleDrawModes.Normal;
           if (vdPolyline.VertexList.Count == 0)
+          {
+            this.workspace.ActiveDrawing.UndoHistory.StoreUndoGroup(false,"DrawCable");
             break;
+          }
           // The signal type is read from text found at the first vertex. If no text is found
           // there, str2 keeps its value from an earlier pass, which is null on the first pass.
           vdText textBehindCursorPoint = AttributeLookup.FindAttributeAtPoint(this.workspace.ActiveDrawing,vdPolyline.VertexList[0]);
@@ -312,7 +326,7 @@ namespace AldaVio
           this.workspace.ActiveDrawing.Prompt("");
           // Numbering runs on a reused "DrawCables" selection that is emptied first, so only this
           // cable is numbered.
-          if (this.assignNumberCheckItem.Checked)
+          if (this.assignNumberCheckItem.Checked && vdPolyline != null)
           {
             vdSelection selection = this.workspace.ActiveDrawing.Selections.FindName("DrawCables");
             if (selection == null)
