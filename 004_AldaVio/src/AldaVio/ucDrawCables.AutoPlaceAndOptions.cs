@@ -201,20 +201,15 @@ namespace AldaVio
                 // an entity picked by this call.
                 selection.RemoveAll();
                 selection.Select((RenderSelect.SelectingMode)7, null);
-                if (selection.Count == 0)
-                    return;
-
-                if (selection[0] is vdInsert)
+                if (selection.Count > 0 && selection[0] is vdInsert)
                 {
                     vdInsert placedInsert = (vdInsert)selection[0];
                     gPoint attributePoint = AttributeLocating.AttributePointLocator.GetFirstAttributePoint(placedInsert);
-                    if (attributePoint == (gPoint)null)
-                        return;
-
                     // Shifts the placed insert by the offset from its first attribute point to its
                     // insertion point. This is done only for blocks whose base point is on the
                     // right side.
-                    drawForm.vdScrollableControl1.BaseControl.ActiveDocument.CommandAction.CmdMove(selection, attributePoint, placedInsert.InsertionPoint);
+                    if (attributePoint != (gPoint)null)
+                        drawForm.vdScrollableControl1.BaseControl.ActiveDocument.CommandAction.CmdMove(selection, attributePoint, placedInsert.InsertionPoint);
                 }
 
             }
