@@ -326,8 +326,11 @@ namespace AldaVio
             {
                 return;
             }
-            // The swap uses the list box index on TheLocationsList. The result is copied back into
-            // the same list object before the rows are rebuilt.
+            // The list box skips empty names, so the selected name is looked up in TheLocationsList
+            // to get the index for the swap. The result is copied back into the same list object
+            // before the rows are rebuilt.
+            string selected = (string)this.lstLocations.SelectedItem;
+            index = TheLocationsList.Cast<string>().ToList().IndexOf(selected);
             IEnumerable<string> list = ListExtensions.SwapWithPrevious<string>(TheLocationsList, index);
             TheLocationsList.Clear();
             foreach (string st in list)
@@ -335,9 +338,8 @@ namespace AldaVio
                 TheLocationsList.Add(st);
             }
             ListCables();
-            // ListCables cleared the selection, so it is restored on the moved item, now one row
-            // higher.
-            index--;
+            // ListCables cleared the selection, so it is restored on the moved item.
+            index = this.lstLocations.Items.IndexOf(selected);
             this.lstLocations.SelectedIndex = index;
         }
         //-----
