@@ -1428,13 +1428,14 @@ namespace AldaVio
                 {
                     openProjectToolStripMenuItem.Enabled = true;
                     // Image 35 is used for checked-out drawings and for related-project drawings.
-                    // Those nodes get no new folder, delete or single check-in item.
+                    // Those nodes get no new folder or delete item; only checked-out current-project
+                    // drawings get the single check-in item.
                     newFolderToolStripMenuItem.Enabled = !(nd.ImageIndex == 35);
                     deleteFolderToolStripMenuItem.Enabled =!(nd.ImageIndex == 35);
                     editFolderToolStripMenuItem.Enabled = true;
                     renameToolStripMenuItem.Enabled = true;
                     deleteToolStripMenuItem.Enabled = true;
-                    openWordDocumentToolStripMenuItem.Enabled = !(nd.ImageIndex == 35);
+                    openWordDocumentToolStripMenuItem.Enabled = nd.ImageIndex == 35 && ci.MethodName == "OpenDrawing";
                     openExcelSpreadsheetToolStripMenuItem.Enabled = true;
                     return;
                 }
@@ -1694,7 +1695,10 @@ namespace AldaVio
 
         private void collapseSupportFilesToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ProjectInfoNode.Expanded = false;
+            if (ProjectInfoNode != null)
+            {
+                ProjectInfoNode.Expanded = false;
+            }
         }
 
         /// <summary>
