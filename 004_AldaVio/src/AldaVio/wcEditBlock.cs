@@ -104,7 +104,10 @@ namespace AldaVio
             edited = Ent;
             frmEquipmentLibrary frmEqpLib = null;
 
-            ws_.EquipmentLibrary.Dispose();
+            if (ws_.EquipmentLibrary != null)
+            {
+                ws_.EquipmentLibrary.Dispose();
+            }
             Application.DoEvents();
 
             if (ws_.EquipmentLibrary == null)
@@ -306,6 +309,7 @@ namespace AldaVio
         {
             vdAttrib at = new vdAttrib();
             string[] sfx_sfx = null;
+            gp_Connection_Points.Clear();
 
             for (int i = 0; i <= editedBlock.Attributes.Count - 1; i++)
             {
@@ -562,7 +566,7 @@ namespace AldaVio
 
                 if (foundPoly.XProperties.Count < 1)
                 {
-                    return retVal;
+                    continue;
                 }
 
             }
