@@ -132,15 +132,15 @@ namespace AttributeSelection
         }
         public static bool AreFirstPartsEqual(vdAttrib first, vdAttrib second)
         {
-            string firstPart = SplitTextPart(((vdText)first).TextString, TextPart.End);
-            string secondPart = SplitTextPart(((vdText)second).TextString, TextPart.End);
-            return firstPart.CompareTo(secondPart) == 0;
+            string firstPart = SplitTextPart(((vdText)first).TextString, TextPart.Start);
+            string secondPart = SplitTextPart(((vdText)second).TextString, TextPart.Start);
+            return string.Compare(firstPart, secondPart) == 0;
         }
         public static bool AreMiddlePartsEqual(vdAttrib first, vdAttrib second)
         {
             string firstPart = SplitTextPart(((vdText)first).TextString, TextPart.Middle);
             string secondPart = SplitTextPart(((vdText)second).TextString, TextPart.Middle);
-            return firstPart.CompareTo(secondPart) == 0;
+            return string.Compare(firstPart, secondPart) == 0;
         }
         public static string SplitTextPart(string text, TextPart part)
         {
@@ -157,7 +157,7 @@ namespace AttributeSelection
                     break;
                 case TextPart.End:
                     parts = text.Split(new char[] { '|' });
-                    result = parts[2];
+                    result = parts[Math.Min(2, parts.Length - 1)];
                     break;
                 case TextPart.Middle:
                     parts = text.Split(new char[] { '|' });
