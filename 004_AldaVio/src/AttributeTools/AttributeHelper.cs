@@ -119,7 +119,7 @@ namespace AttributeTools
             }
 
             //check if it contains an object ID
-            if (att.TagString.Substring(0, 4).ToUpper() == "OBJECT_ID")
+            if (att.TagString.ToUpper().StartsWith("OBJECT_ID"))
             {
                 return true;
             }
@@ -139,7 +139,7 @@ namespace AttributeTools
             }
 
             //check if it starts with BIDI
-            if (att.TagString.Substring(0, 4).ToUpper() == "BIDI")
+            if (att.TagString.ToUpper().StartsWith("BIDI"))
             {
                 return true;
             }
@@ -220,7 +220,7 @@ namespace AttributeTools
             // A missing other attribute gives a null part, and a non-null string never compares
             // equal to null.
             string otherAttributeTag = otherAttrib == null ? null : GetTextPart(((vdText)otherAttrib).TextString, TextPart.PartialNumber);
-            return (attributeTag.CompareTo(otherAttributeTag) ==0);
+            return (attributeTag != null && attributeTag.CompareTo(otherAttributeTag) ==0);
         }
 
         /// <summary>
@@ -233,7 +233,7 @@ namespace AttributeTools
         {
             string attributeTag = GetTextPart(((vdText)att).TextString, TextPart.DrawingStatus);
             string otherAttributeTag = otherAttrib == null ? null : GetTextPart(((vdText)otherAttrib).TextString, TextPart.DrawingStatus);
-            return (attributeTag.CompareTo(otherAttributeTag) ==0);
+            return (attributeTag != null && attributeTag.CompareTo(otherAttributeTag) ==0);
         }
 
         /// <summary>
