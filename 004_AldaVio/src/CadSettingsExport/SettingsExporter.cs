@@ -139,7 +139,7 @@ namespace CadSettingsExport
             } );
             // WriteSchema puts the column layout in the file, so ReadXml can rebuild the table
             // without knowing the columns in advance. An existing file at this path is replaced.
-            serverInfo.WriteXml( string.Concat( appDataDir, Path.DirectorySeparatorChar.ToString( ), AldaVio.Translation.xlate.TR( "InitValues.xml" ), "ServerInfoPath.xml" ), XmlWriteMode.WriteSchema );
+            serverInfo.WriteXml( string.Concat( appDataDir, Path.DirectorySeparatorChar.ToString( ), AldaVio.Translation.xlate.TR( "ServerInfoPath.xml" ) ), XmlWriteMode.WriteSchema );
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -268,7 +268,7 @@ namespace CadSettingsExport
                     AldaVio.Translation.xlate.TR( "OsnapMarkerColor" ),
                     "FileImageGrip"
             } );
-            initValues.WriteXml( string.Concat( userDataDir, separator, AldaVio.Translation.xlate.TR( "InitValues.xml" ), "InitValues.xml" ), XmlWriteMode.WriteSchema );
+            initValues.WriteXml( string.Concat( userDataDir, separator, AldaVio.Translation.xlate.TR( "InitValues.xml" ) ), XmlWriteMode.WriteSchema );
         }
 
         /// <summary>
