@@ -833,6 +833,10 @@ namespace ColorPicker
 			set
 			{
 				hue = value;
+				if (drawingSurface == null)
+				{
+					drawingSurface = CreateSurface(huePanel.Width, huePanel.Height);
+				}
 				SetHSLatPoint(GetHuePointFromPoint(value));
 			}
 		}
@@ -868,6 +872,10 @@ namespace ColorPicker
 			{
 				float temp = value / 100.0F;
 				saturation = temp;
+				if (drawingSurface == null)
+				{
+					drawingSurface = CreateSurface(huePanel.Width, huePanel.Height);
+				}
 				SetHSLatPoint(GetSatPoint(temp));
 			}
 		}
