@@ -250,8 +250,8 @@ namespace ConnectorRouting
                 Vtx.Add(startPoint);
                 Vtx.Add(new Vertex(numArray[0] - HorizontalClearance, startPoint.y, 0.0));
                 Vtx.Add(new Vertex(numArray[0] - HorizontalClearance, numArray[3] + VerticalClearance, 0.0));
-                Vtx.Add(new Vertex(numArray[0] - HorizontalClearance, numArray[3] + VerticalClearance, 0.0));
-                Vtx.Add(new Vertex(numArray[0] - HorizontalClearance, endPoint.y, 0.0));
+                Vtx.Add(new Vertex(numArray[2] + HorizontalClearance, numArray[3] + VerticalClearance, 0.0));
+                Vtx.Add(new Vertex(numArray[2] + HorizontalClearance, endPoint.y, 0.0));
                 Vtx.Add(endPoint);
                 Console.WriteLine(MsgType.UNABLE_ROUTE_WIRE);
             }
@@ -426,7 +426,7 @@ namespace ConnectorRouting
 
         /// <summary>
         /// Mirrors GetHorizontalBypass but returns a y edge as the side edge and an x edge as the
-        /// cross edge, while still choosing the side by x distance. Ties go to the min edge. A null
+        /// cross edge, choosing the side by y distance. Ties go to the min edge. A null
         /// obstacle returns 0 and leaves the ref values unchanged.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -440,8 +440,8 @@ namespace ConnectorRouting
             double distanceToMin;
             double distanceToMax;
             Box boundingBox = obstacle.BoundingBox;
-            distanceToMin = from.Distance2D(new gPoint(boundingBox.Min.x, from.y));
-            distanceToMax = from.Distance2D(new gPoint(boundingBox.Max.x, from.y));
+            distanceToMin = from.Distance2D(new gPoint(from.x, boundingBox.Min.y));
+            distanceToMax = from.Distance2D(new gPoint(from.x, boundingBox.Max.y));
             if (distanceToMax >= distanceToMin)
             {
                 sideDirection = -1;
