@@ -365,9 +365,9 @@ namespace GALVAVIK.Controls
             }
             finally
             {
-                p.Dispose();
-                bd.Dispose();
-                b.Dispose();
+                if (p != null) p.Dispose();
+                if (bd != null) bd.Dispose();
+                if (b != null) b.Dispose();
 
             }
 
