@@ -118,7 +118,7 @@ namespace GALVAVIK.Controls
 
         /// <summary>
         /// Hidden from designer serialization, so a rotation is never written into form code. The
-        /// setter pushes the value to the owning editor as a boxed float.
+        /// setter pushes the value to the owning editor as a boxed int.
         /// </summary>
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public float Rotation
@@ -132,7 +132,7 @@ namespace GALVAVIK.Controls
 
                 m_SelectedObject = value;
                 if (defControl.OwnerEdit != null)
-                    defControl.OwnerEdit.EditValue = value;
+                    defControl.OwnerEdit.EditValue = (int)value;
             }
         }
 
