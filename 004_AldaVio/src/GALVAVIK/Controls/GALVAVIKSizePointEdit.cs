@@ -20,6 +20,7 @@ namespace GALVAVIK.Controls
     {
         XYInput m_inputControl;
         PopupContainerControl defControl;
+        bool m_valueLoaded;
         public RepositoryItemGALVAVIKSizePointEdit()
         {
             m_inputControl = new XYInput();
@@ -42,6 +43,8 @@ namespace GALVAVIK.Controls
         /// </summary>
         void RepositoryItemGALVAVIKSizePointEdit_QueryPopUp(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            object ownerValue = defControl.OwnerEdit != null ? defControl.OwnerEdit.EditValue : null;
+            m_valueLoaded = ownerValue is Point || ownerValue is PointF || ownerValue is Size || ownerValue is SizeF || ownerValue is VectorDraw.Geometry.gPoint;
             if (defControl.OwnerEdit != null)
             {
                 if (defControl.OwnerEdit.EditValue is Point)
@@ -85,7 +88,8 @@ namespace GALVAVIK.Controls
         /// </summary>
         private void RepositoryItemGALVAVIKSizePointEdit_QueryCloseUp(object sender, CancelEventArgs e)
         {
-            SelectedObject = m_inputControl.EditValue;
+            if (m_valueLoaded)
+                SelectedObject = m_inputControl.EditValue;
         }
         /// <summary>
         /// This constructor and the editor's static constructor both register, so the name is known
