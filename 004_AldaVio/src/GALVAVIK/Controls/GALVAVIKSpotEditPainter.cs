@@ -40,7 +40,7 @@ namespace GALVAVIK.Controls
             // When there is no value, the marker sits at BottomLeft.
             ObjectPositions secim = ObjectPositions.BottomLeft;
             GALVAVIKSpotEditViewInfo vivin = a.ViewInfo as GALVAVIKSpotEditViewInfo;
-            if (vivin.EditValue != null)
+            if (vivin.EditValue is ObjectPositions)
             {
                 secim = (ObjectPositions)vivin.EditValue;
             }
