@@ -156,6 +156,8 @@ namespace GALVAVIK.Controls
         /// </summary>
         private void UpdateSource()
         {
+            if (_IsSettingValue) return;
+
             if (_SourceObject is Point)
             {
                 Point c = new Point(int.Parse(spinX.EditValue.ToString()), int.Parse(spinY.EditValue.ToString()));
