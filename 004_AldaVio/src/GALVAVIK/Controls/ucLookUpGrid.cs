@@ -82,7 +82,7 @@ namespace GALVAVIK.Controls
             {
                 if (TheGridView.GetRowCellDisplayText(i, columnName) == valueString)
                 {
-                    TheGridView.SelectRow(i);
+                    TheGridView.FocusedRowHandle = i;
                     return;
                 }
             }
