@@ -148,12 +148,14 @@ namespace ProjectUpgrade
                     // Reached only when the first row is empty or lacks the checked prefix; that
                     // row's version is overwritten.
                     _vCollection[0].Version = StringLookup.StringTable.XZMojP307J9(706546);
+                    _vCollection.Save();
                 }
                 else
                 {
                     // An empty table gets one new row carrying the version.
                     vNewEntry = _vCollection.AddNew();
                     vNewEntry.Version = StringLookup.StringTable.XZMojP307J9(706552);
+                    _vCollection.Save();
                     return false;
                 }
             }
