@@ -19,6 +19,7 @@ using EntitySpaces.DynamicQuery;
 using Graphics = System.Drawing.Graphics;
 using EntitySpaces.Interfaces;
 using System.IO;
+using System.Linq;
 
 
 namespace AldaVio.Find
@@ -430,7 +431,7 @@ namespace AldaVio.Find
             foreach (object tmpLay in doc.LayOuts)
             {
                 lay = (vdLayout)tmpLay;
-                foreach (object tmpEnt in lay.Entities)
+                foreach (object tmpEnt in lay.Entities.Cast<object>().ToList())
                 {
                     fig = (vdFigure)tmpEnt;
 
