@@ -150,10 +150,11 @@ namespace AldaVio.Find
             foreach (char ch in SearchText.ToCharArray())
             {
                 sb.Append('[');
+                string esc = "\\]^-[".IndexOf(ch) >= 0 ? "\\" : "";
                 // For characters without case, such as digits, both appends add the same
                 // character, for example "1" gives "[11]".
-                sb.Append(Char.ToLower(ch));
-                sb.Append(Char.ToUpper(ch));
+                sb.Append(esc).Append(Char.ToLower(ch));
+                sb.Append(esc).Append(Char.ToUpper(ch));
                 sb.Append(']');
             }
             return sb.ToString();
