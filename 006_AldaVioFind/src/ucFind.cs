@@ -443,7 +443,7 @@ namespace AldaVio.Find
                         {
                             if (a.Deleted && ceDeleted.Checked)
                                 listBoxControl1.Items.Add(new drawingItemHandle(d, a.Handle.ToStringValue(), a.TextString, doc, ceHandle.Checked, ceShowDrawingName.Checked, f, "Text"));
-                            else
+                            else if (!a.Deleted)
                                 listBoxControl1.Items.Add(new drawingItemHandle(d, a.Handle.ToStringValue(), a.TextString, doc, ceHandle.Checked, ceShowDrawingName.Checked, f, "Text"));
                         }
                     }
@@ -469,7 +469,9 @@ namespace AldaVio.Find
                             foreach (vdAttrib at in a.Attributes)
                                 if (at.TextString.ToLower().Contains(this.buttonEdit1.Text.ToLower()))
                                 {
-                                    if (a.Deleted && ceDeleted.Checked)
+                                    if (a.Deleted && !ceDeleted.Checked)
+                                        continue;
+                                    else if (a.Deleted && ceDeleted.Checked)
                                         listBoxControl1.Items.Add(new drawingItemHandle(d, at.Handle.ToStringValue(), at.TextString, doc, ceHandle.Checked, ceShowDrawingName.Checked, f, "Insert"));
                                     else if(at.InVisibleMode)
                                         if(at.TagString.ToUpper().StartsWith("CP_"))
