@@ -236,6 +236,7 @@ namespace wcControls
         private void vDBaseControl_AfterNewDocument(object sender)
         {
             UpdateScrollExtends();
+            AddTabPages();
             SetCurrentTab();
         }
 
