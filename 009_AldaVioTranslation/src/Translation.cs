@@ -117,6 +117,7 @@ namespace AldaVio.Translation
 
             dic.Clear();
             dicDWgProp.Clear();
+            bool hasLangColumn = DoesColumnExist(ref languagesDB, "StringTable", _ci.TwoLetterISOLanguageName);
             stringTable.First();
             do
             {
@@ -132,7 +133,7 @@ namespace AldaVio.Translation
                 { calledBy = stringTable.Get("CalledBy").Value.ToString(); }
                 if (stringTable.Get("KeyString").Value != null)
                 { keystring = stringTable.Get("KeyString").Value.ToString(); }
-                if (stringTable.Get(_ci.TwoLetterISOLanguageName).Value != null)
+                if (hasLangColumn && stringTable.Get(_ci.TwoLetterISOLanguageName).Value != null)
                 { langString = stringTable.Get(_ci.TwoLetterISOLanguageName).Value.ToString(); }
                 // Rows with no KeyString are skipped. The cursor must still advance before
                 // continue, or the loop reads the same row forever.
@@ -412,7 +413,7 @@ namespace AldaVio.Translation
                 if (c.HasChildren)
                 {
 
-                    xLateChildren(c, ciii, m);
+                    foreach (Control cc in c.Controls) { xLateChildren(cc, ciii, m); }
                 }
                 xLateGridColumns(ciii, m, c);
 
@@ -554,7 +555,7 @@ namespace AldaVio.Translation
         private static void xLateSuperTip(CultureInfo ci, MethodBase method, Control c)
         {
 
-            // Every item in the tip must be a ToolTipItem, or the foreach cast throws.
+            // Only ToolTipItem entries are translated; separators and other items are skipped.
             if (c is BaseControl)
             {
                 BaseControl bc = (BaseControl)c;
@@ -562,7 +563,7 @@ namespace AldaVio.Translation
                 {
                     SuperToolTip stp = bc.SuperTip;
 
-                    foreach (ToolTipItem s in bc.SuperTip.Items)
+                    foreach (ToolTipItem s in bc.SuperTip.Items.OfType<ToolTipItem>())
                     {
                         s.Text = TR(s.Text, ci, (method.DeclaringType.FullName.ToString() + "." + c.Name.ToString() + ".SuperTipItemText"));
                     }
