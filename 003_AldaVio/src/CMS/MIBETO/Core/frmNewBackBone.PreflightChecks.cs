@@ -400,7 +400,10 @@ namespace AldaVio.CMS.MIBETO.Core
 
                     frmFormatCableNumbers frm = new frmFormatCableNumbers(workSpace, AldaVio.Enums.FormatModes.SysNames);
                     if (frm.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
+                    {
+                        ReleaseSysLock(lockSysCol);
                         return;
+                    }
 
                     continue;
                 }
@@ -409,7 +412,10 @@ namespace AldaVio.CMS.MIBETO.Core
                     DevExpress.XtraEditors.XtraMessageBox.Show(this, "Please select a default SysName Format with detail");
                     frmFormatCableNumbers frm = new frmFormatCableNumbers(workSpace, AldaVio.Enums.FormatModes.SysNames);
                     if (frm.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
+                    {
+                        ReleaseSysLock(lockSysCol);
                         return;
+                    }
 
                     continue;
                 }
@@ -420,6 +426,14 @@ namespace AldaVio.CMS.MIBETO.Core
             frmAssignSysNamesEx frm2 = new frmAssignSysNamesEx(this.workSpace);
             frm2.InitNew(null, null);
             frm2.ShowDialog();
+            ReleaseSysLock(lockSysCol);
+        }
+
+        private void ReleaseSysLock(LockSysCollection lockSysCol)
+        {
+            lockSysCol[0].LockSystems = false;
+            lockSysCol[0].LockedBy = null;
+            lockSysCol.Save();
         }
 
         /// <summary>
