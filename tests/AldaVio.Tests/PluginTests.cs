@@ -349,6 +349,16 @@ namespace AldaVio.Tests
                     AldaVio.GlobalDataAccess.CableTypesCollection cableTypes = new AldaVio.GlobalDataAccess.CableTypesCollection(ws.GlobalEquipmentConnection);
                     cableTypes.LoadAll();
                     field("cboCT").GetType().GetProperty("EditValue").SetValue(field("cboCT"), cableTypes[0].CableTypeGUID);
+                    // A start the panel lacks: the screen's own message, and no cable written.
+                    ((Control)field("beToStart")).Text = "IN9";
+                    using (System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 200 })
+                    {
+                        answer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick(); };
+                        answer.Start();
+                        Assert.False((bool)run("DoIt"));
+                    }
+                    Assert.False(new AldaVio.ProjectFile.DAL.CablesCollection(ws.CurrentProjectConnection).LoadAll());
+                    ((Control)field("beToStart")).Text = "IN2";
                     Assert.True((bool)run("DoIt"));
                 }
 
