@@ -486,6 +486,26 @@ namespace AldaVio.Tests
                 // The pins' attributes on a layer of their own, and layer "0" active again with its own name.
                 Assert.NotNull(preview.Layers.FindName("VD_ATTRIBUTES"));
                 Assert.Equal("0", preview.ActiveLayer.Name);
+
+                // A third panel on floor 10 is drawn on its own floor only, not on floor 1 as well.
+                AldaVio.ProjectFile.DAL.LocationsCollection locations = new AldaVio.ProjectFile.DAL.LocationsCollection(ws.CurrentProjectConnection);
+                AldaVio.ProjectFile.DAL.Locations floor10 = locations.AddNew();
+                floor10.LocationGuid = Guid.NewGuid();
+                floor10.Campus = "C1";
+                floor10.Building = "B1";
+                floor10.Floor = "10";
+                locations.Save();
+                AldaVio.ProjectFile.DAL.SystemsCollection systems = new AldaVio.ProjectFile.DAL.SystemsCollection(ws.CurrentProjectConnection);
+                AldaVio.ProjectFile.DAL.Systems panel10 = systems.AddNew();
+                panel10.SysNameGUID = Guid.NewGuid();
+                panel10.Sysname = "SYS-10";
+                panel10.Location = "C1.B1.10";
+                panel10.Manufacturer = "Acme";
+                panel10.EquipmentName = "Panel";
+                systems.Save();
+                grid.GetType().GetMethod("GeneratePreview", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, null);
+                Assert.Equal(new[] { "SYS-1", "SYS-10", "SYS-2" }, preview.Model.Entities.OfType<VectorDraw.Professional.vdFigures.vdInsert>()
+                    .Select(i => i.Attributes.FindTagName("SysName").ValueString).OrderBy(n => n, StringComparer.Ordinal));
             }
             finally
             {
