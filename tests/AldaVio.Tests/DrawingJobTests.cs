@@ -407,6 +407,36 @@ namespace AldaVio.Tests
             }
         }
 
+        [Fact]
+        public void ResetSysNamesClearsTheNameAndSystemReferenceOfEachSystemBlockInTheDrawing()
+        {
+            using (frmDraw drawing = new frmDraw(ws))
+            {
+                TestWorkspace.Set(ws, "myMainForm", new frmMain(ws));
+                TestWorkspace.Set(ws, "myCommands", new Commands(ws));
+                // Two inserts of a system block, each named and tied to its system.
+                vdDocument doc = ShownDrawing(drawing);
+                doc.Blocks.Add("AMP").Entities.AddItem(new vdAttribDef { TagString = "WC_SYSNAME" });
+                foreach (string name in new[] { "AMP1", "AMP2" })
+                {
+                    doc.CommandAction.CmdInsert("AMP", new gPoint(name == "AMP1" ? 0 : 50, 0), 1.0, 1.0, 0.0);
+                    vdInsert amp = (vdInsert)doc.ActiveLayOut.Entities.Last();
+                    amp.Attributes.FindTagName("WC_SYSNAME").ValueString = name;
+                    XDataFunctions.SetWCXD(amp, "WC_IFC_TXRX", "", Guid.NewGuid().ToString(), "", "", "", "", "", "1");
+                }
+
+                // Its question answered Yes.
+                using (System.Windows.Forms.Timer yes = new System.Windows.Forms.Timer { Interval = 200 })
+                {
+                    yes.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToList().ForEach(f => f.DialogResult = System.Windows.Forms.DialogResult.Yes);
+                    yes.Start();
+                    Commands.ResetSysNames(ws);
+                }
+                Assert.Equal(new[] { "", "" }, doc.ActiveLayOut.Entities.OfType<vdInsert>().Select(i => i.Attributes.FindTagName("WC_SYSNAME").ValueString));
+                Assert.Equal(new[] { "", "" }, doc.ActiveLayOut.Entities.OfType<vdInsert>().Select(XDataFunctions.GetWCDB_REF_2));
+            }
+        }
+
         /// <summary>Answers the drawing's requests in turn, a point as a click and a text as typed, and cancels
         /// the one after; returns the texts the commands post (their GetString requests' values).</summary>
         private static List<string> Answer(vdDocument doc, params object[] answers)
