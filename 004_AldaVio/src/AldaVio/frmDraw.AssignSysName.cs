@@ -108,6 +108,8 @@ namespace AldaVio
           return;
         break;
       }
+      try
+      {
       // A location found in the drawing overrides Location and Elevation on the system, and marks
       // the block as a rack for the dialog.
       Systems mechInsertLocationFromDwg = this.utilities.GetMechInsertLocationFromDWG(ins, this.vdScrollableControl1.BaseControl.ActiveDocument);
@@ -273,13 +275,18 @@ namespace AldaVio
       }
       else
         formAssignSysNamesEx.helper.RevertNextNumber(formAssignSysNamesEx.helper.TheSeqenceKey, formAssignSysNamesEx.helper.RevertToThis);
-      if (LCol.Count <= 0)
-        return;
-      // Clears both holder and flag, so the next caller from any machine takes the lock at the
-      // first check.
-      LCol[0].LockedBy = (string) null;
-      LCol[0].LockSystems = new bool?(false);
-      LCol.Save();
+      }
+      finally
+      {
+        // Clears both holder and flag, when this user holds the lock, so the next caller from any
+        // machine takes it at the first check.
+        if (LCol.Count > 0 && LCol[0].LockedBy == lockMessage)
+        {
+          LCol[0].LockedBy = (string) null;
+          LCol[0].LockSystems = new bool?(false);
+          LCol.Save();
+        }
+      }
     }
   }
 }
