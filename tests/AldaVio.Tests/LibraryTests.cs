@@ -283,6 +283,34 @@ namespace AldaVio.Tests
             }
         }
 
+        [Fact]
+        public void TheColorCodesGridAddsAsManyConductorsAsAskedNumberedFromOne()
+        {
+            Workspace ws = NewWorkspace();
+            // The grids that show the library are told of the new rows through the main window.
+            TestWorkspace.Set(ws, "myMainForm", new frmMain(ws));
+            using (frmColorCodesGrid grid = new frmColorCodesGrid(ws))
+            using (Timer user = new Timer { Interval = 200 })
+            {
+                grid.Show();
+                Application.DoEvents();
+                // As the user answers the new group's two boxes: a name, then 3 conductors, OK each time.
+                user.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f =>
+                {
+                    if (f is frmNameAndDesc)
+                        Field<TextBox>(f, "txtName").Text = "EIA";
+                    else
+                        Field<NumericUpDown>(f, "numValue").Text = "3";
+                    f.DialogResult = DialogResult.OK;
+                });
+                user.Start();
+                grid.newItem.PerformClick();
+            }
+            ColorCodesCollection colors = new ColorCodesCollection(ws.GlobalEquipmentConnection);
+            colors.LoadAll();
+            Assert.Equal(new[] { "1", "2", "3" }, colors.Cast<ColorCodes>().Where(c => c.CCName == "EIA").Select(c => c.ConductorNumber).OrderBy(n => n));
+        }
+
         /// <summary>A project opened on the workspace, its database made from the shipped schema (as Commands.OpenProject connects it).</summary>
         private void OpenProject(Workspace ws)
         {
