@@ -644,6 +644,22 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void NewDrawingsMadeOneAfterAnotherGetTitlesNumberedInTurn()
+        {
+            // As NewDrawing makes them with the wizard turned off, each a window of the main window.
+            frmMain main = new frmMain(ws);
+            TestWorkspace.Set(ws, "myMainForm", main);
+            TestWorkspace.Set(ws, "myCommands", new Commands(ws));
+            TestWorkspace.Set(ws, "myDataAccess", new DataAccess(ws));
+            using (main)
+            {
+                Commands.NewDrawingWithWiz(ws, true);
+                Commands.NewDrawingWithWiz(ws, true);
+                Assert.Equal(new[] { "Drawing 1WC*", "Drawing 2WC*" }, main.MdiChildren.OfType<frmDraw>().Select(f => f.Text).OrderBy(t => t));
+            }
+        }
+
+        [Fact]
         public void ActivateViewportMakesThePickedViewportTheLayoutsActiveOne()
         {
             // Two viewports on a paper layout of the active drawing window; the click lands on the
