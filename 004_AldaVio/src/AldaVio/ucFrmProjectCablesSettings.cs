@@ -359,6 +359,8 @@ namespace AldaVio
             {
                 return;
             }
+            string selected = (string)this.lstLocations.SelectedItem;
+            index = TheLocationsList.Cast<string>().ToList().IndexOf(selected);
             IEnumerable<string> list = ListExtensions.SwapWithNext<string>(TheLocationsList, index);
             TheLocationsList.Clear();
             // Rebuilds the rows inline with the same empty-name filter as ListCables.
@@ -369,7 +371,7 @@ namespace AldaVio
                 if (!string.IsNullOrEmpty(st))
                     this.lstLocations.Items.Add(st);
             }
-            index++;
+            index = this.lstLocations.Items.IndexOf(selected);
             this.lstLocations.SelectedIndex = index;
         }
         //-----
