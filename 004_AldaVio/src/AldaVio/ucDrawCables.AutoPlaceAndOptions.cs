@@ -593,6 +593,8 @@ namespace AldaVio
             cableFileComboBox.Properties.Items.Clear();
             iconImageList.Images.Clear();
             imageList.Images.Clear();
+            previewListView.Items.Clear();
+            cableListView.Items.Clear();
             previewListView.Groups.Clear();
             cableListView.Groups.Clear();
             LoadCableFiles(null);
