@@ -454,7 +454,7 @@ namespace AldaVio.Find
                         {
                             if (a.Deleted && ceDeleted.Checked)
                                 listBoxControl1.Items.Add(new drawingItemHandle(d, a.Handle.ToStringValue(), a.TextString, doc, ceHandle.Checked, ceShowDrawingName.Checked, f, "MText"));
-                            else
+                            else if (!a.Deleted)
                                 listBoxControl1.Items.Add(new drawingItemHandle(d, a.Handle.ToStringValue(), a.TextString, doc, ceHandle.Checked, ceShowDrawingName.Checked, f, "MText"));
                         }
                     }
