@@ -826,6 +826,29 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void TheProjectExplorerOffersCheckInForADrawingCheckedOutOnOpening()
+        {
+            NewProject("Plant1").Dispose();
+            string folder = Path.Combine(ws.CurrentProjectLocation.ProjectPath, "Drawings");
+            frmDraw drawing = ProjectDrawing(Path.Combine(folder, "Sheet1.vdml"));
+            ProjectFileOperations.ScanforAndAddDrawings(folder, ws);
+            ProjectFileOperations.RemoveMissingDrawings(ws);
+            Assert.True(Commands.FindDrawingsItem(ws, Path.Combine(folder, "Sheet1.vdml"), drawing));
+            Commands.CheckOutDrawing(drawing, ws);
+            // The explorer's refresh, which checking out starts in the background, lists the drawing as checked out.
+            ucProjectExplorer explorer = ws.MainForm.TheProjectExplorer;
+            explorer.RefreshNodes(false);
+            Func<DevExpress.XtraTreeList.Nodes.TreeListNode, System.Collections.Generic.IEnumerable<DevExpress.XtraTreeList.Nodes.TreeListNode>> tree = null;
+            tree = n => new[] { n }.Concat(n.Nodes.SelectMany(c => tree(c)));
+            Field<DevExpress.XtraTreeList.TreeList>(explorer, "tlvProjects").FocusedNode = tree(Field<DevExpress.XtraTreeList.Nodes.TreeListNode>(explorer, "DrawingsNode"))
+                .First(n => n.Tag is CommandInfo && ((CommandInfo)n.Tag).ExtraInfo is Drawings);
+            // As a right click on the focused drawing opens the explorer's menu.
+            Call(explorer, "contextMenuStrip1_Opening", null, new System.ComponentModel.CancelEventArgs());
+            Assert.True(Field<System.Windows.Forms.ToolStripMenuItem>(explorer, "openWordDocumentToolStripMenuItem").Enabled);
+            drawing.Dispose();
+        }
+
+        [Fact]
         public void ADrawingDoubleClickedInTheProjectExplorerOpens()
         {
             NewProject("Plant1").Dispose();
