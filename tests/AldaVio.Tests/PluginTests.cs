@@ -848,6 +848,37 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void FindListsDeletedTextsOnlyWithTheDeletedOption()
+        {
+            // The main window's Find panel over a drawing with the word in two texts, one of them erased.
+            AldaVio.Find.ucFind find = (AldaVio.Find.ucFind)typeof(frmMain).GetField("findControl", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ws.MainForm);
+            find.InitControl(ws);
+            VectorDraw.Professional.vdObjects.vdDocument doc = new VectorDraw.Professional.vdObjects.vdDocument();
+            doc.Model.Entities.AddItem(new VectorDraw.Professional.vdFigures.vdText(doc) { TextString = "AMP 1" });
+            doc.Model.Entities.AddItem(new VectorDraw.Professional.vdFigures.vdText(doc) { TextString = "Amp 2", Deleted = true });
+            ws.ActiveDrawing = doc;
+            Func<string, object> field = name => typeof(AldaVio.Find.ucFind).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(find);
+            ((DevExpress.XtraEditors.CheckEdit)field("ceActiveDrawing")).Checked = true;
+            find.buttonEdit1.Text = "amp";
+            DevExpress.XtraEditors.ListBoxControl hits = (DevExpress.XtraEditors.ListBoxControl)field("listBoxControl1");
+            MethodInfo search = typeof(AldaVio.Find.ucFind).GetMethod("butFind_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+            string folder = OpenProject();
+            try
+            {
+                search.Invoke(find, new object[] { null, null });
+                Assert.Equal(1, hits.ItemCount);
+                ((DevExpress.XtraEditors.CheckEdit)field("ceDeleted")).Checked = true;
+                search.Invoke(find, new object[] { null, null });
+                Assert.Equal(2, hits.ItemCount);
+            }
+            finally
+            {
+                ws.CurrentProjectLocation = null;
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
         public void AProjectOpenedWhileTheNewProjectWizardIsShownEnablesFind()
         {
             // The main window's Find panel, joined as its Load joins it, in a shown window.
