@@ -65,6 +65,26 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void ALanguageTheTableHasNoColumnForGetsTheEnglishText()
+        {
+            Directory.CreateDirectory(folder);
+            string languages = Path.Combine(folder, "Languages.vdb3");
+            using (IVistaDBDDA dda = VistaDBEngine.Connections.OpenDDA())
+            using (dda.CreateDatabase(languages, false, null, 0, 0, false))
+            {
+            }
+            Scalar(languages, "CREATE TABLE StringTable (KeyString NVARCHAR(255), CalledBy NVARCHAR(255), en NVARCHAR(255), de NVARCHAR(255)); "
+                + "INSERT INTO StringTable VALUES ('Save', NULL, 'Save', 'Speichern');");
+
+            // A user whose language has no column, as a start under LANG=es_ES reads the table.
+            Thread.CurrentThread.CurrentUICulture = new CultureInfo("es-ES");
+            xlate.TranslationMode = xlate.TranslationModes.Run;
+            xlate.Initialize(languages);
+
+            Assert.Equal("Save", xlate.TR("Save"));
+        }
+
+        [Fact]
         public void AMissingLanguagesDatabaseIsReported()
         {
             Assert.Throws<FileNotFoundException>(() => xlate.Initialize(Path.Combine(folder, "none.vdb3")));
