@@ -54,7 +54,7 @@ namespace AldaVio
 
             AldaVio.ProjectFile.DAL.Systems newSys = new ProjectFile.DAL.Systems();
             newSys.EquipmentName = eq.EquipmentName;
-            newSys.Manufacturer = eq.UpToManufacturersByFKManufacturer.ManufacturerName;
+            newSys.Manufacturer = (eq.UpToManufacturersByFKManufacturer != null) ? eq.UpToManufacturersByFKManufacturer.ManufacturerName : string.Empty;
             newSys.EquipmentType = eq.EquipmentType;
             newSys.DBRef = eq.EquipmentGUID.ToString();
             newSys.User1 = eq.User1;
