@@ -639,6 +639,30 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void TheLabelsTabListsTheBlankLabelsThenTheCheckedCables()
+        {
+            Workspace ws = NewWorkspace();
+            OpenProject(ws);
+            AldaVio.ProjectFile.DAL.CablesCollection cables = new AldaVio.ProjectFile.DAL.CablesCollection(ws.CurrentProjectConnection, "/");
+            cables.AddNew().CableNo = "C-001";
+            cables.AddNew().CableNo = "C-002";
+            cables.Save();
+
+            using (frmReports reports = new frmReports(ws))
+            {
+                reports.Show();
+                Application.DoEvents();
+                // A cable report, as the designer's data member makes it; the labels tab lists its cables, all checked.
+                Field<BlankReport>(reports, "currentReport").DataMember = "Cables";
+                Field<DevExpress.XtraLayout.TabbedControlGroup>(reports, "tabbedControlGroup1").SelectedTabPage = Field<DevExpress.XtraLayout.LayoutControlGroup>(reports, "layoutControlGroup2");
+                Field<DevExpress.XtraEditors.SpinEdit>(reports, "ConstructLabels").Value = 1;
+                Field<DevExpress.XtraEditors.SpinEdit>(reports, "TotalCopies").Value = 1;
+                Field<DevExpress.XtraEditors.SimpleButton>(reports, "btnCreateReport").PerformClick();
+                Assert.Equal(new[] { null, "C-001", "C-002" }, ws.DataAccess.CablesCollection.Select(c => c.CableNo).ToArray());
+            }
+        }
+
+        [Fact]
         public void AReportMadeWithTheWizardIsSavedAndOpenedAgain()
         {
             Workspace ws = NewWorkspace();
