@@ -301,6 +301,33 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void TheTerminalAttributesWindowSavesTheTypedTerminalAndPinNumbers()
+        {
+            // As frmDraw.ShowTerminalAttributes opens the window on a terminal's insert.
+            ConnectLibrary();
+            ws.Utilities = new Utilities(ws);
+            frmDraw drawing = new frmDraw(ws);
+            vdDocument doc = drawing.vdScrollableControl1.BaseControl.ActiveDocument;
+            VectorDraw.Professional.vdPrimaries.vdBlock terminal = doc.Blocks.Add("TERMINAL");
+            terminal.Entities.AddItem(new vdAttribDef { TagString = "Terminal Number" });
+            terminal.Entities.AddItem(new vdAttribDef { TagString = "Pin Number" });
+            doc.CommandAction.CmdInsert("TERMINAL", new gPoint(0, 0), 1.0, 1.0, 0.0);
+            vdInsert insert = (vdInsert)doc.ActiveLayOut.Entities.Last();
+            insert.Attributes.FindTagName("Terminal Number").TextString = "T1";
+
+            using (frmTermAtts window = new frmTermAtts(ws))
+            {
+                window.InsertToWorkWith = insert;
+                window.Show();
+                System.Windows.Forms.Application.DoEvents();
+                Field<DevExpress.XtraEditors.TextEdit>(window, "txtTerminalNumber").Text = "T12";
+                Field<DevExpress.XtraEditors.TextEdit>(window, "txtPinNumber").Text = "3";
+                Field<DevExpress.XtraEditors.SimpleButton>(window, "btnApply").PerformClick();
+            }
+            Assert.Equal(new[] { "T12", "3" }, new[] { "Terminal Number", "Pin Number" }.Select(tag => insert.Attributes.FindTagName(tag).TextString));
+        }
+
+        [Fact]
         public void CableJumpsFilletsAndTidyChangeThePickedCable()
         {
             // Two crossing cables in the active drawing window (its document set as a new drawing sets it); the first is picked.
