@@ -849,7 +849,7 @@ namespace AldaVio.Forms
                                                 // selected cell is rewritten too. PadLeft(2, '0')
                                                 // pads to two digits only: 7 becomes "07", while 123
                                                 // stays "123".
-                                                if (string.IsNullOrEmpty(str2))
+                                                if (str2 == null)
                                                     view.SetRowCellValue(cell.RowHandle, cell.Column, t + num++.ToString().PadLeft(2, '0'));
                                                 else
                                                     view.SetRowCellValue(cell.RowHandle, cell.Column, str2 + num++.ToString().PadLeft(2, '0'));
