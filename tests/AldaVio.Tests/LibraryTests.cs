@@ -423,6 +423,16 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void DefaultBlockSettingsEditedFromBlankKeepTheEditWhenReadBack()
+        {
+            // After Reset Default Display the library edits settings read from the blank project setting;
+            // Save Default Display writes them, and the next project open reads them again (ProjectUpgrader).
+            DisplayPropertyInfo edited = new DisplayPropertyInfo(string.Empty);
+            edited.BodyWidth = 700;
+            Assert.Equal(700, new DisplayPropertyInfo(edited.ToString()).BodyWidth);
+        }
+
+        [Fact]
         public void AnEquipmentBlockPlacedInADrawingCarriesItsEquipment()
         {
             // As the library's insert button places a functional block, which the system-name and
