@@ -648,6 +648,24 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void RenumberCarriesOnTheNumberOfACellOfDigitsOnly()
+        {
+            NewProject("Plant1").Dispose();
+            frmNamedPathsGrid frm = Grid<frmNamedPathsGrid>(Commands.ShowNamedPathsGrid);
+            NamedPathsCollection shown = (NamedPathsCollection)frm.Collection;
+            shown.AddNew().NamedPath = "07";
+            shown.AddNew().NamedPath = "RISER1";
+            // Both rows' path cells selected, then the grid's Renumber (Ctrl+I).
+            System.Windows.Forms.DataGridView rows = (System.Windows.Forms.DataGridView)frm.grid.Controls[0];
+            System.Windows.Forms.DataGridViewColumn path = rows.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().Single(c => c.DataPropertyName == "NamedPath");
+            rows.ClearSelection();
+            rows.Rows[0].Cells[path.Index].Selected = true;
+            rows.Rows[1].Cells[path.Index].Selected = true;
+            ((DevExpress.XtraBars.BarButtonItem)typeof(AldaVio.GridFormBase.GridFormBase).GetField("renumberItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm)).PerformClick();
+            Assert.Equal(new[] { "07", "08" }, new[] { shown[0].NamedPath, shown[1].NamedPath });
+        }
+
+        [Fact]
         public void TheNextNumbersGridShowsTheProjectsNumbers()
         {
             NewProject("Plant1").Dispose();
