@@ -25,8 +25,8 @@ namespace AldaVio.ImportTools
       {
         masterCollection.Query.SelectedFormat == true
       });
-      string text = (string) null;
-      string str1 = this.workspace.Settings.ProjectSettings.LocationDelimeter;
+      string sysNameMask = (string) null;
+      string locationDelimiter = this.workspace.Settings.ProjectSettings.LocationDelimeter;
       if (masterCollection.Query.Load())
       {
         AldaVio.ProjectFile.DAL.SysNameFormatDetailCollection formatDetailCollection = masterCollection[0].SysNameFormatDetailCollectionByFKSysNameFormatDetail;
@@ -34,7 +34,7 @@ namespace AldaVio.ImportTools
         // format is used.
         formatDetailCollection.Filter = masterCollection[0].SysNameFormatDetailCollectionByFKSysNameFormatDetail.AsQueryable().OrderBy(detail => detail.Order);
         sysNameHelper.EnsureRegex(masterCollection[0], masterCollection[0].SysNameFormatDetailCollectionByFKSysNameFormatDetail);
-        text = masterCollection[0].FormatMaskSimple;
+        sysNameMask = masterCollection[0].FormatMaskSimple;
       }
       systemsCollection2.LoadAll();
       this.LogList.Items.Clear();
@@ -42,36 +42,36 @@ namespace AldaVio.ImportTools
       // The progress value is the zero-based row index, so the maximum is Count - 1 and the last
       // row fills the bar.
       this.OverallProgressBar.Properties.Maximum = this.importRows.Rows.Count - 1;
-      int index1 = 0;
-      for (int index2 = 0; index2 <= this.importRows.Rows.Count - 1; ++index2)
+      int importedCount = 0;
+      for (int rowIndex = 0; rowIndex <= this.importRows.Rows.Count - 1; ++rowIndex)
       {
         systemsCollection1 = new AldaVio.ProjectFile.DAL.SystemsCollection(this.workspace.CurrentProjectConnection, this.workspace.Settings.ProjectSettings.LocationDelimeter);
-        DataRow row = this.importRows.Rows[index2];
-        this.OverallProgressBar.EditValue = (object) index2;
+        DataRow row = this.importRows.Rows[rowIndex];
+        this.OverallProgressBar.EditValue = (object) rowIndex;
         this.OverallProgressBar.Refresh();
         AldaVio.ProjectFile.DAL.Systems systems = (AldaVio.ProjectFile.DAL.Systems) null;
-        int num1 = this.FindColumnIndex(StringTable.StringLookup.Get(811762));
-        int num2 = this.FindColumnIndex(StringTable.StringLookup.Get(811780));
-        string str2 = string.Empty;
-        string str3 = string.Empty;
-        if (num2 != -1 && !string.IsNullOrEmpty(row[num2].ToString()))
+        int sysNameColumn = this.FindColumnIndex(StringTable.StringLookup.Get(811762));
+        int locationColumn = this.FindColumnIndex(StringTable.StringLookup.Get(811780));
+        string location = string.Empty;
+        string elevation = string.Empty;
+        if (locationColumn != -1 && !string.IsNullOrEmpty(row[locationColumn].ToString()))
         {
           // The location column is split at its last delimiter: the text before it becomes
           // Location and the text after it becomes Elevation. With a delimiter of "/", "A/B/C"
           // gives Location "A/B" and Elevation "C". Without a delimiter, the whole value is the
           // Location.
-          int num3 = row[num2].ToString().LastIndexOf(str1);
-          if (num3 != -1)
+          int delimiterIndex = row[locationColumn].ToString().LastIndexOf(locationDelimiter);
+          if (delimiterIndex != -1)
           {
-            str2 = row[num2].ToString().Substring(0, num3);
-            str3 = row[num2].ToString().Substring(num3 + 1);
+            location = row[locationColumn].ToString().Substring(0, delimiterIndex);
+            elevation = row[locationColumn].ToString().Substring(delimiterIndex + 1);
           }
           else
-            str2 = row[num2].ToString();
+            location = row[locationColumn].ToString();
         }
-        if (num1 != -1)
+        if (sysNameColumn != -1)
         {
-          if (!string.IsNullOrEmpty(row[num1].ToString()))
+          if (!string.IsNullOrEmpty(row[sysNameColumn].ToString()))
           {
             systemsCollection1 = new AldaVio.ProjectFile.DAL.SystemsCollection(this.workspace.CurrentProjectConnection, this.workspace.Settings.ProjectSettings.LocationDelimeter);
             AldaVio.ProjectFile.DAL.SystemsQuery systemsQuery1 = new AldaVio.ProjectFile.DAL.SystemsQuery();
@@ -79,24 +79,24 @@ namespace AldaVio.ImportTools
             // different location is still imported.
             systemsQuery1.Where(new object[1]
             {
-              systemsQuery1.Sysname == row[num1].ToString() && systemsQuery1.Location == str2
+              systemsQuery1.Sysname == row[sysNameColumn].ToString() && systemsQuery1.Location == location
             });
             if (systemsCollection1.Load(systemsQuery1))
             {
-              this.AddLogEntry(string.Format(StringTable.StringLookup.Get(811800), (object) row[num1].ToString()));
+              this.AddLogEntry(string.Format(StringTable.StringLookup.Get(811800), (object) row[sysNameColumn].ToString()));
               // A skipped row is not saved and does not count toward the imported total.
               continue;
             }
             // The new record goes into the collection loaded before the loop. The Save near the
             // end of the row writes it.
             systems = systemsCollection2.AddNew();
-            systems.Sysname = row[num1].ToString();
-            systems.Location = str2;
-            systems.Elevation = str3;
+            systems.Sysname = row[sysNameColumn].ToString();
+            systems.Location = location;
+            systems.Elevation = elevation;
           }
           else
           {
-            this.AddLogEntry(string.Format(StringTable.StringLookup.Get(811888), (object) index2.ToString()));
+            this.AddLogEntry(string.Format(StringTable.StringLookup.Get(811888), (object) rowIndex.ToString()));
             continue;
           }
         }
@@ -106,22 +106,22 @@ namespace AldaVio.ImportTools
           continue;
         }
         manufacturersCollection = new AldaVio.GlobalDataAccess.ManufacturersCollection(this.workspace.GlobalEquipmentConnection);
-        int num4 = this.FindColumnIndex(StringTable.StringLookup.Get(812038));
-        if (num4 != -1 && !string.IsNullOrEmpty(row[num4].ToString()))
+        int manufacturerColumn = this.FindColumnIndex(StringTable.StringLookup.Get(812038));
+        if (manufacturerColumn != -1 && !string.IsNullOrEmpty(row[manufacturerColumn].ToString()))
         {
           manufacturersCollection = new AldaVio.GlobalDataAccess.ManufacturersCollection(this.workspace.GlobalEquipmentConnection);
           AldaVio.GlobalDataAccess.ManufacturersQuery query = new AldaVio.GlobalDataAccess.ManufacturersQuery();
           query.Where(new object[1]
           {
-            query.ManufacturerName == row[num4].ToString()
+            query.ManufacturerName == row[manufacturerColumn].ToString()
           });
           // A new manufacturer uses its name as its ID and is saved at once, so later rows with
           // the same name find it instead of creating it again.
           if (!manufacturersCollection.Load(query))
           {
             AldaVio.GlobalDataAccess.Manufacturers manufacturers = manufacturersCollection.AddNew();
-            manufacturers.ManufacturerID = row[num4].ToString();
-            manufacturers.ManufacturerName = row[num4].ToString();
+            manufacturers.ManufacturerID = row[manufacturerColumn].ToString();
+            manufacturers.ManufacturerName = row[manufacturerColumn].ToString();
             manufacturers.DisplayInEquipment = new bool?(true);
             manufacturers.GetCollection().Save();
             systems.Manufacturer = manufacturers.ManufacturerName;
@@ -130,19 +130,19 @@ namespace AldaVio.ImportTools
           else
             systems.Manufacturer = manufacturersCollection[0].ManufacturerName;
         }
-        int num5 = this.FindColumnIndex(StringTable.StringLookup.Get(812198));
-        if (num5 != -1 && !string.IsNullOrEmpty(row[num5].ToString()))
+        int equipmentColumn = this.FindColumnIndex(StringTable.StringLookup.Get(812198));
+        if (equipmentColumn != -1 && !string.IsNullOrEmpty(row[equipmentColumn].ToString()))
         {
           equipmentCollection = new AldaVio.GlobalDataAccess.EquipmentCollection(this.workspace.GlobalEquipmentConnection);
           AldaVio.GlobalDataAccess.EquipmentQuery query = new AldaVio.GlobalDataAccess.EquipmentQuery();
           query.Where(new object[1]
           {
-            query.EquipmentName == row[num5].ToString()
+            query.EquipmentName == row[equipmentColumn].ToString()
           });
           if (!equipmentCollection.Load(query))
           {
             AldaVio.GlobalDataAccess.Equipment equipment = equipmentCollection.AddNew();
-            equipment.EquipmentName = row[num5].ToString();
+            equipment.EquipmentName = row[equipmentColumn].ToString();
             equipment.EquipmentDescription = StringTable.StringLookup.Get(812228);
             equipment.EquipmentType = StringTable.StringLookup.Get(812290);
             // The manufacturer step has to run before this one so the new model can take a
@@ -156,45 +156,45 @@ namespace AldaVio.ImportTools
           else
             systems.EquipmentName = equipmentCollection[0].EquipmentName;
         }
-        for (int index5 = 0; index5 <= row.ItemArray.Length - 1; ++index5)
+        for (int columnIndex = 0; columnIndex <= row.ItemArray.Length - 1; ++columnIndex)
         {
           // FieldMap rows are matched to import columns by position, so FieldMap needs at least as
           // many rows as the import table has columns.
-          string str4 = this.FieldMap.Rows[index5][1].ToString();
+          string fieldName = this.FieldMap.Rows[columnIndex][1].ToString();
           // Columns mapped to any of these target names are never copied through SetColumn.
-          if (!(str4.ToLower() == StringTable.StringLookup.Get(812470)) && !(str4.ToLower() == StringTable.StringLookup.Get(812490)) && (!(str4.ToLower() == StringTable.StringLookup.Get(812518)) && !(str4.ToLower() == StringTable.StringLookup.Get(812548))) && !(str4.ToLower() == StringTable.StringLookup.Get(812568)))
+          if (!(fieldName.ToLower() == StringTable.StringLookup.Get(812470)) && !(fieldName.ToLower() == StringTable.StringLookup.Get(812490)) && (!(fieldName.ToLower() == StringTable.StringLookup.Get(812518)) && !(fieldName.ToLower() == StringTable.StringLookup.Get(812548))) && !(fieldName.ToLower() == StringTable.StringLookup.Get(812568)))
           {
-            if (str4.ToLower() == StringTable.StringLookup.Get(812590))
+            if (fieldName.ToLower() == StringTable.StringLookup.Get(812590))
             {
               // Values that match neither literal are passed on unchanged.
-              if (row[index5].ToString().ToLower() == StringTable.StringLookup.Get(812612))
-                row[index5] = (object) true.ToString();
-              else if (row[index5].ToString().ToLower() == StringTable.StringLookup.Get(812630))
-                row[index5] = (object) false.ToString();
+              if (row[columnIndex].ToString().ToLower() == StringTable.StringLookup.Get(812612))
+                row[columnIndex] = (object) true.ToString();
+              else if (row[columnIndex].ToString().ToLower() == StringTable.StringLookup.Get(812630))
+                row[columnIndex] = (object) false.ToString();
             }
             try
             {
               // Empty cells are skipped so they leave the record's existing values as they are.
-              if (!string.IsNullOrEmpty(row[index5].ToString()))
-                systems.SetColumn(str4, row[index5]);
+              if (!string.IsNullOrEmpty(row[columnIndex].ToString()))
+                systems.SetColumn(fieldName, row[columnIndex]);
             }
             catch
             {
-              this.AddLogEntry(string.Format(StringTable.StringLookup.Get(812652), (object) str4));
+              this.AddLogEntry(string.Format(StringTable.StringLookup.Get(812652), (object) fieldName));
             }
           }
         }
         // This is null when no name format is selected.
-        systems.SysNameMask = text;
+        systems.SysNameMask = sysNameMask;
         systems.GetCollection().Save();
-        ++index1;
+        ++importedCount;
       }
       // An empty log means no row was skipped, created a library entry or failed. Otherwise a
       // summary with the saved-row count is added.
       if (this.LogList.Items.Count == 0)
         this.AddLogEntry(StringTable.StringLookup.Get(812806));
       else
-        this.AddLogEntry(string.Format(StringTable.StringLookup.Get(812852), (object) index1.ToString()));
+        this.AddLogEntry(string.Format(StringTable.StringLookup.Get(812852), (object) importedCount.ToString()));
       this.OverallProgressBar.EditValue = (object) 0;
       this.OverallProgressBar.Refresh();
       // Other views are told to reload after the import.
