@@ -25,7 +25,7 @@ namespace AldaVio.ImportTools
       {
         masterCollection.Query.SelectedFormat == true
       });
-      string sysNameMask = (string) null;
+      string sysNameMask = null;
       string locationDelimiter = this.workspace.Settings.ProjectSettings.LocationDelimeter;
       if (masterCollection.Query.Load())
       {
@@ -47,9 +47,9 @@ namespace AldaVio.ImportTools
       {
         systemsCollection1 = new AldaVio.ProjectFile.DAL.SystemsCollection(this.workspace.CurrentProjectConnection, this.workspace.Settings.ProjectSettings.LocationDelimeter);
         DataRow row = this.importRows.Rows[rowIndex];
-        this.OverallProgressBar.EditValue = (object) rowIndex;
+        this.OverallProgressBar.EditValue = rowIndex;
         this.OverallProgressBar.Refresh();
-        AldaVio.ProjectFile.DAL.Systems systems = (AldaVio.ProjectFile.DAL.Systems) null;
+        AldaVio.ProjectFile.DAL.Systems systems = null;
         int sysNameColumn = this.FindColumnIndex(StringTable.StringLookup.Get(811762));
         int locationColumn = this.FindColumnIndex(StringTable.StringLookup.Get(811780));
         string location = string.Empty;
@@ -83,7 +83,7 @@ namespace AldaVio.ImportTools
             });
             if (systemsCollection1.Load(systemsQuery1))
             {
-              this.AddLogEntry(string.Format(StringTable.StringLookup.Get(811800), (object) row[sysNameColumn].ToString()));
+              this.AddLogEntry(string.Format(StringTable.StringLookup.Get(811800), row[sysNameColumn].ToString()));
               // A skipped row is not saved and does not count toward the imported total.
               continue;
             }
@@ -96,7 +96,7 @@ namespace AldaVio.ImportTools
           }
           else
           {
-            this.AddLogEntry(string.Format(StringTable.StringLookup.Get(811888), (object) rowIndex.ToString()));
+            this.AddLogEntry(string.Format(StringTable.StringLookup.Get(811888), rowIndex.ToString()));
             continue;
           }
         }
@@ -125,7 +125,7 @@ namespace AldaVio.ImportTools
             manufacturers.DisplayInEquipment = new bool?(true);
             manufacturers.GetCollection().Save();
             systems.Manufacturer = manufacturers.ManufacturerName;
-            this.AddLogEntry(string.Format(StringTable.StringLookup.Get(812066), (object) manufacturers.ManufacturerName));
+            this.AddLogEntry(string.Format(StringTable.StringLookup.Get(812066), manufacturers.ManufacturerName));
           }
           else
             systems.Manufacturer = manufacturersCollection[0].ManufacturerName;
@@ -151,7 +151,7 @@ namespace AldaVio.ImportTools
               equipment.FKManufacturer = manufacturersCollection[0].ManuGUID;
             equipment.GetCollection().Save();
             systems.EquipmentName = equipment.EquipmentName;
-            this.AddLogEntry(string.Format(StringTable.StringLookup.Get(812352), (object) equipment.EquipmentName));
+            this.AddLogEntry(string.Format(StringTable.StringLookup.Get(812352), equipment.EquipmentName));
           }
           else
             systems.EquipmentName = equipmentCollection[0].EquipmentName;
@@ -168,9 +168,9 @@ namespace AldaVio.ImportTools
             {
               // Values that match neither literal are passed on unchanged.
               if (row[columnIndex].ToString().ToLower() == StringTable.StringLookup.Get(812612))
-                row[columnIndex] = (object) true.ToString();
+                row[columnIndex] = true.ToString();
               else if (row[columnIndex].ToString().ToLower() == StringTable.StringLookup.Get(812630))
-                row[columnIndex] = (object) false.ToString();
+                row[columnIndex] = false.ToString();
             }
             try
             {
@@ -180,7 +180,7 @@ namespace AldaVio.ImportTools
             }
             catch
             {
-              this.AddLogEntry(string.Format(StringTable.StringLookup.Get(812652), (object) fieldName));
+              this.AddLogEntry(string.Format(StringTable.StringLookup.Get(812652), fieldName));
             }
           }
         }
@@ -194,8 +194,8 @@ namespace AldaVio.ImportTools
       if (this.LogList.Items.Count == 0)
         this.AddLogEntry(StringTable.StringLookup.Get(812806));
       else
-        this.AddLogEntry(string.Format(StringTable.StringLookup.Get(812852), (object) importedCount.ToString()));
-      this.OverallProgressBar.EditValue = (object) 0;
+        this.AddLogEntry(string.Format(StringTable.StringLookup.Get(812852), importedCount.ToString()));
+      this.OverallProgressBar.EditValue = 0;
       this.OverallProgressBar.Refresh();
       // Other views are told to reload after the import.
       this.workspace.DataAccess.EmitNeedsRefresh();
