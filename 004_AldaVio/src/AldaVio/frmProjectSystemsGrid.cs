@@ -716,21 +716,21 @@ namespace AldaVio
         /// </summary>
         private void drawingButtonEdit_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
-            Guid empty = Guid.Empty;
+            Guid drawingGuid = Guid.Empty;
             DrawingsCollection c = null;
             GridView view1 = this.gridControl.FocusedView as GridView;
             if (view1 != null)
             {
-                object obj2 = view1.GetFocusedRowCellValue(StringLookup.StringTable.Get(518830));
-                if (obj2 == null)
+                object cellValue = view1.GetFocusedRowCellValue(StringLookup.StringTable.Get(518830));
+                if (cellValue == null)
                 {
-                    obj2 = view1.GetFocusedRowCellValue(StringLookup.StringTable.Get(518852));
-                    if (obj2 == null)
+                    cellValue = view1.GetFocusedRowCellValue(StringLookup.StringTable.Get(518852));
+                    if (cellValue == null)
                     {
                         return;
                     }
                     c = new DrawingsCollection(this.workspace.CurrentProjectConnection);
-                    c.Query.Where(new object[] { c.Query.DrawingName == obj2.ToString() });
+                    c.Query.Where(new object[] { c.Query.DrawingName == cellValue.ToString() });
                     if (!c.Query.Load())
                     {
                         return;
@@ -740,22 +740,22 @@ namespace AldaVio
                     {
                         return;
                     }
-                    empty = c[0].DrawingGUID.Value;
+                    drawingGuid = c[0].DrawingGUID.Value;
                 }
                 else
                 {
                     // A value that is not a Guid leaves the GUID empty and ends here.
-                    if (obj2 is Guid)
+                    if (cellValue is Guid)
                     {
-                        empty = (Guid) obj2;
+                        drawingGuid = (Guid) cellValue;
                     }
-                    if (empty == Guid.Empty)
+                    if (drawingGuid == Guid.Empty)
                     {
                         return;
                     }
                     c = new DrawingsCollection();
                     c.es.Connection.Name = this.workspace.CurrentProjectConnection.Name;
-                    c.Query.Where(new object[] { c.Query.DrawingGUID == empty });
+                    c.Query.Where(new object[] { c.Query.DrawingGUID == drawingGuid });
                     if (!c.Query.Load())
                     {
                         return;
@@ -968,7 +968,7 @@ namespace AldaVio
         private string ValidateRow(int rowHandle)
         {
             string rowCellDisplayText = base.gridView1.GetRowCellDisplayText(rowHandle, StringLookup.StringTable.Get(520568));
-            string str2 = base.gridView1.GetRowCellDisplayText(rowHandle, StringLookup.StringTable.Get(520596));
+            string equipmentText = base.gridView1.GetRowCellDisplayText(rowHandle, StringLookup.StringTable.Get(520596));
             Systems systems1 = base.gridView1.GetRow(rowHandle) as Systems;
             // A handle with no Systems object behind it is flagged and adds nothing to the report.
             if (systems1 == null)
@@ -978,7 +978,7 @@ namespace AldaVio
             }
             // A row lacking either display value is flagged at once. No library lookup is made for
             // it, and nothing is cached for it.
-            if (string.IsNullOrEmpty(rowCellDisplayText) || string.IsNullOrEmpty(str2))
+            if (string.IsNullOrEmpty(rowCellDisplayText) || string.IsNullOrEmpty(equipmentText))
             {
                 base.gridView1.SetRowCellValue(rowHandle, StringLookup.StringTable.Get(520650), true);
                 return null;
@@ -986,14 +986,14 @@ namespace AldaVio
             // The cache key is the displayed equipment text only. Within a pass, the first row
             // with a given name decides the flag for every later row with that name, whatever its
             // other columns hold.
-            if (!this.equipmentMissingCache.ContainsKey(str2))
+            if (!this.equipmentMissingCache.ContainsKey(equipmentText))
             {
                 Equipment equipmentFromSystem = null;
                 try
                 {
                     equipmentFromSystem = this.utilities.GetEquipmentFromSystem(systems1);
                     base.gridView1.SetRowCellValue(rowHandle, StringLookup.StringTable.Get(520674), equipmentFromSystem == null);
-                    this.equipmentMissingCache.Add(str2, equipmentFromSystem == null);
+                    this.equipmentMissingCache.Add(equipmentText, equipmentFromSystem == null);
                 }
                 catch (Exception exception1)
                 {
@@ -1002,7 +1002,7 @@ namespace AldaVio
                     // equipment name reuse that result without another lookup and without a second
                     // message.
                     base.gridView1.SetRowCellValue(rowHandle, StringLookup.StringTable.Get(520698), equipmentFromSystem == null);
-                    this.equipmentMissingCache.Add(str2, equipmentFromSystem == null);
+                    this.equipmentMissingCache.Add(equipmentText, equipmentFromSystem == null);
                     // When the message contains a colon, only the text between the first and
                     // second colon is reported. For example, "A: B: C" yields "B". A message
                     // without a colon is reported whole, trimmed.
@@ -1012,9 +1012,9 @@ namespace AldaVio
             }
             else
             {
-                bool flag1 = false;
-                this.equipmentMissingCache.TryGetValue(str2, out flag1);
-                base.gridView1.SetRowCellValue(rowHandle, StringLookup.StringTable.Get(520722), flag1);
+                bool equipmentMissing = false;
+                this.equipmentMissingCache.TryGetValue(equipmentText, out equipmentMissing);
+                base.gridView1.SetRowCellValue(rowHandle, StringLookup.StringTable.Get(520722), equipmentMissing);
             }
             return null;
         }
@@ -1057,9 +1057,9 @@ namespace AldaVio
                 }
                 else
                 {
-                    bool flag1 = false;
-                    this.equipmentMissingCache.TryGetValue(system.EquipmentName, out flag1);
-                    base.gridView1.SetRowCellValue(rowHandle, StringLookup.StringTable.Get(520842), flag1);
+                    bool equipmentMissing = false;
+                    this.equipmentMissingCache.TryGetValue(system.EquipmentName, out equipmentMissing);
+                    base.gridView1.SetRowCellValue(rowHandle, StringLookup.StringTable.Get(520842), equipmentMissing);
                 }
             }
         }
@@ -1300,15 +1300,15 @@ namespace AldaVio
             {
                 return;
             }
-            string str2 = this.utilities.SafeGetAttributeValueFromTagString(insert1, StringLookup.StringTable.Get(521142));
-            if (str2 == StringLookup.StringTable.Get(521160))
+            string attributeValue = this.utilities.SafeGetAttributeValueFromTagString(insert1, StringLookup.StringTable.Get(521142));
+            if (attributeValue == StringLookup.StringTable.Get(521160))
             {
-                str2 = this.utilities.SafeGetAttributeValueFromTagString(insert1, StringLookup.StringTable.Get(521178));
-                int num1 = 0;
+                attributeValue = this.utilities.SafeGetAttributeValueFromTagString(insert1, StringLookup.StringTable.Get(521178));
+                int number = 0;
                 // A numeric value gets one tag. Otherwise a value that parses as a GUID gets
                 // another. new Guid throws for anything else, and the insert then stays untagged
                 // by this branch.
-                if (int.TryParse(str2, out num1))
+                if (int.TryParse(attributeValue, out number))
                 {
                     XDataFunctions.SetWCXD(insert1, StringLookup.StringTable.Get(521216), string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, AldaVioVersionNumber.AldaVio6.ToString());
                     insert1.ToolTip = AldaVio.Translation.xlate.TR(StringLookup.StringTable.Get(521248));
@@ -1317,7 +1317,7 @@ namespace AldaVio
                 {
                     try
                     {
-                        new Guid(str2);
+                        new Guid(attributeValue);
                         XDataFunctions.SetWCXD(insert1, StringLookup.StringTable.Get(521366), string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, AldaVioVersionNumber.AldaVio6.ToString());
                         insert1.ToolTip = AldaVio.Translation.xlate.TR(StringLookup.StringTable.Get(521398));
                     }
@@ -1326,22 +1326,22 @@ namespace AldaVio
                     }
                 }
             }
-            else if (str2 == StringLookup.StringTable.Get(521516))
+            else if (attributeValue == StringLookup.StringTable.Get(521516))
             {
                 XDataFunctions.SetWCXD(insert1, StringLookup.StringTable.Get(521534), string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, AldaVioVersionNumber.AldaVio6.ToString());
                 insert1.ToolTip = AldaVio.Translation.xlate.TR(StringLookup.StringTable.Get(521546));
             }
-            else if (str2 == StringLookup.StringTable.Get(521642))
+            else if (attributeValue == StringLookup.StringTable.Get(521642))
             {
                 XDataFunctions.SetWCXD(insert1, StringLookup.StringTable.Get(521670), string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, AldaVioVersionNumber.AldaVio6.ToString());
                 insert1.ToolTip = AldaVio.Translation.xlate.TR(StringLookup.StringTable.Get(521702));
             }
-            else if (str2 == StringLookup.StringTable.Get(521820))
+            else if (attributeValue == StringLookup.StringTable.Get(521820))
             {
                 XDataFunctions.SetWCXD(insert1, StringLookup.StringTable.Get(521846), string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, AldaVioVersionNumber.AldaVio6.ToString());
                 insert1.ToolTip = AldaVio.Translation.xlate.TR(StringLookup.StringTable.Get(521866));
             }
-            else if (str2 == StringLookup.StringTable.Get(521982))
+            else if (attributeValue == StringLookup.StringTable.Get(521982))
             {
                 XDataFunctions.SetWCXD(insert1, StringLookup.StringTable.Get(522006), string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, AldaVioVersionNumber.AldaVio6.ToString());
                 insert1.ToolTip = AldaVio.Translation.xlate.TR(StringLookup.StringTable.Get(522024));
@@ -1492,41 +1492,41 @@ namespace AldaVio
         /// </summary>
         public override bool CanDisplay()
         {
-            bool flag2;
+            bool canDisplay;
             if (!base.IsFormShown)
             {
-                flag2 = false;
+                canDisplay = false;
             }
             else if (((this.workspace.AppMode != AppModes.ENTERPRISE) && (this.workspace.AppMode != AppModes.PRO)) && (this.workspace.AppMode != AppModes.TRIAL))
             {
                 XtraMessageBox.Show(StringLookup.StringTable.Get(523396));
-                flag2 = false;
+                canDisplay = false;
             }
             else
             {
-                flag2 = true;
+                canDisplay = true;
             }
-            return flag2;
+            return canDisplay;
         }
 
         public override void OnTool2Click(object sender, ItemClickEventArgs e)
         {
             if (XtraMessageBox.Show(StringLookup.StringTable.Get(523582), StringLookup.StringTable.Get(523876), MessageBoxButtons.YesNo) != DialogResult.No)
             {
-                bool flag1 = true;
+                bool fillFromRight = true;
                 StringBuilder builder1 = new StringBuilder();
                 SystemsCollection systemss1 = new SystemsCollection(this.workspace.CurrentProjectConnection);
                 systemss1.LoadAll();
                 LocationsCollection locations1 = new LocationsCollection(this.workspace.CurrentProjectConnection);
                 locations1.LoadAll();
-                int num1 = 0;
+                int addedCount = 0;
                 foreach (Systems systems2 in systemss1)
                 {
-                    string str = null;
-                    string str2 = null;
-                    string str3 = null;
-                    string str4 = null;
-                    bool flag6 = false;
+                    string campus = null;
+                    string building = null;
+                    string floor = null;
+                    string room = null;
+                    bool alreadyLocated = false;
                     // Systems whose Location is null or empty are skipped entirely.
                     if (!string.IsNullOrEmpty(systems2.Location))
                     {
@@ -1538,11 +1538,11 @@ namespace AldaVio
                         {
                             if (locations3.QualifiedLocation == systems2.Location)
                             {
-                                flag6 = true;
+                                alreadyLocated = true;
                                 break;
                             }
                         }
-                        if (!flag6)
+                        if (!alreadyLocated)
                         {
                             // Split treats every character of the delimiter setting as a
                             // separator, so a multi-character delimiter splits on each of its
@@ -1555,12 +1555,12 @@ namespace AldaVio
                             {
                                 locations2 = locations1.AddNew();
                                 locations2.LocationGuid = new Guid?(Guid.NewGuid());
-                                locations2.Campus = str;
-                                locations2.Building = str2;
-                                locations2.Floor = str3;
-                                locations2.Room = str4;
+                                locations2.Campus = campus;
+                                locations2.Building = building;
+                                locations2.Floor = floor;
+                                locations2.Room = room;
                                 locations2.Rack = systems2.Location;
-                                num1++;
+                                addedCount++;
                             }
                             else if (textArray.Length > 5)
                             {
@@ -1570,10 +1570,10 @@ namespace AldaVio
                             {
                                 locations2 = locations1.AddNew();
                                 locations2.LocationGuid = new Guid?(Guid.NewGuid());
-                                num1++;
-                                if (flag1)
+                                addedCount++;
+                                if (fillFromRight)
                                 {
-                                    // With flag1 true, segments fill from the right. The last
+                                    // With fillFromRight true, segments fill from the right. The last
                                     // segment is always the rack, the one before it the room, then
                                     // the floor, building and campus. Three segments A, B, C give
                                     // Floor A, Room B and Rack C, and leave Building and Campus
@@ -1656,13 +1656,13 @@ namespace AldaVio
                 this.workspace.DataAccess.EmitNeedsRefresh();
                 if (builder1.Length > 0)
                 {
-                    // num1 is the number of rows added. The second argument lists the locations
+                    // addedCount is the number of rows added. The second argument lists the locations
                     // that were not imported.
-                    XtraMessageBox.Show(string.Format(StringLookup.StringTable.Get(523998), num1, builder1.ToString()));
+                    XtraMessageBox.Show(string.Format(StringLookup.StringTable.Get(523998), addedCount, builder1.ToString()));
                 }
                 else
                 {
-                    XtraMessageBox.Show(string.Format(StringLookup.StringTable.Get(524104), num1));
+                    XtraMessageBox.Show(string.Format(StringLookup.StringTable.Get(524104), addedCount));
                 }
             }
         }
