@@ -96,30 +96,29 @@ namespace AldaVio
                     }
                     else
                     {
-                        var flag = false;
-                        var flag2 = false;
+                        var takesInputs = false;
+                        var takesOutputs = false;
                         foreach (var vdFigure in vdBlock.Entities)
                         {
                             if (vdFigure is vdAttribDef)
                             {
                                 var vdAttribDef = (vdAttribDef)vdFigure;
                                 // Tags are lower-cased before StartsWith, so a prefix holding any
-                                // upper-case letter can never match. flag means the block can take
-                                // inputs, and flag2 means it can take outputs.
+                                // upper-case letter can never match.
                                 if (vdAttribDef.TagString.ToLower().StartsWith(StringTable.StringLookup.XZMojP307J9(147670)))
                                 {
-                                    flag = true;
+                                    takesInputs = true;
                                 }
                                 if (vdAttribDef.TagString.ToLower().StartsWith(StringTable.StringLookup.XZMojP307J9(147684)))
                                 {
-                                    flag2 = true;
+                                    takesOutputs = true;
                                 }
                             }
                         }
-                        var num = 0;
+                        var inputRow = 0;
                         var column = 0;
-                        var num2 = 0;
-                        if (flag)
+                        var outputRow = 0;
+                        if (takesInputs)
                         {
                             var inputsAborted = false;
                             foreach (var inputs in list)
@@ -177,7 +176,7 @@ namespace AldaVio
                                         insertion.Deleted = true;
                                         insertion.Invalidate();
                                         inputsAborted = true;
-                                        flag = false;
+                                        takesInputs = false;
                                         break;
                                     }
                                     // Merging needs outputs to exist, the row symbol to carry the
@@ -187,17 +186,17 @@ namespace AldaVio
                                     {
                                         if (ConfigInsertInfo.TerminalMergeMode == TerminalMergeModes.ByRow)
                                         {
-                                            // The guard keeps num a valid index into list2. Input
-                                            // rows past the last selected output get no output
+                                            // The guard keeps inputRow a valid index into list2.
+                                            // Input rows past the last selected output get no output
                                             // fields.
-                                            if (num <= list2.Count - 1)
+                                            if (inputRow <= list2.Count - 1)
                                             {
-                                                attribValue = list2[num].Name + StringTable.StringLookup.XZMojP307J9(148050) + list2[num].Conn + StringTable.StringLookup.XZMojP307J9(148056) + list2[num].Type;
+                                                attribValue = list2[inputRow].Name + StringTable.StringLookup.XZMojP307J9(148050) + list2[inputRow].Conn + StringTable.StringLookup.XZMojP307J9(148056) + list2[inputRow].Type;
                                                 utilities.SafeSetAttributeValue(insertion, StringTable.StringLookup.XZMojP307J9(148062), attribValue);
-                                                utilities.SafeSetAttributeValue(insertion, StringTable.StringLookup.XZMojP307J9(148078), list2[num].Name);
-                                                utilities.SafeSetAttributeValue(insertion, StringTable.StringLookup.XZMojP307J9(148104), list2[num].Conn);
-                                                utilities.SafeSetAttributeValue(insertion, StringTable.StringLookup.XZMojP307J9(148130), list2[num].Type);
-                                                list2[num].TagString = StringTable.StringLookup.XZMojP307J9(148156);
+                                                utilities.SafeSetAttributeValue(insertion, StringTable.StringLookup.XZMojP307J9(148078), list2[inputRow].Name);
+                                                utilities.SafeSetAttributeValue(insertion, StringTable.StringLookup.XZMojP307J9(148104), list2[inputRow].Conn);
+                                                utilities.SafeSetAttributeValue(insertion, StringTable.StringLookup.XZMojP307J9(148130), list2[inputRow].Type);
+                                                list2[inputRow].TagString = StringTable.StringLookup.XZMojP307J9(148156);
                                             }
                                         }
                                         else if (ConfigInsertInfo.TerminalMergeMode == TerminalMergeModes.ByName)
@@ -220,20 +219,20 @@ namespace AldaVio
                                             }
                                         }
                                     }
-                                    num++;
+                                    inputRow++;
                                 }
                             }
                             if (!inputsAborted)
                             {
-                                // num2 becomes the one-based row cursor for the output pass only
-                                // when the input pass ran to the end; after an abort it stays 0.
-                                num2 = 1;
+                                // outputRow becomes the one-based row cursor for the output pass
+                                // only when the input pass ran to the end; after an abort it stays 0.
+                                outputRow = 1;
                             }
                         }
-                        var num3 = 1;
+                        var newRowOffset = 1;
                         // With no selected outputs, or a block without output tags, only the input
                         // rows go into DevSelection. In that case no output rows are created.
-                        if (list2.Count == 0 || !flag2)
+                        if (list2.Count == 0 || !takesOutputs)
                         {
                             foreach (var item3 in list3)
                             {
@@ -249,18 +248,18 @@ namespace AldaVio
                                     if (!(outputs3.TagString == StringTable.StringLookup.XZMojP307J9(148286)))
                                     {
                                         var attribValue = outputs3.Name + StringTable.StringLookup.XZMojP307J9(148298) + outputs3.Conn + StringTable.StringLookup.XZMojP307J9(148304) + outputs3.Type;
-                                        num3--;
+                                        newRowOffset--;
                                         // Outputs reuse the rows already placed for inputs while
                                         // list3 has one at the cursor. Past that, new rows are
-                                        // inserted, stepping down with num3, which counts only
-                                        // those new rows.
-                                        if (flag && list3.Count > num2 - 1)
+                                        // inserted, stepping down with newRowOffset, which counts
+                                        // only those new rows.
+                                        if (takesInputs && list3.Count > outputRow - 1)
                                         {
-                                            insertion = list3[num2 - 1];
+                                            insertion = list3[outputRow - 1];
                                         }
                                         else
                                         {
-                                            Document.CommandAction.CmdInsert(nameWithoutExtension, new gPoint((double)column, MathEx.DivideByOneHundred(ConfigInsertInfo.PinSpacing) * num3), 1.0, 1.0, 0.0);
+                                            Document.CommandAction.CmdInsert(nameWithoutExtension, new gPoint((double)column, MathEx.DivideByOneHundred(ConfigInsertInfo.PinSpacing) * newRowOffset), 1.0, 1.0, 0.0);
                                             selection.RemoveAll();
                                             selection.Select(RenderSelect.SelectingMode.All, null);
                                             if (selection[selection.Count - 1] is vdInsert)
@@ -290,7 +289,7 @@ namespace AldaVio
                                     // This counts every selected output, merged or not, so the
                                     // k-th selected output always maps to the k-th input row in
                                     // list3, whether it reuses that row or was skipped as merged.
-                                    num2++;
+                                    outputRow++;
                                 }
                             }
                         }
