@@ -410,16 +410,16 @@ namespace AldaVio
 				{
 					cmbPaperName.Properties.Items.Clear();
 					string paper = mprinter.GetPaper();
-					int num = 0;
-					int num2 = 0;
+					int selectedPaperIndex = 0;
+					int paperIndex = 0;
 					foreach (string item in papers)
 					{
 						cmbPaperName.Properties.Items.Add(item);
 						if (paper == item)
 						{
-							num = num2;
+							selectedPaperIndex = paperIndex;
 						}
-						num2++;
+						paperIndex++;
 					}
 					// The printer reports a custom size with this exact name. The custom-size box
 					// is checked instead of selecting an entry in the list.
@@ -429,11 +429,11 @@ namespace AldaVio
 					}
 					else
 					{
-						if (num > cmbPaperName.Properties.Items.Count)
+						if (selectedPaperIndex > cmbPaperName.Properties.Items.Count)
 						{
-							num = 0;
+							selectedPaperIndex = 0;
 						}
-						cmbPaperName.SelectedIndex = num;
+						cmbPaperName.SelectedIndex = selectedPaperIndex;
 					}
 				}
 				mFireChangedEvent = true;
@@ -546,39 +546,39 @@ namespace AldaVio
 				// the paper size, and no named paper is selected.
 				if (!cmbPaperName.Enabled)
 				{
-					int num = 0;
-					int num2 = 0;
+					int paperWidth = 0;
+					int paperHeight = 0;
 					try
 					{
 						// The printer keeps paper size and margins in hundredths of an inch, and
 						// 3.937007874015748 is 100 / 25.4. For example, 210 mm gives 210 * 3.937 +
 						// 0.5 = 827.3, which is stored as 827. In inches mode the factor is 100,
 						// so 8 inches becomes 800.
-						double num3 = 3.937007874015748;
+						double hundredthsPerUnit = 3.937007874015748;
 						if (mplot == Plot.inches)
 						{
-							num3 = 100.0;
+							hundredthsPerUnit = 100.0;
 						}
-						num = Convert.ToInt32(LUnits.DefaultTypeConverter.LengthFromString(spinPaperWidth.Text) * num3 + 0.5);
+						paperWidth = Convert.ToInt32(LUnits.DefaultTypeConverter.LengthFromString(spinPaperWidth.Text) * hundredthsPerUnit + 0.5);
 					}
 					catch
 					{
-						num = 210;
+						paperWidth = 210;
 					}
 					try
 					{
-						double num4 = 3.937007874015748;
+						double hundredthsPerUnit = 3.937007874015748;
 						if (mplot == Plot.inches)
 						{
-							num4 = 100.0;
+							hundredthsPerUnit = 100.0;
 						}
-						num2 = Convert.ToInt32(LUnits.DefaultTypeConverter.LengthFromString(spinPaperHeight.Text) * num4 + 0.5);
+						paperHeight = Convert.ToInt32(LUnits.DefaultTypeConverter.LengthFromString(spinPaperHeight.Text) * hundredthsPerUnit + 0.5);
 					}
 					catch
 					{
-						num2 = 297;
+						paperHeight = 297;
 					}
-					mprinter.paperSize = new Rectangle(0, 0, num, num2);
+					mprinter.paperSize = new Rectangle(0, 0, paperWidth, paperHeight);
 					flag = true;
 				}
 				// flag is false only when no custom size was written, so a named paper and a
@@ -592,62 +592,62 @@ namespace AldaVio
 					}
 				}
 				Update();
-				MARGINS mARGINS = new MARGINS();
+				MARGINS margins = new MARGINS();
 				try
 				{
 					// Margins add 0.49 instead of 0.5 before the conversion, so an exact half
 					// rounds down. If the text cannot be parsed, that margin is set to 0.
-					double num5 = 3.937007874015748;
+					double hundredthsPerUnit = 3.937007874015748;
 					if (mplot == Plot.inches)
 					{
-						num5 = 100.0;
+						hundredthsPerUnit = 100.0;
 					}
-					mARGINS.Left = Convert.ToInt32(LUnits.DefaultTypeConverter.LengthFromString(spinLeftMargin.Text) * num5 + 0.49);
+					margins.Left = Convert.ToInt32(LUnits.DefaultTypeConverter.LengthFromString(spinLeftMargin.Text) * hundredthsPerUnit + 0.49);
 				}
 				catch
 				{
-					mARGINS.Left = 0;
+					margins.Left = 0;
 				}
 				try
 				{
-					double num6 = 3.937007874015748;
+					double hundredthsPerUnit = 3.937007874015748;
 					if (mplot == Plot.inches)
 					{
-						num6 = 100.0;
+						hundredthsPerUnit = 100.0;
 					}
-					mARGINS.Right = Convert.ToInt32(LUnits.DefaultTypeConverter.LengthFromString(spinRightMargin.Text) * num6 + 0.49);
+					margins.Right = Convert.ToInt32(LUnits.DefaultTypeConverter.LengthFromString(spinRightMargin.Text) * hundredthsPerUnit + 0.49);
 				}
 				catch
 				{
-					mARGINS.Right = 0;
+					margins.Right = 0;
 				}
 				try
 				{
-					double num7 = 3.937007874015748;
+					double hundredthsPerUnit = 3.937007874015748;
 					if (mplot == Plot.inches)
 					{
-						num7 = 100.0;
+						hundredthsPerUnit = 100.0;
 					}
-					mARGINS.Top = Convert.ToInt32(LUnits.DefaultTypeConverter.LengthFromString(spinTopMargin.Text) * num7 + 0.49);
+					margins.Top = Convert.ToInt32(LUnits.DefaultTypeConverter.LengthFromString(spinTopMargin.Text) * hundredthsPerUnit + 0.49);
 				}
 				catch
 				{
-					mARGINS.Top = 0;
+					margins.Top = 0;
 				}
 				try
 				{
-					double num8 = 3.937007874015748;
+					double hundredthsPerUnit = 3.937007874015748;
 					if (mplot == Plot.inches)
 					{
-						num8 = 100.0;
+						hundredthsPerUnit = 100.0;
 					}
-					mARGINS.Bottom = Convert.ToInt32(LUnits.DefaultTypeConverter.LengthFromString(spinBottomMargin.Text) * num8 + 0.49);
+					margins.Bottom = Convert.ToInt32(LUnits.DefaultTypeConverter.LengthFromString(spinBottomMargin.Text) * hundredthsPerUnit + 0.49);
 				}
 				catch
 				{
-					mARGINS.Bottom = 0;
+					margins.Bottom = 0;
 				}
-				mprinter.margins = mARGINS;
+				mprinter.margins = margins;
 				if (chkBlackWhite.Checked)
 				{
 					mprinter.OutInBlackWhite = true;
@@ -1000,20 +1000,20 @@ namespace AldaVio
 			{
 				try
 				{
-					double num = 3.937007874015748;
+					double hundredthsPerUnit = 3.937007874015748;
 					if (mplot == Plot.inches)
 					{
-						num = 100.0;
+						hundredthsPerUnit = 100.0;
 					}
-					int num2 = (int)(LUnits.DefaultTypeConverter.LengthFromString(spinPaperWidth.Text) * num + 0.5);
+					int paperWidth = (int)(LUnits.DefaultTypeConverter.LengthFromString(spinPaperWidth.Text) * hundredthsPerUnit + 0.5);
 					if (mplot == Plot.inches)
 					{
-						if (num2 > maximumPaperSize.Width)
+						if (paperWidth > maximumPaperSize.Width)
 						{
 							spinPaperWidth.Text = ((double)maximumPaperSize.Width / 100.0).ToString();
 						}
 					}
-					else if (num2 > maximumPaperSize.Width)
+					else if (paperWidth > maximumPaperSize.Width)
 					{
 						spinPaperWidth.Text = ((double)maximumPaperSize.Width * 25.4 / 100.0).ToString();
 					}
@@ -1031,20 +1031,20 @@ namespace AldaVio
 			{
 				try
 				{
-					double num = 3.937007874015748;
+					double hundredthsPerUnit = 3.937007874015748;
 					if (mplot == Plot.inches)
 					{
-						num = 100.0;
+						hundredthsPerUnit = 100.0;
 					}
-					int num2 = (int)(LUnits.DefaultTypeConverter.LengthFromString(spinPaperHeight.Text) * num + 0.5);
+					int paperHeight = (int)(LUnits.DefaultTypeConverter.LengthFromString(spinPaperHeight.Text) * hundredthsPerUnit + 0.5);
 					if (mplot == Plot.inches)
 					{
-						if (num2 > maximumPaperSize.Height)
+						if (paperHeight > maximumPaperSize.Height)
 						{
 							spinPaperHeight.Text = ((double)maximumPaperSize.Height / 100.0).ToString();
 						}
 					}
-					else if (num2 > maximumPaperSize.Height)
+					else if (paperHeight > maximumPaperSize.Height)
 					{
 						spinPaperHeight.Text = ((double)maximumPaperSize.Height * 25.4 / 100.0).ToString();
 					}
