@@ -35,7 +35,7 @@ namespace AldaVio
 		    Sel.Select(RenderSelect.SelectingMode.All, null);
 		    Sel.ApplyFilter(AllPolyLines);
 
-		    double Should6Be = 0.125;
+		    double JumpRadius = 0.125;
 		    double SignBulgeToGO = 1.0;
 
 		    bool bChangeX = false;
@@ -87,10 +87,10 @@ namespace AldaVio
 		                // The arc needs room before the next vertex. For a crossing at x=3,
 		                // vertices go at 2.875 and 3.125, and the first one carries the bulge of
 		                // magnitude 1, a half circle.
-		                if ((Pt.x + Should6Be) >= ((gPoint) pline.VertexList[iIndex + 1]).x) continue;
+		                if ((Pt.x + JumpRadius) >= ((gPoint) pline.VertexList[iIndex + 1]).x) continue;
 
-		                pline.InsertVertex(iIndex, new Vertex(Pt.x - Should6Be, Pt.y, 0.0));
-		                pline.InsertVertex(iIndex + 1, new Vertex(Pt.x + Should6Be, Pt.y, 0.0));
+		                pline.InsertVertex(iIndex, new Vertex(Pt.x - JumpRadius, Pt.y, 0.0));
+		                pline.InsertVertex(iIndex + 1, new Vertex(Pt.x + JumpRadius, Pt.y, 0.0));
 
 		                ((Vertex) pline.VertexList[iIndex + 1]).Bulge = -SignBulgeToGO;
 		            }
@@ -98,10 +98,10 @@ namespace AldaVio
 		            {
 		                // This is the mirror case for a segment running toward smaller x. The arc
 		                // sign is flipped so that it bulges to the same side.
-		                if (!((Pt.x - Should6Be) > ((gPoint) pline.VertexList[iIndex + 1]).x)) continue;
+		                if (!((Pt.x - JumpRadius) > ((gPoint) pline.VertexList[iIndex + 1]).x)) continue;
 
-		                pline.InsertVertex(iIndex, new Vertex(Pt.x + Should6Be, Pt.y, 0.0));
-		                pline.InsertVertex(iIndex + 1, new Vertex(Pt.x - Should6Be, Pt.y, 0.0));
+		                pline.InsertVertex(iIndex, new Vertex(Pt.x + JumpRadius, Pt.y, 0.0));
+		                pline.InsertVertex(iIndex + 1, new Vertex(Pt.x - JumpRadius, Pt.y, 0.0));
 		                ((Vertex) pline.VertexList[iIndex + 1]).Bulge = SignBulgeToGO;
 		            }
 		        }
