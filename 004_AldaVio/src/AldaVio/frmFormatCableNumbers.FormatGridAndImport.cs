@@ -71,14 +71,13 @@ namespace AldaVio
 
 				foreach (CableNoFormatMaster cnfm in this.cableNoFormats)
 				{
-					CableNoFormatMaster cniCnfm2 = cnfm;
 					System.Guid? formatGUID = cnfm.FormatGUID;
 					System.Guid? formatGUID2 = cableNoFormat.FormatGUID;
 					// Nullable equality done by hand: true only when both GUIDs are null or both
 					// hold the same value, so exactly the rows matching the chosen format get
 					// SelectedFormat set. Example: chosen GUID null, row GUID null gives true;
 					// chosen null, row with a value gives false.
-					cniCnfm2.SelectedFormat = new bool?(formatGUID.HasValue == formatGUID2.HasValue && (!formatGUID.HasValue || formatGUID.GetValueOrDefault() == formatGUID2.GetValueOrDefault()));
+					cnfm.SelectedFormat = new bool?(formatGUID.HasValue == formatGUID2.HasValue && (!formatGUID.HasValue || formatGUID.GetValueOrDefault() == formatGUID2.GetValueOrDefault()));
 				}
 
 				#endregion
