@@ -2,7 +2,7 @@ namespace AldaVio.MIBETO.CMS
 {
     partial class frmBackBoneGrid
     {
-        private void InitializeComponentPart3()
+        private void InitializeComponentColumnsAndLayout()
         {
 
 

@@ -763,9 +763,9 @@ namespace AldaVio.MIBETO.CMS
             this.lueSysNames.Name = "lueSysNames";
             this.lueSysNames.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            InitializeComponentPart2();
-            InitializeComponentPart3();
-            InitializeComponentPart4();
+            InitializeComponentSettingsAndGrid();
+            InitializeComponentColumnsAndLayout();
+            InitializeComponentLayoutAndEndInit();
         }
     }
 }

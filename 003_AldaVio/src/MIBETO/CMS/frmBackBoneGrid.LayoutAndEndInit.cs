@@ -32,7 +32,7 @@ namespace AldaVio.MIBETO.CMS
         /// assignment must go above those calls. Passing false skips an immediate layout pass. The
         /// preview timer ticks every 10 ms.
         /// </summary>
-        private void InitializeComponentPart4()
+        private void InitializeComponentLayoutAndEndInit()
         {
             this.layoutControlItem44.Name = "layoutControlItem44";
             this.layoutControlItem44.Size = new System.Drawing.Size(305, 24);

@@ -23,7 +23,7 @@ namespace AldaVio.MIBETO.CMS
 /// ceAll, ceCurrentRecord and ceLocations share radio group 20, so checking one clears the others;
 /// ceAll and ceLocations share one handler.
 /// </summary>
-void InitializeComponentPart2()
+void InitializeComponentSettingsAndGrid()
 {
 	DevExpress.Utils.SuperToolTip superToolTip1 = new DevExpress.Utils.SuperToolTip();
 	DevExpress.Utils.ToolTipTitleItem toolTipTitleItem1 = new DevExpress.Utils.ToolTipTitleItem();
