@@ -318,7 +318,7 @@ namespace AldaVio.Translation
                 stringTable.Insert();
                 stringTable.PutString("en", strToXlate);
                 if (ci != null)
-                { stringTable.PutString(ci.TwoLetterISOLanguageName, (string)strToXlate); }
+                { stringTable.PutString(ci.TwoLetterISOLanguageName, strToXlate); }
 
                 stringTable.PutString("Keystring",startofLine);
                 stringTable.PutString("CalledBy", Caller);
