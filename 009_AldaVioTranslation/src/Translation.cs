@@ -194,8 +194,7 @@ namespace AldaVio.Translation
             // were last built for.
             if (ci == null)
             {
-                CultureInfo cii = Thread.CurrentThread.CurrentUICulture;
-                ci = cii;
+                ci = Thread.CurrentThread.CurrentUICulture;
             }
 
             // Before Initialize succeeds there is no table to search or write, so strings pass
@@ -358,9 +357,7 @@ namespace AldaVio.Translation
             {
                 return strToXlate;
             }
-            CultureInfo ciii = new CultureInfo("fr");
-
-            ciii = null;
+            CultureInfo ciii = null;
             // Frame 1 is the method that called TR. Its declaring type's full name becomes Caller,
             // which picks the map and is saved as CalledBy on new rows. For the localizers below,
             // Caller is, for example, AldaVio.Translation.wcGridLocalizer.
@@ -384,9 +381,7 @@ namespace AldaVio.Translation
             {
                 return;
             }
-            CultureInfo ciii = new CultureInfo("fr");
-
-            ciii = null;
+            CultureInfo ciii = null;
             StackTrace st = new StackTrace();
             StackFrame sf = st.GetFrame(1);
             MethodBase m = sf.GetMethod();
@@ -599,9 +594,7 @@ namespace AldaVio.Translation
             {
                 return;
             }
-            CultureInfo ciii = new CultureInfo("fr");
-
-            ciii = null;
+            CultureInfo ciii = null;
             StackTrace st = new StackTrace();
             StackFrame sf = st.GetFrame(1);
             // Frame 1 is the caller of this overload, and its type names every key built for these

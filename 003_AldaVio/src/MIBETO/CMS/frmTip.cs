@@ -44,15 +44,11 @@ namespace AldaVio.MIBETO.CMS
 
         public bool CanShow()
         {
-            DisplayModes modes = this.SelectedMode;
-
             return true;
         }
 
         private void frmTip_Load(object sender, EventArgs e)
         {
-            DisplayModes modes = this.SelectedMode;
-
             // Items are added in a fixed order, s0 at index 0 through s11 at index 11. Inserting
             // or reordering an Add shifts every later index, and the switch below then shows the
             // wrong tip. Each text goes through string.Format, so a literal brace must be doubled

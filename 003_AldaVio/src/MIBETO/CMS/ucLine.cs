@@ -39,8 +39,7 @@ namespace AldaVio.MIBETO.CMS
                             ,(byte)PathPointType.Line,(byte)PathPointType.Line,(byte)PathPointType.Line};
 
             GraphicsPath g = new GraphicsPath(T3, T4);
-            Region reg3 = new Region(g);
-            this.Region = reg3;
+            this.Region = new Region(g);
         }
 
         /// <summary>
