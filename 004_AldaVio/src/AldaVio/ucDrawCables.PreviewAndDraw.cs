@@ -46,16 +46,9 @@ namespace AldaVio
       this.optionsPanel.Visible = false;
       this.oneToOneButton.Down = true;
       this.oneToOnePanel.Visible = true;
-      // LoadCableFiles adds groups again, so existing groups are cleared first. Otherwise the keys
-      // would repeat.
-      this.previewListView.Groups.Clear();
-      this.cableListView.Groups.Clear();
-      this.previewListView.Items.Clear();
-      this.cableListView.Items.Clear();
-      this.imageList.Images.Clear();
-      this.iconImageList.Images.Clear();
-      this.cableFileComboBox.Properties.Items.Clear();
-      this.LoadCableFiles((string) null);
+      // LoadCableFiles adds groups again, so the lists are emptied first, as the reset button does.
+      // Otherwise the keys would repeat.
+      this.ClearCollections((object) null,EventArgs.Empty);
       this.ClearPlaceholderState();
       this.ApplyYPointPosition((object) null,(EventArgs) null);
       // Each canvas needs a document before its ActiveDocument render settings below are touched.
