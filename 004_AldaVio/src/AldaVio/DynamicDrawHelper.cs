@@ -320,15 +320,13 @@ namespace AldaVio
                         {
                             if (Commands.IsActiveProject(m_Parent.application, false) == true)
                             {
-                                if ((pdiSRC == null || pdiDST == null) &&
-                                    DialogResult.Yes != DevExpress.XtraEditors.XtraMessageBox.Show(
+                                // An unknown port needs a Yes to update; a known one updates unless the user says No.
+                                if ((pdiSRC == null || pdiDST == null)
+                                    ? DialogResult.Yes == DevExpress.XtraEditors.XtraMessageBox.Show(
                                         "Src or Dest port is not a known type. Do you want to update the Projects database anyways?",
                                         "Insert is not a port insert",
-                                         MessageBoxButtons.YesNo))
-                                {
-                                    // The user declined; the database is left as it was.
-                                }
-                                else if ((pdiSRC == null || pdiDST == null) || DialogResult.No != DevExpress.XtraEditors.XtraMessageBox.Show(
+                                         MessageBoxButtons.YesNo)
+                                    : DialogResult.No != DevExpress.XtraEditors.XtraMessageBox.Show(
                                         "Do you want to update the cable data in the Projects Database ?",
                                         "Cable is Moved",
                                          MessageBoxButtons.YesNo))
