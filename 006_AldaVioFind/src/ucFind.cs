@@ -471,7 +471,7 @@ namespace AldaVio.Find
                                 {
                                     if (a.Deleted && !ceDeleted.Checked)
                                         continue;
-                                    else if (a.Deleted && ceDeleted.Checked)
+                                    else if (a.Deleted)
                                         listBoxControl1.Items.Add(new drawingItemHandle(d, at.Handle.ToStringValue(), at.TextString, doc, ceHandle.Checked, ceShowDrawingName.Checked, f, "Insert"));
                                     else if(at.InVisibleMode)
                                         if(at.TagString.ToUpper().StartsWith("CP_"))
