@@ -404,6 +404,52 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void AddingPortsToEquipmentNeedsTheRightToEditIt()
+        {
+            Workspace ws = NewWorkspace();
+            EquipmentCollection equipment = new EquipmentCollection(ws.GlobalEquipmentConnection);
+            Equipment amplifier = equipment.AddNew();
+            amplifier.FKManufacturer = SavedManufacturer(ws, "Acme").ManuGUID;
+            amplifier.EquipmentName = "AMP-2";
+            equipment.Save();
+            // A PRO user outside the administrators, whose group may add equipment but not edit it,
+            // in the program's permissions database, which the rights are read from.
+            TestWorkspace.Set(ws, "mAppMode", AppModes.PRO);
+            ws.IsAdministrator = false;
+            ws.Identity.MyGroup = "AddOnly";
+            esConnectionElement permissions = ws.DataAccess.GetPermissionConnection();
+            new PermissionsFunctions(permissions).CreateGroup("AddOnly", "IsAdmin");
+            PermissionsCollection rows = new PermissionsCollection();
+            rows.es.Connection.Name = permissions.Name;
+            rows.Query.Where(rows.Query.GroupName == "AddOnly");
+            rows.Query.Load();
+            try
+            {
+                rows.Cast<AldaVio.Permissions.DAL.Permissions>().Single(r => r.Name == "Equipment").AllowEdit = false;
+                rows.Save();
+                ws.Settings.UserSettings.LibraryShowTips = false;
+                Commands.ShowEquipmentLibrary(ws);
+                using (frmEquipmentLibrary library = ws.EquipmentLibrary)
+                using (Timer user = new Timer { Interval = 200 })
+                {
+                    Application.DoEvents();
+                    System.Collections.Generic.List<Form> shown = new System.Collections.Generic.List<Form>();
+                    user.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => { shown.Add(f); f.Close(); });
+                    user.Start();
+                    Field<DevExpress.XtraEditors.SimpleButton>(library, "browseButton").PerformClick();
+                    // The refusal is shown, and not the ports dialog.
+                    Assert.IsNotType<frmAddPorts>(Assert.Single(shown));
+                }
+            }
+            finally
+            {
+                // The group leaves the permissions database as it was.
+                rows.MarkAllAsDeleted();
+                rows.Save();
+            }
+        }
+
+        [Fact]
         public void TheDefaultBlockSettingsReadBackWithTheirDescriptorPlaces()
         {
             // As a project's default block settings are saved and read again for each block.

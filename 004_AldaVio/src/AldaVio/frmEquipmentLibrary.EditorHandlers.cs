@@ -310,7 +310,7 @@ namespace AldaVio
         private void OnAddPortsClick(object sender, EventArgs e)
         {
             bool add = UserPermissions.CanAddNew(workspace, "EQUIPMENT");
-            bool update = UserPermissions.CanAddNew(workspace, "EQUIPMENT");
+            bool update = UserPermissions.CanEdit(workspace, "EQUIPMENT");
 
             if (!(add && update))
             {
