@@ -128,6 +128,32 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void AStoredCounterWithoutANumberStartsAtTheStartingNumber()
+        {
+            CableNoFormatMaster master = SystemDashSequence();
+            NextNumbersCollection counters = new NextNumbersCollection(ws.CurrentProjectConnection);
+            foreach (string key in new[] { "AMPLIFIER", "MIXER" })
+            {
+                NextNumbers empty = counters.AddNew();
+                empty.NumberID = Guid.NewGuid();
+                empty.SequenceKey = key;
+                empty.Context = "Finding";
+            }
+            counters.Save();
+            CableNumberHelper helper = new CableNumberHelper(ws);
+            Cables amp = new CablesCollection(ws.CurrentProjectConnection, "/").AddNew();
+            amp.SRCSys = "AMPLIFIER";
+            Assert.Equal("AMP-1001", helper.BuildCableNoString(amp, master, null, "000", "1001", null));
+            Assert.Equal("AMP-1002", helper.BuildCableNoString(amp, master, null, "000", "1001", null));
+            // With find-next off, the cable dialog advances the counter once it has saved the cable.
+            ws.Settings.ProjectSettings.DisableFindNextCableNumber = true;
+            amp.SRCSys = "MIXER";
+            Assert.Equal("MIX-1001", helper.BuildCableNoString(amp, master, null, "000", "1001", null));
+            helper.IncrementNextNumber(helper.TheSeqenceKey);
+            Assert.Equal("MIX-1002", helper.BuildCableNoString(amp, master, null, "000", "1001", null));
+        }
+
+        [Fact]
         public void GapsInCableNumbersAreListedAsFree()
         {
             string mask = SystemDashSequence().FormatMaskComplex;

@@ -938,12 +938,12 @@ namespace AldaVio
                                 else
                                     sb.Append(m_Workspace.Settings.ProjectSettings.StartingCableNumber.ToString().PadLeft(padded, '0'));
                                 TheSeqenceKey = seq[0].SequenceKey;//Allow tracability for reverting
-                                TheNumberPart = seq[0].NextNumber.Value;//Allow tracability for reverting
+                                TheNumberPart = seq[0].NextNumber ?? m_Workspace.Settings.ProjectSettings.StartingCableNumber;//Allow tracability for reverting
                                 // With DisableFindNextCableNumber set, the counter is not
                                 // advanced, so repeated calls return the same number.
                                 if (!m_Workspace.Settings.ProjectSettings.DisableFindNextCableNumber)
                                 {
-                                    seq[0].NextNumber = seq[0].NextNumber + 1;
+                                    seq[0].NextNumber = TheNumberPart + 1;
                                     seq.Save();
                                 }
                             }
@@ -1184,7 +1184,7 @@ namespace AldaVio
         /// <summary>
         /// Advances the counter for seqKey by one, and an empty key selects the "Preview" row.
         /// Nothing is created when no row exists, and only the first matching row changes. A null
-        /// NextNumber stays null, because lifted addition yields null.
+        /// NextNumber stands for the starting number, as GetNewNumberEx hands it out.
         /// </summary>
         public void IncrementNextNumber(string seqKey)
         {
@@ -1200,7 +1200,7 @@ namespace AldaVio
             }
             if (seq.Query.Load())
             {
-                seq[0].NextNumber = seq[0].NextNumber + 1;
+                seq[0].NextNumber = (seq[0].NextNumber ?? m_Workspace.Settings.ProjectSettings.StartingCableNumber) + 1;
                 seq.Save();
             }
 
