@@ -360,6 +360,10 @@ namespace AldaVio.Tests
                     Assert.False(new AldaVio.ProjectFile.DAL.CablesCollection(ws.CurrentProjectConnection).LoadAll());
                     ((Control)field("beToStart")).Text = "IN2";
                     Assert.True((bool)run("DoIt"));
+                    // Both ports of each list picked: the check names the ports the backbone took.
+                    ((DevExpress.XtraGrid.Views.Grid.GridView)field("gvOuts")).SelectAll();
+                    ((DevExpress.XtraGrid.Views.Grid.GridView)field("gvIns")).SelectAll();
+                    Assert.Contains("FROM SYS-1>OUT2 TO SYS-2>IN2", (string)run("PreflightErrorChecks"));
                 }
 
                 // Its first core from the picked ports, the second spare.

@@ -116,6 +116,7 @@ namespace AldaVio.CMS.MIBETO.Core
                 // A fresh collection is built for each batch, so the conditions added for one
                 // batch do not carry into the next batch's query.
                 cablesCol = new CablesCollection(workSpace.CurrentProjectConnection);
+                cablesCol.Query.es.DefaultConjunction = EntitySpaces.DynamicQuery.esConjunction.Or;
 
                 lblStatus.Caption = "Checking existing cables";
                 for (int i = startCount; i <= endCount - 1; i++)
@@ -128,7 +129,8 @@ namespace AldaVio.CMS.MIBETO.Core
                     Outputs output = (Outputs)gvOuts.GetRow(selRows[i]);
 
                     // Each selected row adds its own system, location and pin condition to this
-                    // batch's query. Load runs once per batch, after the loop.
+                    // batch's query, joined to the others by OR. Load runs once per batch, after
+                    // the loop.
                     cablesCol.Query.Where(cablesCol.Query.SRCSys == sys.Sysname &&
                         cablesCol.Query.SRCLoc == sys.Location &&
                         cablesCol.Query.SRCPin == output.Name);
@@ -164,6 +166,7 @@ namespace AldaVio.CMS.MIBETO.Core
             while (1 == 1)
             {
                 cablesCol = new CablesCollection(workSpace.CurrentProjectConnection);
+                cablesCol.Query.es.DefaultConjunction = EntitySpaces.DynamicQuery.esConjunction.Or;
 
                 for (int i = startCount; i <= endCount - 1; i++)
                 {
@@ -209,6 +212,7 @@ namespace AldaVio.CMS.MIBETO.Core
             while (1 == 1)
             {
                 cablesCol = new CablesCollection(workSpace.CurrentProjectConnection);
+                cablesCol.Query.es.DefaultConjunction = EntitySpaces.DynamicQuery.esConjunction.Or;
 
                 for (int i = startCount; i <= endCount - 1; i++)
                 {
@@ -250,6 +254,7 @@ namespace AldaVio.CMS.MIBETO.Core
             while (1 == 1)
             {
                 cablesCol = new CablesCollection(workSpace.CurrentProjectConnection);
+                cablesCol.Query.es.DefaultConjunction = EntitySpaces.DynamicQuery.esConjunction.Or;
 
                 for (int i = startCount; i <= endCount - 1; i++)
                 {
