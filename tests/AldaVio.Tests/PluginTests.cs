@@ -698,6 +698,29 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void NewCircuitsHorizontalSegmentIsProposedAsAHorizontalCable()
+        {
+            string folder = OpenProject();
+            try
+            {
+                using (Form form = ShowNewCircuitBetweenTwoPanels(folder))
+                {
+                    ((DevExpress.XtraEditors.SpinEdit)Field(form, "spinCount")).EditValue = 1;
+                    ClickRow(form, "gridFrom", 0, Keys.None);
+                    ClickRow(form, "gridTo", 0, Keys.None);
+                    form.GetType().GetMethod("butHSegment_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                    AldaVio.ProjectFile.DAL.Cables cable = ((AldaVio.ProjectFile.DAL.CablesCollection)Field(form, "fakeCablesCol")).Single();
+                    Assert.Equal("OUT1 IN1 jumper False horizontal True", string.Join(" ", cable.SRCPin, cable.DestPin, "jumper", cable.IsJumper, "horizontal", cable.IsHorizontal));
+                }
+            }
+            finally
+            {
+                ws.CurrentProjectLocation = null;
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
         public void NewCircuitTakesTheCFEPickedInItsPopupAsTheOrigin()
         {
             string folder = OpenProject();

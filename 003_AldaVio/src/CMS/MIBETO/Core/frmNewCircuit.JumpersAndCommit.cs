@@ -408,7 +408,8 @@ namespace AldaVio.CMS.MIBETO.Core
                 // Convert.ToInt32 on a decimal rounds to the nearest whole number, with ties going
                 // to the even one, so a length of 2.5 is stored as 2.
                 newCable.Length = Convert.ToInt32(spinLength.Value);
-                newCable.IsJumper = true;
+                newCable.IsJumper = isJumper;
+                newCable.IsHorizontal = !isJumper;
                 newCable.DestLoc = destCFE.Location;
                 newCable.DestEl = destCFE.Elevation;
 
