@@ -579,6 +579,21 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void ACircuitPinsConnectionPointCarriesItsOrdinalStrandAndCircuit()
+        {
+            // The CMS block creator between a circuit's pin and its connection point's attribute.
+            Type creator = Assembly.LoadFrom(Path.Combine(pluginsFolder, "AldaVio.CMS", "AldaVio.CMS.dll")).GetType("AldaVio.MIBETO.CMS.BlockCreator");
+            object blocks = Activator.CreateInstance(creator, ws);
+            creator.GetProperty("Document").SetValue(blocks, new VectorDraw.Professional.vdObjects.vdDocument());
+            creator.GetProperty("CurrentOrdinal").SetValue(blocks, 1);
+            creator.GetProperty("CurrentStrand").SetValue(blocks, 2);
+            creator.GetProperty("CurrentCircuit").SetValue(blocks, "C-1");
+            VectorDraw.Professional.vdFigures.vdAttribDef point = (VectorDraw.Professional.vdFigures.vdAttribDef)creator.GetMethod("CreateAttrib")
+                .Invoke(blocks, new object[] { false, "CP_IN1", "IN1|LC", new VectorDraw.Geometry.gPoint(0, 0), 1.0, "0" });
+            Assert.Equal(new[] { "1", "2", "C-1" }, new[] { "CKT_ORD", "CKT_STRAND", "CKT_NO" }.Select(name => point.XProperties.FindName(name).PropValue));
+        }
+
+        [Fact]
         public void NewCircuitSavesTheCircuitWithTheCablesItProposes()
         {
             string folder = OpenProject();

@@ -69,13 +69,13 @@ namespace AldaVio.MIBETO.CMS
     public override VectorDraw.Professional.vdFigures.vdAttribDef CreateAttrib(bool invisible, string tag, string value, VectorDraw.Geometry.gPoint Insertionpt, double txtHt, string layername)
     {
       vdAttribDef pAtrrDef = base.CreateAttrib(invisible,tag,value,Insertionpt,txtHt,layername);
-      // Connection-point attributes carry the ordinal and strand a circuit's pin has set; a
-      // riser's pins have none.
+      // Connection-point attributes carry the ordinal and strand a circuit's pin has set, and
+      // CurrentCircuit as its circuit number; a riser's pins have none.
       if (pAtrrDef.TagString.StartsWith("CP_") && CurrentOrdinal != null && CurrentStrand != null)
       {
         pAtrrDef.XProperties.Add("CKT_ORD").PropValue = CurrentOrdinal.Value.ToString();
         pAtrrDef.XProperties.Add("CKT_STRAND").PropValue = CurrentStrand.Value.ToString();
-        pAtrrDef.XProperties.Add("CKT_NO").PropValue = CurrentStrand.Value.ToString();
+        pAtrrDef.XProperties.Add("CKT_NO").PropValue = CurrentCircuit;
       }
       return pAtrrDef;
     }
