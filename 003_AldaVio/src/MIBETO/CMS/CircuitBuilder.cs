@@ -401,6 +401,7 @@ namespace AldaVio.MIBETO.CMS
                         bc = new BlockCreator(workSpace);
                         bc.Document = VD;
                         bc.IsRackBuilder = true;
+                        bc.CurrentCircuit = cktNo;
                         bc.MergeAndCenter = cmsSettings.ProjectLevelSettings.cmscktMergeAndCenter;
                         // Blocks are placed at (x, -y), so a growing y moves later rows downward.
                         insert = bc.CreateBlockInDrawing(true, new gPoint(x, -y), "", true, piSrc, sys, eq, InputList, outputList);
@@ -696,6 +697,7 @@ namespace AldaVio.MIBETO.CMS
                         bc = new BlockCreator(workSpace);
                         bc.Document = VD;
                         bc.IsRackBuilder = true;
+                        bc.CurrentCircuit = cktNo;
                         bc.MergeAndCenter = cmsSettings.ProjectLevelSettings.cmscktMergeAndCenter;
                         insert = bc.CreateBlockInDrawing(true, new gPoint(x, -y), "", true, piMid, sys, eq, InputList, outputList);
 
@@ -864,6 +866,7 @@ namespace AldaVio.MIBETO.CMS
                         bc = new BlockCreator(workSpace);
                         bc.Document = VD;
                         bc.IsRackBuilder = true;
+                        bc.CurrentCircuit = cktNo;
                         bc.MergeAndCenter = cmsSettings.ProjectLevelSettings.cmscktMergeAndCenter;
                         insert = bc.CreateBlockInDrawing(true, new gPoint(x, -y), "", true, piDest, sys, eq, InputList, outputList);
                         XDataFunctions.SetWCDB_REF_2(insert, sys.SysNameGUID.ToString());
