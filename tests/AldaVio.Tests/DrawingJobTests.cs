@@ -272,6 +272,23 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void AManyToManyCableGetsASpurForEachOfItsDestinations()
+        {
+            vdDocument doc = new vdDocument();
+            doc.New();
+            DrawCableInfo info = new DrawCableInfo();
+            info.StartPoint = new gPoint(0, 0);
+            info.EndPoint = new gPoint(20, 0);
+            info.ShowBubbles = false;
+            info.CableRelationship = DrawCableInfo.CableRelationships.ManyToMany;
+            info.SrcCount = 2;
+            info.DestCount = 3;
+            vdPolyline cable = new DrawCableFunctions(ws).DrawCableEx("", info, null, null, doc);
+            // Each destination ends at the end point's x, a row apart.
+            Assert.Equal(3, cable.VertexList.Where(v => v.x == 20).Select(v => v.y).Distinct().Count());
+        }
+
+        [Fact]
         public void EraseTypedAtTheCommandLineRemovesTheSelectedFigures()
         {
             // A drawing window whose document is the active drawing, as frmDraw's activation sets it.

@@ -370,7 +370,7 @@ namespace AldaVio
                     break;
                 case DrawCableInfo.CableRelationships.ManyToMany:
                     HorizontalVertexes = cbi.SrcCount;
-                    VerticalVertexes = cbi.SrcCount;
+                    VerticalVertexes = cbi.DestCount;
                     break;
                 default:
                     break;
