@@ -567,12 +567,12 @@ namespace AldaVio.Tests
             }
         }
 
-        /// <summary>Two library blocks placed in a drawing of a project, as the library's insert button places them.</summary>
-        private VectorDraw.Professional.vdFigures.vdInsert[] TwoEquipmentBlocks(Workspace ws, VectorDraw.Professional.vdObjects.vdDocument doc)
+        /// <summary>The block builder of a new drawing of a project, as the library's insert button makes it, and a library amplifier.</summary>
+        private CreateBlock BlockBuilder(Workspace ws, VectorDraw.Professional.vdObjects.vdDocument doc, out Equipment amplifier)
         {
             TestWorkspace.OpenProject(ws, folder);
             EquipmentCollection equipment = new EquipmentCollection(ws.GlobalEquipmentConnection);
-            Equipment amplifier = equipment.AddNew();
+            amplifier = equipment.AddNew();
             amplifier.EquipmentGUID = Guid.NewGuid();
             amplifier.EquipmentName = "AMP-2";
             amplifier.FKManufacturer = SavedManufacturer(ws, "Acme").ManuGUID;
@@ -582,6 +582,14 @@ namespace AldaVio.Tests
             CreateBlock block = new CreateBlock(ws);
             block.Document = doc;
             block.LibEditMode = true;
+            return block;
+        }
+
+        /// <summary>Two library blocks placed in a drawing of a project, as the library's insert button places them.</summary>
+        private VectorDraw.Professional.vdFigures.vdInsert[] TwoEquipmentBlocks(Workspace ws, VectorDraw.Professional.vdObjects.vdDocument doc)
+        {
+            Equipment amplifier;
+            CreateBlock block = BlockBuilder(ws, doc, out amplifier);
             DisplayPropertyInfo pi = new DisplayPropertyInfo(PresetModes.Default);
             pi.CreationMode = CreationModes.FunctionalBlock;
             var placed = new VectorDraw.Professional.vdFigures.vdInsert[2];
@@ -596,6 +604,23 @@ namespace AldaVio.Tests
                     new System.Collections.Generic.List<Inputs>(), new System.Collections.Generic.List<Outputs>());
             }
             return placed;
+        }
+
+        [Fact]
+        public void ATriangleBlocksOutputsAllStandAtItsVoltLine()
+        {
+            // Two outputs on the triangle: the lower one lies below the volt line it attaches to.
+            Workspace ws = NewWorkspace();
+            Equipment amplifier;
+            CreateBlock block = BlockBuilder(ws, new VectorDraw.Professional.vdObjects.vdDocument(), out amplifier);
+            DisplayPropertyInfo pi = new DisplayPropertyInfo(PresetModes.Default);
+            pi.StockShapeNumber = 1;
+            var inputs = new[] { "IN1", "IN2" }.Select(n => new Inputs { Name = n, IsSelected = true }).ToList();
+            var outputs = new[] { "OUT1", "OUT2" }.Select(n => new Outputs { Name = n, IsSelected = true }).ToList();
+            VectorDraw.Professional.vdFigures.vdInsert insert = block.CreateBlockInDrawing(false, new VectorDraw.Geometry.gPoint(0, 0), null, true, pi,
+                new AldaVio.ProjectFile.DAL.Systems { Sysname = "AMP1", Location = "RM1" }, amplifier, inputs, outputs);
+            Assert.Equal(new[] { 5.0, 5.0 }, insert.Block.Entities.OfType<VectorDraw.Professional.vdFigures.vdAttribDef>()
+                .Where(a => a.TagString.StartsWith("CP_OUT")).Select(a => Math.Round(a.InsertionPoint.x, 6)).ToArray());
         }
 
         [Fact]

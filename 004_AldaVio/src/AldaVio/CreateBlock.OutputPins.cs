@@ -84,7 +84,7 @@ namespace AldaVio
 			}
 			else {
 				// c. If the body does not intersect anything, use the body width.
-				BPX = pi.BodyWidth;
+				BPX = MathEx.DivideByOneHundred(pi.BodyWidth);
 			}
 
 			// vdl exists only in SchematicBasic mode. Every later use of it (layer, colour, arrow)
