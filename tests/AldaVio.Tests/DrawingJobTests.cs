@@ -507,6 +507,43 @@ namespace AldaVio.Tests
             }
         }
 
+        [Fact]
+        public void ReRouteCablesInTheRatsNestWindowRedrawsTheStraightCableBetweenTwoPlacedSymbols()
+        {
+            using (frmDraw drawing = new frmDraw(ws))
+            {
+                // Two inserts of a block, and a straight cable between them as RatsNest draws it.
+                vdDocument doc = drawing.vdScrollableControl1.BaseControl.ActiveDocument;
+                ws.ActiveDrawing = doc;
+                doc.Blocks.Add("AMP").Entities.AddItem(new vdPolyline(doc, new Vertexes(new gPoints { new gPoint(0, 0), new gPoint(10, 0), new gPoint(10, 6), new gPoint(0, 6), new gPoint(0, 0) })));
+                doc.CommandAction.CmdInsert("AMP", new gPoint(0, 0), 1.0, 1.0, 0.0);
+                doc.CommandAction.CmdInsert("AMP", new gPoint(60, 30), 1.0, 1.0, 0.0);
+                DrawCableInfo info = new DrawCableInfo();
+                info.StartPoint = new gPoint(5, 2);
+                info.EndPoint = new gPoint(65, 32);
+                vdPolyline cable = new vdPolyline(doc, new Vertexes(new gPoints { info.StartPoint, info.EndPoint }));
+                XDataFunctions.SetWCXD(cable, "CABLE", "", "", "", info.ToString(), "", "", "", "1");
+                doc.ActiveLayOut.Entities.AddItem(cable);
+
+                // The window's Re-Route Cables button, then the window closed.
+                using (System.Windows.Forms.Timer click = new System.Windows.Forms.Timer { Interval = 200 })
+                {
+                    click.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.OfType<frmRatsNest>().ToList().ForEach(f =>
+                    {
+                        click.Stop();
+                        ((DevExpress.XtraEditors.SimpleButton)typeof(frmRatsNest).GetField("btnReRouteCables", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f)).PerformClick();
+                        f.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+                    });
+                    click.Start();
+                    Commands.RatsNest(ws);
+                }
+
+                // The cable is drawn again along the route its drawing information gives, not straight.
+                Func<vdPolyline, string> route = p => string.Join(" ", p.VertexList.Select(v => v.x + "," + v.y));
+                Assert.Equal(route(new DrawCableFunctions(ws).DrawCableEx("", new DrawCableInfo(XDataFunctions.GetWCDB_REF_4(cable)), null, null, doc)), route(cable));
+            }
+        }
+
         /// <summary>Answers the drawing's requests in turn, a point as a click and a text as typed, and cancels
         /// the one after; returns the texts the commands post (their GetString requests' values).</summary>
         private static List<string> Answer(vdDocument doc, params object[] answers)

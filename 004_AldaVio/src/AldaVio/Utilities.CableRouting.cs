@@ -69,7 +69,7 @@ namespace AldaVio
             vdInsert curIns = new vdInsert();
             CurLay = VD.LayOuts.FindName("Model");
             VD.ActiveLayOut = CurLay;
-            CurFilter.Types.AddItem("VDBLOCK");
+            CurFilter.Types.AddItem("VDINSERT");
             // "TEMPSELECT" is a shared named selection that is created on first use and refilled
             // by FilterSelect on every call.
             CurSel = VD.Selections.FindName("TEMPSELECT");
@@ -143,7 +143,7 @@ namespace AldaVio
             vdLayout CurLay = new vdLayout();
             CurLay = VD.LayOuts.FindName("Model");
             VD.ActiveLayOut = CurLay;
-            CurFilter.Types.AddItem("VDBLOCK");
+            CurFilter.Types.AddItem("VDINSERT");
             CurFilter.Types.AddItem("VDPOLYLINE");
             CurSel = VD.Selections.FindName("TEMPSELECT");
             if (CurSel == null)
