@@ -318,7 +318,7 @@ namespace AldaVio
                                         _SelectionPoints.Add(GRIP2.x - 0.5, GRIP2.y, 0);
                                         _SelectionPoints.Add(GRIP2.x + 0.5, GRIP2.y + 0.5, 0);
                                         TextSel.Select(RenderSelect.SelectingMode.CrossingWindowRectangle, _SelectionPoints);
-                                        TextSel.ApplyFilter(Filter);
+                                        TextSel.ApplyFilter(TextFilter);
                                         if (TextSel.Count > 0)
                                         {
                                             if (TextSel[0] is vdText)
