@@ -911,6 +911,43 @@ namespace AldaVio.Tests
             Assert.Equal(new[] { "RK1", "SP1", "TV1" }, systems.Cast<AldaVio.ProjectFile.DAL.Systems>().Select(x => x.Sysname).OrderBy(x => x).ToArray());
         }
 
+        [Fact]
+        public void TheCableAndEquipmentDataCheckReportsAnEndSystemAlreadyInTheProjectAndNotANewOne()
+        {
+            Workspace ws = NewWorkspace();
+            OpenProject(ws);
+            new SysNameHelper(ws).CreateDefaultFormat(ws);
+            new CableNumberHelper(ws).CreateDefaultFormat(ws);
+            AldaVio.ProjectFile.DAL.SystemsCollection systems = new AldaVio.ProjectFile.DAL.SystemsCollection(ws.CurrentProjectConnection, "/");
+            systems.AddNew().Sysname = "RK1";
+            systems.Save();
+            string csv = Path.Combine(folder, "check.csv");
+            File.WriteAllText(csv, "Cable Number,From System Name,To System Name,From Manufacturer,From Equipment,Manufacturer,Equipment\nW1,RK1,TV1,ACME,RK-1,ACME,TV-1\nW2,RK1,SP1,ACME,RK-1,ACME,SP-1\n");
+
+            using (AldaVio.ImportTools.frmImportTool tool = new AldaVio.ImportTools.frmImportTool(ws))
+            {
+                tool.Show();
+                Application.DoEvents();
+                using (Timer ok = new Timer { Interval = 200 })
+                {
+                    ok.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
+                    ok.Start();
+                    Field<DevExpress.XtraEditors.CheckEdit>(tool, "ImportCablesAndEquipmentCheck").Checked = true;
+                }
+                DevExpress.XtraWizard.WizardControl wizard = Field<DevExpress.XtraWizard.WizardControl>(tool, "importWizard");
+                Assert.True(wizard.SetNextPage());
+                Field<DevExpress.XtraEditors.ButtonEdit>(tool, "filePathEdit").Text = csv;
+                Assert.True(wizard.SetNextPage());
+                Field<DevExpress.XtraEditors.SimpleButton>(tool, "clearButton").PerformClick();
+                Assert.True(wizard.SetNextPage());
+                // The data check, as checkTimer's tick runs it.
+                typeof(AldaVio.ImportTools.frmImportTool).GetMethod("OnCheckTimerTick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tool, new object[] { null, EventArgs.Empty });
+                string[] messages = Field<DevExpress.XtraEditors.ListBoxControl>(tool, "lstDxfMsg").Items.Cast<object>().Select(o => o.ToString()).ToArray();
+                Assert.Contains("From SysName RK1 Is Also Present in Another Equipment.", messages);
+                Assert.DoesNotContain(messages, m => m.StartsWith("To SysName"));
+            }
+        }
+
         /// <summary>The import tool's third choice, run as a person runs it on a file of the given text.</summary>
         private DevExpress.XtraEditors.ListBoxControl RunCableAndEquipmentImport(Workspace ws, string text)
         {

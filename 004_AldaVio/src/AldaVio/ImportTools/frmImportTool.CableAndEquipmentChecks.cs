@@ -323,11 +323,12 @@ namespace AldaVio.ImportTools
                             sysCol = new SystemsCollection(workspace.CurrentProjectConnection);
                             sysQ = new SystemsQuery();
                             sysQ.Where(sysQ.Sysname == dr[colIndexTemp].ToString());
-                            // The system name format is checked only for names not already in the
-                            // project.
-                            if (!sysCol.Load(sysQ))
-                            {
+                            // A name already in the project is reported; the system name format is
+                            // checked only for names not already in the project.
+                            if (sysCol.Load(sysQ))
                                 AddError(string.Format("From SysName {0} Is Also Present in Another Equipment.", strFromSysName));
+                            else
+                            {
                                 if (String.IsNullOrEmpty(sysNamemask))
                                 {
                                     AddError("SysName Mask Is Null..");
@@ -358,9 +359,10 @@ namespace AldaVio.ImportTools
                                 SystemsCollection equipSCol = new SystemsCollection(workspace.CurrentProjectConnection);
                                 SystemsQuery equipsQ = new SystemsQuery();
                                 equipsQ.Where(equipsQ.Sysname == dr[colIndexTemp].ToString());
-                                if (!equipSCol.Load(equipsQ))
-                                {
+                                if (equipSCol.Load(equipsQ))
                                     AddError(string.Format("To SysName {0} Is Also Present in Another Equipment.", strToSysName));
+                                else
+                                {
                                     if (String.IsNullOrEmpty(sysNamemask))
                                     {
                                         AddError("SysName Mask Is Null..");
