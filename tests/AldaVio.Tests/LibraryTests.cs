@@ -921,25 +921,9 @@ namespace AldaVio.Tests
             AldaVio.ProjectFile.DAL.SystemsCollection systems = new AldaVio.ProjectFile.DAL.SystemsCollection(ws.CurrentProjectConnection, "/");
             systems.AddNew().Sysname = "RK1";
             systems.Save();
-            string csv = Path.Combine(folder, "check.csv");
-            File.WriteAllText(csv, "Cable Number,From System Name,To System Name,From Manufacturer,From Equipment,Manufacturer,Equipment\nW1,RK1,TV1,ACME,RK-1,ACME,TV-1\nW2,RK1,SP1,ACME,RK-1,ACME,SP-1\n");
-
-            using (AldaVio.ImportTools.frmImportTool tool = new AldaVio.ImportTools.frmImportTool(ws))
+            using (AldaVio.ImportTools.frmImportTool tool = CableAndEquipmentImportAtItsMapping(ws, "Cable Number,From System Name,To System Name,From Manufacturer,From Equipment,Manufacturer,Equipment\nW1,RK1,TV1,ACME,RK-1,ACME,TV-1\nW2,RK1,SP1,ACME,RK-1,ACME,SP-1\n"))
             {
-                tool.Show();
-                Application.DoEvents();
-                using (Timer ok = new Timer { Interval = 200 })
-                {
-                    ok.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
-                    ok.Start();
-                    Field<DevExpress.XtraEditors.CheckEdit>(tool, "ImportCablesAndEquipmentCheck").Checked = true;
-                }
-                DevExpress.XtraWizard.WizardControl wizard = Field<DevExpress.XtraWizard.WizardControl>(tool, "importWizard");
-                Assert.True(wizard.SetNextPage());
-                Field<DevExpress.XtraEditors.ButtonEdit>(tool, "filePathEdit").Text = csv;
-                Assert.True(wizard.SetNextPage());
-                Field<DevExpress.XtraEditors.SimpleButton>(tool, "clearButton").PerformClick();
-                Assert.True(wizard.SetNextPage());
+                Assert.True(Field<DevExpress.XtraWizard.WizardControl>(tool, "importWizard").SetNextPage());
                 // The data check, as checkTimer's tick runs it.
                 typeof(AldaVio.ImportTools.frmImportTool).GetMethod("OnCheckTimerTick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tool, new object[] { null, EventArgs.Empty });
                 string[] messages = Field<DevExpress.XtraEditors.ListBoxControl>(tool, "lstDxfMsg").Items.Cast<object>().Select(o => o.ToString()).ToArray();
@@ -948,8 +932,8 @@ namespace AldaVio.Tests
             }
         }
 
-        /// <summary>The import tool's third choice, run as a person runs it on a file of the given text.</summary>
-        private DevExpress.XtraEditors.ListBoxControl RunCableAndEquipmentImport(Workspace ws, string text)
+        /// <summary>The import tool's third choice, taken as a person takes it up to its field mapping, on a file of the given text.</summary>
+        private AldaVio.ImportTools.frmImportTool CableAndEquipmentImportAtItsMapping(Workspace ws, string text)
         {
             string csv = Path.Combine(folder, "ports.csv");
             File.WriteAllText(csv, text);
@@ -971,6 +955,14 @@ namespace AldaVio.Tests
             Field<DevExpress.XtraEditors.SimpleButton>(tool, "clearButton").PerformClick();
             System.Data.DataTable map = Field<System.Data.DataTable>(tool, "FieldMap");
             Assert.Equal(map.Rows.Cast<System.Data.DataRow>().Select(r => r[0]), map.Rows.Cast<System.Data.DataRow>().Select(r => r[1]));
+            return tool;
+        }
+
+        /// <summary>The import tool's third choice, run as a person runs it on a file of the given text.</summary>
+        private DevExpress.XtraEditors.ListBoxControl RunCableAndEquipmentImport(Workspace ws, string text)
+        {
+            AldaVio.ImportTools.frmImportTool tool = CableAndEquipmentImportAtItsMapping(ws, text);
+            DevExpress.XtraWizard.WizardControl wizard = Field<DevExpress.XtraWizard.WizardControl>(tool, "importWizard");
             Assert.True(wizard.SetNextPage());
             Assert.True(wizard.SetNextPage());
             DevExpress.XtraEditors.ListBoxControl log = Field<DevExpress.XtraEditors.ListBoxControl>(tool, "LogList");
