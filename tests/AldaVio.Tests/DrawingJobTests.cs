@@ -859,5 +859,45 @@ namespace AldaVio.Tests
             Assert.Equal(0, frmDraw.GetAsyncKeyState(System.Windows.Forms.Keys.ControlKey));
             Assert.Equal(0, frmDraw.GetAsyncKeyState(System.Windows.Forms.Keys.ShiftKey));
         }
+
+        [Fact]
+        public void AssignSysNameIgnoredAtAnotherUsersLockStopsAsItsMessageSays()
+        {
+            using (frmDraw drawing = new frmDraw(ws))
+            {
+                TestWorkspace.Set(ws, "myMainForm", new frmMain(ws));
+                TestWorkspace.Set(ws, "myCommands", new Commands(ws));
+                vdDocument doc = ShownDrawing(drawing);
+                ConnectLibrary();
+                TestWorkspace.Set(ws, "mAppMode", AppModes.TRIAL);
+                doc.Blocks.Add("AMP").Entities.AddItem(new vdLine(new gPoint(0, 0), new gPoint(5, 2.5)));
+                doc.CommandAction.CmdInsert("AMP", new gPoint(0, 0), 1.0, 1.0, 0.0);
+                vdInsert amp = (vdInsert)doc.ActiveLayOut.Entities.Last();
+                drawing.DrawingsItem = new Drawings();
+                XDataFunctions.SetWCXD(amp, "ALDAVIO, INC!", Guid.NewGuid().ToString(), "", "", "", "", "", "", ws.AppVersion);
+                // Another user holds the project's system-name lock.
+                LockSysCollection locks = new LockSysCollection();
+                locks.es.Connection.Name = ws.CurrentProjectConnection.Name;
+                LockSys held = locks.AddNew();
+                held.LockID = 1;
+                held.LockSystems = true;
+                held.LockedBy = "BENCH9 (other)";
+                locks.Save();
+
+                // Ignore at the lock's box, Yes at the one after; any further box is listed and answered No.
+                List<string> boxes = new List<string>();
+                using (System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 200 })
+                {
+                    answer.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToList().ForEach(f =>
+                    {
+                        boxes.Add(f.Text);
+                        f.DialogResult = boxes.Count == 1 ? System.Windows.Forms.DialogResult.Ignore : boxes.Count == 2 ? System.Windows.Forms.DialogResult.Yes : System.Windows.Forms.DialogResult.No;
+                    });
+                    answer.Start();
+                    drawing.AssignSysNameToInsert(amp);
+                }
+                Assert.Equal(new[] { "Systems Are Locked", "Ignoring Warning, Operation Canceled" }, boxes);
+            }
+        }
     }
 }

@@ -102,10 +102,13 @@ namespace AldaVio
           return;
         if (dialogResult == DialogResult.Retry)
           continue;
-        // Only No returns here. Yes falls through to break, so the method goes on with the lock
-        // row left as another user set it.
-        if (dialogResult == DialogResult.Ignore && XtraMessageBox.Show("Ignoring this warning and continuing without locking system names is not supported, this operation must be canceled", "Ignoring Warning, Operation Canceled", MessageBoxButtons.YesNo) == DialogResult.No)
+        // Ignore is not supported: after the box says so, either answer returns, with the lock row
+        // left as another user set it.
+        if (dialogResult == DialogResult.Ignore)
+        {
+          XtraMessageBox.Show("Ignoring this warning and continuing without locking system names is not supported, this operation must be canceled", "Ignoring Warning, Operation Canceled", MessageBoxButtons.YesNo);
           return;
+        }
         break;
       }
       try
