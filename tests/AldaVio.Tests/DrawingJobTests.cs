@@ -899,5 +899,24 @@ namespace AldaVio.Tests
                 Assert.Equal(new[] { "Systems Are Locked", "Ignoring Warning, Operation Canceled" }, boxes);
             }
         }
+
+        [Fact]
+        public void UncheckedCablesTakeNoNumberFromTheCableReadBefore()
+        {
+            // As the cables grid's promote step reads a drawing: two hierarchical cables without
+            // drawing cable info, only the first with a text just above its start grip.
+            ConnectLibrary();
+            frmDraw drawing = new frmDraw(ws);
+            vdDocument doc = drawing.vdScrollableControl1.BaseControl.ActiveDocument;
+            foreach (double y in new[] { 0.0, 50.0 })
+            {
+                vdPolyline cable = new vdPolyline(doc, new Vertexes(new gPoints { new gPoint(0, y), new gPoint(20, y) }));
+                XDataFunctions.SetWCXD(cable, "HIERARCHICAL_CABLE", "", "", "", "", "", "", "", ws.AppVersion);
+                doc.ActiveLayOut.Entities.AddItem(cable);
+            }
+            vdText label = new vdText(doc) { TextString = "AMP-1001", InsertionPoint = new gPoint(0, 0.1), Height = 0.2 };
+            doc.ActiveLayOut.Entities.AddItem(label);
+            Assert.Equal(new[] { "AMP-1001", null }, new Utilities(ws).GetCablesFromDrawingUnChecked(doc).Select(c => c.CableNo));
+        }
     }
 }
