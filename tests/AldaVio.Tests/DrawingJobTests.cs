@@ -918,5 +918,31 @@ namespace AldaVio.Tests
             doc.ActiveLayOut.Entities.AddItem(label);
             Assert.Equal(new[] { "AMP-1001", null }, new Utilities(ws).GetCablesFromDrawingUnChecked(doc).Select(c => c.CableNo));
         }
+
+        [Fact]
+        public void TheRightClickMenuShowsNoCableItemForAPlainLinePickedAfterACable()
+        {
+            // A cable line grip-selected and the drawing's menu opened, then a plain line in its place.
+            using (frmDraw drawing = new frmDraw(ws))
+            {
+                vdDocument doc = ShownDrawing(drawing);
+                System.Reflection.BindingFlags own = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                DevExpress.XtraBars.BarButtonItem item = (DevExpress.XtraBars.BarButtonItem)typeof(frmDraw).GetField("ButtonItem165", own).GetValue(drawing);
+                vdPolyline cable = new vdPolyline(doc, new Vertexes(new gPoints { new gPoint(0, 0), new gPoint(20, 0) }));
+                cable.XProperties.Add("CABLE_SEQ").PropValue = "Line";
+                List<DevExpress.XtraBars.BarItemVisibility> shown = new List<DevExpress.XtraBars.BarItemVisibility>();
+                foreach (vdFigure picked in new vdFigure[] { cable, new vdLine(doc, new gPoint(0, 10), new gPoint(10, 10)) })
+                {
+                    doc.ActiveLayOut.Entities.AddItem(picked);
+                    vdSelection grips = drawing.GetGripSelection(true);
+                    grips.RemoveAll();
+                    grips.AddItem(picked, false, vdSelection.AddItemCheck.Nochecking);
+                    typeof(frmDraw).GetMethod("OnContextMenuBeforePopup", own).Invoke(drawing, new object[] { drawing.ContextMenu, new System.ComponentModel.CancelEventArgs() });
+                    shown.Add(item.Visibility);
+                }
+                Assert.Equal(new[] { DevExpress.XtraBars.BarItemVisibility.Always, DevExpress.XtraBars.BarItemVisibility.Never }, shown.ToArray());
+                Assert.Null(item.DropDownControl);
+            }
+        }
     }
 }
