@@ -1024,5 +1024,36 @@ namespace AldaVio.Tests
             signals.LoadAll();
             Assert.Equal(new[] { "AUDIO ffffff", "VIDEO ffffff" }, signals.Cast<SignalTypes>().Select(t => t.SignalType + " " + t.Color).OrderBy(t => t).ToArray());
         }
+
+        [Fact]
+        public void TheBillOfMaterialsFilterDialogCancelledLeavesNoFilterAsItsBoxShows()
+        {
+            Workspace ws = NewWorkspace();
+            OpenProject(ws);
+            using (frmBOM bom = new frmBOM(ws))
+            {
+                bom.Show();
+                Application.DoEvents();
+                using (Timer cancel = new Timer { Interval = 200 })
+                {
+                    // A filter is made in the dialog, then the dialog is cancelled.
+                    cancel.Tick += (s, e) => Application.OpenForms.OfType<frmfilter>().Where(f => f.Modal).ToList().ForEach(f =>
+                    {
+                        f.filterControl1.FilterString = "[User1] = 'W1'";
+                        f.DialogResult = DialogResult.Cancel;
+                    });
+                    cancel.Start();
+                    foreach (string box in new[] { "txtCablesFilter", "txtEquipmentFilter" })
+                    {
+                        DevExpress.XtraEditors.ButtonEdit filter = Field<DevExpress.XtraEditors.ButtonEdit>(bom, box);
+                        filter.PerformClick(filter.Properties.Buttons[1]);
+                        Assert.Equal("", filter.Text);
+                    }
+                }
+                Field<DevExpress.XtraBars.BarButtonItem>(bom, "btnClose").PerformClick();
+            }
+            Assert.Null(ws.Settings.ProjectSettings.BOMCablesFilterString);
+            Assert.Null(ws.Settings.ProjectSettings.BOMEquipmentFilterString);
+        }
     }
 }

@@ -1239,7 +1239,7 @@ namespace AldaVio
 
         /// <summary>
         /// The Delete button clears the filter. Any other button opens the dialog, and OK copies
-        /// its filter into the box.
+        /// its filter into the box; Cancel clears it.
         /// </summary>
         private void CablesFilterClick(object sender, ButtonPressedEventArgs e)
         {
@@ -1253,7 +1253,10 @@ namespace AldaVio
                 if (DialogResult.OK == _FilterCableDlg.ShowDialog())
                     txtCablesFilter.Text = _FilterCableDlg.filterControl1.FilterString;
                 else
+                {
+                    _FilterCableDlg.filterControl1.FilterString = null;
                     txtCablesFilter.Text = null;
+                }
             }
         }
 
@@ -1308,7 +1311,10 @@ namespace AldaVio
                 if (DialogResult.OK == _FilterEquipmentDlg.ShowDialog())
                     txtEquipmentFilter.Text = _FilterEquipmentDlg.filterControl1.FilterString;
                 else
+                {
+                    _FilterEquipmentDlg.filterControl1.FilterString = null;
                     txtEquipmentFilter.Text = null;
+                }
             }
         }
 
