@@ -1055,5 +1055,34 @@ namespace AldaVio.Tests
             Assert.Null(ws.Settings.ProjectSettings.BOMCablesFilterString);
             Assert.Null(ws.Settings.ProjectSettings.BOMEquipmentFilterString);
         }
+
+        /// <summary>A mechanical front elevation of a library equipment placed in a new drawing of a project, drawn as the view rule and stencil name it.</summary>
+        private VectorDraw.Professional.vdFigures.vdInsert PlacedMechanical(MechanicalViewRules rule, string stencil, int rows, out VectorDraw.Professional.vdObjects.vdDocument doc)
+        {
+            Workspace ws = NewWorkspace();
+            Equipment terminal;
+            doc = new VectorDraw.Professional.vdObjects.vdDocument();
+            CreateBlock block = BlockBuilder(ws, doc, out terminal);
+            terminal.EquipmentHeight = rows;
+            terminal.EquipmentWidth = 4;
+            terminal.EquipmentDepth = 1;
+            DisplayPropertyInfo pi = new DisplayPropertyInfo(PresetModes.Default);
+            pi.CreationMode = CreationModes.MechanicalFrontElevation;
+            pi.MechanicalViewRule = rule;
+            pi.MechanicalStencil = new MechanicalStencilInfo { MethodName = stencil };
+            return block.CreateBlockInDrawing(false, new VectorDraw.Geometry.gPoint(0, 0), null, true, pi,
+                new AldaVio.ProjectFile.DAL.Systems { Sysname = "TB1", Location = "RM1" }, terminal, new System.Collections.Generic.List<Inputs>(), new System.Collections.Generic.List<Outputs>());
+        }
+
+        [Fact]
+        public void ATerminalsPinsStandInThePinBandBesideItsInnerBox()
+        {
+            VectorDraw.Professional.vdObjects.vdDocument doc;
+            // The left terminal's band is at its left edge; the alternative one's at its right edge (width 4).
+            Assert.Equal(new[] { 0.375, 0.375 }, PlacedMechanical(MechanicalViewRules.CreateFromDimensions, "CreateX3StencilBasier", 1, out doc)
+                .Block.Entities.OfType<VectorDraw.Professional.vdFigures.vdInsert>().Select(pin => pin.InsertionPoint.x).ToArray());
+            Assert.Equal(new[] { 3.625, 3.625 }, PlacedMechanical(MechanicalViewRules.CreateFromDimensions, "CreateX3StencilBasier6U", 3, out doc)
+                .Block.Entities.OfType<VectorDraw.Professional.vdFigures.vdInsert>().Select(pin => pin.InsertionPoint.x).ToArray());
+        }
     }
 }

@@ -324,7 +324,7 @@ namespace SymbolGeneration
 
               // The x position is 0.375 from the edge, the middle of the 0.75 band beside the
               // inner box. The 0.5-wide slot then spans 0.125 to 0.625 from the edge.
-              qinsert.InsertionPoint = new gPoint(pWidth - 0.375, pHeight - 0.25);
+              qinsert.InsertionPoint = new gPoint(0.375, pHeight - 0.25);
               qinsert.Block = qBlock;
               qinsert.Xscale = 1;
               qinsert.Yscale = 1;
@@ -341,7 +341,7 @@ namespace SymbolGeneration
 
               // This pin sits 0.25 up from the bottom edge, matching the pin above that sits 0.25
               // below the top.
-              qinsert.InsertionPoint = new gPoint(pWidth - 0.375, +0.25);
+              qinsert.InsertionPoint = new gPoint(0.375, +0.25);
               qinsert.Block = qBlock;
               qinsert.Xscale = 1;
               qinsert.Yscale = 1;
@@ -357,7 +357,7 @@ namespace SymbolGeneration
               qinsert.SetUnRegisterDocument(this.vDocument);
               qinsert.setDocumentDefaults();
 
-              qinsert.InsertionPoint = new gPoint(0.375, 0.25);
+              qinsert.InsertionPoint = new gPoint(pWidth - 0.375, 0.25);
               qinsert.Block = qBlock;
               qinsert.Xscale = 1;
               qinsert.Yscale = 1;
@@ -371,7 +371,7 @@ namespace SymbolGeneration
               qinsert.setDocumentDefaults();
 
 
-              qinsert.InsertionPoint = new gPoint(0.375, pHeight - 0.25);
+              qinsert.InsertionPoint = new gPoint(pWidth - 0.375, pHeight - 0.25);
               qinsert.Block = qBlock;
               qinsert.Xscale = 1;
               qinsert.Yscale = 1;
@@ -617,7 +617,7 @@ namespace SymbolGeneration
 
       vdSelection tempselection = null;
 
-      tempselection = this.CreatePinSymbols(pWidth, pVertCount, 1.75, pvHeight, Sides.Left);
+      tempselection = this.CreatePinSymbols(pWidth, pVertCount, 1.75, pvHeight, Sides.Right);
 
       foreach (vdFigure tempfigure in tempselection)
       {
