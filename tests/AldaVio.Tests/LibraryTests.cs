@@ -1084,5 +1084,14 @@ namespace AldaVio.Tests
             Assert.Equal(new[] { 3.625, 3.625 }, PlacedMechanical(MechanicalViewRules.CreateFromDimensions, "CreateX3StencilBasier6U", 3, out doc)
                 .Block.Entities.OfType<VectorDraw.Professional.vdFigures.vdInsert>().Select(pin => pin.InsertionPoint.x).ToArray());
         }
+
+        [Fact]
+        public void AMechanicalViewFromAMissingDrawingFileClosesItsUndoStep()
+        {
+            // The equipment names no drawing file, so nothing is placed.
+            VectorDraw.Professional.vdObjects.vdDocument doc;
+            Assert.Null(PlacedMechanical(MechanicalViewRules.ShowDwginPath, null, 1, out doc));
+            Assert.Equal(0, doc.UndoHistory.GroupDepth);
+        }
     }
 }

@@ -220,7 +220,10 @@ namespace AldaVio
                 // exits on a free name unless it hit the 9999 cap. Those rules therefore return
                 // null and skip the insert and tagging below.
                 if (NewBlock == null && !skipInsert)
+                {
+                    Document.UndoHistory.StoreUndoGroup(false, "insert Block");
                     return null;
+                }
             }
             else
             {
