@@ -1093,5 +1093,23 @@ namespace AldaVio.Tests
             Assert.Null(PlacedMechanical(MechanicalViewRules.ShowDwginPath, null, 1, out doc));
             Assert.Equal(0, doc.UndoHistory.GroupDepth);
         }
+
+        [Fact]
+        public void ABlockMadeTheProgramsOwnAgainGetsNoSecondCopyOfItsTags()
+        {
+            // As making a block the program's own gives the placed block's definition the program's tags once more.
+            Workspace ws = NewWorkspace();
+            VectorDraw.Professional.vdObjects.vdDocument doc = new VectorDraw.Professional.vdObjects.vdDocument();
+            VectorDraw.Professional.vdFigures.vdInsert insert = TwoEquipmentBlocks(ws, doc)[0];
+            CreateBlock block = new CreateBlock(ws);
+            block.Document = doc;
+            block.UseBoundingBoxWidth = true;
+            DisplayPropertyInfo pi = new DisplayPropertyInfo(PresetModes.Default);
+            block.InitDescriptorPositions(pi);
+            VectorDraw.Professional.vdPrimaries.vdLayer layer = null;
+            block.AddSysNameAttributes(pi, new Utilities(ws).GetSystemFromInsert(insert, doc), new Equipment { EquipmentName = "0" }, new Manufacturers { ManufacturerName = "0" }, pi.TextHeight, insert.Block, ref layer);
+            foreach (string tag in new[] { "EquipName", "Model", "Directory", "IP_Address", "Subnet_Mask" })
+                Assert.Single(insert.Block.Entities.OfType<VectorDraw.Professional.vdFigures.vdAttribDef>(), a => a.TagString == tag);
+        }
     }
 }

@@ -110,7 +110,7 @@ namespace AldaVio
                         hasSysName = true;
                         attrb.ValueString = SysInfo.Sysname;
                     }
-                    else if (attrb.TagString.ToUpper() == "MANUFACTURER")
+                    else if (attrb.TagString.ToUpper() == "MANUFACTURER" || attrb.TagString.ToUpper() == "MODEL")
                     {
                         hasMan = true;
 
@@ -119,7 +119,7 @@ namespace AldaVio
                         // and "Acme" on man gives "Acme".
                         attrb.ValueString = ( string.IsNullOrEmpty(SysInfo.Manufacturer) ? man.ManufacturerName ?? "" : SysInfo.Manufacturer ?? "");
                     }
-                    else if (attrb.TagString.ToUpper() == "EQUIPMENT_NAME")
+                    else if (attrb.TagString.ToUpper() == "EQUIPMENT_NAME" || attrb.TagString.ToUpper() == "EQUIPNAME")
                     {
                         hasEquipName = true;
 
@@ -131,6 +131,11 @@ namespace AldaVio
                     {
                         hasLoc = true;
                         attrb.ValueString = SysInfo.Location;
+                    }
+                    else if (attrb.TagString.ToUpper() == "DIRECTORY")
+                    {
+                        hasLoc = true;
+                        attrb.ValueString = SysInfo.QualifiedLocation;
                     }
                     else if (attrb.TagString.ToUpper() == "ALIAS")
                     {
@@ -162,12 +167,12 @@ namespace AldaVio
                         hasUser4 = true;
                         attrb.ValueString = SysInfo.User4 ?? "";
                     }
-                    else if (attrb.TagString.ToUpper() == "IP")
+                    else if (attrb.TagString.ToUpper() == "IP" || attrb.TagString.ToUpper() == "IP_ADDRESS")
                     {
                         hasIP = true;
                         attrb.ValueString = SysInfo.IPAddress ?? "";
                     }
-                    else if (attrb.TagString.ToUpper() == "SUBNET")
+                    else if (attrb.TagString.ToUpper() == "SUBNET" || attrb.TagString.ToUpper() == "SUBNET_MASK")
                     {
                         hasSubnet = true;
                         attrb.ValueString = SysInfo.SubnetMask ?? "";
@@ -238,8 +243,8 @@ namespace AldaVio
 
             isLineFeed = false;            
 
-            // A missing LOCATION tag is supplied as an attribute tagged Directory. Its value is
-            // SysInfo.QualifiedLocation, not SysInfo.Location.
+            // A missing LOCATION or Directory tag is supplied as an attribute tagged Directory. Its
+            // value is SysInfo.QualifiedLocation, not SysInfo.Location.
             if (!hasLoc)
             {
                 pt = GetDescriptorPoint(liLocation, Block.BoundingBox(), out iOrgMode, out isLineFeed, pi);
@@ -278,7 +283,7 @@ namespace AldaVio
 
             if (!hasMan)
             {
-                // A missing MANUFACTURER tag is supplied as an attribute tagged Model, holding
+                // A missing MANUFACTURER or Model tag is supplied as an attribute tagged Model, holding
                 // man.ManufacturerName and prompting "<Manufacturer>".
                 pt = GetDescriptorPoint(liManufacturer, Block.BoundingBox(), out iOrgMode, out isLineFeed, pi);
 
@@ -589,8 +594,8 @@ namespace AldaVio
                 Alias = null;
             }
                 isLineFeed = false;
-                // New IP and subnet fields start with fixed default text. Existing IP and SUBNET
-                // tags were filled from SysInfo in the scan above.
+                // New IP and subnet fields start with fixed default text. Existing IP, IP_Address,
+                // SUBNET and Subnet_Mask tags were filled from SysInfo in the scan above.
                 pt = GetDescriptorPoint(IPIndex, Block.BoundingBox(), out iOrgMode, out isLineFeed, pi);
                 if (!hasIP)
                 {
