@@ -360,7 +360,7 @@ namespace ExtraMethods {
             this.btnAll.TabIndex = 8;
             this.btnAll.Text = "Select All";
             this.btnAll.UseVisualStyleBackColor = true;
-            this.btnAll.Click += new System.EventHandler(this.BtnSelectNoneClick);
+            this.btnAll.Click += new System.EventHandler(this.SelectAllClick);
             // 
             // btnNone
             // 
@@ -371,7 +371,7 @@ namespace ExtraMethods {
             this.btnNone.TabIndex = 7;
             this.btnNone.Text = "Clear All";
             this.btnNone.UseVisualStyleBackColor = true;
-            this.btnNone.Click += new System.EventHandler(this.SelectAllClick);
+            this.btnNone.Click += new System.EventHandler(this.BtnSelectNoneClick);
             // 
             // chkTextStyles
             // 
