@@ -944,5 +944,33 @@ namespace AldaVio.Tests
                 Assert.Null(item.DropDownControl);
             }
         }
+
+        [Fact]
+        public void PurgeRemovesOnlyTheTickedLinetypesAfterClearAll()
+        {
+            // As Commands.Purge opens the dialog on a drawing with a linetype, a text style, a hatch pattern and a layer nothing uses.
+            vdDocument doc = new frmDraw(ws).vdScrollableControl1.BaseControl.ActiveDocument;
+            doc.LineTypes.Add("DASHED");
+            doc.TextStyles.Add("NOTES");
+            doc.HatchPatterns.Add("BRICK");
+            doc.Layers.Add("SPARE");
+            System.Windows.Forms.Timer close = new System.Windows.Forms.Timer { Interval = 100 };
+            close.Tick += (s, e) => { foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToList()) f.Close(); };
+            using (ExtraMethods.frmPurge dialog = new ExtraMethods.frmPurge())
+            {
+                dialog.InitializeDialog(doc, ws);
+                dialog.Show();
+                // The user clears all boxes, ticks Linetypes and presses OK; its count is closed as soon as it shows.
+                Field<System.Windows.Forms.Button>(dialog, "btnNone").PerformClick();
+                Field<System.Windows.Forms.CheckBox>(dialog, "chkLtypes").Checked = true;
+                close.Start();
+                Field<System.Windows.Forms.Button>(dialog, "btnClose").PerformClick();
+                close.Stop();
+            }
+            Assert.Null(doc.LineTypes.FindName("DASHED"));
+            Assert.NotNull(doc.TextStyles.FindName("NOTES"));
+            Assert.NotNull(doc.HatchPatterns.FindName("BRICK"));
+            Assert.NotNull(doc.Layers.FindName("SPARE"));
+        }
     }
 }

@@ -261,13 +261,13 @@ namespace ExtraMethods {
                 purged = (purged + m_pDoc.Images.Purge());
             }
             if (chkLtypes.Checked) {
-                purged = (purged + m_pDoc.TextStyles.Purge());
-            }
-            if (chkHatches.Checked) {
                 purged = (purged + m_pDoc.LineTypes.Purge());
             }
-            if (chkTextStyles.Checked) {
+            if (chkHatches.Checked) {
                 purged = (purged + m_pDoc.HatchPatterns.Purge());
+            }
+            if (chkTextStyles.Checked) {
+                purged = (purged + m_pDoc.TextStyles.Purge());
             }
             // Rescan after purging, because the cached unused collections still hold the entries
             // that were just removed. Without this, the tree would keep listing them.
