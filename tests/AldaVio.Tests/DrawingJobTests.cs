@@ -354,9 +354,11 @@ namespace AldaVio.Tests
             VectorDraw.Professional.vdPrimaries.vdBlock terminal = doc.Blocks.Add("TERMINAL");
             terminal.Entities.AddItem(new vdAttribDef { TagString = "Terminal Number" });
             terminal.Entities.AddItem(new vdAttribDef { TagString = "Pin Number" });
+            terminal.Entities.AddItem(new vdAttribDef { TagString = "Catalog No" });
             doc.CommandAction.CmdInsert("TERMINAL", new gPoint(0, 0), 1.0, 1.0, 0.0);
             vdInsert insert = (vdInsert)doc.ActiveLayOut.Entities.Last();
             insert.Attributes.FindTagName("Terminal Number").TextString = "T1";
+            insert.Attributes.FindTagName("Catalog No").TextString = "C-100";
 
             using (frmTermAtts window = new frmTermAtts(ws))
             {
@@ -367,7 +369,8 @@ namespace AldaVio.Tests
                 Field<DevExpress.XtraEditors.TextEdit>(window, "txtPinNumber").Text = "3";
                 Field<DevExpress.XtraEditors.SimpleButton>(window, "btnApply").PerformClick();
             }
-            Assert.Equal(new[] { "T12", "3" }, new[] { "Terminal Number", "Pin Number" }.Select(tag => insert.Attributes.FindTagName(tag).TextString));
+            // The catalog number, shown in the equipment part number box, is saved as it was loaded.
+            Assert.Equal(new[] { "T12", "3", "C-100" }, new[] { "Terminal Number", "Pin Number", "Catalog No" }.Select(tag => insert.Attributes.FindTagName(tag).TextString));
         }
 
         [Fact]

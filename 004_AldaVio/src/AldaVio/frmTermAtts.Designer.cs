@@ -89,7 +89,7 @@ namespace AldaVio
 			m_Utilities.SafeSetAttributeValue(m_Insert, "Part Number", txtPartNumber.Text);
 			m_Utilities.SafeSetAttributeValue(m_Insert, "Pin Number", txtPinNumber.Text);
 			m_Utilities.SafeSetAttributeValue(m_Insert, "Terminal Number", txtTerminalNumber.Text);
-			m_Utilities.SafeSetAttributeValue(m_Insert, "Catalog No", txtTerminalNumber.Text);
+			m_Utilities.SafeSetAttributeValue(m_Insert, "Catalog No", txtEquipmentPartNumber.Text);
 			m_Utilities.SafeSetAttributeValue(m_Insert, "Size", "");
 
 			string tmp = string.Empty;
