@@ -125,9 +125,9 @@ namespace AldaVio
                 return;
             // The value is copied only when the key exists. Otherwise FormatPartValue keeps
             // whatever it held.
-            if (this.maskCodes.ContainsKey(this.gridView.GetFocusedRowCellDisplayText("colFormatPartName").ToString()))
+            if (this.maskCodes.ContainsKey(this.gridView.GetFocusedRowCellDisplayText("FormatPartName").ToString()))
             {
-                this.gridView.SetRowCellValue(this.gridView.FocusedRowHandle, "FormatPartValue", this.maskCodes[this.gridView.GetFocusedRowCellDisplayText("colFormatPartName").ToString()]);
+                this.gridView.SetRowCellValue(this.gridView.FocusedRowHandle, "FormatPartValue", this.maskCodes[this.gridView.GetFocusedRowCellDisplayText("FormatPartName").ToString()]);
             } 
         }
 
