@@ -1,3 +1,4 @@
+using VectorDraw.Geometry;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdObjects;
 using Xunit;
@@ -51,6 +52,20 @@ namespace AldaVio.Tests
                 Assert.Equal("0.25", dialog.spinYScale.Controls[0].Text);
                 Assert.Equal(0.25m, dialog.spinYScale.Value);
             }
+        }
+
+        [Fact]
+        public void APathfinderKeepsItsOwnGridWhenAnotherMapsALargerArea()
+        {
+            vdDocument doc = new vdDocument();
+            Pathfinder first = new Pathfinder();
+            first.CreateMap(doc, new gPoint(0, 0), new gPoint(3, 2));
+            // A second route mapped over a larger area leaves the first one's grid and end as they were.
+            new Pathfinder().CreateMap(doc, new gPoint(0, 10), new gPoint(20, 30));
+            first.ClearLogic();
+            first.Pathfind();
+            Vertexes route = first.HighlightPath();
+            Assert.Equal(new gPoint(3, 2), (gPoint)route[route.Count - 1]);
         }
     }
 }

@@ -15,28 +15,23 @@ namespace AldaVio
     {
         private Point[] m_Neighbours;
         private CompleteSquare[,] m_Squares;
-        /// <summary>
-        /// These sizing fields are static, so every Pathfinder shares them: IsValid and AllPoints
-        /// read them, and the last CreateMap on any instance resizes the bounds for all instances,
-        /// including ones whose Squares array was built at another size.
-        /// </summary>
-        static private int m_StepDivisor;
-        static private int m_Width;
-        static private int m_Height;
+        private int m_StepDivisor;
+        private int m_Width;
+        private int m_Height;
         private Box m_Box;
-        static gPoint m_StartPoint;
-        static gPoint m_EndPoint; 
-         public static int StepDivisor
+        gPoint m_StartPoint;
+        gPoint m_EndPoint; 
+         public int StepDivisor
         {
             get { return m_StepDivisor; }
             set { m_StepDivisor = value; }
         }
-        static private int Width
+        private int Width
         {
             get { return m_Width; }
             set { m_Width = value; }
         }
-        static private int Height
+        private int Height
         {
             get { return m_Height; }
             set { m_Height = value; }
@@ -46,13 +41,13 @@ namespace AldaVio
             get { return m_Box; }
             set { m_Box = value; }
         }  
-        static private gPoint StartPoint
+        private gPoint StartPoint
         {
             get { return m_StartPoint; }
             set { m_StartPoint = value; }
         }
 
-        static private gPoint EndPoint
+        private gPoint EndPoint
         {
             get { return m_EndPoint; }
             set { m_EndPoint = value; }
@@ -172,7 +167,7 @@ namespace AldaVio
             } while (changed);
         }
 
-        static private bool IsValid(int x, int y)
+        private bool IsValid(int x, int y)
         {
             if (x < 0)
                 return false;
@@ -263,7 +258,7 @@ namespace AldaVio
             }
             return pl;
         }
-        static private IEnumerable<Point> AllPoints()
+        private IEnumerable<Point> AllPoints()
         {
             for (int i = 0; i <= (Width * StepDivisor) - 1; i++)
             {
