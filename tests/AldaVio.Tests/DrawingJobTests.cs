@@ -158,7 +158,8 @@ namespace AldaVio.Tests
         {
             string mask = SystemDashSequence().FormatMaskComplex;
             CablesCollection cables = new CablesCollection(ws.CurrentProjectConnection, "/");
-            foreach (string no in new[] { "AMP-1004", "AMP-1001" })
+            // AMP-1004 is held by two cables, as the cable number window allows a duplicate.
+            foreach (string no in new[] { "AMP-1004", "AMP-1001", "AMP-1004" })
             {
                 Cables c = cables.AddNew();
                 c.CableNo = no;

@@ -682,7 +682,7 @@ namespace AldaVio
                         part = part;
                         if (CableNoList.Contains(inf))
                         {
-                            CableNoList[CableNoList.IndexOf(inf)].Status = AldaVio.Enums.AvailableStatus.Available;
+                            CableNoList[CableNoList.IndexOf(inf)].Status = AldaVio.Enums.AvailableStatus.ExistingInUse;
                             CableNoList[CableNoList.IndexOf(inf)].Identifier = TheSubqueriedGroupOfSystems[i].CableGUID.Value;//This only works for cabels at this time not history can be fixed
                         }
                         else
