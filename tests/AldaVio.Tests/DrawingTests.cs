@@ -43,6 +43,15 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void AnAttributeTextWithoutAPartialNumberMatchesNoOther()
+        {
+            // Identification, status and partial number; the second text ends after its status.
+            vdAttrib numbered = new vdAttrib { TextString = "AMP1|Issued|3" };
+            Assert.True(AttributeTools.AttributeHelper.AreThirdPartsEqual(numbered, new vdAttrib { TextString = "AMP2|Draft|3" }));
+            Assert.False(AttributeTools.AttributeHelper.AreThirdPartsEqual(new vdAttrib { TextString = "AMP1|Issued" }, numbered));
+        }
+
+        [Fact]
         public void TheInsertsDialogKeepsAFractionalScale()
         {
             // Commands.ShowInsertsDialog reads the scale boxes' values once they were left, as the box shows them then.

@@ -268,10 +268,10 @@ namespace AttributeTools
                     rtnValue = allParams[0];
                     break;
                 case TextPart.PartialNumber:
-                    // The partial number is the third field, so the text needs at least two pipes
-                    // for it.
+                    // The partial number is the third field, so text with fewer than two pipes has
+                    // none and returns null.
                     allParams = dwgTag.Split('|');
-                    rtnValue = allParams[2];
+                    rtnValue = allParams.Length > 2 ? allParams[2] : null;
                     break;
                 case TextPart.DrawingStatus:
                     allParams = dwgTag.Split('|');
