@@ -624,6 +624,24 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void ATitleStripBlockTornAtItsTopAndLeftWavesThoseSides()
+        {
+            // Stock shape 4 with the torn top and torn left options: each of the two sides bows one way, then the other.
+            Workspace ws = NewWorkspace();
+            Equipment amplifier;
+            CreateBlock block = BlockBuilder(ws, new VectorDraw.Professional.vdObjects.vdDocument(), out amplifier);
+            DisplayPropertyInfo pi = new DisplayPropertyInfo(PresetModes.Default);
+            pi.StockShapeNumber = 4;
+            pi.TearTop = pi.TearLeftSide = true;
+            pi.TopBulgeFactor = pi.LeftBulgeFactor = 25;
+            var inputs = new[] { "IN1", "IN2" }.Select(n => new Inputs { Name = n, IsSelected = true }).ToList();
+            VectorDraw.Professional.vdFigures.vdInsert insert = block.CreateBlockInDrawing(false, new VectorDraw.Geometry.gPoint(0, 0), null, true, pi,
+                new AldaVio.ProjectFile.DAL.Systems { Sysname = "AMP1", Location = "RM1" }, amplifier, inputs, new System.Collections.Generic.List<Outputs>());
+            Assert.Equal(new[] { 0, 0, 0, 0, -0.25, 0.25, -0.25, 0.25, 0 }, insert.Block.Entities.OfType<VectorDraw.Professional.vdFigures.vdPolyline>()
+                .First().VertexList.Select(v => Math.Round(v.Bulge, 6)).ToArray());
+        }
+
+        [Fact]
         public void AnEquipmentBlocksSystemAndEquipmentAreReadFromItsTags()
         {
             // As AssignSysName and EditBlockInPlace read a placed block, find its library equipment

@@ -672,11 +672,17 @@ namespace AldaVio
                     Polyline3 = new vdPolyline();
                     Polyline3.SetUnRegisterDocument(this.Document);
                     Polyline3.setDocumentDefaults();
+                    // The strip has the nine vertices of shape 0's outline, corners and side
+                    // midpoints in the same order, so the tear options below bulge the same sides.
                     Vertexes vertexes6 = new Vertexes();
                     vertexes6.Add(new gPoint(CurrentY, (y + blockHeight) - titleHeight));
+                    vertexes6.Add(new gPoint((CurrentY + width) / 2, (y + blockHeight) - titleHeight));
                     vertexes6.Add(new gPoint((CurrentY + width), (y + blockHeight) - titleHeight));
+                    vertexes6.Add(new gPoint((CurrentY + width), (y + blockHeight) - (titleHeight / 2)));
                     vertexes6.Add(new gPoint((CurrentY + width), (y + blockHeight)));
+                    vertexes6.Add(new gPoint((CurrentY + width) / 2, (y + blockHeight)));
                     vertexes6.Add(new gPoint(CurrentY, (y + blockHeight)));
+                    vertexes6.Add(new gPoint(CurrentY, (y + blockHeight) - (titleHeight / 2)));
                     vertexes6.Add(new gPoint(CurrentY, (y + blockHeight) - titleHeight));
                     Polyline3.VertexList = vertexes6;
                     NewBlock.Entities.AddItem(Polyline3);
