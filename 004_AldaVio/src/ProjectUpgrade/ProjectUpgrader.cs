@@ -372,11 +372,10 @@ namespace ProjectUpgrade
                 return false;
             }
             queryToExec = queryToExec.Replace(StringLookup.StringTable.XZMojP307J9(707342), "");
-            // An execution failure still ends in a true return. Its message remains available from
-            // GetLastError.
+            // An execution failure returns false. Its message remains available from GetLastError.
             if (this.ExecuteSqlQuery(queryToExec, _SqlConnection))
                 return true;
-            return true;
+            return false;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(
