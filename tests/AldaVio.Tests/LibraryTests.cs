@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.ComponentModel;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -476,6 +477,26 @@ namespace AldaVio.Tests
             DisplayPropertyInfo edited = new DisplayPropertyInfo(string.Empty);
             edited.BodyWidth = 700;
             Assert.Equal(700, new DisplayPropertyInfo(edited.ToString()).BodyWidth);
+        }
+
+        [Fact]
+        public void DefaultBlockSettingsSavedUnderADecimalCommaReadBackUnderADecimalPoint()
+        {
+            // A project's settings saved on a German system and opened on an English one.
+            CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                DisplayPropertyInfo edited = new DisplayPropertyInfo(string.Empty);
+                edited.TextHeight = 2.5;
+                string saved = edited.ToString();
+                System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+                Assert.Equal(2.5, new DisplayPropertyInfo(saved).TextHeight);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]

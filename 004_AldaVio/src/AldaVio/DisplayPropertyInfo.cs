@@ -87,18 +87,17 @@ namespace AldaVio
                             this.BodyColor = bodyColor;
                             break;
                         case "BodyPenWidth":
-                            // Numbers are read with the current culture, which is also the culture
-                            // ToString writes with. A string written under one decimal separator
-                            // may misread or throw under another. A malformed or empty number
-                            // throws FormatException out of the constructor; the same applies to
-                            // every double key below.
-                            this.BodyPenWidth = double.Parse(val, NumberStyles.Any, NumberFormatInfo.CurrentInfo );                                
+                            // ToString writes numbers in the current culture, so either ',' or '.'
+                            // is read as the decimal separator, whatever the culture reading them.
+                            // A malformed or empty number throws FormatException out of the
+                            // constructor; the same applies to every double key below.
+                            this.BodyPenWidth = double.Parse(val.Replace(',', '.'), NumberStyles.Any, NumberFormatInfo.InvariantInfo);                                
                             break;
                         case "BodyWidth":
-                            this.BodyWidth = double.Parse(val,NumberStyles.Any,NumberFormatInfo.CurrentInfo);
+                            this.BodyWidth = double.Parse(val.Replace(',', '.'), NumberStyles.Any, NumberFormatInfo.InvariantInfo);
                             break;
                         case "BottomBulgeFactor":
-                            this.BottomBulgeFactor = double.Parse(val, NumberStyles.Any, NumberFormatInfo.CurrentInfo);                                
+                            this.BottomBulgeFactor = double.Parse(val.Replace(',', '.'), NumberStyles.Any, NumberFormatInfo.InvariantInfo);                                
                             break;
                         case "CreationMode":
                             // Enum values are matched by exact name. An empty or unrecognised name
@@ -196,10 +195,10 @@ namespace AldaVio
                             }                            
                             break;
                         case "ImageScaleFactor":                            
-                            this.ImageScaleFactor = double.Parse(val, NumberStyles.Any, NumberFormatInfo.CurrentInfo);                                
+                            this.ImageScaleFactor = double.Parse(val.Replace(',', '.'), NumberStyles.Any, NumberFormatInfo.InvariantInfo);                                
                             break;
                         case "LeftBulgeFactor":                            
-                            this.LeftBulgeFactor = double.Parse(val, NumberStyles.Any, NumberFormatInfo.CurrentInfo);                                
+                            this.LeftBulgeFactor = double.Parse(val.Replace(',', '.'), NumberStyles.Any, NumberFormatInfo.InvariantInfo);                                
                             break;
                         case "MechanicalViewRule":
                             if (!string.IsNullOrEmpty(val))
@@ -219,25 +218,25 @@ namespace AldaVio
                             }
                             break;
                         case "NudgeVerticalConnectorTextPosition":
-                            this.NudgeVerticalConnectorTextPosition = double.Parse(val, NumberStyles.Any, NumberFormatInfo.CurrentInfo);
+                            this.NudgeVerticalConnectorTextPosition = double.Parse(val.Replace(',', '.'), NumberStyles.Any, NumberFormatInfo.InvariantInfo);
                             break;
                         case "NudgeVerticalPinTextPosition":                            
-                            this.NudgeVerticalPinTextPosition = double.Parse(val, NumberStyles.Any, NumberFormatInfo.CurrentInfo);                                
+                            this.NudgeVerticalPinTextPosition = double.Parse(val.Replace(',', '.'), NumberStyles.Any, NumberFormatInfo.InvariantInfo);                                
                             break;
                         case "NudgeHorizontalConnectorTextPosition":
-                            this.NudgeHorizontalConnectorTextPosition = double.Parse(val, NumberStyles.Any, NumberFormatInfo.CurrentInfo);
+                            this.NudgeHorizontalConnectorTextPosition = double.Parse(val.Replace(',', '.'), NumberStyles.Any, NumberFormatInfo.InvariantInfo);
                             break;
                         case "NudgeHorizontalPinTextPosition":                            
-                            this.NudgeHorizontalPinTextPosition = double.Parse(val, NumberStyles.Any, NumberFormatInfo.CurrentInfo);                                
+                            this.NudgeHorizontalPinTextPosition = double.Parse(val.Replace(',', '.'), NumberStyles.Any, NumberFormatInfo.InvariantInfo);                                
                             break;                        
                         case "PinSpacing":                            
-                            this.PinSpacing = double.Parse(val, NumberStyles.Any, NumberFormatInfo.CurrentInfo);                                
+                            this.PinSpacing = double.Parse(val.Replace(',', '.'), NumberStyles.Any, NumberFormatInfo.InvariantInfo);                                
                             break;
                         case "PinWidth":                            
-                            this.PinWidth = double.Parse(val, NumberStyles.Any, NumberFormatInfo.CurrentInfo);                                
+                            this.PinWidth = double.Parse(val.Replace(',', '.'), NumberStyles.Any, NumberFormatInfo.InvariantInfo);                                
                             break;
                         case "RightBulgeFactor":                            
-                            this.RightBulgeFactor = double.Parse(val, NumberStyles.Any, NumberFormatInfo.CurrentInfo);                                
+                            this.RightBulgeFactor = double.Parse(val.Replace(',', '.'), NumberStyles.Any, NumberFormatInfo.InvariantInfo);                                
                             break;
                         case "ShapeMode":
                             if (!string.IsNullOrEmpty(val))
@@ -302,21 +301,21 @@ namespace AldaVio
                             }
                             break;
                         case "TextHeight":                            
-                            this.TextHeight = double.Parse(val, NumberStyles.Any, NumberFormatInfo.CurrentInfo);                                
+                            this.TextHeight = double.Parse(val.Replace(',', '.'), NumberStyles.Any, NumberFormatInfo.InvariantInfo);                                
                             break;
                         case "TextOutSide":                            
                             bool toos = Boolean.Parse(val);
                             this.TextOutSide = toos;
                             break;
                         case "TopBulgeFactor":                            
-                            this.TopBulgeFactor = double.Parse(val, NumberStyles.Any, NumberFormatInfo.CurrentInfo);                                
+                            this.TopBulgeFactor = double.Parse(val.Replace(',', '.'), NumberStyles.Any, NumberFormatInfo.InvariantInfo);                                
                             break;                        
                         case "VerticallyCenterPins":                            
                             bool vcp = Boolean.Parse(val);
                             this.VerticallyCenterPins = vcp;
                             break;
                         case "VerticalPadding":                            
-                            this.VerticalPadding = double.Parse(val, NumberStyles.Any, NumberFormatInfo.CurrentInfo);                                
+                            this.VerticalPadding = double.Parse(val.Replace(',', '.'), NumberStyles.Any, NumberFormatInfo.InvariantInfo);                                
                             break;
                         // A Version key with a non-empty value marks the settings as current and
                         // prevents the upgrade below.
@@ -371,16 +370,16 @@ namespace AldaVio
             //Calculate vertical and horizontal position defaults
             string updatedDescriptorLocation = this.DescriptorLocations;
             string[] parameter = updatedDescriptorLocation.Split('|');
-            // The number is the text after the last ':' in the field, parsed in the current
-            // culture; a field with no ':' is parsed whole. Values below 1, including 0 and
-            // negatives, are replaced by 25 for hpos and 30 for vpos. For example "hpos:0.25"
-            // becomes 25 and "hpos:40" stays 40.
-            double hpos = double.Parse(parameter[10].Substring(parameter[10].LastIndexOf(':')+1), NumberStyles.Any, NumberFormatInfo.CurrentInfo);            
+            // The number is the text after the last ':' in the field, with either ',' or '.' as
+            // the decimal separator; a field with no ':' is parsed whole. Values below 1,
+            // including 0 and negatives, are replaced by 25 for hpos and 30 for vpos. For example
+            // "hpos:0.25" becomes 25 and "hpos:40" stays 40.
+            double hpos = double.Parse(parameter[10].Substring(parameter[10].LastIndexOf(':')+1).Replace(',', '.'), NumberStyles.Any, NumberFormatInfo.InvariantInfo);            
             if (hpos < 1)
             {
                 hpos = 25.0;
             }
-            double vpos = double.Parse(parameter[11].Substring(parameter[11].LastIndexOf(':') + 1), NumberStyles.Any, NumberFormatInfo.CurrentInfo);
+            double vpos = double.Parse(parameter[11].Substring(parameter[11].LastIndexOf(':') + 1).Replace(',', '.'), NumberStyles.Any, NumberFormatInfo.InvariantInfo);
             if (vpos<1)
             {
                 vpos = 30.0;
@@ -395,8 +394,7 @@ namespace AldaVio
                 updatedDescriptorLocationStringBuilder.Append("|");
             }
             updatedDescriptorLocationStringBuilder.Append("hpos:");
-            // Written in the current culture, the same culture double.Parse uses when the string
-            // is read back.
+            // Written in the current culture, the culture the block layout reads it back in.
             updatedDescriptorLocationStringBuilder.Append(hpos.ToString());
             updatedDescriptorLocationStringBuilder.Append("|vpos:");
             updatedDescriptorLocationStringBuilder.Append(vpos.ToString());
