@@ -661,6 +661,41 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void ErasingALinkedPanelOfAnSSCloseSetMarksItsOwnSystemUnavailable()
+        {
+            using (frmDraw drawing = new frmDraw(ws))
+            {
+                TestWorkspace.Set(ws, "myMainForm", new frmMain(ws));
+                TestWorkspace.Set(ws, "myCommands", new Commands(ws));
+                TestWorkspace.Set(ws, "myDataAccess", new DataAccess(ws));
+                SystemsCollection systems = new SystemsCollection(ws.CurrentProjectConnection, "/");
+                foreach (string name in new[] { "CAM1", "CAM2" })
+                {
+                    Systems s = systems.AddNew();
+                    s.SysNameGUID = Guid.NewGuid();
+                    s.Sysname = name;
+                    s.EquipmentName = "Camera";
+                    s.Available = false;
+                }
+                systems.Save();
+                // A panel insert tied to CAM2, its deletion already answered Yes for all.
+                vdDocument doc = ShownDrawing(drawing);
+                doc.Blocks.Add("PNL").Entities.AddItem(new vdLine(doc, new gPoint(0, 0), new gPoint(10, 0)));
+                doc.CommandAction.CmdInsert("PNL", new gPoint(0, 0), 1.0, 1.0, 0.0);
+                vdInsert panel = (vdInsert)doc.ActiveLayOut.Entities.Last();
+                XDataFunctions.SetWCXD(panel, "wc_panel", "", systems[1].SysNameGUID.ToString(), "", "", "", "", "", "panel_ss");
+                drawing.ApplyToAll = true;
+                drawing.ValidateDeletionResult = System.Windows.Forms.DialogResult.Yes;
+                doc.Selections.Add("SELECTION_" + doc.ActiveLayOut.Handle.ToStringValue()).AddItem(panel, false, vdSelection.AddItemCheck.Nochecking);
+                Commands.Erase(ws);
+
+                SystemsCollection saved = new SystemsCollection(ws.CurrentProjectConnection, "/");
+                saved.LoadAll();
+                Assert.Equal(new[] { "CAM1 Camera False", "CAM2 N/A True" }, saved.OrderBy(s => s.Sysname).Select(s => s.Sysname + " " + s.EquipmentName + " " + s.Available));
+            }
+        }
+
+        [Fact]
         public void AreaAndExplodeCountTheArcsOfAFilletedRectangle()
         {
             using (frmDraw drawing = new frmDraw(ws))

@@ -296,13 +296,13 @@ namespace AldaVio
 							string closeSet = XDataFunctions.GetWCCloseSet(insert);
 							if(!string.IsNullOrEmpty(closeSet))
 							{
-								// For an _SS close set the system row is looked up by the Sysname
-								// "WC_DATA_1", not by dbRef.
+								// For an _SS close set the system row is looked up by its key, the
+								// dbRef the insert carries.
 								if( XDataFunctions.GetWCCloseSet(insert).EndsWith("_SS") )
 								{
 									ProjectFile.DAL.SystemsCollection sColl = new ProjectFile.DAL.SystemsCollection( application.CurrentProjectConnection, 
 																														application.Settings.ProjectSettings.LocationDelimeter );
-									sColl.Query.Where( sColl.Query.Sysname == "WC_DATA_1" );
+									sColl.Query.Where( sColl.Query.SysNameGUID == new Guid( dbRef ) );
 									if( sColl.Query.Load() )
 									{
 										if (!application.Settings.ProjectSettings.HardDelete)
