@@ -223,6 +223,14 @@ namespace AldaVio.Tests
             ground.Location = "RM101";
             ground.Elevation = "0";
             Assert.Equal("RM01", helper.BuildSysNameString(ground, master));
+            // frmAssignSysNamesEx lists a name two systems in use share as taken, not free.
+            systems = new SystemsCollection(ws.CurrentProjectConnection, "/");
+            for (int i = 0; i < 2; i++)
+            {
+                Systems s = systems.AddNew();
+                s.Sysname = "RM31"; s.Location = "RM101"; s.Elevation = "3"; s.SysNameGUID = Guid.NewGuid();
+            }
+            Assert.Equal(AldaVio.Enums.AvailableStatus.ExistingInUse, helper.GetAvailableList(systems, false, master.FormatMaskComplex).Single().Status);
         }
 
         [Fact]

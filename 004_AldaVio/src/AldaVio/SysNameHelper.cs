@@ -563,8 +563,8 @@ namespace AldaVio
                         if (theList.Contains(sysnameitem))
                         {
                             // An item equal to one already listed, by SysNameInfo's own equality,
-                            // marks the listed entry Free and gives it this system's GUID.
-                            theList[theList.IndexOf(sysnameitem)].Status = AvailableStatus.Available;
+                            // marks the listed entry Taken and gives it this system's GUID.
+                            theList[theList.IndexOf(sysnameitem)].Status = AvailableStatus.ExistingInUse;
                             theList[theList.IndexOf(sysnameitem)].sysnamePK = TheSubqueriedGroupOfSystems[idx].SysNameGUID.Value;
                         }
                         else
@@ -601,8 +601,12 @@ namespace AldaVio
                                 // Add, but ensure no duplicates (edge case)
                                 if (theList.Contains(sysnameitem))
                                 {
-                                    theList[theList.IndexOf(sysnameitem)].Status = AvailableStatus.Available;
-                                    theList[theList.IndexOf(sysnameitem)].sysnamePK = TheSubqueriedGroupOfSystems[idx].SysNameGUID.Value;
+                                    // A system in use marks the listed entry Taken and gives it its GUID.
+                                    if (sysnameitem.Status == AvailableStatus.ExistingInUse)
+                                    {
+                                        theList[theList.IndexOf(sysnameitem)].Status = AvailableStatus.ExistingInUse;
+                                        theList[theList.IndexOf(sysnameitem)].sysnamePK = TheSubqueriedGroupOfSystems[idx].SysNameGUID.Value;
+                                    }
                                 }
                                 else
                                 {
