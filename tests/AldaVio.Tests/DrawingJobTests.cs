@@ -967,6 +967,40 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void AOneToManyCableWithAnEntryPerCoreDoubleClickedIsReadEndToEnd()
+        {
+            // A one-to-many cable drawn with an entry per core and double-clicked: it has no source
+            // spurs, so the whole line is read; with nothing at its ends the user is told so (OK).
+            frmDraw drawing = new frmDraw(ws);
+            vdDocument doc = drawing.vdScrollableControl1.BaseControl.ActiveDocument;
+            ws.ActiveDrawing = doc;
+            SystemDashSequence();
+            ws.IsAdministrator = true;
+            DrawCableInfo info = new DrawCableInfo { StartPoint = new gPoint(0, 1), EndPoint = new gPoint(20, 1), DestCount = 2 };
+            info.CableRelationship = DrawCableInfo.CableRelationships.OneToMany;
+            info.DatabaseEntryMode = DrawCableInfo.DatabaseEntryModes.MultiEntry;
+            vdPolyline cable = new DrawCableFunctions(ws).DrawCableEx("AMP-1001", info, null, null, doc);
+            doc.ActiveLayOut.Entities.AddItem(cable);
+            TestWorkspace.Set(ws, "myMainForm", new frmMain(ws));
+            TestWorkspace.Set(ws, "myCommands", new Commands(ws));
+            TestWorkspace.Set(ws, "myDataAccess", new DataAccess(ws));
+            drawing.DrawingsItem = new Drawings();
+            vdSelection picked = new vdSelection();
+            picked.AddItem(cable, false, vdSelection.AddItemCheck.Nochecking);
+            using (System.Windows.Forms.Timer ok = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                ok.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToList().ForEach(f => f.DialogResult = System.Windows.Forms.DialogResult.OK);
+                ok.Start();
+                typeof(frmDraw).GetMethod("AssignCablesToSelection", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(drawing, new object[] { picked, new gPoint(15, 1) });
+            }
+            // The run ends as a cancel does: the cables are free to edit again.
+            LockCablesCollection locks = new LockCablesCollection();
+            locks.es.Connection.Name = ws.CurrentProjectConnection.Name;
+            locks.LoadAll();
+            Assert.False(locks[0].LockCables.Value);
+        }
+
+        [Fact]
         public void TheRightClickMenuShowsNoCableItemForAPlainLinePickedAfterACable()
         {
             // A cable line grip-selected and the drawing's menu opened, then a plain line in its place.

@@ -273,12 +273,12 @@ namespace AldaVio
                         {
                             // The closest index is recomputed here because GetOppositeIndex may
                             // have moved it. The span runs from the first vertex to the clicked
-                            // one.
+                            // one, or to the last vertex when the lookup returns -1.
                             beginIndex = dcf.GetClosestIndexTo(clickPoint, cable, dci);
 
                             editMultiCore = true;
                             startPoint = cable.VertexList[0];
-                            endPoint = cable.VertexList[beginIndex];
+                            endPoint = cable.VertexList[beginIndex == -1 ? cable.VertexList.Count - 1 : beginIndex];
                         }
                         else if (dci.DatabaseEntryMode == DrawCableInfo.DatabaseEntryModes.MultiEntry && dci.CableRelationship == DrawCableInfo.CableRelationships.ManyToOne)
                         {
